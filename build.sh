@@ -10,6 +10,7 @@ export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 PROJECTS=(
   001_DORBENIX/DORBENIX.csproj
   002_Freedb/Freedb.csproj
+  $(ls stubs/*/*.csproj 2>/dev/null)
   tests/LE.Tests.csproj
 )
 PROGRESS=(
