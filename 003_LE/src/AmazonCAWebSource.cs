@@ -89,14 +89,14 @@ namespace LE {
             try {
                 ItemSearchRequest itemSearchRequest = new ItemSearchRequest();
 
-                if (webSearch.MediaType.Name == Core.MediaTypeName.PRINT) {
+                if (webSearch.MediaType.Name == Media.MediaTypes.PRINT) {
                     itemSearchRequest.SearchIndex = TEXT_CATALOGNAMEFORPRINT;
                     if (webSearch.SearchType == WebSearch.SearchTypes.Artist)
                         itemSearchRequest.Author = this.searchTerm;
                     if (webSearch.SearchType == WebSearch.SearchTypes.Title)
                         itemSearchRequest.Title = this.searchTerm;
                 }
-                if (webSearch.MediaType.Name == Core.MediaTypeName.MOVIE) {
+                if (webSearch.MediaType.Name == Media.MediaTypes.MOVIE) {
                     itemSearchRequest.SearchIndex = TEXT_CATALOGNAMEFORVIDEO;
                     if (webSearch.SearchType == WebSearch.SearchTypes.Artist) {
                         if (webSearch.SearchByActor)
@@ -107,7 +107,7 @@ namespace LE {
                     if (webSearch.SearchType == WebSearch.SearchTypes.Title)
                         itemSearchRequest.Title = this.searchTerm;
                 }
-                if (webSearch.MediaType.Name == Core.MediaTypeName.MUSIC) {
+                if (webSearch.MediaType.Name == Media.MediaTypes.MUSIC) {
                     itemSearchRequest.SearchIndex = TEXT_CATALOGNAMEFORMUSIC;
                     if (webSearch.SearchType == WebSearch.SearchTypes.Artist) {
                         if (webSearch.SearchByComposer)
@@ -149,19 +149,19 @@ namespace LE {
                     continue;
                 String firstName = String.Empty;
                 // Print items need an ISBN, because that ISBN becomes the result's identifier.
-                if (webSearch.MediaType.Name == Core.MediaTypeName.PRINT && item.ItemAttributes.ISBN == null)
+                if (webSearch.MediaType.Name == Media.MediaTypes.PRINT && item.ItemAttributes.ISBN == null)
                     continue;
-                if (webSearch.MediaType.Name == Core.MediaTypeName.PRINT) {
+                if (webSearch.MediaType.Name == Media.MediaTypes.PRINT) {
                     if (item.ItemAttributes.Author != null && item.ItemAttributes.Author.Length > 0)
                         firstName = item.ItemAttributes.Author[0];
                 }
                 // Movies and music are both keyed by UPC, so items that carry only an EAN or other
                 // code are skipped here.
-                if (webSearch.MediaType.Name == Core.MediaTypeName.MOVIE && item.ItemAttributes.UPC == null)
+                if (webSearch.MediaType.Name == Media.MediaTypes.MOVIE && item.ItemAttributes.UPC == null)
                     continue;
                 // For movies the first director wins, and the first actor is used only when there
                 // is no director.
-                if (webSearch.MediaType.Name == Core.MediaTypeName.MOVIE) {
+                if (webSearch.MediaType.Name == Media.MediaTypes.MOVIE) {
                     if (item.ItemAttributes.Director != null && item.ItemAttributes.Director.Length > 0)
                         firstName = item.ItemAttributes.Director[0];
                     else {
@@ -169,9 +169,9 @@ namespace LE {
                             firstName = item.ItemAttributes.Actor[0];
                     }
                 }
-                if (webSearch.MediaType.Name == Core.MediaTypeName.MUSIC && item.ItemAttributes.UPC == null)
+                if (webSearch.MediaType.Name == Media.MediaTypes.MUSIC && item.ItemAttributes.UPC == null)
                     continue;
-                if (webSearch.MediaType.Name == Core.MediaTypeName.MUSIC) {
+                if (webSearch.MediaType.Name == Media.MediaTypes.MUSIC) {
                     if (item.ItemAttributes.Artist != null && item.ItemAttributes.Artist.Length > 0)
                         firstName = item.ItemAttributes.Artist[0];
                 }
@@ -181,11 +181,11 @@ namespace LE {
                 // The result keeps the same kind of identifier that GetItemLookupRequest looks up
                 // for that media type: the ISBN for print and the UPC for movies and music, unless
                 // SearchByAsin is set.
-                if (webSearch.MediaType.Name == Core.MediaTypeName.PRINT)
+                if (webSearch.MediaType.Name == Media.MediaTypes.PRINT)
                     webSearchListResult = new WebSearchListResult(item.ItemAttributes.ISBN, title, firstName, this.NameOfSource);
-                if (webSearch.MediaType.Name == Core.MediaTypeName.MOVIE)
+                if (webSearch.MediaType.Name == Media.MediaTypes.MOVIE)
                     webSearchListResult = new WebSearchListResult(item.ItemAttributes.UPC, title, firstName, this.NameOfSource);
-                if (webSearch.MediaType.Name == Core.MediaTypeName.MUSIC)
+                if (webSearch.MediaType.Name == Media.MediaTypes.MUSIC)
                     webSearchListResult = new WebSearchListResult(item.ItemAttributes.UPC, title, firstName, this.NameOfSource);
                 webSearch.ListOfSearchResults.Add(webSearchListResult);
             }
@@ -251,7 +251,7 @@ namespace LE {
             try {
                 ItemLookupRequest itemLookupRequest = new ItemLookupRequest();
 
-                if (webSearch.MediaType.Name == Core.MediaTypeName.PRINT) {
+                if (webSearch.MediaType.Name == Media.MediaTypes.PRINT) {
                     itemLookupRequest.ItemId = new string[] { webSearch.ListOfTerms[webSearch.IndexOfCurrentSearchTerm] };
                     itemLookupRequest.IdType = ItemLookupRequestIdType.ISBN;
                     itemLookupRequest.SearchIndex = TEXT_CATALOGNAMEFORPRINT;
@@ -259,13 +259,13 @@ namespace LE {
                     // request.
                     itemLookupRequest.IdTypeSpecified = true;
                 }
-                if (webSearch.MediaType.Name == Core.MediaTypeName.MOVIE) {
+                if (webSearch.MediaType.Name == Media.MediaTypes.MOVIE) {
                     itemLookupRequest.ItemId = new string[] { webSearch.ListOfTerms[webSearch.IndexOfCurrentSearchTerm] };
                     itemLookupRequest.IdType = ItemLookupRequestIdType.UPC;
                     itemLookupRequest.SearchIndex = TEXT_CATALOGNAMEFORVIDEO;
                     itemLookupRequest.IdTypeSpecified = true;
                 }
-                if (webSearch.MediaType.Name == Core.MediaTypeName.MUSIC) {
+                if (webSearch.MediaType.Name == Media.MediaTypes.MUSIC) {
                     itemLookupRequest.ItemId = new string[] { webSearch.ListOfTerms[webSearch.IndexOfCurrentSearchTerm] };
                     // ASIN lookups send no SearchIndex, and the music catalogue name is set only
                     // for UPC lookups.
@@ -315,7 +315,7 @@ namespace LE {
                 webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(sErr2);
                 return;
             }
-            if (webSearch.MediaType.Name == Core.MediaTypeName.PRINT && item.ItemAttributes.ISBN == null) {
+            if (webSearch.MediaType.Name == Media.MediaTypes.PRINT && item.ItemAttributes.ISBN == null) {
                 string sErr1 = this.NameOfSource + ":";
                 string sErr2 = ERROR_NOISBNFORITEM;
                 webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(sErr1);
@@ -324,14 +324,14 @@ namespace LE {
             }
             // A movie passes with either a UPC or an EAN, but only the UPC is stored as BARCODE
             // further down, so an EAN-only movie gets a null barcode.
-            if (webSearch.MediaType.Name == Core.MediaTypeName.MOVIE && item.ItemAttributes.UPC == null && item.ItemAttributes.EAN == null) {
+            if (webSearch.MediaType.Name == Media.MediaTypes.MOVIE && item.ItemAttributes.UPC == null && item.ItemAttributes.EAN == null) {
                 string sErr1 = this.NameOfSource + ":";
                 string sErr2 = ERROR_NOBARCODEFORITEM;
                 webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(sErr1);
                 webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(sErr2);
                 return;
             }
-            if (webSearch.MediaType.Name == Core.MediaTypeName.MUSIC && item.ItemAttributes.UPC == null) {
+            if (webSearch.MediaType.Name == Media.MediaTypes.MUSIC && item.ItemAttributes.UPC == null) {
                 string sErr1 = this.NameOfSource + ":";
                 string sErr2 = ERROR_NOBARCODEFORITEM;
                 webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(sErr1);
@@ -345,7 +345,7 @@ namespace LE {
             webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("TITLE", item.ItemAttributes.Title);
             webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("ASIN", item.ASIN);
 
-            if (webSearch.MediaType.Name == Core.MediaTypeName.PRINT) {
+            if (webSearch.MediaType.Name == Media.MediaTypes.PRINT) {
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("ISBN", item.ItemAttributes.ISBN);
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("BARCODE", item.ItemAttributes.UPC);
                 // CanAddArtist decides which names go into the result. The same filter is applied
@@ -409,7 +409,7 @@ namespace LE {
                     }
                 }
             }
-            if (webSearch.MediaType.Name == Core.MediaTypeName.MOVIE) {
+            if (webSearch.MediaType.Name == Media.MediaTypes.MOVIE) {
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("BARCODE", item.ItemAttributes.UPC);
                 if (item.ItemAttributes.Actor != null) {
                     foreach (String sArtist in item.ItemAttributes.Actor) {
@@ -494,7 +494,7 @@ namespace LE {
                     }
                 }
             }
-            if (webSearch.MediaType.Name == Core.MediaTypeName.MUSIC) {
+            if (webSearch.MediaType.Name == Media.MediaTypes.MUSIC) {
                 // FreeDB and MusicBrainz ids come from the WebSearch, not from the response, and
                 // are written only when they are non-empty.
                 if (webSearch.FreeDbID != String.Empty)

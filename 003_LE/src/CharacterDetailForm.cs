@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 
-using LEOP;
 
 namespace LE
 {
@@ -196,7 +195,7 @@ namespace LE
             // 
             this.pictureDetailControl.BackColor = System.Drawing.Color.Transparent;
             this.pictureDetailControl.Disabled = false;
-            this.pictureDetailControl.DocumentType = LEOP.DocumentLink.DocumentTypes.Character;
+            this.pictureDetailControl.DocumentType = DocumentLink.DocumentTypes.Character;
             this.pictureDetailControl.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pictureDetailControl.IsDesigning = false;
             this.pictureDetailControl.IsModified = false;

@@ -9,7 +9,6 @@ using System;
 using System.Data;
 using System.ComponentModel;
 
-using LEDATA;
 
 namespace LE
 {

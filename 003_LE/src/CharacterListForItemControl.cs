@@ -6,13 +6,10 @@
  * IDOfSeletedRow and then call Refresh. Refresh reloads the list, reselects that row and updates
  * the count label, the empty-list label and the Remove button through ToggleControls.
  */
-using LESave;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using LECommon;
-using LE.CatalogueDataSetTableAdapters;
 
 namespace LE
 {

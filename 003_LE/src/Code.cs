@@ -10,7 +10,6 @@
 using System;
 using LE;
 using System.Data;
-using LEOP;
 
 namespace LE
 {

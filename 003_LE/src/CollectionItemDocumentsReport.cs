@@ -319,9 +319,9 @@ namespace LE
 		//Opens the report.
 		//</summary>
 		//
-		public void Open(LEOP.Report report)
+		public void Open(Report report)
 		{
-			LEOP.Report.Initialize(this);
+			Report.Initialize(this);
 		}
 
 		//<summary>
@@ -330,7 +330,7 @@ namespace LE
 		//<param name="IDOfObject">The ID of the item whose documents are listed.</param>
 		//</summary>
 		//
-		public void PrepareData(LEOP.Report report, int IDOfObject)
+		public void PrepareData(Report report, int IDOfObject)
 		{
 			DataDynamics.ActiveReports.DataSources.OleDBDataSource oleDBDataSource = report.DataSource;
 			// Each call appends another clause, so call it once per query. For ID 42 the query

@@ -14,9 +14,6 @@ using Janus.Windows.UI;
 using Janus.Windows.UI.StatusBar;
 using Janus.Windows.CalendarCombo;
 using LE;
-using LEOP;
-using LEOP.Form;
-using LEOP.FormControl;
 
 namespace LE
 {

@@ -11,7 +11,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX.EditControls;
-using LE.Security;
 
 namespace LE
 {

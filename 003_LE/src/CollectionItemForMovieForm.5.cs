@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Keyoti.RapidSpell;
 using System.Windows.Forms.Design;
-using ActiveReports;
 
 namespace LE
 {

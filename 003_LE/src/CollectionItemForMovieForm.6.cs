@@ -10,11 +10,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using LE.Code;
-using LE.Jobs_M;
-using LE.Reports;
-using LE.Search_M;
-using LE.Utils;
+using static LE.Code;
 using Microsoft.Win32;
 
 namespace LE{

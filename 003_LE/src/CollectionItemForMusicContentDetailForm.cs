@@ -20,6 +20,7 @@ namespace LE
 	using System.Windows.Forms; 
 	using Keyoti.RapidSpell;
 	using Janus.Windows.GridEX;
+	using Janus.Windows.GridEX.EditControls;
 	using Janus.Windows.CalendarCombo;
 	using LE;
 

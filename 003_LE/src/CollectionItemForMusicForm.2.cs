@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Janus.Windows.UI.CommandBars;
 using Janus.Windows.ExplorerBar;
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.Tab;
 using Janus.Windows.EditControls;
 using Keyoti.RapidSpell;
 using System.Collections.Generic;

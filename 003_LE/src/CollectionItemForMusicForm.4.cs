@@ -17,7 +17,6 @@ using Keyoti.RapidSpell;
 using Janus.Windows.UI;
 
 using DORBENIX;
-using LEOP;
 #endregion
 
 namespace LE 

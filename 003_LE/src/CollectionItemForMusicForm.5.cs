@@ -8,13 +8,11 @@
  */
 using System.Windows.Forms;
 
-using DevExpress.XtraEditors;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
-using LeoObjects;
 
 namespace LE
 {

@@ -8,7 +8,6 @@
  * closeAction and/or the form's DialogResult, which decides whether the form closes and how.
  */
 using DORBENIX;
-using LEOP;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -12,8 +12,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using LE;
-using LE.Code;
-using LE.Interfaces;
 
 
 namespace LE

@@ -14,7 +14,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Keyoti.RapidSpell;
-using DevExpress.XtraTreeList.Nodes;
 using Janus.Windows.GridEX;
 
 namespace LE

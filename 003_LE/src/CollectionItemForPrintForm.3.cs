@@ -13,13 +13,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using LE.Library;
 using Janus.Windows.CalendarCombo;
-using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Menu;
-using DevExpress.XtraTreeList.Nodes.Operations;
-using DevExpress.XtraTreeList.Nodes.Iterator;
 
 #endregion
 
@@ -100,7 +94,7 @@ namespace LE
             {
                 // A dialog shown with ShowDialog is hidden rather than disposed when it closes, so
                 // the using block releases it once the dialog returns.
-                using (LoanDetailForm loanForm = new LoanDetailForm(LE.Library.Loan.LoanTypes.CheckOut, collectionItem.ID, mediaTypeOfItem, false))
+                using (LoanDetailForm loanForm = new LoanDetailForm(Loan.LoanTypes.CheckOut, collectionItem.ID, mediaTypeOfItem, false))
                 {
                     loanForm.ShowDialog();
                 }
@@ -115,7 +109,7 @@ namespace LE
         {
             if (Security.MembershipRole.GetFieldAsBool("AllowManageAllLoans") || Security.MembershipRole.GetFieldAsBool("AllowManageLoans"))
             {
-                using (LoanDetailForm loanForm = new LoanDetailForm(LE.Library.Loan.LoanTypes.CheckIn, collectionItem.ID, mediaTypeOfItem, false))
+                using (LoanDetailForm loanForm = new LoanDetailForm(Loan.LoanTypes.CheckIn, collectionItem.ID, mediaTypeOfItem, false))
                 {
                     loanForm.ShowDialog();
                 }

@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using DravaNex;
 using System.Drawing.Printing;
 
 

@@ -13,14 +13,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using Janus.Windows.ExplorerBar;
 using Janus.Windows.GridEX;
 using C = LE.Constants;
-using STN=MelmeTro.StringTokenizer;
-using STEP=LE.CollectionItemForm.StringTokenizerElementAndPosition;
-using SV=LE.StringValidation;
-using TB = MelmeTro.TextBoxValidation;
 #endregion
 
 namespace LE

@@ -15,21 +15,13 @@ using System.Windows.Forms;
 
 using System.Xml.Serialization;
 using ActiveReports = DataDynamics.ActiveReports;
-using miscutil;
 
-using LibraryEnterprise;
 using Janus.Windows.CalendarCombo;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI;
 using Janus.Windows.UI.CommandBars;
-using Janus.Windows.UI.Tab;
 
-using LECheckOutCommandLineNamespace;
-using LECheckInCommandLineNamespace;
-using LEDeleteMaterialsCommandLine;
-using LENEWLIB;
 
-using LELEAccess;
 
 namespace LE
 {

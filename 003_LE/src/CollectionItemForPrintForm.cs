@@ -14,7 +14,6 @@ using Janus.Windows.UI.StatusBar;
 using LE;
 using Janus.Windows.ExplorerBar;
 using Janus.Windows.UI.CommandBars;
-using Janus.Windows.Common;
 using Janus.Windows.UI.Dock;
 
 

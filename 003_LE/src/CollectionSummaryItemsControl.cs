@@ -339,11 +339,6 @@ namespace LE
 		}
 	}
 
-	public delegate void SummaryTaskEventHandler(
-		object sender,
-		SummaryTaskEventArgs e
-		);
-
 	public class SummaryTaskEventArgs : System.EventArgs
 	{
 		/// <summary>

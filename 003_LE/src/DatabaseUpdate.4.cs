@@ -10,7 +10,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using DevExpress.XtraTreeList;
 using Janus.Windows.GridEX;
 
 using System.Collections.Generic;

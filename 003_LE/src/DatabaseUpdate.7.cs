@@ -4,7 +4,7 @@
  * function before acting, so each add, drop or rename can be rerun safely. Names and values are
  * spliced into SQL templates by string replacement, while existence checks pass real parameters.
  * Instance helpers catch failures and record them in listOfErrors, tagged with currentStep.
- * NextStep advances that step and reports it to the optional callback in mf.
+ * NextStep advances that step and raises OnStep with it.
  */
 using System;
 using System.Collections.Generic;
@@ -12,89 +12,8 @@ using System.Data.SqlClient;
 
 namespace LE
 {
-    public class DatabaseUpdate
+    public partial class DatabaseUpdate
     {
-        /// <summary>
-        /// Matches the catalog either by the plain name 'LE' or by any name ending in LE_DATA.MDF,
-        /// so a database attached from its file is found as well.
-        /// </summary>
-        private const string QUERY_FINDTABLE = @"SELECT Count(*) AS Count FROM Information_Schema.Tables WHERE (TABLE_CATALOG = 'LE' OR TABLE_CATALOG LIKE '%LE_DATA.MDF') AND TABLE_NAME = @TABLENAME";
-
-        private const string QUERY_FINDCOLUMN = @"SELECT Count(*) AS Count FROM Information_Schema.Columns WHERE (TABLE_CATALOG = 'LE' OR TABLE_CATALOG LIKE '%LE_DATA.MDF') AND TABLE_NAME = @TABLENAME AND COLUMN_NAME = @COLUMNNAME";
-
-        /// <summary>
-        /// xtype 'P' counts only stored procedures, and QUERY_FINDFUNC's 'FN' counts only scalar
-        /// functions.
-        /// </summary>
-        private const string QUERY_FINDSPROC = @"SELECT Count(ID) AS Count FROM sysobjects WHERE xtype = 'P' AND Name = @SPROCNAME";
-        private const string QUERY_FINDFUNC = @"SELECT Count(ID) AS Count FROM sysobjects WHERE xtype = 'FN' AND Name = @FUNCNAME";
-
-        /// <summary>
-        /// The drop templates take names by text replacement because T-SQL cannot bind an
-        /// identifier as a parameter, so both placeholders in each template become the same name.
-        /// </summary>
-        private const string QUERY_DROPSPROC = @" DECLARE @Count int SELECT @Count = Count(ID) from dbo.sysobjects where id = object_id(N'[dbo].[@SPROCNAME]') IF @Count > 0 DROP PROCEDURE @SPROCNAME";
-
-        private const string QUERY_DROPFUNC = @" DECLARE @Count int SELECT @Count = Count(ID) from dbo.sysobjects where id = object_id(N'[dbo].[@FUNCNAME]') IF @Count > 0 DROP FUNCTION @FUNCNAME";
-
-        private const string QUERY_DROPTABLE = @" DECLARE @Count int SELECT @Count = Count(ID) from dbo.sysobjects where id = object_id(N'[dbo].[@TABLENAME]') IF @Count > 0 DROP TABLE @TABLENAME";
-
-        private const string QUERY_DROPCOLUMN = @" ALTER TABLE [@TABLENAME] DROP COLUMN @COLUMNNAME";
-
-        private const string QUERY_ADDCOLUMN = @" ALTER TABLE [@TABLENAME] ADD @COLUMNNAME @DATATYPE @ISNULL ";
-
-        private const string QUERY_RENAMECOLUMN = @" EXEC sp_rename '[@TABLENAME].@COLUMNNAME', '@NEWCOLUMNNAME', 'COLUMN'";
-
-        /// <summary>
-        /// Inserts a code only when no row with the same Type and Description exists, so calling it
-        /// again adds no duplicate.
-        /// </summary>
-        private const string QUERY_ADDCODE = @" DECLARE @Count int SELECT @Count = Count(ID) FROM Code WHERE Type = '@TYPE' AND Description = '@DESCRIPTION' IF @Count < 1 BEGIN   INSERT INTO Code (MediaTypeID, Type, Description)   VALUES(@MEDIATYPEID, '@TYPE', '@DESCRIPTION') END";
-
-        private const string QUERY_UPDATEVERSION = @" UPDATE Setting SET MajorVersion = @MAJORVERSION, MinorVersion = @MINORVERSION, BuildVersion = @BUILDVERSION";
-
-        private const string QUERY_EMPTYDATABASEOFCOLLECCTIONITEMS = @"DELETE FROM CollectionItem";
-
-        private const string QUERY_EMPTYDATABASEOFARTIST = @"DELETE FROM Artist";
-
-        private const string QUERY_EMPTYDATABASEOFARTISTLINKS = @"DELETE FROM ArtistLink";
-
-        private const string QUERY_EMPTYDATABASEOFCATEGORY = @"DELETE FROM Category";
-
-        private const string QUERY_EMPTYDATABASEOFCATEGORYLINK = @"DELETE FROM CategoryLink";
-
-        /// <summary>
-        /// Removes only these listed code types; rows of any other Type stay in Code.
-        /// </summary>
-        private const string QUERY_EMPTYDATABASEOFCODE = @" DELETE FROM Code WHERE Type = 'CURRENCY' OR  Type = 'COUNTRY' OR  Type = 'NATIONALITY' OR  Type = 'FORMAT' OR  Type = 'PAPERTYPE' OR  Type = 'TYPEFACE' OR  Type = 'FILEFORMAT' OR  Type = 'LANGUAGE' OR  Type = 'CASETYPE' OR  Type = 'VENDOR' OR  Type = 'APPRAISER' OR  Type = 'INSURER' OR  Type = 'CONDITION' OR  Type = 'COVERCONDITION' OR  Type = 'STORAGE' OR  Type = 'LOCATION' OR  Type = 'USER1' OR  Type = 'USER2' OR  Type = 'USER3' OR  Type = 'USER4' OR  Type = 'USER5'";
-
-        private const string QUERY_EMPTYDATABASEOFDOCUMENT = @"DELETE FROM DocumentLink";
-
-        private const string QUERY_EMPTYDATABASEOFPICTURE = @"DELETE FROM Picture";
-
-        private const string QUERY_EMPTYDATABASEOFPRINTER = @"DELETE FROM Printer";
-
-        private const string QUERY_EMPTYDATABASEOFPUBLISHER = @"DELETE FROM Publisher";
-
-        private const string QUERY_EMPTYDATABASEOFREVIEW = @"DELETE FROM Review";
-
-        private const string QUERY_EMPTYDATABASEOFSERIES = @"DELETE FROM Series";
-
-        private const string QUERY_EMPTYDATABASEOFUSERTRANS = @"DELETE FROM UserTransaction";
-
-        /// <summary>
-        /// Resets every accession counter to zero rather than deleting the counters.
-        /// </summary>
-        private const string QUERY_EMPTYACCESSIONNUMBERS = @" UPDATE AccessionNumber SET CurrentValue = 0";
-
-        private const string QUERY_UPDATEFIELDTAG = @" UPDATE DatabaseField SET TagName = '@TAGNAME' WHERE Name = '@NAME'";
-
-        /// <summary>
-        /// Collects one "Task n:message" entry per failed statement, where n is the value of
-        /// currentStep at the time of the failure.
-        /// </summary>
-        private StringList listOfErrors;
-
         /// <summary>
         /// Returns false instead of throwing, so one failed step does not stop the steps after it.
         /// </summary>
@@ -451,26 +370,13 @@ namespace LE
         }
 
         /// <summary>
-        /// Starts at zero and is changed only by NextStep. It labels error entries, so it must be
-        /// advanced before a step runs for its errors to carry the right number.
-        /// </summary>
-        private int currentStep;
-
-        /// <summary>
-        /// The counter is incremented before the callback fires, so the first call reports 1. When
-        /// no callback is set, the count still advances.
+        /// The counter is incremented before OnStep is raised, so the first call reports 1. When
+        /// nobody has subscribed, the count still advances.
         /// </summary>
         private void NextStep()
         {
             currentStep++;
-            if (mf != null) mf(currentStep);
+            if (onStep != null) onStep(currentStep, countOfSteps, TEXT_TASK + " " + currentStep.ToString());
         }
-
-        public delegate void OnStepDelegate(int step);
-
-        /// <summary>
-        /// Optional progress callback that receives the new step number. A null value is skipped.
-        /// </summary>
-        private OnStepDelegate mf;
     }
 }

@@ -892,6 +892,23 @@ namespace LE
         }
 
         /// <summary>
+        /// The base database ships at version 1.00.01, so this level has no task of its own. It
+        /// resets the shared state and reports its single step like the other routines.
+        /// </summary>
+        private bool RunUpdatesFor10001()
+        {
+            this.listOfErrors.Clear();
+            this.shouldRestart = false;
+
+            this.currentStep = 0;
+            this.countOfSteps = 1;
+
+            NextStep();
+
+            return true;
+        }
+
+        /// <summary>
         /// Handlers receive the current step, the total for the running routine and a text, in that
         /// order.
         /// </summary>

@@ -13,7 +13,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.ExplorerBar;
 

@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
 using LE;
-using LEOP;
 using ActiveReports = DataDynamics.ActiveReports;
 using Janus.Windows.GridEX;
 

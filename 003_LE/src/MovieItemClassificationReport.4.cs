@@ -10,58 +10,6 @@ namespace LE
 	{
 		#region ActiveReport Designer generated code
 
-		private global::DataDynamics.ActiveReports.PageHeader pageHeader = null;
-		/// <summary>
-		/// A rounded rectangle 1.3125 down and 1.125 wide that frames Picture, whose Top of 1.375
-		/// sits 0.0625 lower.
-		/// </summary>
-		private global::DataDynamics.ActiveReports.Shape PictureHolder = null;
-		/// <summary>
-		/// Starts with no image; any image assigned later is zoomed into its 1 by 1 box.
-		/// </summary>
-		private global::DataDynamics.ActiveReports.Picture Picture = null;
-		private global::DataDynamics.ActiveReports.Label ColorHeaderLabel = null;
-		private global::DataDynamics.ActiveReports.TextBox ColorTextBox = null;
-		private global::DataDynamics.ActiveReports.Label AspectRatioHeaderLabel = null;
-		private global::DataDynamics.ActiveReports.TextBox AspectRatioTextBox = null;
-		private global::DataDynamics.ActiveReports.Label AudioTracksHeaderLabel = null;
-		private global::DataDynamics.ActiveReports.Label AgeRatingHeaderLabel = null;
-		/// <summary>
-		/// Age rating and the two pressing flags sit in rows at Tops of 12.94792, 13.19792 and
-		/// 13.44792, 0.25 apart.
-		/// </summary>
-		private global::DataDynamics.ActiveReports.TextBox AgeRatingTextBox = null;
-		private global::DataDynamics.ActiveReports.Label IsFirstPressingHeaderLabel = null;
-		private global::DataDynamics.ActiveReports.TextBox IsFirstPressingTextBox = null;
-		private global::DataDynamics.ActiveReports.Label IsReissueHeaderLabel = null;
-		private global::DataDynamics.ActiveReports.TextBox IsReissueTextBox = null;
-		private global::DataDynamics.ActiveReports.TextBox AudioTracksTextBox = null;
-		private global::DataDynamics.ActiveReports.Label IMDbHeaderLabel = null;
-		private global::DataDynamics.ActiveReports.TextBox IMDbTextBox = null;
-		private global::DataDynamics.ActiveReports.Label HeaderReportTitle = null;
-		private global::DataDynamics.ActiveReports.Label HeaderReportSummary = null;
-		private global::DataDynamics.ActiveReports.Label HeaderDate = null;
-		/// <summary>
-		/// Filled from the RunDateTime format string rather than a data field.
-		/// </summary>
-		private global::DataDynamics.ActiveReports.TextBox HeaderReportDate = null;
-		private global::DataDynamics.ActiveReports.Label HeaderLibraryName = null;
-		/// <summary>
-		/// Added to the page header, not the footer, with its image read from the report's
-		/// resources.
-		/// </summary>
-		private global::DataDynamics.ActiveReports.Picture FooterApplicationPicture = null;
-		private global::DataDynamics.ActiveReports.PageFooter pageFooter = null;
-		/// <summary>
-		/// Formats as, for example, "Page 2 of 3".
-		/// </summary>
-		private global::DataDynamics.ActiveReports.TextBox FooterPageCount = null;
-		private global::DataDynamics.ActiveReports.Label DiscLayersHeaderLabel = null;
-		private global::DataDynamics.ActiveReports.TextBox DiscLayersTextBox = null;
-		private global::DataDynamics.ActiveReports.Label IsDirectorsCutHeaderLabel = null;
-		private global::DataDynamics.ActiveReports.TextBox IsDirectorsCutTextBox = null;
-		private global::DataDynamics.ActiveReports.Label IsSpecialEditionHeaderLabel = null;
-
 		/// <summary>
 		/// Every control field must already hold an instance, because each one starts null.
 		/// </summary>

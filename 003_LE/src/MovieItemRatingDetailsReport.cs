@@ -12,6 +12,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
+using CollectionItemField = LE.DatabaseFieldList.FieldName;
 
 namespace LE
 {

@@ -10,7 +10,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using LEOP;
 namespace LE
 {
 	/// <summary>

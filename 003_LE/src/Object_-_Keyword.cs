@@ -39,6 +39,7 @@ namespace LE
 	{
 		public enum Types
 		{
+			None = -1,
 			Artist = 0,
 			CollectionItem,
 			Library

@@ -11,8 +11,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
 
-using LE.Common;
-using LEOP;
 
 namespace LE
 {

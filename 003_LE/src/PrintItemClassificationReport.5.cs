@@ -8,7 +8,6 @@ using System.Drawing;
 using System.IO;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using LEOP.Library;
 
 namespace LE
 {

@@ -8,11 +8,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Vellatra;
-using Vellatra.Adapters;
-using Vellatra.Controls;
-using Vellatra.Types;
-using Vellatra.Types.Forms;
 
 namespace LE {
     /// <summary>

@@ -5,11 +5,6 @@
  */
 using System;
 using System.Windows.Forms;
-using Vellatra;
-using Vellatra.Adapters;
-using Vellatra.Controls;
-using Vellatra.Reporting;
-using Vellatra.Types;
 
 namespace LE {
     /// <summary>

@@ -11,9 +11,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
-using Syravik.Data;
-using Syravik.Windows.Forms;
-using Sm.Utilities;
 
 namespace LE
 {

@@ -10,9 +10,7 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using DORBENIX.Diagnostics;
 using Janus.Windows.EditControls;
-using DORBENIX.License;
 using LE.Properties;
 
 namespace LE

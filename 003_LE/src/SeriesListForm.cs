@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using LE;
-using LEOP;
 using DORBENIX;
 
 namespace LE

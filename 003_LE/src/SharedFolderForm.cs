@@ -11,8 +11,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using LEOP;
-using LEOP.Common;
 
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.Dock;

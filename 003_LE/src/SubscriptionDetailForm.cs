@@ -14,10 +14,6 @@ namespace LE
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using LEOP;
-    using DevExpress.XtraTreeList;
-    using DevExpress.XtraTreeList.Nodes;
-    using DevExpress.XtraTreeList.Columns;
 using Janus.Windows.CalendarCombo;
 
 

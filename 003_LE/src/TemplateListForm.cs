@@ -12,8 +12,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LEOP;
-using DevExpress.XtraTreeList.Columns;
 using System.Reflection;
 using DORBENIX;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Reflection;
 
-using LEOP;
 
 namespace LE
 {

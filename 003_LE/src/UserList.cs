@@ -20,11 +20,8 @@ using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI;
 using Janus.Windows.UI.CommandBars;
-using Janus.Windows.UI.Tab;
 using Keyoti.RapidSpell;
 
-using LE.Maintenance;
-using LE.Billing;
 
 using ActiveReports = DataDynamics.ActiveReports;
 

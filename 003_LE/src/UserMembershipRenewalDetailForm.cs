@@ -10,9 +10,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
-using ActiveReports;
 using Janus.Windows.GridEX;
 
 

@@ -22,7 +22,6 @@ using Janus.Windows.UI.CommandBars;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI.StatusBar;
 
-using LEOP.Class;
 using DORBENIX;
 
 
@@ -454,7 +453,7 @@ namespace LE
                         // The trial reminder is skipped on a first run, when a welcome has just
                         // been shown, and appears on every other start while the licence code maps
                         // to Trialware.
-                        if (!showWelcome && License.GetEditionForCode(Setting.Global.LicenseCode) == License.Edition.Trialware)
+                        if (!showWelcome && License.GetEditionForCode(Setting.Global.LicenseCode) == DORBENIX.License.Edition.Trial)
                         {
                             splashForm.Hide();
                             using (ReminderForm form = new ReminderForm())
@@ -565,17 +564,17 @@ namespace LE
                     // The Buy command follows the edition: hidden for Complete, purchase wording
                     // for Trialware, upgrade wording for any other edition.
                     string licenseCode = Helper.GetLicenseCode();
-                    License.Edition licenseEdition = License.GetEditionForCode(licenseCode);
+                    DORBENIX.License.Edition licenseEdition = License.GetEditionForCode(licenseCode);
 
                     // Hide the control for a license purchase
-                    if (licenseEdition == License.Edition.Complete)
+                    if (licenseEdition == DORBENIX.License.Edition.Community)
                     {
                         // Upgrade not available
                         this.Buy.Visible = InheritableBoolean.False;
                     }
                     else
                     {
-                        if (licenseEdition == License.Edition.Trialware)
+                        if (licenseEdition == DORBENIX.License.Edition.Trial)
                         {
                             this.Buy.Text = TEXT_BUYLICENSE;
                         }

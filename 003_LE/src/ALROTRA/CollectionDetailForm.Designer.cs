@@ -1,4 +1,4 @@
-namespace ALROTRA
+namespace LE
 {
     partial class CollectionDetailForm
     {

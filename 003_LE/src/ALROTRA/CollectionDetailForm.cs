@@ -10,7 +10,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ALROTRA
+namespace LE
 {
     // Display detail of a collection
     public partial class CollectionDetailForm : Form

@@ -8,7 +8,7 @@
 using System;
 using System.Data;
 
-namespace ALROTRA
+namespace LE
 {
 	/// <summary>
 	/// Holds the logged-in user and their membership permissions.

@@ -9,9 +9,8 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Log;
 
-namespace ALROTRA
+namespace LE
 {
 	/// <summary>
 	/// Represents a series.
@@ -80,7 +79,7 @@ namespace ALROTRA
 			// mediaTypeOfSeries.ID to insert the row.
 			if(mediaType == null)
 			{
-				ArgumentNullException e = Log.Log.ArgumentNullException(GetType(), System.Reflection.MethodBase.GetCurrentMethod(), "mediaType");
+				ArgumentNullException e = Log.ArgumentNullException(GetType(), System.Reflection.MethodBase.GetCurrentMethod(), "mediaType");
 				throw e;
 			}
 
@@ -114,7 +113,7 @@ namespace ALROTRA
 			// Only an exactly empty name is rejected here; a name of spaces goes on to the lookup.
 			if(name == string.Empty)
 			{
-				ArgumentNullException e = Log.Log.ArgumentNullException(GetType(), System.Reflection.MethodBase.GetCurrentMethod(), "name");
+				ArgumentNullException e = Log.ArgumentNullException(GetType(), System.Reflection.MethodBase.GetCurrentMethod(), "name");
 				throw e;
 			}
 
@@ -157,7 +156,7 @@ namespace ALROTRA
 			// Guards the by-name constructor's not-found case, where there is no row to read.
 			if(IDOfSeries == -1)
 			{
-				InvalidOperationException e = Log.Log.InvalidOperationException(GetType(), System.Reflection.MethodBase.GetCurrentMethod(), "IDOfSeries");
+				InvalidOperationException e = Log.InvalidOperationException(GetType(), System.Reflection.MethodBase.GetCurrentMethod(), "IDOfSeries");
 				throw e;
 			}
 

@@ -6,7 +6,7 @@
  */
 using System;
 
-namespace ALROTRA
+namespace LE
 {
 	/// <summary>
 	/// Represents a list of series, e.g. all series for one media type.
@@ -42,7 +42,7 @@ namespace ALROTRA
 		{
 			if(media == null)
 			{
-				ArgumentNullException e = Log.Log.ArgumentNullException(GetType(), System.Reflection.MethodBase.GetCurrentMethod(), "media");
+				ArgumentNullException e = Log.ArgumentNullException(GetType(), System.Reflection.MethodBase.GetCurrentMethod(), "media");
 				throw e;
 			}
 

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 using System.Security.Principal;
 using System.Data;
 
-namespace LECommon
+namespace LE
 {
   public class AppSetting : DataObject
   {

@@ -3,7 +3,7 @@
  * constructed, and deletes one by ID. Callers show QUERY_REMOVEREGISTRATION before a removal and
  * ERROR_CANTDELETEREGISTRATION when it fails.
  */
-namespace LECommon
+namespace LE
 {
   public class RegistrationList : DataObject
   {
