@@ -351,7 +351,7 @@ namespace LE
         {
             // Starting a new item needs the AllowAddNew membership right; without it the user sees
             // an error and the form is left as it is.
-            bool AllowAddNew = MembershipRole.GetFieldAsBool("AllowAddNew");
+            bool AllowAddNew = Security.MembershipRole.GetFieldAsBool("AllowAddNew");
             if (!AllowAddNew)
             {
                 UI.ShowErrorDialog("Your membership does not have permission to perform this action.");
@@ -375,7 +375,7 @@ namespace LE
         {
             // Removal is gated on the AllowEdit right; there is no separate removal permission in
             // this check.
-            bool AllowEdit = MembershipRole.GetFieldAsBool("AllowEdit");
+            bool AllowEdit = Security.MembershipRole.GetFieldAsBool("AllowEdit");
             if (!AllowEdit)
             {
                 UI.ShowErrorDialog("Your membership does not have permission to perform this action.");
@@ -416,7 +416,7 @@ namespace LE
         {
             // Without AllowEdit, nothing is checked or written; the result is set to OK so the
             // form simply closes, and any edits are dropped.
-            bool AllowEdit = MembershipRole.GetFieldAsBool("AllowEdit");
+            bool AllowEdit = Security.MembershipRole.GetFieldAsBool("AllowEdit");
             if (!AllowEdit)
             {
                 DialogResult = System.Windows.Forms.DialogResult.OK;

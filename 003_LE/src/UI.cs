@@ -1465,7 +1465,7 @@ namespace LE
         public static bool ShowLockForm()
         {
             // if the user has permissions to clear locks, then show some UI for them and let them clear the lock
-            bool bAllowEditSetting = MembershipRole.GetFieldAsBool("AllowEditSettings");
+            bool bAllowEditSetting = Security.MembershipRole.GetFieldAsBool("AllowEditSettings");
             // The AllowEditSettings flag read from MembershipRole decides the path. Only users
             // with it are offered the lock list; everyone else gets an error box.
             if (bAllowEditSetting == true)
