@@ -28,7 +28,7 @@ namespace LE
 		{
             // UpdateBoundControl is passed the IsSerial control before any of the record's flags
             // below are read.
-            this.UI.UpdateBoundControl(this.IsSerial);
+            UI.UpdateBoundControl(this.IsSerial);
 
 			// A non-serial copy inherits its descriptive, classification, collection and
 			// loan-scheme data, so those fields are locked. A plain item that is neither a copy

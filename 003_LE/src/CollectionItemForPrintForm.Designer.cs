@@ -1,0 +1,4213 @@
+/*
+ * Designer part of the print item editor: InitializeComponent creates the command bars, the fixed
+ * fields, the tab pages and every field control that the editor's other parts declare and use,
+ * and lays them out as the music and movie editors do. The print-only fields (ISBN, volume,
+ * pages, paper, type face, printer, edition, printing, e-book, dedication, read-to-page) take the
+ * places of the fields the other editors have there, and the Serial page holds the subscription
+ * list with the ISSN, issue and volume of a serial.
+ */
+namespace LE
+{
+	public partial class CollectionItemForPrintForm : CollectionItemForm
+	{
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			Keyoti.RapidSpell.RapidSpellChecker rapidSpellChecker1 = new Keyoti.RapidSpell.RapidSpellChecker();
+			Janus.Windows.UI.CommandBars.UICommandCategory uiCommandCategory1 = new Janus.Windows.UI.CommandBars.UICommandCategory();
+			Janus.Windows.UI.CommandBars.UICommandCategory uiCommandCategory2 = new Janus.Windows.UI.CommandBars.UICommandCategory();
+			this.TopRebar1 = new Janus.Windows.UI.CommandBars.UIRebar();
+			this.BottomRebar1 = new Janus.Windows.UI.CommandBars.UIRebar();
+			this.LeftRebar1 = new Janus.Windows.UI.CommandBars.UIRebar();
+			this.RightRebar1 = new Janus.Windows.UI.CommandBars.UIRebar();
+			this.Separator1 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Separator2 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Separator3 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Separator4 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Separator5 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Separator6 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Separator7 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Separator8 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Separator9 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Separator10 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Separator11 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.uiCommandManager = new Janus.Windows.UI.CommandBars.UICommandManager(this.components);
+			this.fixedFieldsExplorerBar = new Janus.Windows.ExplorerBar.ExplorerBar();
+			this.tabControl = new System.Windows.Forms.TabControl();
+			this.Publication = new System.Windows.Forms.TabPage();
+			this.Classification = new System.Windows.Forms.TabPage();
+			this.Artists = new ArtistListForItemControl();
+			this.Categories = new CategoryListForItemControl();
+			this.Title_Label = new System.Windows.Forms.Label();
+			this.Code_Label = new System.Windows.Forms.Label();
+			this.SubTitle_Label = new System.Windows.Forms.Label();
+			this.Status_Label = new System.Windows.Forms.Label();
+			this.Barcode_Label = new System.Windows.Forms.Label();
+			this.Dewey_Label = new System.Windows.Forms.Label();
+			this.LCCN_Label = new System.Windows.Forms.Label();
+			this.ISBN_Label = new System.Windows.Forms.Label();
+			this.NameOfSeries_Label = new System.Windows.Forms.Label();
+			this.Volume_Label = new System.Windows.Forms.Label();
+			this.Summary_Label = new System.Windows.Forms.Label();
+			this.volumesInSeries_Label = new System.Windows.Forms.Label();
+			this.Edit1 = new Janus.Windows.UI.CommandBars.UICommand("Edit");
+			this.PublishedDate = new DatePickerControl();
+			this.Publisher_Label = new System.Windows.Forms.Label();
+			this.PublishedDate_Label = new System.Windows.Forms.Label();
+			this.CopyrightDate_Label = new System.Windows.Forms.Label();
+			this.CopyrightDate = new DatePickerControl();
+			this.Printer_Label = new System.Windows.Forms.Label();
+			this.CountryOfPublication_Label = new System.Windows.Forms.Label();
+			this.Language_Label = new System.Windows.Forms.Label();
+			this.Edition_Label = new System.Windows.Forms.Label();
+			this.Printing_Label = new System.Windows.Forms.Label();
+			this.OriginalLanguage_Label = new System.Windows.Forms.Label();
+			this.OriginalCountryOfPublication_Label = new System.Windows.Forms.Label();
+			this.OriginalPrinter_Label = new System.Windows.Forms.Label();
+			this.OriginalCopyrightDateLabel = new System.Windows.Forms.Label();
+			this.OriginalCopyrightDate = new DatePickerControl();
+			this.OriginalPublishedDate_Label = new System.Windows.Forms.Label();
+			this.OriginalPublisher_Label = new System.Windows.Forms.Label();
+			this.OriginalPublishedDate = new DatePickerControl();
+			this.OriginalSubTitle_Label = new System.Windows.Forms.Label();
+			this.OriginalTitle_Label = new System.Windows.Forms.Label();
+			this.OriginalVolume_Label = new System.Windows.Forms.Label();
+			this.Publisher = new ComboBoxControl();
+			this.CountryOfPublication = new ComboBoxControl();
+			this.Printer = new LE.ComboBoxControl();
+			this.Language = new ComboBoxControl();
+			this.OriginalCountryOfPublication = new ComboBoxControl();
+			this.OriginalPublisher = new ComboBoxControl();
+			this.OriginalPrinter = new LE.ComboBoxControl();
+			this.OriginalLanguage = new ComboBoxControl();
+			this.OriginalNameOfSeries = new ComboBoxControl();
+			this.Status = new ComboBoxControl();
+			this.User = new System.Windows.Forms.TabPage();
+			this.UserNumber2_Label = new System.Windows.Forms.Label();
+			this.UserText2_Label = new System.Windows.Forms.Label();
+			this.UserText1_Label = new System.Windows.Forms.Label();
+			this.UserDate2 = new DatePickerControl();
+			this.UserDate1 = new DatePickerControl();
+			this.UserDate2_Label = new System.Windows.Forms.Label();
+			this.UserDate1_Label = new System.Windows.Forms.Label();
+			this.UserPick2_Label = new System.Windows.Forms.Label();
+			this.UserPick1_Label = new System.Windows.Forms.Label();
+			this.UserPick2 = new ComboBoxControl();
+			this.UserPick1 = new ComboBoxControl();
+			this.UserCheck2_Label = new System.Windows.Forms.Label();
+			this.UserCheck1_Label = new System.Windows.Forms.Label();
+			this.UserNotes1_Label = new System.Windows.Forms.Label();
+			this.UserNotes2_Label = new System.Windows.Forms.Label();
+			this.Description = new System.Windows.Forms.TabPage();
+			this.NoOfPages_Label = new System.Windows.Forms.Label();
+			this.Height_Label = new System.Windows.Forms.Label();
+			this.Width_Label = new System.Windows.Forms.Label();
+			this.Depth_Label = new System.Windows.Forms.Label();
+			this.IsIllustrated_Label = new System.Windows.Forms.Label();
+			this.IsCollectable_Label = new System.Windows.Forms.Label();
+			this.IsEbook_Label = new System.Windows.Forms.Label();
+			this.uiCommandBar1 = new Janus.Windows.UI.CommandBars.UICommandBar();
+			this.EbookFileName_Label = new System.Windows.Forms.Label();
+			this.EBook = new LE.DocumentBrowseControl();
+			this.Format = new ComboBoxControl();
+			this.Format_Label = new System.Windows.Forms.Label();
+			this.PaperType = new LE.ComboBoxControl();
+			this.PaperType_Label = new System.Windows.Forms.Label();
+			this.TypeFace_Label = new System.Windows.Forms.Label();
+			this.TypeFace = new LE.ComboBoxControl();
+			this.IsAutographed_Label = new System.Windows.Forms.Label();
+			this.Dedication_Label = new System.Windows.Forms.Label();
+			this.Dimensions_Label = new System.Windows.Forms.Label();
+			this.Valuation = new System.Windows.Forms.TabPage();
+			this.PurchaseDate_Label = new System.Windows.Forms.Label();
+			this.PurchaseDate = new DatePickerControl();
+			this.PurchaseCost_Label = new System.Windows.Forms.Label();
+			this.PurchaseCurrency = new ComboBoxControl();
+			this.PurchaseCurrency_Label = new System.Windows.Forms.Label();
+			this.CurrentValue_Label = new System.Windows.Forms.Label();
+			this.Insurer_Label = new System.Windows.Forms.Label();
+			this.Insurer = new ComboBoxControl();
+			this.Appraiser_Label = new System.Windows.Forms.Label();
+			this.Appraiser = new ComboBoxControl();
+			this.SellingPrice_Label = new System.Windows.Forms.Label();
+			this.CoverPrice_Label = new System.Windows.Forms.Label();
+			this.CoverCurrency_Label = new System.Windows.Forms.Label();
+			this.CoverCurrency = new ComboBoxControl();
+			this.SaleDate_Label = new System.Windows.Forms.Label();
+			this.SaleDate = new DatePickerControl();
+			this.CoverCondition = new ComboBoxControl();
+			this.Condition = new ComboBoxControl();
+			this.Storage = new ComboBoxControl();
+			this.Storage_Label = new System.Windows.Forms.Label();
+			this.CoverCondition_Label = new System.Windows.Forms.Label();
+			this.GeneralCondition_Label = new System.Windows.Forms.Label();
+			this.Rating = new System.Windows.Forms.TabPage();
+			this.Ratings = new RatingControl();
+			this.IsRead_Label = new System.Windows.Forms.Label();
+			this.Rating_Label = new System.Windows.Forms.Label();
+			this.ReadToPage_Label = new System.Windows.Forms.Label();
+			this.LastRead_Label = new System.Windows.Forms.Label();
+			this.Reviews = new ReviewListForItemControl();
+			this.PersonalReview_Label = new System.Windows.Forms.Label();
+			this.Document = new System.Windows.Forms.TabPage();
+			this.Documents = new DocumentLinkListControl();
+			this.Note = new System.Windows.Forms.TabPage();
+			this.Library = new System.Windows.Forms.TabPage();
+			this.Content = new System.Windows.Forms.TabPage();
+			this.Awards = new AwardListControl();
+			this.RunningTime_Label = new System.Windows.Forms.Label();
+			this.CaseType_Label = new System.Windows.Forms.Label();
+			this.CaseType = new ComboBoxControl();
+			this.Extra = new System.Windows.Forms.TabPage();
+			this.Extras = new ExtraListForItemControl();
+			this.FileFormat_Label = new System.Windows.Forms.Label();
+			this.FileFormat = new ComboBoxControl();
+			this.NoOfFiles_Label = new System.Windows.Forms.Label();
+			this.RunningTime = new TimePickerControl();
+			this.Collection = new ComboBoxControl();
+			this.Collection_Label = new System.Windows.Forms.Label();
+			this.ItemLocation = new ComboBoxControl();
+			this.toolBar = new Janus.Windows.UI.CommandBars.UICommandBar();
+			this.SaveAndClose1 = new Janus.Windows.UI.CommandBars.UICommand("SaveAndClose");
+			this.smallImageList = new System.Windows.Forms.ImageList(this.components);
+			this.SaveAndClose = new Janus.Windows.UI.CommandBars.UICommand("SaveAndClose");
+			this.Separator12 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Print1 = new Janus.Windows.UI.CommandBars.UICommand("Print");
+			this.Print = new Janus.Windows.UI.CommandBars.UICommand("Print");
+			this.Separator13 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Separator14 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Remove1 = new Janus.Windows.UI.CommandBars.UICommand("Remove");
+			this.Remove = new Janus.Windows.UI.CommandBars.UICommand("Remove");
+			this.Separator15 = new Janus.Windows.UI.CommandBars.UICommand("Separator");
+			this.Back1 = new Janus.Windows.UI.CommandBars.UICommand("Back");
+			this.Forward1 = new Janus.Windows.UI.CommandBars.UICommand("Forward");
+			this.Back = new Janus.Windows.UI.CommandBars.UICommand("Back");
+			this.Forward = new Janus.Windows.UI.CommandBars.UICommand("Forward");
+			this.New1 = new Janus.Windows.UI.CommandBars.UICommand("New");
+			this.New = new Janus.Windows.UI.CommandBars.UICommand("New");
+			this.File1 = new Janus.Windows.UI.CommandBars.UICommand("File");
+			this.File = new Janus.Windows.UI.CommandBars.UICommand("File");
+			this.Tools1 = new Janus.Windows.UI.CommandBars.UICommand("Tools");
+			this.Help1 = new Janus.Windows.UI.CommandBars.UICommand("Help");
+			this.Tools = new Janus.Windows.UI.CommandBars.UICommand("Tools");
+			this.Help = new Janus.Windows.UI.CommandBars.UICommand("Help");
+			this.SaveAndClose2 = new Janus.Windows.UI.CommandBars.UICommand("SaveAndClose");
+			this.ParentItem = new EditBoxControl();
+			this.SubItems = new CollectionSubItemListControl();
+			this.Contents = new CollectionItemContentListControl();
+			this.Characters = new CharacterListForItemControl();
+			this.Design1 = new Janus.Windows.UI.CommandBars.UICommand("Design");
+			this.Design = new Janus.Windows.UI.CommandBars.UICommand("Design");
+			this.Barcode = new TextBoxControl();
+			this.NoOfPages = new LE.NumericTextBoxControl();
+			this.NameOfSeries = new ComboBoxControl();
+			this.LCCN = new LE.TextBoxControl();
+			this.Dewey = new TextBoxControl();
+			this.Volume = new LE.NumericTextBoxControl();
+			this.Summary = new TextBoxControl();
+			this.Title = new TextBoxControl();
+			this.SubTitle = new TextBoxControl();
+			this.Code = new TextBoxControl();
+			this.HeightOfItem = new NumericTextBoxControl();
+			this.WidthOfItem = new NumericTextBoxControl();
+			this.DepthOfItem = new NumericTextBoxControl();
+			this.IsCollectable = new CheckboxControl();
+			this.IsIllustrated = new LE.CheckboxControl();
+			this.IsAutographed = new CheckboxControl();
+			this.Dedication = new LE.TextBoxControl();
+			this.NoOfFiles = new NumericTextBoxControl();
+			this.IsEbook = new LE.CheckboxControl();
+			this.Edition = new LE.NumericTextBoxControl();
+			this.Printing = new LE.NumericTextBoxControl();
+			this.OriginalSubtitle = new TextBoxControl();
+			this.OriginalTitle = new TextBoxControl();
+			this.OriginalVolume = new LE.NumericTextBoxControl();
+			this.CurrentValue = new NumericTextBoxControl();
+			this.CoverPrice = new NumericTextBoxControl();
+			this.PurchaseCost = new NumericTextBoxControl();
+			this.SellingPrice = new NumericTextBoxControl();
+			this.ReadToPage = new LE.NumericTextBoxControl();
+			this.IsRead = new CheckboxControl();
+			this.PersonalReview = new TextBoxControl();
+			this.IsSubItem = new CheckboxControl();
+			this.IsSubItem_Label = new System.Windows.Forms.Label();
+			this.Notes = new TextBoxControl();
+			this.UserNumber2 = new NumericTextBoxControl();
+			this.UserCheck2 = new CheckboxControl();
+			this.UserCheck1 = new CheckboxControl();
+			this.UserText2 = new TextBoxControl();
+			this.UserText1 = new TextBoxControl();
+			this.UserNotes2 = new TextBoxControl();
+			this.UserNotes1 = new TextBoxControl();
+			this.Pictures = new PictureDetailControl();
+			this.UserNotes5 = new TextBoxControl();
+			this.UserNotes5_Label = new System.Windows.Forms.Label();
+			this.UserNotes4 = new TextBoxControl();
+			this.UserNotes4_Label = new System.Windows.Forms.Label();
+			this.OriginalNameOfSeries_Label = new System.Windows.Forms.Label();
+			this.IsForSale = new CheckboxControl();
+			this.IsForSale_Label = new System.Windows.Forms.Label();
+			this.New2 = new Janus.Windows.UI.CommandBars.UICommand("New");
+			this.Back2 = new Janus.Windows.UI.CommandBars.UICommand("Back");
+			this.Forward2 = new Janus.Windows.UI.CommandBars.UICommand("Forward");
+			this.Design2 = new Janus.Windows.UI.CommandBars.UICommand("Design");
+			this.Keywords = new EditBoxControl();
+			this.Keywords_Label = new System.Windows.Forms.Label();
+			this.Loans = new LoanListForItemControl();
+			this.Copies_Label = new System.Windows.Forms.Label();
+			this.infoPanel = new System.Windows.Forms.Panel();
+			this.infoPictureBox = new System.Windows.Forms.PictureBox();
+			this.infoLabel = new System.Windows.Forms.Label();
+			this.info2Label = new System.Windows.Forms.Label();
+			this.info1Label = new System.Windows.Forms.Label();
+			this.PurchaseVendor = new ComboBoxControl();
+			this.PurchaseVendor_Label = new System.Windows.Forms.Label();
+			this.IsSerial = new LE.CheckboxControl();
+			this.IsSerial_Label = new System.Windows.Forms.Label();
+			this.Serial = new System.Windows.Forms.TabPage();
+			this.Serials = new LE.SubscriptionListForCollectionItem();
+			this.ISSN = new LE.TextBoxControl();
+			this.ISSN_Label = new System.Windows.Forms.Label();
+			this.SerialIssue = new LE.NumericTextBoxControl();
+			this.SerialIssue_Label = new System.Windows.Forms.Label();
+			this.SerialVolume = new LE.NumericTextBoxControl();
+			this.SerialVolume_Label = new System.Windows.Forms.Label();
+			this.LastReadDate = new CollectionItemUsageListControl();
+			this.Save2 = new Janus.Windows.UI.CommandBars.UICommand("Save");
+			this.Copies = new CollectionItemCopiesListControl();
+			this.LCC = new TextBoxControl();
+			this.UpdateFromWeb1 = new Janus.Windows.UI.CommandBars.UICommand("UpdateFromWeb");
+			this.UpdateFromWeb = new Janus.Windows.UI.CommandBars.UICommand("UpdateFromWeb");
+			this.ISBN = new LE.ISBNControl();
+			this.LoanScheme = new ComboBoxControl();
+			this.LoanScheme_Label = new System.Windows.Forms.Label();
+			this.CheckOut1 = new Janus.Windows.UI.CommandBars.UICommand("CheckOut");
+			this.CheckIn1 = new Janus.Windows.UI.CommandBars.UICommand("CheckIn");
+			this.CheckOut = new Janus.Windows.UI.CommandBars.UICommand("CheckOut");
+			this.CheckIn = new Janus.Windows.UI.CommandBars.UICommand("CheckIn");
+			this.Edit = new Janus.Windows.UI.CommandBars.UICommand("Edit");
+			this.CheckOut2 = new Janus.Windows.UI.CommandBars.UICommand("CheckOut");
+			this.CheckIn2 = new Janus.Windows.UI.CommandBars.UICommand("CheckIn");
+			this.Print2 = new Janus.Windows.UI.CommandBars.UICommand("Print");
+			this.UpdateFromWeb2 = new Janus.Windows.UI.CommandBars.UICommand("UpdateFromWeb");
+			this.helpProvider = new System.Windows.Forms.HelpProvider();
+			this.Contents1 = new Janus.Windows.UI.CommandBars.UICommand("Contents");
+			this.Contents2 = new Janus.Windows.UI.CommandBars.UICommand("Contents");
+			this.ItemHelp = new Janus.Windows.UI.CommandBars.UICommand("ItemHelp");
+			this.ItemHelp1 = new Janus.Windows.UI.CommandBars.UICommand("ItemHelp");
+			this.rapidSpell = new Keyoti.RapidSpell.RapidSpellAsYouType(this.components);
+			this.ItemLocation_Label = new System.Windows.Forms.Label();
+			this.LCC_Label = new System.Windows.Forms.Label();
+			this.UserDate5_Label = new System.Windows.Forms.Label();
+			this.UserDate5 = new DatePickerControl();
+			this.UserDate4_Label = new System.Windows.Forms.Label();
+			this.UserDate4 = new DatePickerControl();
+			this.UserDate3_Label = new System.Windows.Forms.Label();
+			this.UserDate3 = new DatePickerControl();
+			this.UserNumber5_Label = new System.Windows.Forms.Label();
+			this.UserNumber5 = new NumericTextBoxControl();
+			this.UserNumber4_Label = new System.Windows.Forms.Label();
+			this.UserNumber4 = new NumericTextBoxControl();
+			this.UserNumber3_Label = new System.Windows.Forms.Label();
+			this.UserNumber3 = new NumericTextBoxControl();
+			this.UserNotes3_Label = new System.Windows.Forms.Label();
+			this.UserPick5_Label = new System.Windows.Forms.Label();
+			this.UserPick5 = new ComboBoxControl();
+			this.UserPick4_Label = new System.Windows.Forms.Label();
+			this.UserPick4 = new ComboBoxControl();
+			this.UserPick3_Label = new System.Windows.Forms.Label();
+			this.UserPick3 = new ComboBoxControl();
+			this.UserText5 = new TextBoxControl();
+			this.UserText5_Label = new System.Windows.Forms.Label();
+			this.UserText4 = new TextBoxControl();
+			this.UserText4_Label = new System.Windows.Forms.Label();
+			this.UserText3 = new TextBoxControl();
+			this.UserText3_Label = new System.Windows.Forms.Label();
+			this.UserNotes3 = new TextBoxControl();
+			this.UserCheck5 = new CheckboxControl();
+			this.UserCheck5_Label = new System.Windows.Forms.Label();
+			this.UserCheck4 = new CheckboxControl();
+			this.UserCheck4_Label = new System.Windows.Forms.Label();
+			this.UserCheck3 = new CheckboxControl();
+			this.UserCheck3_Label = new System.Windows.Forms.Label();
+			this.UserNumber1_Label = new System.Windows.Forms.Label();
+			this.UserNumber1 = new NumericTextBoxControl();
+			this.Expander1 = new Janus.Windows.UI.CommandBars.UICommand("Expander");
+			this.Expander = new Janus.Windows.UI.CommandBars.UICommand("Expander");
+			this.tasksPanel = new System.Windows.Forms.Panel();
+			this.collectionItemTaskControl = new CollectionItemTaskControl();
+			this.Extended1 = new Janus.Windows.UI.CommandBars.UICommand("Extended");
+			this.Extended = new Janus.Windows.UI.CommandBars.UICommand("Extended");
+			this.Copy2 = new Janus.Windows.UI.CommandBars.UICommand("Copy");
+			this.Copy1 = new Janus.Windows.UI.CommandBars.UICommand("Copy");
+			this.Loans1 = new Janus.Windows.UI.CommandBars.UICommand("Loans");
+			this.Loans2 = new Janus.Windows.UI.CommandBars.UICommand("Loans");
+			this.welsatro = new Janus.Windows.UI.CommandBars.UICommand("welsatro");
+			this.welsatro1 = new Janus.Windows.UI.CommandBars.UICommand("welsatro");
+			((System.ComponentModel.ISupportInitialize)(this.uiCommandManager)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.BottomRebar1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.uiCommandBar1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.toolBar)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.LeftRebar1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.RightRebar1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.TopRebar1)).BeginInit();
+			this.TopRebar1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.infoPictureBox)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.fixedFieldsExplorerBar)).BeginInit();
+			this.fixedFieldsExplorerBar.SuspendLayout();
+			this.infoPanel.SuspendLayout();
+			this.tabControl.SuspendLayout();
+			this.Classification.SuspendLayout();
+			this.Description.SuspendLayout();
+			this.Publication.SuspendLayout();
+			this.Valuation.SuspendLayout();
+			this.Content.SuspendLayout();
+			this.Rating.SuspendLayout();
+			this.Library.SuspendLayout();
+			this.Document.SuspendLayout();
+			this.Extra.SuspendLayout();
+			this.Note.SuspendLayout();
+			this.User.SuspendLayout();
+			this.tasksPanel.SuspendLayout();
+			this.SuspendLayout();
+			this.Serial.SuspendLayout();
+			// 
+			// TopRebar1
+			// 
+			this.TopRebar1.CommandBars.AddRange(new Janus.Windows.UI.CommandBars.UICommandBar[] {
+			this.uiCommandBar1,
+			this.toolBar});
+			this.TopRebar1.CommandManager = this.uiCommandManager;
+			this.TopRebar1.Dock = System.Windows.Forms.DockStyle.Top;
+			this.TopRebar1.Location = new System.Drawing.Point(0, 0);
+			this.TopRebar1.Name = "TopRebar1";
+			this.TopRebar1.Size = new System.Drawing.Size(689, 54);
+			// 
+			// BottomRebar1
+			// 
+			this.BottomRebar1.CommandManager = this.uiCommandManager;
+			this.BottomRebar1.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.BottomRebar1.Location = new System.Drawing.Point(0, 0);
+			this.BottomRebar1.Name = "BottomRebar1";
+			this.BottomRebar1.Size = new System.Drawing.Size(0, 0);
+			// 
+			// LeftRebar1
+			// 
+			this.LeftRebar1.CommandManager = this.uiCommandManager;
+			this.LeftRebar1.Dock = System.Windows.Forms.DockStyle.Left;
+			this.LeftRebar1.Location = new System.Drawing.Point(0, 0);
+			this.LeftRebar1.Name = "LeftRebar1";
+			this.LeftRebar1.Size = new System.Drawing.Size(0, 0);
+			// 
+			// RightRebar1
+			// 
+			this.RightRebar1.CommandManager = this.uiCommandManager;
+			this.RightRebar1.Dock = System.Windows.Forms.DockStyle.Right;
+			this.RightRebar1.Location = new System.Drawing.Point(0, 0);
+			this.RightRebar1.Name = "RightRebar1";
+			this.RightRebar1.Size = new System.Drawing.Size(0, 0);
+			// 
+			// Separator1
+			// 
+			this.Separator1.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator1.Key = "Separator";
+			this.Separator1.Name = "Separator1";
+			// 
+			// Separator2
+			// 
+			this.Separator2.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator2.Key = "Separator";
+			this.Separator2.Name = "Separator2";
+			// 
+			// Separator3
+			// 
+			this.Separator3.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator3.Key = "Separator";
+			this.Separator3.Name = "Separator3";
+			// 
+			// Separator4
+			// 
+			this.Separator4.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator4.Key = "Separator";
+			this.Separator4.Name = "Separator4";
+			// 
+			// Separator5
+			// 
+			this.Separator5.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator5.Key = "Separator";
+			this.Separator5.Name = "Separator5";
+			// 
+			// Separator6
+			// 
+			this.Separator6.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator6.Key = "Separator";
+			this.Separator6.Name = "Separator6";
+			// 
+			// Separator7
+			// 
+			this.Separator7.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator7.Key = "Separator";
+			this.Separator7.Name = "Separator7";
+			// 
+			// Separator8
+			// 
+			this.Separator8.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator8.Key = "Separator";
+			this.Separator8.Name = "Separator8";
+			// 
+			// Separator9
+			// 
+			this.Separator9.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator9.Key = "Separator";
+			this.Separator9.Name = "Separator9";
+			// 
+			// Separator10
+			// 
+			this.Separator10.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator10.Key = "Separator";
+			this.Separator10.Name = "Separator10";
+			// 
+			// Separator11
+			// 
+			this.Separator11.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator11.Key = "Separator";
+			this.Separator11.Name = "Separator11";
+			// 
+			// uiCommandManager
+			// 
+			this.uiCommandManager.AllowCustomize = Janus.Windows.UI.InheritableBoolean.False;
+			this.uiCommandManager.AlwaysShowFullMenus = true;
+			this.uiCommandManager.BottomRebar = this.BottomRebar1;
+			uiCommandCategory1.CategoryName = "Edit";
+			uiCommandCategory2.CategoryName = "Format";
+			this.uiCommandManager.Categories.AddRange(new Janus.Windows.UI.CommandBars.UICommandCategory[] {
+			uiCommandCategory1,
+			uiCommandCategory2});
+			this.uiCommandManager.CommandBars.AddRange(new Janus.Windows.UI.CommandBars.UICommandBar[] {
+			this.uiCommandBar1,
+			this.toolBar});
+			this.uiCommandManager.Commands.AddRange(new Janus.Windows.UI.CommandBars.UICommand[] {
+			this.File,
+			this.SaveAndClose,
+			this.New,
+			this.Back,
+			this.Forward,
+			this.Print,
+			this.UpdateFromWeb,
+			this.Remove,
+			this.CheckIn,
+			this.CheckOut,
+			this.Edit,
+			this.Tools,
+			this.Design,
+			this.Contents2,
+			this.ItemHelp,
+			this.Help,
+			this.Expander,
+			this.Extended,
+			this.Copy2,
+			this.Loans2,
+			this.welsatro});
+			this.uiCommandManager.ContainerControl = this;
+			this.uiCommandManager.DaysForInfrequency = 5;
+			this.uiCommandManager.Id = new System.Guid("a0d1c56d-7ede-49e6-876e-5cfbadb0f1bc");
+			this.uiCommandManager.ImageList = this.smallImageList;
+			this.uiCommandManager.LeftRebar = this.LeftRebar1;
+			this.uiCommandManager.RightRebar = this.RightRebar1;
+			this.uiCommandManager.ShowAddRemoveButton = Janus.Windows.UI.InheritableBoolean.False;
+			this.uiCommandManager.ShowCustomizeButton = Janus.Windows.UI.InheritableBoolean.False;
+			this.uiCommandManager.TopRebar = this.TopRebar1;
+			this.uiCommandManager.UseThemes = false;
+			// 
+			// fixedFieldsExplorerBar
+			// 
+			this.fixedFieldsExplorerBar.Controls.Add(this.Code);
+			this.fixedFieldsExplorerBar.Controls.Add(this.SubTitle);
+			this.fixedFieldsExplorerBar.Controls.Add(this.Status_Label);
+			this.fixedFieldsExplorerBar.Controls.Add(this.Status);
+			this.fixedFieldsExplorerBar.Controls.Add(this.Title);
+			this.fixedFieldsExplorerBar.Controls.Add(this.Code_Label);
+			this.fixedFieldsExplorerBar.Controls.Add(this.SubTitle_Label);
+			this.fixedFieldsExplorerBar.Controls.Add(this.Title_Label);
+			this.fixedFieldsExplorerBar.BackgroundFormatStyle.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(252)), ((System.Byte)(251)), ((System.Byte)(248)));
+			this.fixedFieldsExplorerBar.BackgroundFormatStyle.BackColorGradient = System.Drawing.Color.FromArgb(((System.Byte)(239)), ((System.Byte)(237)), ((System.Byte)(223)));
+			this.fixedFieldsExplorerBar.BackgroundFormatStyle.BackgroundGradientMode = Janus.Windows.ExplorerBar.BackgroundGradientMode.ForwardDiagonal;
+			this.fixedFieldsExplorerBar.BackgroundFormatStyle.BlendGradient = 0F;
+			this.fixedFieldsExplorerBar.BorderStyle = Janus.Windows.ExplorerBar.BorderStyle.None;
+			this.fixedFieldsExplorerBar.Dock = System.Windows.Forms.DockStyle.Top;
+			this.fixedFieldsExplorerBar.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.fixedFieldsExplorerBar.ItemsStateStyles.HotFormatStyle.FontUnderline = Janus.Windows.ExplorerBar.TriState.True;
+			this.fixedFieldsExplorerBar.Location = new System.Drawing.Point(0, 54);
+			this.fixedFieldsExplorerBar.Name = "fixedFieldsExplorerBar";
+			this.fixedFieldsExplorerBar.Size = new System.Drawing.Size(639, 74);
+			this.fixedFieldsExplorerBar.TabIndex = 9;
+			this.fixedFieldsExplorerBar.Text = "explorerBar";
+			this.fixedFieldsExplorerBar.ThemedAreas = Janus.Windows.ExplorerBar.ThemedArea.None;
+			// 
+			// tabControl
+			// 
+			this.tabControl.Controls.Add(this.Classification);
+			this.tabControl.Controls.Add(this.Description);
+			this.tabControl.Controls.Add(this.Publication);
+			this.tabControl.Controls.Add(this.Valuation);
+			this.tabControl.Controls.Add(this.Serial);
+			this.tabControl.Controls.Add(this.Content);
+			this.tabControl.Controls.Add(this.Rating);
+			this.tabControl.Controls.Add(this.Library);
+			this.tabControl.Controls.Add(this.Document);
+			this.tabControl.Controls.Add(this.Extra);
+			this.tabControl.Controls.Add(this.Note);
+			this.tabControl.Controls.Add(this.User);
+			this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tabControl.Location = new System.Drawing.Point(0, 153);
+			this.tabControl.Name = "tabControl";
+			this.tabControl.SelectedIndex = 0;
+			this.tabControl.Size = new System.Drawing.Size(639, 408);
+			this.tabControl.TabIndex = 12;
+			this.tabControl.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.tabControl.Click += new System.EventHandler(this.EditorFieldClear);
+			this.tabControl.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.tabControl.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.tabControl.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// Publication
+			// 
+			this.Publication.Controls.Add(this.OriginalNameOfSeries_Label);
+			this.Publication.Controls.Add(this.OriginalSubtitle);
+			this.Publication.Controls.Add(this.OriginalTitle);
+			this.Publication.Controls.Add(this.OriginalNameOfSeries);
+			this.Publication.Controls.Add(this.OriginalLanguage);
+			this.Publication.Controls.Add(this.OriginalPublisher);
+			this.Publication.Controls.Add(this.OriginalCountryOfPublication);
+			this.Publication.Controls.Add(this.Language);
+			this.Publication.Controls.Add(this.CountryOfPublication);
+			this.Publication.Controls.Add(this.Publisher);
+			this.Publication.Controls.Add(this.OriginalSubTitle_Label);
+			this.Publication.Controls.Add(this.OriginalTitle_Label);
+			this.Publication.Controls.Add(this.OriginalLanguage_Label);
+			this.Publication.Controls.Add(this.OriginalCountryOfPublication_Label);
+			this.Publication.Controls.Add(this.OriginalCopyrightDateLabel);
+			this.Publication.Controls.Add(this.OriginalCopyrightDate);
+			this.Publication.Controls.Add(this.OriginalPublishedDate_Label);
+			this.Publication.Controls.Add(this.OriginalPublisher_Label);
+			this.Publication.Controls.Add(this.OriginalPublishedDate);
+			this.Publication.Controls.Add(this.Language_Label);
+			this.Publication.Controls.Add(this.CountryOfPublication_Label);
+			this.Publication.Controls.Add(this.CopyrightDate_Label);
+			this.Publication.Controls.Add(this.CopyrightDate);
+			this.Publication.Controls.Add(this.PublishedDate_Label);
+			this.Publication.Controls.Add(this.Publisher_Label);
+			this.Publication.Controls.Add(this.PublishedDate);
+			this.Publication.Controls.Add(this.Printer_Label);
+			this.Publication.Controls.Add(this.Printer);
+			this.Publication.Controls.Add(this.Edition_Label);
+			this.Publication.Controls.Add(this.Edition);
+			this.Publication.Controls.Add(this.Printing_Label);
+			this.Publication.Controls.Add(this.Printing);
+			this.Publication.Controls.Add(this.OriginalPrinter_Label);
+			this.Publication.Controls.Add(this.OriginalPrinter);
+			this.Publication.Controls.Add(this.OriginalVolume_Label);
+			this.Publication.Controls.Add(this.OriginalVolume);
+			this.Publication.AllowDrop = true;
+			this.Publication.Location = new System.Drawing.Point(4, 22);
+			this.Publication.Name = "Publication";
+			this.Publication.Size = new System.Drawing.Size(631, 382);
+			this.Publication.TabIndex = 1;
+			this.Publication.Text = "Publication";
+			this.Publication.UseVisualStyleBackColor = true;
+			this.Publication.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.Publication.Click += new System.EventHandler(this.EditorFieldClear);
+			this.Publication.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.Publication.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.Publication.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// Classification
+			// 
+			this.Classification.Controls.Add(this.LCC);
+			this.Classification.Controls.Add(this.LCC_Label);
+			this.Classification.Controls.Add(this.Keywords);
+			this.Classification.Controls.Add(this.Keywords_Label);
+			this.Classification.Controls.Add(this.Pictures);
+			this.Classification.Controls.Add(this.Summary);
+			this.Classification.Controls.Add(this.Dewey);
+			this.Classification.Controls.Add(this.NameOfSeries);
+			this.Classification.Controls.Add(this.Barcode);
+			this.Classification.Controls.Add(this.Summary_Label);
+			this.Classification.Controls.Add(this.NameOfSeries_Label);
+			this.Classification.Controls.Add(this.Dewey_Label);
+			this.Classification.Controls.Add(this.Barcode_Label);
+			this.Classification.Controls.Add(this.Categories);
+			this.Classification.Controls.Add(this.Artists);
+			this.Classification.Controls.Add(this.LCCN);
+			this.Classification.Controls.Add(this.LCCN_Label);
+			this.Classification.Controls.Add(this.ISBN_Label);
+			this.Classification.Controls.Add(this.ISBN);
+			this.Classification.Controls.Add(this.Volume_Label);
+			this.Classification.Controls.Add(this.Volume);
+			this.Classification.Controls.Add(this.volumesInSeries_Label);
+			this.Classification.AllowDrop = true;
+			this.Classification.Location = new System.Drawing.Point(4, 22);
+			this.Classification.Name = "Classification";
+			this.Classification.Size = new System.Drawing.Size(631, 382);
+			this.Classification.TabIndex = 0;
+			this.Classification.Text = "Classification";
+			this.Classification.UseVisualStyleBackColor = true;
+			this.Classification.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.Classification.Click += new System.EventHandler(this.EditorFieldClear);
+			this.Classification.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.Classification.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.Classification.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// Artists
+			// 
+			this.Artists.BackColor = System.Drawing.Color.Transparent;
+			this.Artists.Disabled = false;
+			this.Artists.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Artists.IsDesigning = false;
+			this.Artists.Location = new System.Drawing.Point(364, 15);
+			this.Artists.Name = "Artists";
+			this.Artists.ShowBrowseButton = false;
+			this.Artists.ShowExpanded = false;
+			this.Artists.Size = new System.Drawing.Size(302, 176);
+			this.Artists.TabIndex = 8;
+			// 
+			// Categories
+			// 
+			this.Categories.BackColor = System.Drawing.Color.Transparent;
+			this.Categories.Disabled = false;
+			this.Categories.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Categories.IsDesigning = false;
+			this.Categories.Location = new System.Drawing.Point(363, 197);
+			this.Categories.Name = "Categories";
+			this.Categories.Size = new System.Drawing.Size(304, 139);
+			this.Categories.TabIndex = 9;
+			// 
+			// Title_Label
+			// 
+			this.Title_Label.AutoSize = true;
+			this.Title_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Title_Label.Location = new System.Drawing.Point(16, 13);
+			this.Title_Label.Name = "Title_Label";
+			this.Title_Label.Size = new System.Drawing.Size(36, 13);
+			this.Title_Label.TabIndex = 103;
+			this.Title_Label.Text = "Title:";
+			// 
+			// Code_Label
+			// 
+			this.Code_Label.AutoSize = true;
+			this.Code_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Code_Label.Location = new System.Drawing.Point(378, 13);
+			this.Code_Label.Name = "Code_Label";
+			this.Code_Label.Size = new System.Drawing.Size(42, 13);
+			this.Code_Label.TabIndex = 106;
+			this.Code_Label.Text = "Code:";
+			// 
+			// SubTitle_Label
+			// 
+			this.SubTitle_Label.AutoSize = true;
+			this.SubTitle_Label.BackColor = System.Drawing.Color.Transparent;
+			this.SubTitle_Label.Location = new System.Drawing.Point(16, 47);
+			this.SubTitle_Label.Name = "SubTitle_Label";
+			this.SubTitle_Label.Size = new System.Drawing.Size(63, 13);
+			this.SubTitle_Label.TabIndex = 104;
+			this.SubTitle_Label.Text = "Sub-Title:";
+			// 
+			// Status_Label
+			// 
+			this.Status_Label.AutoSize = true;
+			this.Status_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Status_Label.Location = new System.Drawing.Point(378, 47);
+			this.Status_Label.Name = "Status_Label";
+			this.Status_Label.Size = new System.Drawing.Size(48, 13);
+			this.Status_Label.TabIndex = 107;
+			this.Status_Label.Text = "Status:";
+			// 
+			// Barcode_Label
+			// 
+			this.Barcode_Label.AutoSize = true;
+			this.Barcode_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Barcode_Label.Location = new System.Drawing.Point(117, 21);
+			this.Barcode_Label.Name = "Barcode_Label";
+			this.Barcode_Label.Size = new System.Drawing.Size(59, 13);
+			this.Barcode_Label.TabIndex = 17;
+			this.Barcode_Label.Text = "Barcode:";
+			// 
+			// Dewey_Label
+			// 
+			this.Dewey_Label.AutoSize = true;
+			this.Dewey_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Dewey_Label.Location = new System.Drawing.Point(362, 347);
+			this.Dewey_Label.Name = "Dewey_Label";
+			this.Dewey_Label.Size = new System.Drawing.Size(51, 13);
+			this.Dewey_Label.TabIndex = 22;
+			this.Dewey_Label.Text = "Dewey:";
+			// 
+			// LCCN_Label
+			// 
+			this.LCCN_Label.AutoSize = true;
+			this.LCCN_Label.BackColor = System.Drawing.Color.Transparent;
+			this.LCCN_Label.Location = new System.Drawing.Point(117, 83);
+			this.LCCN_Label.Name = "LCCN_Label";
+			this.LCCN_Label.Size = new System.Drawing.Size(60, 13);
+			this.LCCN_Label.TabIndex = 201;
+			this.LCCN_Label.Text = "LCCN:";
+			// 
+			// ISBN_Label
+			// 
+			this.ISBN_Label.BackColor = System.Drawing.Color.Transparent;
+			this.ISBN_Label.Location = new System.Drawing.Point(117, 51);
+			this.ISBN_Label.Name = "ISBN_Label";
+			this.ISBN_Label.Size = new System.Drawing.Size(60, 26);
+			this.ISBN_Label.TabIndex = 202;
+			this.ISBN_Label.Text = "ISBN:";
+			// 
+			// NameOfSeries_Label
+			// 
+			this.NameOfSeries_Label.AutoSize = true;
+			this.NameOfSeries_Label.BackColor = System.Drawing.Color.Transparent;
+			this.NameOfSeries_Label.Location = new System.Drawing.Point(16, 147);
+			this.NameOfSeries_Label.Name = "NameOfSeries_Label";
+			this.NameOfSeries_Label.Size = new System.Drawing.Size(88, 13);
+			this.NameOfSeries_Label.TabIndex = 109;
+			this.NameOfSeries_Label.Text = "Part of series:";
+			// 
+			// Volume_Label
+			// 
+			this.Volume_Label.AutoSize = true;
+			this.Volume_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Volume_Label.Location = new System.Drawing.Point(117, 114);
+			this.Volume_Label.Name = "Volume_Label";
+			this.Volume_Label.Size = new System.Drawing.Size(59, 13);
+			this.Volume_Label.TabIndex = 203;
+			this.Volume_Label.Text = "Volume:";
+			// 
+			// Summary_Label
+			// 
+			this.Summary_Label.AutoSize = true;
+			this.Summary_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Summary_Label.Location = new System.Drawing.Point(16, 181);
+			this.Summary_Label.Name = "Summary_Label";
+			this.Summary_Label.Size = new System.Drawing.Size(68, 13);
+			this.Summary_Label.TabIndex = 113;
+			this.Summary_Label.Text = "Summary:";
+			// 
+			// volumesInSeries_Label
+			// 
+			this.volumesInSeries_Label.AutoSize = true;
+			this.volumesInSeries_Label.BackColor = System.Drawing.Color.Transparent;
+			this.volumesInSeries_Label.Location = new System.Drawing.Point(215, 115);
+			this.volumesInSeries_Label.Name = "volumesInSeries_Label";
+			this.volumesInSeries_Label.Size = new System.Drawing.Size(33, 13);
+			this.volumesInSeries_Label.TabIndex = 204;
+			this.volumesInSeries_Label.Text = "of";
+			// 
+			// Edit1
+			// 
+			this.Edit1.Key = "Edit";
+			this.Edit1.Name = "Edit1";
+			// 
+			// PublishedDate
+			// 
+			this.PublishedDate.BackColor = System.Drawing.Color.Transparent;
+			this.PublishedDate.Disabled = false;
+			this.PublishedDate.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.PublishedDate.IsDesigning = false;
+			this.PublishedDate.Location = new System.Drawing.Point(124, 44);
+			this.PublishedDate.Name = "PublishedDate";
+			this.PublishedDate.Ordinal = 0;
+			this.PublishedDate.Size = new System.Drawing.Size(131, 27);
+			this.PublishedDate.TabIndex = 1;
+			// 
+			// Publisher_Label
+			// 
+			this.Publisher_Label.AutoSize = true;
+			this.Publisher_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Publisher_Label.Location = new System.Drawing.Point(16, 19);
+			this.Publisher_Label.Name = "Publisher_Label";
+			this.Publisher_Label.Size = new System.Drawing.Size(64, 13);
+			this.Publisher_Label.TabIndex = 113;
+			this.Publisher_Label.Text = "Publisher:";
+			// 
+			// PublishedDate_Label
+			// 
+			this.PublishedDate_Label.AutoSize = true;
+			this.PublishedDate_Label.BackColor = System.Drawing.Color.Transparent;
+			this.PublishedDate_Label.Location = new System.Drawing.Point(16, 50);
+			this.PublishedDate_Label.Name = "PublishedDate_Label";
+			this.PublishedDate_Label.Size = new System.Drawing.Size(95, 13);
+			this.PublishedDate_Label.TabIndex = 114;
+			this.PublishedDate_Label.Text = "Published date:";
+			// 
+			// CopyrightDate_Label
+			// 
+			this.CopyrightDate_Label.AutoSize = true;
+			this.CopyrightDate_Label.BackColor = System.Drawing.Color.Transparent;
+			this.CopyrightDate_Label.Location = new System.Drawing.Point(16, 81);
+			this.CopyrightDate_Label.Name = "CopyrightDate_Label";
+			this.CopyrightDate_Label.Size = new System.Drawing.Size(97, 13);
+			this.CopyrightDate_Label.TabIndex = 116;
+			this.CopyrightDate_Label.Text = "Copyright date:";
+			// 
+			// CopyrightDate
+			// 
+			this.CopyrightDate.BackColor = System.Drawing.Color.Transparent;
+			this.CopyrightDate.Disabled = false;
+			this.CopyrightDate.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.CopyrightDate.IsDesigning = false;
+			this.CopyrightDate.Location = new System.Drawing.Point(124, 75);
+			this.CopyrightDate.Name = "CopyrightDate";
+			this.CopyrightDate.Ordinal = 0;
+			this.CopyrightDate.Size = new System.Drawing.Size(131, 27);
+			this.CopyrightDate.TabIndex = 2;
+			// 
+			// Printer_Label
+			// 
+			this.Printer_Label.AutoSize = true;
+			this.Printer_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Printer_Label.Location = new System.Drawing.Point(16, 144);
+			this.Printer_Label.Name = "Printer_Label";
+			this.Printer_Label.Size = new System.Drawing.Size(51, 13);
+			this.Printer_Label.TabIndex = 201;
+			this.Printer_Label.Text = "Printer:";
+			// 
+			// CountryOfPublication_Label
+			// 
+			this.CountryOfPublication_Label.BackColor = System.Drawing.Color.Transparent;
+			this.CountryOfPublication_Label.Location = new System.Drawing.Point(16, 108);
+			this.CountryOfPublication_Label.Name = "CountryOfPublication_Label";
+			this.CountryOfPublication_Label.Size = new System.Drawing.Size(102, 26);
+			this.CountryOfPublication_Label.TabIndex = 124;
+			this.CountryOfPublication_Label.Text = "Country of publication:";
+			// 
+			// Language_Label
+			// 
+			this.Language_Label.AutoSize = true;
+			this.Language_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Language_Label.Location = new System.Drawing.Point(16, 174);
+			this.Language_Label.Name = "Language_Label";
+			this.Language_Label.Size = new System.Drawing.Size(67, 13);
+			this.Language_Label.TabIndex = 128;
+			this.Language_Label.Text = "Language:";
+			// 
+			// Edition_Label
+			// 
+			this.Edition_Label.AutoSize = true;
+			this.Edition_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Edition_Label.Location = new System.Drawing.Point(16, 205);
+			this.Edition_Label.Name = "Edition_Label";
+			this.Edition_Label.Size = new System.Drawing.Size(67, 13);
+			this.Edition_Label.TabIndex = 202;
+			this.Edition_Label.Text = "Edition:";
+			// 
+			// Printing_Label
+			// 
+			this.Printing_Label.AutoSize = true;
+			this.Printing_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Printing_Label.Location = new System.Drawing.Point(16, 236);
+			this.Printing_Label.Name = "Printing_Label";
+			this.Printing_Label.Size = new System.Drawing.Size(67, 13);
+			this.Printing_Label.TabIndex = 203;
+			this.Printing_Label.Text = "Printing:";
+			// 
+			// OriginalLanguage_Label
+			// 
+			this.OriginalLanguage_Label.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalLanguage_Label.Location = new System.Drawing.Point(366, 266);
+			this.OriginalLanguage_Label.Name = "OriginalLanguage_Label";
+			this.OriginalLanguage_Label.Size = new System.Drawing.Size(106, 13);
+			this.OriginalLanguage_Label.TabIndex = 158;
+			this.OriginalLanguage_Label.Text = "Language:";
+			// 
+			// OriginalCountryOfPublication_Label
+			// 
+			this.OriginalCountryOfPublication_Label.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalCountryOfPublication_Label.Location = new System.Drawing.Point(366, 200);
+			this.OriginalCountryOfPublication_Label.Name = "OriginalCountryOfPublication_Label";
+			this.OriginalCountryOfPublication_Label.Size = new System.Drawing.Size(108, 26);
+			this.OriginalCountryOfPublication_Label.TabIndex = 154;
+			this.OriginalCountryOfPublication_Label.Text = "Country of publication.:";
+			// 
+			// OriginalPrinter_Label
+			// 
+			this.OriginalPrinter_Label.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalPrinter_Label.Location = new System.Drawing.Point(366, 235);
+			this.OriginalPrinter_Label.Name = "OriginalPrinter_Label";
+			this.OriginalPrinter_Label.Size = new System.Drawing.Size(106, 13);
+			this.OriginalPrinter_Label.TabIndex = 204;
+			this.OriginalPrinter_Label.Text = "Original Printer:";
+			// 
+			// OriginalCopyrightDateLabel
+			// 
+			this.OriginalCopyrightDateLabel.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalCopyrightDateLabel.Location = new System.Drawing.Point(366, 169);
+			this.OriginalCopyrightDateLabel.Name = "OriginalCopyrightDateLabel";
+			this.OriginalCopyrightDateLabel.Size = new System.Drawing.Size(110, 25);
+			this.OriginalCopyrightDateLabel.TabIndex = 146;
+			this.OriginalCopyrightDateLabel.Text = "Copyright date:";
+			// 
+			// OriginalCopyrightDate
+			// 
+			this.OriginalCopyrightDate.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalCopyrightDate.Disabled = false;
+			this.OriginalCopyrightDate.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.OriginalCopyrightDate.IsDesigning = false;
+			this.OriginalCopyrightDate.Location = new System.Drawing.Point(478, 168);
+			this.OriginalCopyrightDate.Name = "OriginalCopyrightDate";
+			this.OriginalCopyrightDate.Ordinal = 0;
+			this.OriginalCopyrightDate.Size = new System.Drawing.Size(131, 27);
+			this.OriginalCopyrightDate.TabIndex = 12;
+			// 
+			// OriginalPublishedDate_Label
+			// 
+			this.OriginalPublishedDate_Label.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalPublishedDate_Label.Location = new System.Drawing.Point(366, 139);
+			this.OriginalPublishedDate_Label.Name = "OriginalPublishedDate_Label";
+			this.OriginalPublishedDate_Label.Size = new System.Drawing.Size(106, 26);
+			this.OriginalPublishedDate_Label.TabIndex = 144;
+			this.OriginalPublishedDate_Label.Text = "Published date:";
+			// 
+			// OriginalPublisher_Label
+			// 
+			this.OriginalPublisher_Label.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalPublisher_Label.Location = new System.Drawing.Point(366, 112);
+			this.OriginalPublisher_Label.Name = "OriginalPublisher_Label";
+			this.OriginalPublisher_Label.Size = new System.Drawing.Size(112, 14);
+			this.OriginalPublisher_Label.TabIndex = 143;
+			this.OriginalPublisher_Label.Text = "Publisher:";
+			// 
+			// OriginalPublishedDate
+			// 
+			this.OriginalPublishedDate.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalPublishedDate.Disabled = false;
+			this.OriginalPublishedDate.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.OriginalPublishedDate.IsDesigning = false;
+			this.OriginalPublishedDate.Location = new System.Drawing.Point(478, 137);
+			this.OriginalPublishedDate.Name = "OriginalPublishedDate";
+			this.OriginalPublishedDate.Ordinal = 0;
+			this.OriginalPublishedDate.Size = new System.Drawing.Size(131, 27);
+			this.OriginalPublishedDate.TabIndex = 11;
+			// 
+			// OriginalSubTitle_Label
+			// 
+			this.OriginalSubTitle_Label.AutoSize = true;
+			this.OriginalSubTitle_Label.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalSubTitle_Label.Location = new System.Drawing.Point(366, 81);
+			this.OriginalSubTitle_Label.Name = "OriginalSubTitle_Label";
+			this.OriginalSubTitle_Label.Size = new System.Drawing.Size(63, 13);
+			this.OriginalSubTitle_Label.TabIndex = 162;
+			this.OriginalSubTitle_Label.Text = "Sub-Title:";
+			// 
+			// OriginalTitle_Label
+			// 
+			this.OriginalTitle_Label.AutoSize = true;
+			this.OriginalTitle_Label.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalTitle_Label.Location = new System.Drawing.Point(366, 51);
+			this.OriginalTitle_Label.Name = "OriginalTitle_Label";
+			this.OriginalTitle_Label.Size = new System.Drawing.Size(36, 13);
+			this.OriginalTitle_Label.TabIndex = 161;
+			this.OriginalTitle_Label.Text = "Title:";
+			// 
+			// OriginalVolume_Label
+			// 
+			this.OriginalVolume_Label.AutoSize = true;
+			this.OriginalVolume_Label.Location = new System.Drawing.Point(366, 328);
+			this.OriginalVolume_Label.Name = "OriginalVolume_Label";
+			this.OriginalVolume_Label.Size = new System.Drawing.Size(98, 13);
+			this.OriginalVolume_Label.TabIndex = 205;
+			this.OriginalVolume_Label.Text = "Original Volume:";
+			// 
+			// Publisher
+			// 
+			this.Publisher.AllowBrowsing = true;
+			this.Publisher.AllowEditing = true;
+			this.Publisher.BackColor = System.Drawing.Color.Transparent;
+			this.Publisher.Disabled = false;
+			this.Publisher.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Publisher.IsDesigning = false;
+			this.Publisher.Location = new System.Drawing.Point(124, 13);
+			this.Publisher.Name = "Publisher";
+			this.Publisher.ReadOnly = true;
+			this.Publisher.Size = new System.Drawing.Size(190, 27);
+			this.Publisher.TabIndex = 0;
+			// 
+			// CountryOfPublication
+			// 
+			this.CountryOfPublication.AllowBrowsing = true;
+			this.CountryOfPublication.AllowEditing = true;
+			this.CountryOfPublication.BackColor = System.Drawing.Color.Transparent;
+			this.CountryOfPublication.Disabled = false;
+			this.CountryOfPublication.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.CountryOfPublication.IsDesigning = false;
+			this.CountryOfPublication.Location = new System.Drawing.Point(124, 106);
+			this.CountryOfPublication.Name = "CountryOfPublication";
+			this.CountryOfPublication.ReadOnly = true;
+			this.CountryOfPublication.Size = new System.Drawing.Size(190, 27);
+			this.CountryOfPublication.TabIndex = 3;
+			// 
+			// Printer
+			// 
+			this.Printer.AllowBrowsing = true;
+			this.Printer.AllowEditing = true;
+			this.Printer.BackColor = System.Drawing.Color.Transparent;
+			this.Printer.Disabled = false;
+			this.Printer.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Printer.IsDesigning = false;
+			this.Printer.Location = new System.Drawing.Point(124, 137);
+			this.Printer.Name = "Printer";
+			this.Printer.ReadOnly = true;
+			this.Printer.Size = new System.Drawing.Size(190, 26);
+			this.Printer.TabIndex = 206;
+			// 
+			// Language
+			// 
+			this.Language.AllowBrowsing = true;
+			this.Language.AllowEditing = true;
+			this.Language.BackColor = System.Drawing.Color.Transparent;
+			this.Language.Disabled = false;
+			this.Language.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Language.IsDesigning = false;
+			this.Language.Location = new System.Drawing.Point(124, 168);
+			this.Language.Name = "Language";
+			this.Language.ReadOnly = true;
+			this.Language.Size = new System.Drawing.Size(190, 26);
+			this.Language.TabIndex = 5;
+			// 
+			// OriginalCountryOfPublication
+			// 
+			this.OriginalCountryOfPublication.AllowBrowsing = true;
+			this.OriginalCountryOfPublication.AllowEditing = true;
+			this.OriginalCountryOfPublication.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalCountryOfPublication.Disabled = false;
+			this.OriginalCountryOfPublication.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.OriginalCountryOfPublication.IsDesigning = false;
+			this.OriginalCountryOfPublication.Location = new System.Drawing.Point(478, 199);
+			this.OriginalCountryOfPublication.Name = "OriginalCountryOfPublication";
+			this.OriginalCountryOfPublication.ReadOnly = true;
+			this.OriginalCountryOfPublication.Size = new System.Drawing.Size(190, 27);
+			this.OriginalCountryOfPublication.TabIndex = 13;
+			// 
+			// OriginalPublisher
+			// 
+			this.OriginalPublisher.AllowBrowsing = true;
+			this.OriginalPublisher.AllowEditing = true;
+			this.OriginalPublisher.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalPublisher.Disabled = false;
+			this.OriginalPublisher.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.OriginalPublisher.IsDesigning = false;
+			this.OriginalPublisher.Location = new System.Drawing.Point(478, 106);
+			this.OriginalPublisher.Name = "OriginalPublisher";
+			this.OriginalPublisher.ReadOnly = true;
+			this.OriginalPublisher.Size = new System.Drawing.Size(190, 27);
+			this.OriginalPublisher.TabIndex = 10;
+			// 
+			// OriginalPrinter
+			// 
+			this.OriginalPrinter.AllowBrowsing = true;
+			this.OriginalPrinter.AllowEditing = true;
+			this.OriginalPrinter.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalPrinter.Disabled = false;
+			this.OriginalPrinter.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.OriginalPrinter.IsDesigning = false;
+			this.OriginalPrinter.Location = new System.Drawing.Point(478, 230);
+			this.OriginalPrinter.Name = "OriginalPrinter";
+			this.OriginalPrinter.ReadOnly = true;
+			this.OriginalPrinter.Size = new System.Drawing.Size(190, 27);
+			this.OriginalPrinter.TabIndex = 207;
+			// 
+			// OriginalLanguage
+			// 
+			this.OriginalLanguage.AllowBrowsing = true;
+			this.OriginalLanguage.AllowEditing = true;
+			this.OriginalLanguage.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalLanguage.Disabled = false;
+			this.OriginalLanguage.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.OriginalLanguage.IsDesigning = false;
+			this.OriginalLanguage.Location = new System.Drawing.Point(478, 261);
+			this.OriginalLanguage.Name = "OriginalLanguage";
+			this.OriginalLanguage.ReadOnly = true;
+			this.OriginalLanguage.Size = new System.Drawing.Size(190, 27);
+			this.OriginalLanguage.TabIndex = 15;
+			// 
+			// OriginalNameOfSeries
+			// 
+			this.OriginalNameOfSeries.AllowBrowsing = true;
+			this.OriginalNameOfSeries.AllowEditing = true;
+			this.OriginalNameOfSeries.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalNameOfSeries.Disabled = false;
+			this.OriginalNameOfSeries.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.OriginalNameOfSeries.IsDesigning = false;
+			this.OriginalNameOfSeries.Location = new System.Drawing.Point(478, 292);
+			this.OriginalNameOfSeries.Name = "OriginalNameOfSeries";
+			this.OriginalNameOfSeries.ReadOnly = true;
+			this.OriginalNameOfSeries.Size = new System.Drawing.Size(190, 27);
+			this.OriginalNameOfSeries.TabIndex = 16;
+			// 
+			// Status
+			// 
+			this.Status.AllowBrowsing = true;
+			this.Status.AllowEditing = true;
+			this.Status.BackColor = System.Drawing.Color.Transparent;
+			this.Status.Disabled = false;
+			this.Status.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Status.IsDesigning = false;
+			this.Status.Location = new System.Drawing.Point(453, 41);
+			this.Status.Name = "Status";
+			this.Status.ReadOnly = true;
+			this.Status.Size = new System.Drawing.Size(223, 27);
+			this.Status.TabIndex = 3;
+			// 
+			// User
+			// 
+			this.User.Controls.Add(this.UserNotes5);
+			this.User.Controls.Add(this.UserNotes5_Label);
+			this.User.Controls.Add(this.UserNotes4);
+			this.User.Controls.Add(this.UserNotes4_Label);
+			this.User.Controls.Add(this.UserNotes3);
+			this.User.Controls.Add(this.UserNotes3_Label);
+			this.User.Controls.Add(this.UserCheck5);
+			this.User.Controls.Add(this.UserCheck5_Label);
+			this.User.Controls.Add(this.UserCheck4);
+			this.User.Controls.Add(this.UserCheck4_Label);
+			this.User.Controls.Add(this.UserCheck3);
+			this.User.Controls.Add(this.UserCheck3_Label);
+			this.User.Controls.Add(this.UserPick5_Label);
+			this.User.Controls.Add(this.UserPick5);
+			this.User.Controls.Add(this.UserPick4_Label);
+			this.User.Controls.Add(this.UserPick4);
+			this.User.Controls.Add(this.UserPick3_Label);
+			this.User.Controls.Add(this.UserPick3);
+			this.User.Controls.Add(this.UserDate5_Label);
+			this.User.Controls.Add(this.UserDate5);
+			this.User.Controls.Add(this.UserDate4_Label);
+			this.User.Controls.Add(this.UserDate4);
+			this.User.Controls.Add(this.UserDate3_Label);
+			this.User.Controls.Add(this.UserDate3);
+			this.User.Controls.Add(this.UserText5);
+			this.User.Controls.Add(this.UserText5_Label);
+			this.User.Controls.Add(this.UserText4);
+			this.User.Controls.Add(this.UserText4_Label);
+			this.User.Controls.Add(this.UserText3);
+			this.User.Controls.Add(this.UserText3_Label);
+			this.User.Controls.Add(this.UserNumber5_Label);
+			this.User.Controls.Add(this.UserNumber5);
+			this.User.Controls.Add(this.UserNumber4_Label);
+			this.User.Controls.Add(this.UserNumber4);
+			this.User.Controls.Add(this.UserNumber3_Label);
+			this.User.Controls.Add(this.UserNumber3);
+			this.User.Controls.Add(this.UserNotes2);
+			this.User.Controls.Add(this.UserNotes1);
+			this.User.Controls.Add(this.UserCheck2);
+			this.User.Controls.Add(this.UserCheck1);
+			this.User.Controls.Add(this.UserText2);
+			this.User.Controls.Add(this.UserText1);
+			this.User.Controls.Add(this.UserNumber2);
+			this.User.Controls.Add(this.UserNumber1);
+			this.User.Controls.Add(this.UserNotes2_Label);
+			this.User.Controls.Add(this.UserNotes1_Label);
+			this.User.Controls.Add(this.UserCheck2_Label);
+			this.User.Controls.Add(this.UserCheck1_Label);
+			this.User.Controls.Add(this.UserPick2_Label);
+			this.User.Controls.Add(this.UserPick1_Label);
+			this.User.Controls.Add(this.UserPick2);
+			this.User.Controls.Add(this.UserPick1);
+			this.User.Controls.Add(this.UserDate2_Label);
+			this.User.Controls.Add(this.UserDate1_Label);
+			this.User.Controls.Add(this.UserDate2);
+			this.User.Controls.Add(this.UserDate1);
+			this.User.Controls.Add(this.UserText2_Label);
+			this.User.Controls.Add(this.UserText1_Label);
+			this.User.Controls.Add(this.UserNumber2_Label);
+			this.User.Controls.Add(this.UserNumber1_Label);
+			this.User.AllowDrop = true;
+			this.User.Location = new System.Drawing.Point(4, 22);
+			this.User.Name = "User";
+			this.User.Size = new System.Drawing.Size(631, 382);
+			this.User.TabIndex = 2;
+			this.User.Text = "User";
+			this.User.UseVisualStyleBackColor = true;
+			this.User.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.User.Click += new System.EventHandler(this.EditorFieldClear);
+			this.User.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.User.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.User.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// UserNumber2_Label
+			// 
+			this.UserNumber2_Label.AutoSize = true;
+			this.UserNumber2_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserNumber2_Label.Location = new System.Drawing.Point(16, 50);
+			this.UserNumber2_Label.Name = "UserNumber2_Label";
+			this.UserNumber2_Label.Size = new System.Drawing.Size(78, 13);
+			this.UserNumber2_Label.TabIndex = 131;
+			this.UserNumber2_Label.Text = "Number (2):";
+			// 
+			// UserText2_Label
+			// 
+			this.UserText2_Label.AutoSize = true;
+			this.UserText2_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserText2_Label.Location = new System.Drawing.Point(16, 111);
+			this.UserText2_Label.Name = "UserText2_Label";
+			this.UserText2_Label.Size = new System.Drawing.Size(58, 13);
+			this.UserText2_Label.TabIndex = 161;
+			this.UserText2_Label.Text = "Text (2):";
+			// 
+			// UserText1_Label
+			// 
+			this.UserText1_Label.AutoSize = true;
+			this.UserText1_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserText1_Label.Location = new System.Drawing.Point(16, 81);
+			this.UserText1_Label.Name = "UserText1_Label";
+			this.UserText1_Label.Size = new System.Drawing.Size(58, 13);
+			this.UserText1_Label.TabIndex = 133;
+			this.UserText1_Label.Text = "Text (1):";
+			// 
+			// UserDate2
+			// 
+			this.UserDate2.BackColor = System.Drawing.Color.Transparent;
+			this.UserDate2.Disabled = false;
+			this.UserDate2.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.UserDate2.IsDesigning = false;
+			this.UserDate2.Location = new System.Drawing.Point(111, 168);
+			this.UserDate2.Name = "UserDate2";
+			this.UserDate2.Ordinal = 0;
+			this.UserDate2.Size = new System.Drawing.Size(131, 27);
+			this.UserDate2.TabIndex = 5;
+			// 
+			// UserDate1
+			// 
+			this.UserDate1.BackColor = System.Drawing.Color.Transparent;
+			this.UserDate1.Disabled = false;
+			this.UserDate1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.UserDate1.IsDesigning = false;
+			this.UserDate1.Location = new System.Drawing.Point(111, 137);
+			this.UserDate1.Name = "UserDate1";
+			this.UserDate1.Ordinal = 0;
+			this.UserDate1.Size = new System.Drawing.Size(131, 27);
+			this.UserDate1.TabIndex = 4;
+			// 
+			// UserDate2_Label
+			// 
+			this.UserDate2_Label.AutoSize = true;
+			this.UserDate2_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserDate2_Label.Location = new System.Drawing.Point(16, 174);
+			this.UserDate2_Label.Name = "UserDate2_Label";
+			this.UserDate2_Label.Size = new System.Drawing.Size(60, 13);
+			this.UserDate2_Label.TabIndex = 166;
+			this.UserDate2_Label.Text = "Date (2):";
+			// 
+			// UserDate1_Label
+			// 
+			this.UserDate1_Label.AutoSize = true;
+			this.UserDate1_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserDate1_Label.Location = new System.Drawing.Point(16, 144);
+			this.UserDate1_Label.Name = "UserDate1_Label";
+			this.UserDate1_Label.Size = new System.Drawing.Size(60, 13);
+			this.UserDate1_Label.TabIndex = 165;
+			this.UserDate1_Label.Text = "Date (1):";
+			// 
+			// UserPick2_Label
+			// 
+			this.UserPick2_Label.AutoSize = true;
+			this.UserPick2_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserPick2_Label.Location = new System.Drawing.Point(16, 236);
+			this.UserPick2_Label.Name = "UserPick2_Label";
+			this.UserPick2_Label.Size = new System.Drawing.Size(76, 13);
+			this.UserPick2_Label.TabIndex = 174;
+			this.UserPick2_Label.Text = "Pick list (2):";
+			// 
+			// UserPick1_Label
+			// 
+			this.UserPick1_Label.AutoSize = true;
+			this.UserPick1_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserPick1_Label.Location = new System.Drawing.Point(16, 205);
+			this.UserPick1_Label.Name = "UserPick1_Label";
+			this.UserPick1_Label.Size = new System.Drawing.Size(79, 13);
+			this.UserPick1_Label.TabIndex = 173;
+			this.UserPick1_Label.Text = "Pick List (1):";
+			// 
+			// UserPick2
+			// 
+			this.UserPick2.AllowBrowsing = true;
+			this.UserPick2.AllowEditing = true;
+			this.UserPick2.BackColor = System.Drawing.Color.Transparent;
+			this.UserPick2.Disabled = false;
+			this.UserPick2.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.UserPick2.IsDesigning = false;
+			this.UserPick2.Location = new System.Drawing.Point(111, 230);
+			this.UserPick2.Name = "UserPick2";
+			this.UserPick2.ReadOnly = true;
+			this.UserPick2.Size = new System.Drawing.Size(190, 27);
+			this.UserPick2.TabIndex = 7;
+			// 
+			// UserPick1
+			// 
+			this.UserPick1.AllowBrowsing = true;
+			this.UserPick1.AllowEditing = true;
+			this.UserPick1.BackColor = System.Drawing.Color.Transparent;
+			this.UserPick1.Disabled = false;
+			this.UserPick1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.UserPick1.IsDesigning = false;
+			this.UserPick1.Location = new System.Drawing.Point(111, 199);
+			this.UserPick1.Name = "UserPick1";
+			this.UserPick1.ReadOnly = true;
+			this.UserPick1.Size = new System.Drawing.Size(190, 27);
+			this.UserPick1.TabIndex = 6;
+			// 
+			// UserCheck2_Label
+			// 
+			this.UserCheck2_Label.AutoSize = true;
+			this.UserCheck2_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserCheck2_Label.Location = new System.Drawing.Point(17, 285);
+			this.UserCheck2_Label.Name = "UserCheck2_Label";
+			this.UserCheck2_Label.Size = new System.Drawing.Size(69, 13);
+			this.UserCheck2_Label.TabIndex = 178;
+			this.UserCheck2_Label.Text = "Check (2):";
+			// 
+			// UserCheck1_Label
+			// 
+			this.UserCheck1_Label.AutoSize = true;
+			this.UserCheck1_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserCheck1_Label.Location = new System.Drawing.Point(17, 262);
+			this.UserCheck1_Label.Name = "UserCheck1_Label";
+			this.UserCheck1_Label.Size = new System.Drawing.Size(69, 13);
+			this.UserCheck1_Label.TabIndex = 176;
+			this.UserCheck1_Label.Text = "Check (1):";
+			// 
+			// UserNotes1_Label
+			// 
+			this.UserNotes1_Label.AutoSize = true;
+			this.UserNotes1_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserNotes1_Label.Location = new System.Drawing.Point(336, 19);
+			this.UserNotes1_Label.Name = "UserNotes1_Label";
+			this.UserNotes1_Label.Size = new System.Drawing.Size(69, 13);
+			this.UserNotes1_Label.TabIndex = 179;
+			this.UserNotes1_Label.Text = "Notes  (1):";
+			// 
+			// UserNotes2_Label
+			// 
+			this.UserNotes2_Label.AutoSize = true;
+			this.UserNotes2_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserNotes2_Label.Location = new System.Drawing.Point(336, 111);
+			this.UserNotes2_Label.Name = "UserNotes2_Label";
+			this.UserNotes2_Label.Size = new System.Drawing.Size(69, 13);
+			this.UserNotes2_Label.TabIndex = 181;
+			this.UserNotes2_Label.Text = "Notes  (2):";
+			// 
+			// Description
+			// 
+			this.Description.Controls.Add(this.NoOfFiles);
+			this.Description.Controls.Add(this.IsAutographed);
+			this.Description.Controls.Add(this.IsCollectable);
+			this.Description.Controls.Add(this.DepthOfItem);
+			this.Description.Controls.Add(this.WidthOfItem);
+			this.Description.Controls.Add(this.HeightOfItem);
+			this.Description.Controls.Add(this.RunningTime);
+			this.Description.Controls.Add(this.NoOfFiles_Label);
+			this.Description.Controls.Add(this.FileFormat_Label);
+			this.Description.Controls.Add(this.FileFormat);
+			this.Description.Controls.Add(this.CaseType_Label);
+			this.Description.Controls.Add(this.CaseType);
+			this.Description.Controls.Add(this.RunningTime_Label);
+			this.Description.Controls.Add(this.IsAutographed_Label);
+			this.Description.Controls.Add(this.Format_Label);
+			this.Description.Controls.Add(this.Format);
+			this.Description.Controls.Add(this.IsCollectable_Label);
+			this.Description.Controls.Add(this.Depth_Label);
+			this.Description.Controls.Add(this.Width_Label);
+			this.Description.Controls.Add(this.Height_Label);
+			this.Description.Controls.Add(this.Dimensions_Label);
+			this.Description.Controls.Add(this.NoOfPages_Label);
+			this.Description.Controls.Add(this.NoOfPages);
+			this.Description.Controls.Add(this.PaperType_Label);
+			this.Description.Controls.Add(this.PaperType);
+			this.Description.Controls.Add(this.TypeFace_Label);
+			this.Description.Controls.Add(this.TypeFace);
+			this.Description.Controls.Add(this.IsIllustrated_Label);
+			this.Description.Controls.Add(this.IsIllustrated);
+			this.Description.Controls.Add(this.IsSerial_Label);
+			this.Description.Controls.Add(this.IsSerial);
+			this.Description.Controls.Add(this.Dedication_Label);
+			this.Description.Controls.Add(this.Dedication);
+			this.Description.Controls.Add(this.IsEbook_Label);
+			this.Description.Controls.Add(this.IsEbook);
+			this.Description.Controls.Add(this.EbookFileName_Label);
+			this.Description.Controls.Add(this.EBook);
+			this.Description.AllowDrop = true;
+			this.Description.Location = new System.Drawing.Point(4, 22);
+			this.Description.Name = "Description";
+			this.Description.Size = new System.Drawing.Size(631, 382);
+			this.Description.TabIndex = 3;
+			this.Description.Text = "Description";
+			this.Description.UseVisualStyleBackColor = true;
+			this.Description.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.Description.Click += new System.EventHandler(this.EditorFieldClear);
+			this.Description.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.Description.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.Description.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// NoOfPages_Label
+			// 
+			this.NoOfPages_Label.AutoSize = true;
+			this.NoOfPages_Label.BackColor = System.Drawing.Color.Transparent;
+			this.NoOfPages_Label.Location = new System.Drawing.Point(17, 50);
+			this.NoOfPages_Label.Name = "NoOfPages_Label";
+			this.NoOfPages_Label.Size = new System.Drawing.Size(98, 13);
+			this.NoOfPages_Label.TabIndex = 201;
+			this.NoOfPages_Label.Text = "No. of Pages:";
+			// 
+			// Height_Label
+			// 
+			this.Height_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Height_Label.Location = new System.Drawing.Point(112, 174);
+			this.Height_Label.Name = "Height_Label";
+			this.Height_Label.Size = new System.Drawing.Size(14, 13);
+			this.Height_Label.TabIndex = 134;
+			this.Height_Label.Text = "H:";
+			// 
+			// Width_Label
+			// 
+			this.Width_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Width_Label.Location = new System.Drawing.Point(178, 174);
+			this.Width_Label.Name = "Width_Label";
+			this.Width_Label.Size = new System.Drawing.Size(14, 13);
+			this.Width_Label.TabIndex = 136;
+			this.Width_Label.Text = "W:";
+			// 
+			// Depth_Label
+			// 
+			this.Depth_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Depth_Label.Location = new System.Drawing.Point(249, 175);
+			this.Depth_Label.Name = "Depth_Label";
+			this.Depth_Label.Size = new System.Drawing.Size(14, 13);
+			this.Depth_Label.TabIndex = 138;
+			this.Depth_Label.Text = "D:";
+			// 
+			// IsIllustrated_Label
+			// 
+			this.IsIllustrated_Label.AutoSize = true;
+			this.IsIllustrated_Label.BackColor = System.Drawing.Color.Transparent;
+			this.IsIllustrated_Label.Location = new System.Drawing.Point(364, 19);
+			this.IsIllustrated_Label.Name = "IsIllustrated_Label";
+			this.IsIllustrated_Label.Size = new System.Drawing.Size(107, 13);
+			this.IsIllustrated_Label.TabIndex = 202;
+			this.IsIllustrated_Label.Text = "Illustrated:";
+			// 
+			// IsCollectable_Label
+			// 
+			this.IsCollectable_Label.AutoSize = true;
+			this.IsCollectable_Label.BackColor = System.Drawing.Color.Transparent;
+			this.IsCollectable_Label.Location = new System.Drawing.Point(364, 81);
+			this.IsCollectable_Label.Name = "IsCollectable_Label";
+			this.IsCollectable_Label.Size = new System.Drawing.Size(93, 13);
+			this.IsCollectable_Label.TabIndex = 190;
+			this.IsCollectable_Label.Text = "Is collectable?:";
+			// 
+			// IsEbook_Label
+			// 
+			this.IsEbook_Label.AutoSize = true;
+			this.IsEbook_Label.BackColor = System.Drawing.Color.Transparent;
+			this.IsEbook_Label.Location = new System.Drawing.Point(364, 173);
+			this.IsEbook_Label.Name = "IsEbook_Label";
+			this.IsEbook_Label.Size = new System.Drawing.Size(109, 13);
+			this.IsEbook_Label.TabIndex = 203;
+			this.IsEbook_Label.Text = "E-Book/Audiobook:";
+			// 
+			// uiCommandBar1
+			// 
+			this.uiCommandBar1.CommandBarType = Janus.Windows.UI.CommandBars.CommandBarType.Menu;
+			this.uiCommandBar1.CommandManager = this.uiCommandManager;
+			this.uiCommandBar1.Commands.AddRange(new Janus.Windows.UI.CommandBars.UICommand[] {
+			this.File1,
+			this.Edit1,
+			this.Tools1,
+			this.Help1});
+			this.uiCommandBar1.Key = "menu";
+			this.uiCommandBar1.Location = new System.Drawing.Point(0, 0);
+			this.uiCommandBar1.Name = "uiCommandBar1";
+			this.uiCommandBar1.RowIndex = 0;
+			this.uiCommandBar1.Size = new System.Drawing.Size(689, 26);
+			this.uiCommandBar1.Text = "menu";
+			// 
+			// EbookFileName_Label
+			// 
+			this.EbookFileName_Label.AutoSize = true;
+			this.EbookFileName_Label.BackColor = System.Drawing.Color.Transparent;
+			this.EbookFileName_Label.Location = new System.Drawing.Point(364, 204);
+			this.EbookFileName_Label.Name = "EbookFileName_Label";
+			this.EbookFileName_Label.Size = new System.Drawing.Size(88, 13);
+			this.EbookFileName_Label.TabIndex = 204;
+			this.EbookFileName_Label.Text = "File:";
+			// 
+			// EBook
+			// 
+			this.EBook.BackColor = System.Drawing.Color.Transparent;
+			this.EBook.Disabled = false;
+			this.EBook.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.EBook.IsDesigning = false;
+			this.EBook.Location = new System.Drawing.Point(477, 198);
+			this.EBook.MediaType = null;
+			this.EBook.Name = "EBook";
+			this.EBook.ReadOnly = false;
+			this.EBook.Size = new System.Drawing.Size(190, 27);
+			this.EBook.TabIndex = 205;
+			// 
+			// Format
+			// 
+			this.Format.AllowBrowsing = true;
+			this.Format.AllowEditing = true;
+			this.Format.BackColor = System.Drawing.Color.Transparent;
+			this.Format.Disabled = false;
+			this.Format.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Format.IsDesigning = false;
+			this.Format.Location = new System.Drawing.Point(128, 13);
+			this.Format.Name = "Format";
+			this.Format.ReadOnly = true;
+			this.Format.Size = new System.Drawing.Size(190, 26);
+			this.Format.TabIndex = 0;
+			// 
+			// Format_Label
+			// 
+			this.Format_Label.AutoSize = true;
+			this.Format_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Format_Label.Location = new System.Drawing.Point(16, 19);
+			this.Format_Label.Name = "Format_Label";
+			this.Format_Label.Size = new System.Drawing.Size(52, 13);
+			this.Format_Label.TabIndex = 201;
+			this.Format_Label.Text = "Format:";
+			// 
+			// PaperType
+			// 
+			this.PaperType.AllowBrowsing = true;
+			this.PaperType.AllowEditing = true;
+			this.PaperType.BackColor = System.Drawing.Color.Transparent;
+			this.PaperType.Disabled = false;
+			this.PaperType.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.PaperType.IsDesigning = false;
+			this.PaperType.Location = new System.Drawing.Point(128, 75);
+			this.PaperType.Name = "PaperType";
+			this.PaperType.ReadOnly = true;
+			this.PaperType.Size = new System.Drawing.Size(190, 26);
+			this.PaperType.TabIndex = 206;
+			// 
+			// PaperType_Label
+			// 
+			this.PaperType_Label.AutoSize = true;
+			this.PaperType_Label.BackColor = System.Drawing.Color.Transparent;
+			this.PaperType_Label.Location = new System.Drawing.Point(17, 81);
+			this.PaperType_Label.Name = "PaperType_Label";
+			this.PaperType_Label.Size = new System.Drawing.Size(43, 13);
+			this.PaperType_Label.TabIndex = 207;
+			this.PaperType_Label.Text = "Paper Type:";
+			// 
+			// TypeFace_Label
+			// 
+			this.TypeFace_Label.AutoSize = true;
+			this.TypeFace_Label.BackColor = System.Drawing.Color.Transparent;
+			this.TypeFace_Label.Location = new System.Drawing.Point(16, 112);
+			this.TypeFace_Label.Name = "TypeFace_Label";
+			this.TypeFace_Label.Size = new System.Drawing.Size(80, 13);
+			this.TypeFace_Label.TabIndex = 208;
+			this.TypeFace_Label.Text = "Type Face:";
+			// 
+			// TypeFace
+			// 
+			this.TypeFace.AllowBrowsing = true;
+			this.TypeFace.AllowEditing = true;
+			this.TypeFace.BackColor = System.Drawing.Color.Transparent;
+			this.TypeFace.Disabled = false;
+			this.TypeFace.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.TypeFace.IsDesigning = false;
+			this.TypeFace.Location = new System.Drawing.Point(128, 106);
+			this.TypeFace.Name = "TypeFace";
+			this.TypeFace.ReadOnly = true;
+			this.TypeFace.Size = new System.Drawing.Size(190, 27);
+			this.TypeFace.TabIndex = 209;
+			// 
+			// IsAutographed_Label
+			// 
+			this.IsAutographed_Label.AutoSize = true;
+			this.IsAutographed_Label.BackColor = System.Drawing.Color.Transparent;
+			this.IsAutographed_Label.Location = new System.Drawing.Point(364, 112);
+			this.IsAutographed_Label.Name = "IsAutographed_Label";
+			this.IsAutographed_Label.Size = new System.Drawing.Size(105, 13);
+			this.IsAutographed_Label.TabIndex = 207;
+			this.IsAutographed_Label.Text = "Is autographed?:";
+			// 
+			// Dedication_Label
+			// 
+			this.Dedication_Label.AutoSize = true;
+			this.Dedication_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Dedication_Label.Location = new System.Drawing.Point(16, 205);
+			this.Dedication_Label.Name = "Dedication_Label";
+			this.Dedication_Label.Size = new System.Drawing.Size(75, 13);
+			this.Dedication_Label.TabIndex = 210;
+			this.Dedication_Label.Text = "Dedication:";
+			// 
+			// Dimensions_Label
+			// 
+			this.Dimensions_Label.AutoSize = true;
+			this.Dimensions_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Dimensions_Label.Location = new System.Drawing.Point(16, 174);
+			this.Dimensions_Label.Name = "Dimensions_Label";
+			this.Dimensions_Label.Size = new System.Drawing.Size(78, 13);
+			this.Dimensions_Label.TabIndex = 132;
+			this.Dimensions_Label.Text = "Dimensions:";
+			// 
+			// Valuation
+			// 
+			this.Valuation.Controls.Add(this.PurchaseVendor_Label);
+			this.Valuation.Controls.Add(this.PurchaseVendor);
+			this.Valuation.Controls.Add(this.IsForSale);
+			this.Valuation.Controls.Add(this.IsForSale_Label);
+			this.Valuation.Controls.Add(this.SellingPrice);
+			this.Valuation.Controls.Add(this.CurrentValue);
+			this.Valuation.Controls.Add(this.CoverPrice);
+			this.Valuation.Controls.Add(this.PurchaseCost);
+			this.Valuation.Controls.Add(this.Storage_Label);
+			this.Valuation.Controls.Add(this.CoverCondition_Label);
+			this.Valuation.Controls.Add(this.GeneralCondition_Label);
+			this.Valuation.Controls.Add(this.Storage);
+			this.Valuation.Controls.Add(this.CoverCondition);
+			this.Valuation.Controls.Add(this.Condition);
+			this.Valuation.Controls.Add(this.SaleDate_Label);
+			this.Valuation.Controls.Add(this.SaleDate);
+			this.Valuation.Controls.Add(this.CoverPrice_Label);
+			this.Valuation.Controls.Add(this.CoverCurrency_Label);
+			this.Valuation.Controls.Add(this.CoverCurrency);
+			this.Valuation.Controls.Add(this.SellingPrice_Label);
+			this.Valuation.Controls.Add(this.Insurer_Label);
+			this.Valuation.Controls.Add(this.Insurer);
+			this.Valuation.Controls.Add(this.Appraiser_Label);
+			this.Valuation.Controls.Add(this.Appraiser);
+			this.Valuation.Controls.Add(this.CurrentValue_Label);
+			this.Valuation.Controls.Add(this.PurchaseCurrency_Label);
+			this.Valuation.Controls.Add(this.PurchaseCurrency);
+			this.Valuation.Controls.Add(this.PurchaseCost_Label);
+			this.Valuation.Controls.Add(this.PurchaseDate_Label);
+			this.Valuation.Controls.Add(this.PurchaseDate);
+			this.Valuation.AllowDrop = true;
+			this.Valuation.Location = new System.Drawing.Point(4, 22);
+			this.Valuation.Name = "Valuation";
+			this.Valuation.Size = new System.Drawing.Size(631, 382);
+			this.Valuation.TabIndex = 4;
+			this.Valuation.Text = "Valuation";
+			this.Valuation.UseVisualStyleBackColor = true;
+			this.Valuation.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.Valuation.Click += new System.EventHandler(this.EditorFieldClear);
+			this.Valuation.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.Valuation.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.Valuation.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// PurchaseDate_Label
+			// 
+			this.PurchaseDate_Label.AutoSize = true;
+			this.PurchaseDate_Label.BackColor = System.Drawing.Color.Transparent;
+			this.PurchaseDate_Label.Location = new System.Drawing.Point(16, 47);
+			this.PurchaseDate_Label.Name = "PurchaseDate_Label";
+			this.PurchaseDate_Label.Size = new System.Drawing.Size(39, 13);
+			this.PurchaseDate_Label.TabIndex = 114;
+			this.PurchaseDate_Label.Text = "Date:";
+			// 
+			// PurchaseDate
+			// 
+			this.PurchaseDate.BackColor = System.Drawing.Color.Transparent;
+			this.PurchaseDate.Disabled = false;
+			this.PurchaseDate.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.PurchaseDate.IsDesigning = false;
+			this.PurchaseDate.Location = new System.Drawing.Point(135, 42);
+			this.PurchaseDate.Name = "PurchaseDate";
+			this.PurchaseDate.Ordinal = 0;
+			this.PurchaseDate.Size = new System.Drawing.Size(131, 27);
+			this.PurchaseDate.TabIndex = 0;
+			// 
+			// PurchaseCost_Label
+			// 
+			this.PurchaseCost_Label.AutoSize = true;
+			this.PurchaseCost_Label.BackColor = System.Drawing.Color.Transparent;
+			this.PurchaseCost_Label.Location = new System.Drawing.Point(16, 110);
+			this.PurchaseCost_Label.Name = "PurchaseCost_Label";
+			this.PurchaseCost_Label.Size = new System.Drawing.Size(38, 13);
+			this.PurchaseCost_Label.TabIndex = 115;
+			this.PurchaseCost_Label.Text = "Cost:";
+			// 
+			// PurchaseCurrency
+			// 
+			this.PurchaseCurrency.AllowBrowsing = true;
+			this.PurchaseCurrency.AllowEditing = true;
+			this.PurchaseCurrency.BackColor = System.Drawing.Color.Transparent;
+			this.PurchaseCurrency.Disabled = false;
+			this.PurchaseCurrency.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.PurchaseCurrency.IsDesigning = false;
+			this.PurchaseCurrency.Location = new System.Drawing.Point(135, 73);
+			this.PurchaseCurrency.Name = "PurchaseCurrency";
+			this.PurchaseCurrency.ReadOnly = true;
+			this.PurchaseCurrency.Size = new System.Drawing.Size(132, 27);
+			this.PurchaseCurrency.TabIndex = 1;
+			// 
+			// PurchaseCurrency_Label
+			// 
+			this.PurchaseCurrency_Label.AutoSize = true;
+			this.PurchaseCurrency_Label.BackColor = System.Drawing.Color.Transparent;
+			this.PurchaseCurrency_Label.Location = new System.Drawing.Point(16, 78);
+			this.PurchaseCurrency_Label.Name = "PurchaseCurrency_Label";
+			this.PurchaseCurrency_Label.Size = new System.Drawing.Size(65, 13);
+			this.PurchaseCurrency_Label.TabIndex = 203;
+			this.PurchaseCurrency_Label.Text = "Currency:";
+			// 
+			// CurrentValue_Label
+			// 
+			this.CurrentValue_Label.AutoSize = true;
+			this.CurrentValue_Label.BackColor = System.Drawing.Color.Transparent;
+			this.CurrentValue_Label.Location = new System.Drawing.Point(16, 266);
+			this.CurrentValue_Label.Name = "CurrentValue_Label";
+			this.CurrentValue_Label.Size = new System.Drawing.Size(91, 13);
+			this.CurrentValue_Label.TabIndex = 208;
+			this.CurrentValue_Label.Text = "Current value:";
+			// 
+			// Insurer_Label
+			// 
+			this.Insurer_Label.AutoSize = true;
+			this.Insurer_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Insurer_Label.Location = new System.Drawing.Point(16, 328);
+			this.Insurer_Label.Name = "Insurer_Label";
+			this.Insurer_Label.Size = new System.Drawing.Size(54, 13);
+			this.Insurer_Label.TabIndex = 213;
+			this.Insurer_Label.Text = "Insurer:";
+			// 
+			// Insurer
+			// 
+			this.Insurer.AllowBrowsing = true;
+			this.Insurer.AllowEditing = true;
+			this.Insurer.BackColor = System.Drawing.Color.Transparent;
+			this.Insurer.Disabled = false;
+			this.Insurer.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Insurer.IsDesigning = false;
+			this.Insurer.Location = new System.Drawing.Point(135, 322);
+			this.Insurer.Name = "Insurer";
+			this.Insurer.ReadOnly = true;
+			this.Insurer.Size = new System.Drawing.Size(190, 27);
+			this.Insurer.TabIndex = 8;
+			// 
+			// Appraiser_Label
+			// 
+			this.Appraiser_Label.AutoSize = true;
+			this.Appraiser_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Appraiser_Label.Location = new System.Drawing.Point(16, 297);
+			this.Appraiser_Label.Name = "Appraiser_Label";
+			this.Appraiser_Label.Size = new System.Drawing.Size(67, 13);
+			this.Appraiser_Label.TabIndex = 211;
+			this.Appraiser_Label.Text = "Appraiser:";
+			// 
+			// Appraiser
+			// 
+			this.Appraiser.AllowBrowsing = true;
+			this.Appraiser.AllowEditing = true;
+			this.Appraiser.BackColor = System.Drawing.Color.Transparent;
+			this.Appraiser.Disabled = false;
+			this.Appraiser.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Appraiser.IsDesigning = false;
+			this.Appraiser.Location = new System.Drawing.Point(135, 291);
+			this.Appraiser.Name = "Appraiser";
+			this.Appraiser.ReadOnly = true;
+			this.Appraiser.Size = new System.Drawing.Size(190, 27);
+			this.Appraiser.TabIndex = 7;
+			// 
+			// SellingPrice_Label
+			// 
+			this.SellingPrice_Label.AutoSize = true;
+			this.SellingPrice_Label.BackColor = System.Drawing.Color.Transparent;
+			this.SellingPrice_Label.Location = new System.Drawing.Point(373, 109);
+			this.SellingPrice_Label.Name = "SellingPrice_Label";
+			this.SellingPrice_Label.Size = new System.Drawing.Size(40, 13);
+			this.SellingPrice_Label.TabIndex = 216;
+			this.SellingPrice_Label.Text = "Price:";
+			// 
+			// CoverPrice_Label
+			// 
+			this.CoverPrice_Label.AutoSize = true;
+			this.CoverPrice_Label.BackColor = System.Drawing.Color.Transparent;
+			this.CoverPrice_Label.Location = new System.Drawing.Point(16, 172);
+			this.CoverPrice_Label.Name = "CoverPrice_Label";
+			this.CoverPrice_Label.Size = new System.Drawing.Size(79, 13);
+			this.CoverPrice_Label.TabIndex = 224;
+			this.CoverPrice_Label.Text = "Cover price:";
+			// 
+			// CoverCurrency_Label
+			// 
+			this.CoverCurrency_Label.AutoSize = true;
+			this.CoverCurrency_Label.BackColor = System.Drawing.Color.Transparent;
+			this.CoverCurrency_Label.Location = new System.Drawing.Point(16, 141);
+			this.CoverCurrency_Label.Name = "CoverCurrency_Label";
+			this.CoverCurrency_Label.Size = new System.Drawing.Size(101, 13);
+			this.CoverCurrency_Label.TabIndex = 223;
+			this.CoverCurrency_Label.Text = "Cover currency:";
+			// 
+			// CoverCurrency
+			// 
+			this.CoverCurrency.AllowBrowsing = true;
+			this.CoverCurrency.AllowEditing = true;
+			this.CoverCurrency.BackColor = System.Drawing.Color.Transparent;
+			this.CoverCurrency.Disabled = false;
+			this.CoverCurrency.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.CoverCurrency.IsDesigning = false;
+			this.CoverCurrency.Location = new System.Drawing.Point(135, 135);
+			this.CoverCurrency.Name = "CoverCurrency";
+			this.CoverCurrency.ReadOnly = true;
+			this.CoverCurrency.Size = new System.Drawing.Size(132, 27);
+			this.CoverCurrency.TabIndex = 3;
+			// 
+			// SaleDate_Label
+			// 
+			this.SaleDate_Label.AutoSize = true;
+			this.SaleDate_Label.BackColor = System.Drawing.Color.Transparent;
+			this.SaleDate_Label.Location = new System.Drawing.Point(373, 78);
+			this.SaleDate_Label.Name = "SaleDate_Label";
+			this.SaleDate_Label.Size = new System.Drawing.Size(39, 13);
+			this.SaleDate_Label.TabIndex = 227;
+			this.SaleDate_Label.Text = "Date:";
+			// 
+			// SaleDate
+			// 
+			this.SaleDate.BackColor = System.Drawing.Color.Transparent;
+			this.SaleDate.Disabled = false;
+			this.SaleDate.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.SaleDate.IsDesigning = false;
+			this.SaleDate.Location = new System.Drawing.Point(477, 73);
+			this.SaleDate.Name = "SaleDate";
+			this.SaleDate.Ordinal = 0;
+			this.SaleDate.Size = new System.Drawing.Size(131, 27);
+			this.SaleDate.TabIndex = 10;
+			// 
+			// CoverCondition
+			// 
+			this.CoverCondition.AllowBrowsing = true;
+			this.CoverCondition.AllowEditing = true;
+			this.CoverCondition.BackColor = System.Drawing.Color.Transparent;
+			this.CoverCondition.Disabled = false;
+			this.CoverCondition.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.CoverCondition.IsDesigning = false;
+			this.CoverCondition.Location = new System.Drawing.Point(477, 195);
+			this.CoverCondition.Name = "CoverCondition";
+			this.CoverCondition.ReadOnly = true;
+			this.CoverCondition.Size = new System.Drawing.Size(190, 27);
+			this.CoverCondition.TabIndex = 13;
+			// 
+			// Condition
+			// 
+			this.Condition.AllowBrowsing = true;
+			this.Condition.AllowEditing = true;
+			this.Condition.BackColor = System.Drawing.Color.Transparent;
+			this.Condition.Disabled = false;
+			this.Condition.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Condition.IsDesigning = false;
+			this.Condition.Location = new System.Drawing.Point(477, 164);
+			this.Condition.Name = "Condition";
+			this.Condition.ReadOnly = true;
+			this.Condition.Size = new System.Drawing.Size(190, 27);
+			this.Condition.TabIndex = 12;
+			// 
+			// Storage
+			// 
+			this.Storage.AllowBrowsing = true;
+			this.Storage.AllowEditing = true;
+			this.Storage.BackColor = System.Drawing.Color.Transparent;
+			this.Storage.Disabled = false;
+			this.Storage.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Storage.IsDesigning = false;
+			this.Storage.Location = new System.Drawing.Point(477, 226);
+			this.Storage.Name = "Storage";
+			this.Storage.ReadOnly = true;
+			this.Storage.Size = new System.Drawing.Size(190, 27);
+			this.Storage.TabIndex = 14;
+			// 
+			// Storage_Label
+			// 
+			this.Storage_Label.AutoSize = true;
+			this.Storage_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Storage_Label.Location = new System.Drawing.Point(373, 233);
+			this.Storage_Label.Name = "Storage_Label";
+			this.Storage_Label.Size = new System.Drawing.Size(57, 13);
+			this.Storage_Label.TabIndex = 233;
+			this.Storage_Label.Text = "Storage:";
+			// 
+			// CoverCondition_Label
+			// 
+			this.CoverCondition_Label.AutoSize = true;
+			this.CoverCondition_Label.BackColor = System.Drawing.Color.Transparent;
+			this.CoverCondition_Label.Location = new System.Drawing.Point(373, 203);
+			this.CoverCondition_Label.Name = "CoverCondition_Label";
+			this.CoverCondition_Label.Size = new System.Drawing.Size(47, 13);
+			this.CoverCondition_Label.TabIndex = 232;
+			this.CoverCondition_Label.Text = "Cover:";
+			// 
+			// GeneralCondition_Label
+			// 
+			this.GeneralCondition_Label.AutoSize = true;
+			this.GeneralCondition_Label.BackColor = System.Drawing.Color.Transparent;
+			this.GeneralCondition_Label.Location = new System.Drawing.Point(373, 172);
+			this.GeneralCondition_Label.Name = "GeneralCondition_Label";
+			this.GeneralCondition_Label.Size = new System.Drawing.Size(57, 13);
+			this.GeneralCondition_Label.TabIndex = 231;
+			this.GeneralCondition_Label.Text = "General:";
+			// 
+			// Rating
+			// 
+			this.Rating.Controls.Add(this.LastReadDate);
+			this.Rating.Controls.Add(this.PersonalReview);
+			this.Rating.Controls.Add(this.IsRead);
+			this.Rating.Controls.Add(this.Awards);
+			this.Rating.Controls.Add(this.PersonalReview_Label);
+			this.Rating.Controls.Add(this.Reviews);
+			this.Rating.Controls.Add(this.LastRead_Label);
+			this.Rating.Controls.Add(this.IsRead_Label);
+			this.Rating.Controls.Add(this.Rating_Label);
+			this.Rating.Controls.Add(this.Ratings);
+			this.Rating.Controls.Add(this.ReadToPage_Label);
+			this.Rating.Controls.Add(this.ReadToPage);
+			this.Rating.AllowDrop = true;
+			this.Rating.Location = new System.Drawing.Point(4, 22);
+			this.Rating.Name = "Rating";
+			this.Rating.Size = new System.Drawing.Size(631, 382);
+			this.Rating.TabIndex = 5;
+			this.Rating.Text = "Rating";
+			this.Rating.UseVisualStyleBackColor = true;
+			this.Rating.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.Rating.Click += new System.EventHandler(this.EditorFieldClear);
+			this.Rating.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.Rating.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.Rating.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// Ratings
+			// 
+			this.Ratings.BackColor = System.Drawing.Color.Transparent;
+			this.Ratings.Disabled = false;
+			this.Ratings.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Ratings.IsDesigning = false;
+			this.Ratings.Location = new System.Drawing.Point(104, 13);
+			this.Ratings.Name = "Ratings";
+			this.Ratings.Rating = new decimal(new int[] {
+			0,
+			0,
+			0,
+			131072});
+			this.Ratings.ShowSpinEditor = false;
+			this.Ratings.Size = new System.Drawing.Size(138, 26);
+			this.Ratings.TabIndex = 0;
+			// 
+			// IsRead_Label
+			// 
+			this.IsRead_Label.AutoSize = true;
+			this.IsRead_Label.BackColor = System.Drawing.Color.Transparent;
+			this.IsRead_Label.Location = new System.Drawing.Point(16, 46);
+			this.IsRead_Label.Name = "IsRead_Label";
+			this.IsRead_Label.Size = new System.Drawing.Size(47, 13);
+			this.IsRead_Label.TabIndex = 209;
+			this.IsRead_Label.Text = "Read?:";
+			// 
+			// Rating_Label
+			// 
+			this.Rating_Label.AutoSize = true;
+			this.Rating_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Rating_Label.Location = new System.Drawing.Point(16, 18);
+			this.Rating_Label.Name = "Rating_Label";
+			this.Rating_Label.Size = new System.Drawing.Size(48, 13);
+			this.Rating_Label.TabIndex = 114;
+			this.Rating_Label.Text = "Rating:";
+			// 
+			// ReadToPage_Label
+			// 
+			this.ReadToPage_Label.AutoSize = true;
+			this.ReadToPage_Label.BackColor = System.Drawing.Color.Transparent;
+			this.ReadToPage_Label.Location = new System.Drawing.Point(16, 73);
+			this.ReadToPage_Label.Name = "ReadToPage_Label";
+			this.ReadToPage_Label.Size = new System.Drawing.Size(76, 13);
+			this.ReadToPage_Label.TabIndex = 201;
+			this.ReadToPage_Label.Text = "Read to Page:";
+			// 
+			// LastRead_Label
+			// 
+			this.LastRead_Label.AutoSize = true;
+			this.LastRead_Label.BackColor = System.Drawing.Color.Transparent;
+			this.LastRead_Label.Location = new System.Drawing.Point(16, 104);
+			this.LastRead_Label.Name = "LastRead_Label";
+			this.LastRead_Label.Size = new System.Drawing.Size(65, 13);
+			this.LastRead_Label.TabIndex = 220;
+			this.LastRead_Label.Text = "Last read:";
+			// 
+			// Reviews
+			// 
+			this.Reviews.BackColor = System.Drawing.Color.Transparent;
+			this.Reviews.Disabled = false;
+			this.Reviews.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Reviews.IsDesigning = false;
+			this.Reviews.Location = new System.Drawing.Point(298, 129);
+			this.Reviews.Name = "Reviews";
+			this.Reviews.Size = new System.Drawing.Size(369, 239);
+			this.Reviews.TabIndex = 7;
+			// 
+			// PersonalReview_Label
+			// 
+			this.PersonalReview_Label.BackColor = System.Drawing.Color.Transparent;
+			this.PersonalReview_Label.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.PersonalReview_Label.Location = new System.Drawing.Point(298, 19);
+			this.PersonalReview_Label.Name = "PersonalReview_Label";
+			this.PersonalReview_Label.Size = new System.Drawing.Size(72, 40);
+			this.PersonalReview_Label.TabIndex = 224;
+			this.PersonalReview_Label.Text = "Personal review:";
+			// 
+			// Document
+			// 
+			this.Document.Controls.Add(this.Documents);
+			this.Document.AllowDrop = true;
+			this.Document.Location = new System.Drawing.Point(4, 22);
+			this.Document.Name = "Document";
+			this.Document.Size = new System.Drawing.Size(631, 382);
+			this.Document.TabIndex = 6;
+			this.Document.Text = "Documents";
+			this.Document.UseVisualStyleBackColor = true;
+			this.Document.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.Document.Click += new System.EventHandler(this.EditorFieldClear);
+			this.Document.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.Document.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.Document.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// Documents
+			// 
+			this.Documents.BackColor = System.Drawing.Color.Transparent;
+			this.Documents.Disabled = false;
+			this.Documents.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Documents.IsDesigning = false;
+			this.Documents.Location = new System.Drawing.Point(14, 14);
+			this.Documents.Name = "Documents";
+			this.Documents.Size = new System.Drawing.Size(653, 354);
+			this.Documents.TabIndex = 0;
+			// 
+			// Note
+			// 
+			this.Note.Controls.Add(this.Notes);
+			this.Note.AllowDrop = true;
+			this.Note.Location = new System.Drawing.Point(4, 22);
+			this.Note.Name = "Note";
+			this.Note.Size = new System.Drawing.Size(631, 382);
+			this.Note.TabIndex = 8;
+			this.Note.Text = "Notes";
+			this.Note.UseVisualStyleBackColor = true;
+			this.Note.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.Note.Click += new System.EventHandler(this.EditorFieldClear);
+			this.Note.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.Note.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.Note.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// Library
+			// 
+			this.Library.Controls.Add(this.LoanScheme_Label);
+			this.Library.Controls.Add(this.LoanScheme);
+			this.Library.Controls.Add(this.Copies);
+			this.Library.Controls.Add(this.Copies_Label);
+			this.Library.Controls.Add(this.Loans);
+			this.Library.Controls.Add(this.ItemLocation);
+			this.Library.Controls.Add(this.ItemLocation_Label);
+			this.Library.Controls.Add(this.Collection_Label);
+			this.Library.Controls.Add(this.Collection);
+			this.Library.AllowDrop = true;
+			this.Library.Location = new System.Drawing.Point(4, 22);
+			this.Library.Name = "Library";
+			this.Library.Size = new System.Drawing.Size(631, 382);
+			this.Library.TabIndex = 9;
+			this.Library.Text = "Library";
+			this.Library.UseVisualStyleBackColor = true;
+			this.Library.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.Library.Click += new System.EventHandler(this.EditorFieldClear);
+			this.Library.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.Library.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.Library.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// Content
+			// 
+			this.Content.Controls.Add(this.Characters);
+			this.Content.Controls.Add(this.IsSubItem);
+			this.Content.Controls.Add(this.IsSubItem_Label);
+			this.Content.Controls.Add(this.Contents);
+			this.Content.Controls.Add(this.SubItems);
+			this.Content.Controls.Add(this.ParentItem);
+			this.Content.AllowDrop = true;
+			this.Content.Location = new System.Drawing.Point(4, 22);
+			this.Content.Name = "Content";
+			this.Content.Size = new System.Drawing.Size(631, 382);
+			this.Content.TabIndex = 10;
+			this.Content.Text = "Contents";
+			this.Content.UseVisualStyleBackColor = true;
+			this.Content.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.Content.Click += new System.EventHandler(this.EditorFieldClear);
+			this.Content.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.Content.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.Content.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// Awards
+			// 
+			this.Awards.BackColor = System.Drawing.Color.Transparent;
+			this.Awards.Disabled = false;
+			this.Awards.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Awards.IsDesigning = false;
+			this.Awards.Location = new System.Drawing.Point(14, 160);
+			this.Awards.Name = "Awards";
+			this.Awards.Size = new System.Drawing.Size(248, 208);
+			this.Awards.TabIndex = 5;
+			// 
+			// RunningTime_Label
+			// 
+			this.RunningTime_Label.AutoSize = true;
+			this.RunningTime_Label.BackColor = System.Drawing.Color.Transparent;
+			this.RunningTime_Label.Location = new System.Drawing.Point(364, 266);
+			this.RunningTime_Label.Name = "RunningTime_Label";
+			this.RunningTime_Label.Size = new System.Drawing.Size(87, 13);
+			this.RunningTime_Label.TabIndex = 217;
+			this.RunningTime_Label.Text = "Running time:";
+			// 
+			// CaseType_Label
+			// 
+			this.CaseType_Label.AutoSize = true;
+			this.CaseType_Label.BackColor = System.Drawing.Color.Transparent;
+			this.CaseType_Label.Location = new System.Drawing.Point(364, 297);
+			this.CaseType_Label.Name = "CaseType_Label";
+			this.CaseType_Label.Size = new System.Drawing.Size(70, 13);
+			this.CaseType_Label.TabIndex = 222;
+			this.CaseType_Label.Text = "Case type:";
+			// 
+			// CaseType
+			// 
+			this.CaseType.AllowBrowsing = true;
+			this.CaseType.AllowEditing = true;
+			this.CaseType.BackColor = System.Drawing.Color.Transparent;
+			this.CaseType.Disabled = false;
+			this.CaseType.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.CaseType.IsDesigning = false;
+			this.CaseType.Location = new System.Drawing.Point(477, 291);
+			this.CaseType.Name = "CaseType";
+			this.CaseType.ReadOnly = true;
+			this.CaseType.Size = new System.Drawing.Size(190, 27);
+			this.CaseType.TabIndex = 17;
+			// 
+			// Extra
+			// 
+			this.Extra.Controls.Add(this.Extras);
+			this.Extra.AllowDrop = true;
+			this.Extra.Location = new System.Drawing.Point(4, 22);
+			this.Extra.Name = "Extra";
+			this.Extra.Size = new System.Drawing.Size(631, 382);
+			this.Extra.TabIndex = 11;
+			this.Extra.Text = "Extras";
+			this.Extra.UseVisualStyleBackColor = true;
+			this.Extra.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.Extra.Click += new System.EventHandler(this.EditorFieldClear);
+			this.Extra.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.Extra.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.Extra.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// Extras
+			// 
+			this.Extras.BackColor = System.Drawing.Color.Transparent;
+			this.Extras.Disabled = false;
+			this.Extras.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Extras.IsDesigning = false;
+			this.Extras.Location = new System.Drawing.Point(14, 14);
+			this.Extras.Name = "Extras";
+			this.Extras.Size = new System.Drawing.Size(653, 354);
+			this.Extras.TabIndex = 0;
+			// 
+			// FileFormat_Label
+			// 
+			this.FileFormat_Label.AutoSize = true;
+			this.FileFormat_Label.BackColor = System.Drawing.Color.Transparent;
+			this.FileFormat_Label.Location = new System.Drawing.Point(364, 235);
+			this.FileFormat_Label.Name = "FileFormat_Label";
+			this.FileFormat_Label.Size = new System.Drawing.Size(73, 13);
+			this.FileFormat_Label.TabIndex = 224;
+			this.FileFormat_Label.Text = "File format:";
+			// 
+			// FileFormat
+			// 
+			this.FileFormat.AllowBrowsing = true;
+			this.FileFormat.AllowEditing = true;
+			this.FileFormat.BackColor = System.Drawing.Color.Transparent;
+			this.FileFormat.Disabled = false;
+			this.FileFormat.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.FileFormat.IsDesigning = false;
+			this.FileFormat.Location = new System.Drawing.Point(477, 229);
+			this.FileFormat.Name = "FileFormat";
+			this.FileFormat.ReadOnly = true;
+			this.FileFormat.Size = new System.Drawing.Size(190, 27);
+			this.FileFormat.TabIndex = 15;
+			// 
+			// NoOfFiles_Label
+			// 
+			this.NoOfFiles_Label.AutoSize = true;
+			this.NoOfFiles_Label.BackColor = System.Drawing.Color.Transparent;
+			this.NoOfFiles_Label.Location = new System.Drawing.Point(365, 328);
+			this.NoOfFiles_Label.Name = "NoOfFiles_Label";
+			this.NoOfFiles_Label.Size = new System.Drawing.Size(101, 13);
+			this.NoOfFiles_Label.TabIndex = 225;
+			this.NoOfFiles_Label.Text = "No. items in set:";
+			// 
+			// RunningTime
+			// 
+			this.RunningTime.BackColor = System.Drawing.Color.Transparent;
+			this.RunningTime.Disabled = false;
+			this.RunningTime.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.RunningTime.IsDesigning = false;
+			this.RunningTime.Location = new System.Drawing.Point(477, 260);
+			this.RunningTime.Name = "RunningTime";
+			this.RunningTime.Ordinal = 0;
+			this.RunningTime.Size = new System.Drawing.Size(103, 27);
+			this.RunningTime.TabIndex = 16;
+			// 
+			// Collection
+			// 
+			this.Collection.AllowBrowsing = true;
+			this.Collection.AllowEditing = false;
+			this.Collection.BackColor = System.Drawing.Color.Transparent;
+			this.Collection.Disabled = false;
+			this.Collection.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Collection.IsDesigning = false;
+			this.Collection.Location = new System.Drawing.Point(120, 13);
+			this.Collection.Name = "Collection";
+			this.Collection.ReadOnly = true;
+			this.Collection.Size = new System.Drawing.Size(245, 27);
+			this.Collection.TabIndex = 0;
+			// 
+			// Collection_Label
+			// 
+			this.Collection_Label.AutoSize = true;
+			this.Collection_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Collection_Label.Location = new System.Drawing.Point(16, 19);
+			this.Collection_Label.Name = "Collection_Label";
+			this.Collection_Label.Size = new System.Drawing.Size(68, 13);
+			this.Collection_Label.TabIndex = 114;
+			this.Collection_Label.Text = "Collection:";
+			// 
+			// ItemLocation
+			// 
+			this.ItemLocation.AllowBrowsing = true;
+			this.ItemLocation.AllowEditing = true;
+			this.ItemLocation.BackColor = System.Drawing.Color.Transparent;
+			this.ItemLocation.Disabled = false;
+			this.ItemLocation.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.ItemLocation.IsDesigning = false;
+			this.ItemLocation.Location = new System.Drawing.Point(120, 44);
+			this.ItemLocation.Name = "ItemLocation";
+			this.ItemLocation.ReadOnly = true;
+			this.ItemLocation.Size = new System.Drawing.Size(245, 27);
+			this.ItemLocation.TabIndex = 1;
+			// 
+			// toolBar
+			// 
+			this.toolBar.CommandManager = this.uiCommandManager;
+			this.toolBar.Commands.AddRange(new Janus.Windows.UI.CommandBars.UICommand[] {
+			this.SaveAndClose1,
+			this.New2,
+			this.Separator6,
+			this.Print2,
+			this.Separator7,
+			this.Design2,
+			this.Separator8,
+			this.Back2,
+			this.Forward2,
+			this.Separator9,
+			this.CheckOut2,
+			this.CheckIn2,
+			this.Separator10,
+			this.UpdateFromWeb2,
+			this.Separator12,
+			this.welsatro1,
+			this.Expander1});
+			this.toolBar.FullRow = true;
+			this.toolBar.Key = "toolbar";
+			this.toolBar.Location = new System.Drawing.Point(0, 26);
+			this.toolBar.Name = "toolBar";
+			this.toolBar.RowIndex = 1;
+			this.toolBar.Size = new System.Drawing.Size(689, 28);
+			this.toolBar.Text = "toolbar";
+			// 
+			// SaveAndClose1
+			// 
+			this.SaveAndClose1.ImageIndex = 1;
+			this.SaveAndClose1.Key = "SaveAndClose";
+			this.SaveAndClose1.Name = "SaveAndClose1";
+			// 
+			// smallImageList
+			// 
+			this.smallImageList.TransparentColor = System.Drawing.Color.Fuchsia;
+			this.smallImageList.Images.SetKeyName(0, "Save Blue 16 d m.bmp");
+			this.smallImageList.Images.SetKeyName(1, "Save Blue 16 h m.bmp");
+			this.smallImageList.Images.SetKeyName(2, "Printer 16 d m.bmp");
+			this.smallImageList.Images.SetKeyName(3, "Printer 16 n m.bmp");
+			this.smallImageList.Images.SetKeyName(4, "Red Delete 16 d m.bmp");
+			this.smallImageList.Images.SetKeyName(5, "Red Delete 16 h m.bmp");
+			this.smallImageList.Images.SetKeyName(6, "Back 16 d m.bmp");
+			this.smallImageList.Images.SetKeyName(7, "previous.png");
+			this.smallImageList.Images.SetKeyName(8, "Forward 16 d m.bmp");
+			this.smallImageList.Images.SetKeyName(9, "next.png");
+			this.smallImageList.Images.SetKeyName(10, "Add Document 3 16 d m.bmp");
+			this.smallImageList.Images.SetKeyName(11, "Add Document 3 16 n m.bmp");
+			this.smallImageList.Images.SetKeyName(12, "Rulers 16 h m.bmp");
+			this.smallImageList.Images.SetKeyName(13, "Rulers 16 d m.bmp");
+			this.smallImageList.Images.SetKeyName(14, "Check-Out(16).gif");
+			this.smallImageList.Images.SetKeyName(15, "Check-In(16).gif");
+			this.smallImageList.Images.SetKeyName(16, "hiperlink16x16 24-bit.png");
+			this.smallImageList.Images.SetKeyName(17, "Right_arrow.PNG");
+			this.smallImageList.Images.SetKeyName(18, "Logo24.jpg");
+			// 
+			// SaveAndClose
+			// 
+			this.SaveAndClose.Key = "SaveAndClose";
+			this.SaveAndClose.Name = "SaveAndClose";
+			this.SaveAndClose.Text = "Close";
+			this.SaveAndClose.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.SaveAndClose_Click);
+			// 
+			// Separator12
+			// 
+			this.Separator12.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator12.Key = "Separator";
+			this.Separator12.Name = "Separator12";
+			// 
+			// Print1
+			// 
+			this.Print1.Key = "Print";
+			this.Print1.Name = "Print1";
+			// 
+			// Print
+			// 
+			this.Print.Enabled = Janus.Windows.UI.InheritableBoolean.False;
+			this.Print.ImageIndex = 3;
+			this.Print.Key = "Print";
+			this.Print.Name = "Print";
+			this.Print.Text = "Print";
+			this.Print.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Print_Click);
+			// 
+			// Separator13
+			// 
+			this.Separator13.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator13.Key = "Separator";
+			this.Separator13.Name = "Separator13";
+			// 
+			// Separator14
+			// 
+			this.Separator14.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator14.Key = "Separator";
+			this.Separator14.Name = "Separator14";
+			// 
+			// Remove1
+			// 
+			this.Remove1.Key = "Remove";
+			this.Remove1.Name = "Remove1";
+			// 
+			// Remove
+			// 
+			this.Remove.ImageIndex = 5;
+			this.Remove.Key = "Remove";
+			this.Remove.Name = "Remove";
+			this.Remove.Text = "Remove";
+			this.Remove.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Remove_Click);
+			// 
+			// Separator15
+			// 
+			this.Separator15.CommandType = Janus.Windows.UI.CommandBars.CommandType.Separator;
+			this.Separator15.Key = "Separator";
+			this.Separator15.Name = "Separator15";
+			// 
+			// Back1
+			// 
+			this.Back1.Key = "Back";
+			this.Back1.Name = "Back1";
+			// 
+			// Forward1
+			// 
+			this.Forward1.Key = "Forward";
+			this.Forward1.Name = "Forward1";
+			// 
+			// Back
+			// 
+			this.Back.ImageIndex = 7;
+			this.Back.Key = "Back";
+			this.Back.Name = "Back";
+			this.Back.Text = "Back";
+			this.Back.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Back_Click);
+			// 
+			// Forward
+			// 
+			this.Forward.ImageIndex = 9;
+			this.Forward.Key = "Forward";
+			this.Forward.Name = "Forward";
+			this.Forward.Text = "Forward";
+			this.Forward.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Forward_Click);
+			// 
+			// New1
+			// 
+			this.New1.Key = "New";
+			this.New1.Name = "New1";
+			// 
+			// New
+			// 
+			this.New.ImageIndex = 11;
+			this.New.Key = "New";
+			this.New.Name = "New";
+			this.New.Text = "New";
+			this.New.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.New_Click);
+			// 
+			// File1
+			// 
+			this.File1.Key = "File";
+			this.File1.Name = "File1";
+			// 
+			// File
+			// 
+			this.File.Commands.AddRange(new Janus.Windows.UI.CommandBars.UICommand[] {
+			this.New1,
+			this.Separator1,
+			this.Back1,
+			this.Forward1,
+			this.Separator2,
+			this.Save2,
+			this.Print1,
+			this.Separator3,
+			this.UpdateFromWeb1,
+			this.Separator4,
+			this.Remove1,
+			this.Separator5,
+			this.SaveAndClose2});
+			this.File.Key = "File";
+			this.File.Name = "File";
+			this.File.Text = "File";
+			// 
+			// Tools1
+			// 
+			this.Tools1.Key = "Tools";
+			this.Tools1.Name = "Tools1";
+			// 
+			// Help1
+			// 
+			this.Help1.Key = "Help";
+			this.Help1.Name = "Help1";
+			// 
+			// Tools
+			// 
+			this.Tools.Commands.AddRange(new Janus.Windows.UI.CommandBars.UICommand[] {
+			this.Design1,
+			this.Separator13,
+			this.Copy1,
+			this.Separator14,
+			this.Extended1});
+			this.Tools.Key = "Tools";
+			this.Tools.Name = "Tools";
+			this.Tools.Text = "Tools";
+			// 
+			// Help
+			// 
+			this.Help.Commands.AddRange(new Janus.Windows.UI.CommandBars.UICommand[] {
+			this.ItemHelp1});
+			this.Help.Key = "Help";
+			this.Help.Name = "Help";
+			this.Help.Text = "Help";
+			// 
+			// SaveAndClose2
+			// 
+			this.SaveAndClose2.Key = "SaveAndClose";
+			this.SaveAndClose2.Name = "SaveAndClose2";
+			// 
+			// ParentItem
+			// 
+			this.ParentItem.AllowBrowsing = false;
+			this.ParentItem.AllowEditing = false;
+			this.ParentItem.BackColor = System.Drawing.Color.Transparent;
+			this.ParentItem.Disabled = false;
+			this.ParentItem.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.ParentItem.IsDesigning = false;
+			this.ParentItem.Location = new System.Drawing.Point(14, 341);
+			this.ParentItem.Name = "ParentItem";
+			this.ParentItem.ReadOnly = true;
+			this.ParentItem.Size = new System.Drawing.Size(326, 27);
+			this.ParentItem.TabIndex = 2;
+			// 
+			// SubItems
+			// 
+			this.SubItems.BackColor = System.Drawing.Color.Transparent;
+			this.SubItems.Disabled = false;
+			this.SubItems.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.SubItems.IsDesigning = false;
+			this.SubItems.Location = new System.Drawing.Point(14, 14);
+			this.SubItems.Name = "SubItems";
+			this.SubItems.Size = new System.Drawing.Size(325, 300);
+			this.SubItems.TabIndex = 0;
+			// 
+			// Contents
+			// 
+			this.Contents.BackColor = System.Drawing.Color.Transparent;
+			this.Contents.Disabled = false;
+			this.Contents.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Contents.IsDesigning = false;
+			this.Contents.Location = new System.Drawing.Point(360, 14);
+			this.Contents.Name = "Contents";
+			this.Contents.ShowBrowseButton = false;
+			this.Contents.Size = new System.Drawing.Size(307, 176);
+			this.Contents.TabIndex = 3;
+			// 
+			// Characters
+			// 
+			this.Characters.BackColor = System.Drawing.Color.Transparent;
+			this.Characters.Disabled = false;
+			this.Characters.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Characters.IsDesigning = false;
+			this.Characters.Location = new System.Drawing.Point(360, 194);
+			this.Characters.Name = "Characters";
+			this.Characters.Size = new System.Drawing.Size(307, 174);
+			this.Characters.TabIndex = 214;
+			// 
+			// Design1
+			// 
+			this.Design1.Key = "Design";
+			this.Design1.Name = "Design1";
+			// 
+			// Design
+			// 
+			this.Design.Checked = Janus.Windows.UI.InheritableBoolean.False;
+			this.Design.CommandType = Janus.Windows.UI.CommandBars.CommandType.ToggleButton;
+			this.Design.ImageIndex = 12;
+			this.Design.Key = "Design";
+			this.Design.Name = "Design";
+			this.Design.Text = "Design";
+			this.Design.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Design_Click);
+			// 
+			// Barcode
+			// 
+			this.Barcode.BackColor = System.Drawing.Color.Transparent;
+			this.Barcode.Disabled = false;
+			this.Barcode.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Barcode.IsDesigning = false;
+			this.Barcode.Location = new System.Drawing.Point(178, 15);
+			this.Barcode.Multiline = false;
+			this.Barcode.Name = "Barcode";
+			this.Barcode.Size = new System.Drawing.Size(164, 27);
+			this.Barcode.TabIndex = 1;
+			// 
+			// NoOfPages
+			// 
+			this.NoOfPages.BackColor = System.Drawing.Color.Transparent;
+			this.NoOfPages.Disabled = false;
+			this.NoOfPages.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.NoOfPages.Format = Janus.Windows.GridEX.NumericEditValueType.Int32;
+			this.NoOfPages.IsDesigning = false;
+			this.NoOfPages.Location = new System.Drawing.Point(128, 44);
+			this.NoOfPages.Name = "NoOfPages";
+			this.NoOfPages.Size = new System.Drawing.Size(62, 27);
+			this.NoOfPages.TabIndex = 211;
+			// 
+			// NameOfSeries
+			// 
+			this.NameOfSeries.AllowBrowsing = true;
+			this.NameOfSeries.AllowEditing = true;
+			this.NameOfSeries.BackColor = System.Drawing.Color.Transparent;
+			this.NameOfSeries.Disabled = false;
+			this.NameOfSeries.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.NameOfSeries.IsDesigning = false;
+			this.NameOfSeries.Location = new System.Drawing.Point(114, 140);
+			this.NameOfSeries.Name = "NameOfSeries";
+			this.NameOfSeries.ReadOnly = true;
+			this.NameOfSeries.Size = new System.Drawing.Size(227, 27);
+			this.NameOfSeries.TabIndex = 5;
+			// 
+			// LCCN
+			// 
+			this.LCCN.BackColor = System.Drawing.Color.Transparent;
+			this.LCCN.Disabled = false;
+			this.LCCN.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.LCCN.IsDesigning = false;
+			this.LCCN.Location = new System.Drawing.Point(178, 77);
+			this.LCCN.Multiline = false;
+			this.LCCN.Name = "LCCN";
+			this.LCCN.Size = new System.Drawing.Size(163, 27);
+			this.LCCN.TabIndex = 205;
+			this.LCCN.Visible = false;
+			// 
+			// Dewey
+			// 
+			this.Dewey.BackColor = System.Drawing.Color.Transparent;
+			this.Dewey.Disabled = false;
+			this.Dewey.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Dewey.IsDesigning = false;
+			this.Dewey.Location = new System.Drawing.Point(418, 341);
+			this.Dewey.Multiline = false;
+			this.Dewey.Name = "Dewey";
+			this.Dewey.Size = new System.Drawing.Size(71, 27);
+			this.Dewey.TabIndex = 10;
+			// 
+			// Volume
+			// 
+			this.Volume.BackColor = System.Drawing.Color.Transparent;
+			this.Volume.Disabled = false;
+			this.Volume.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Volume.Format = Janus.Windows.GridEX.NumericEditValueType.Int32;
+			this.Volume.IsDesigning = false;
+			this.Volume.Location = new System.Drawing.Point(178, 108);
+			this.Volume.Name = "Volume";
+			this.Volume.Size = new System.Drawing.Size(31, 27);
+			this.Volume.TabIndex = 206;
+			// 
+			// Summary
+			// 
+			this.Summary.BackColor = System.Drawing.Color.Transparent;
+			this.Summary.Disabled = false;
+			this.Summary.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Summary.IsDesigning = false;
+			this.Summary.Location = new System.Drawing.Point(13, 197);
+			this.Summary.Multiline = true;
+			this.Summary.Name = "Summary";
+			this.Summary.Size = new System.Drawing.Size(329, 141);
+			this.Summary.TabIndex = 6;
+			// 
+			// Title
+			// 
+			this.Title.BackColor = System.Drawing.Color.Transparent;
+			this.Title.Disabled = false;
+			this.Title.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Title.IsDesigning = false;
+			this.Title.Location = new System.Drawing.Point(81, 8);
+			this.Title.Multiline = false;
+			this.Title.Name = "Title";
+			this.Title.Size = new System.Drawing.Size(268, 27);
+			this.Title.TabIndex = 0;
+			this.Title.OnTextChangedEvent += new TextBoxControl.OnTextChangedDelegate(this.Title_OnTextChangedEvent);
+			// 
+			// SubTitle
+			// 
+			this.SubTitle.BackColor = System.Drawing.Color.Transparent;
+			this.SubTitle.Disabled = false;
+			this.SubTitle.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.SubTitle.IsDesigning = false;
+			this.SubTitle.Location = new System.Drawing.Point(81, 41);
+			this.SubTitle.Multiline = false;
+			this.SubTitle.Name = "SubTitle";
+			this.SubTitle.Size = new System.Drawing.Size(268, 27);
+			this.SubTitle.TabIndex = 1;
+			// 
+			// Code
+			// 
+			this.Code.BackColor = System.Drawing.Color.Transparent;
+			this.Code.Disabled = false;
+			this.Code.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Code.IsDesigning = false;
+			this.Code.Location = new System.Drawing.Point(453, 7);
+			this.Code.Multiline = false;
+			this.Code.Name = "Code";
+			this.Code.Size = new System.Drawing.Size(224, 27);
+			this.Code.TabIndex = 2;
+			// 
+			// HeightOfItem
+			// 
+			this.HeightOfItem.BackColor = System.Drawing.Color.Transparent;
+			this.HeightOfItem.Disabled = false;
+			this.HeightOfItem.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.HeightOfItem.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.HeightOfItem.IsDesigning = false;
+			this.HeightOfItem.Location = new System.Drawing.Point(128, 168);
+			this.HeightOfItem.Name = "HeightOfItem";
+			this.HeightOfItem.Size = new System.Drawing.Size(49, 27);
+			this.HeightOfItem.TabIndex = 5;
+			// 
+			// WidthOfItem
+			// 
+			this.WidthOfItem.BackColor = System.Drawing.Color.Transparent;
+			this.WidthOfItem.Disabled = false;
+			this.WidthOfItem.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.WidthOfItem.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.WidthOfItem.IsDesigning = false;
+			this.WidthOfItem.Location = new System.Drawing.Point(197, 168);
+			this.WidthOfItem.Name = "WidthOfItem";
+			this.WidthOfItem.Size = new System.Drawing.Size(49, 27);
+			this.WidthOfItem.TabIndex = 6;
+			// 
+			// DepthOfItem
+			// 
+			this.DepthOfItem.BackColor = System.Drawing.Color.Transparent;
+			this.DepthOfItem.Disabled = false;
+			this.DepthOfItem.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.DepthOfItem.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.DepthOfItem.IsDesigning = false;
+			this.DepthOfItem.Location = new System.Drawing.Point(266, 168);
+			this.DepthOfItem.Name = "DepthOfItem";
+			this.DepthOfItem.Size = new System.Drawing.Size(49, 27);
+			this.DepthOfItem.TabIndex = 7;
+			// 
+			// IsCollectable
+			// 
+			this.IsCollectable.BackColor = System.Drawing.Color.Transparent;
+			this.IsCollectable.Disabled = false;
+			this.IsCollectable.IsDesigning = false;
+			this.IsCollectable.Location = new System.Drawing.Point(477, 78);
+			this.IsCollectable.MaximumSize = new System.Drawing.Size(19, 19);
+			this.IsCollectable.Name = "IsCollectable";
+			this.IsCollectable.Size = new System.Drawing.Size(19, 19);
+			this.IsCollectable.TabIndex = 11;
+			// 
+			// IsIllustrated
+			// 
+			this.IsIllustrated.BackColor = System.Drawing.Color.Transparent;
+			this.IsIllustrated.Disabled = false;
+			this.IsIllustrated.IsDesigning = false;
+			this.IsIllustrated.Location = new System.Drawing.Point(477, 16);
+			this.IsIllustrated.MaximumSize = new System.Drawing.Size(22, 19);
+			this.IsIllustrated.Name = "IsIllustrated";
+			this.IsIllustrated.Size = new System.Drawing.Size(22, 19);
+			this.IsIllustrated.TabIndex = 212;
+			// 
+			// IsAutographed
+			// 
+			this.IsAutographed.BackColor = System.Drawing.Color.Transparent;
+			this.IsAutographed.Disabled = false;
+			this.IsAutographed.IsDesigning = false;
+			this.IsAutographed.Location = new System.Drawing.Point(477, 109);
+			this.IsAutographed.MaximumSize = new System.Drawing.Size(19, 19);
+			this.IsAutographed.Name = "IsAutographed";
+			this.IsAutographed.Size = new System.Drawing.Size(19, 19);
+			this.IsAutographed.TabIndex = 12;
+			// 
+			// Dedication
+			// 
+			this.Dedication.BackColor = System.Drawing.Color.Transparent;
+			this.Dedication.Disabled = false;
+			this.Dedication.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Dedication.IsDesigning = false;
+			this.Dedication.Location = new System.Drawing.Point(15, 221);
+			this.Dedication.Multiline = true;
+			this.Dedication.Name = "Dedication";
+			this.Dedication.Size = new System.Drawing.Size(302, 125);
+			this.Dedication.TabIndex = 213;
+			// 
+			// NoOfFiles
+			// 
+			this.NoOfFiles.BackColor = System.Drawing.Color.Transparent;
+			this.NoOfFiles.Disabled = false;
+			this.NoOfFiles.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.NoOfFiles.Format = Janus.Windows.GridEX.NumericEditValueType.Int32;
+			this.NoOfFiles.IsDesigning = false;
+			this.NoOfFiles.Location = new System.Drawing.Point(477, 322);
+			this.NoOfFiles.Name = "NoOfFiles";
+			this.NoOfFiles.Size = new System.Drawing.Size(46, 27);
+			this.NoOfFiles.TabIndex = 18;
+			// 
+			// IsEbook
+			// 
+			this.IsEbook.BackColor = System.Drawing.Color.Transparent;
+			this.IsEbook.Disabled = false;
+			this.IsEbook.IsDesigning = false;
+			this.IsEbook.Location = new System.Drawing.Point(477, 171);
+			this.IsEbook.MaximumSize = new System.Drawing.Size(19, 19);
+			this.IsEbook.Name = "IsEbook";
+			this.IsEbook.Size = new System.Drawing.Size(19, 19);
+			this.IsEbook.TabIndex = 214;
+			// 
+			// Edition
+			// 
+			this.Edition.BackColor = System.Drawing.Color.Transparent;
+			this.Edition.Disabled = false;
+			this.Edition.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Edition.Format = Janus.Windows.GridEX.NumericEditValueType.Int32;
+			this.Edition.IsDesigning = false;
+			this.Edition.Location = new System.Drawing.Point(124, 199);
+			this.Edition.Name = "Edition";
+			this.Edition.Size = new System.Drawing.Size(62, 27);
+			this.Edition.TabIndex = 208;
+			// 
+			// Printing
+			// 
+			this.Printing.BackColor = System.Drawing.Color.Transparent;
+			this.Printing.Disabled = false;
+			this.Printing.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Printing.Format = Janus.Windows.GridEX.NumericEditValueType.Int32;
+			this.Printing.IsDesigning = false;
+			this.Printing.Location = new System.Drawing.Point(124, 230);
+			this.Printing.Name = "Printing";
+			this.Printing.Size = new System.Drawing.Size(62, 27);
+			this.Printing.TabIndex = 209;
+			// 
+			// OriginalSubtitle
+			// 
+			this.OriginalSubtitle.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalSubtitle.Disabled = false;
+			this.OriginalSubtitle.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.OriginalSubtitle.IsDesigning = false;
+			this.OriginalSubtitle.Location = new System.Drawing.Point(478, 75);
+			this.OriginalSubtitle.Multiline = false;
+			this.OriginalSubtitle.Name = "OriginalSubtitle";
+			this.OriginalSubtitle.Size = new System.Drawing.Size(190, 27);
+			this.OriginalSubtitle.TabIndex = 9;
+			// 
+			// OriginalTitle
+			// 
+			this.OriginalTitle.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalTitle.Disabled = false;
+			this.OriginalTitle.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.OriginalTitle.IsDesigning = false;
+			this.OriginalTitle.Location = new System.Drawing.Point(478, 44);
+			this.OriginalTitle.Multiline = false;
+			this.OriginalTitle.Name = "OriginalTitle";
+			this.OriginalTitle.Size = new System.Drawing.Size(190, 27);
+			this.OriginalTitle.TabIndex = 8;
+			// 
+			// OriginalVolume
+			// 
+			this.OriginalVolume.BackColor = System.Drawing.Color.Transparent;
+			this.OriginalVolume.Disabled = false;
+			this.OriginalVolume.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.OriginalVolume.Format = Janus.Windows.GridEX.NumericEditValueType.Int32;
+			this.OriginalVolume.IsDesigning = false;
+			this.OriginalVolume.Location = new System.Drawing.Point(478, 323);
+			this.OriginalVolume.Name = "OriginalVolume";
+			this.OriginalVolume.Size = new System.Drawing.Size(62, 27);
+			this.OriginalVolume.TabIndex = 210;
+			// 
+			// CurrentValue
+			// 
+			this.CurrentValue.BackColor = System.Drawing.Color.Transparent;
+			this.CurrentValue.Disabled = false;
+			this.CurrentValue.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.CurrentValue.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.CurrentValue.IsDesigning = false;
+			this.CurrentValue.Location = new System.Drawing.Point(135, 260);
+			this.CurrentValue.Name = "CurrentValue";
+			this.CurrentValue.Size = new System.Drawing.Size(78, 27);
+			this.CurrentValue.TabIndex = 6;
+			// 
+			// CoverPrice
+			// 
+			this.CoverPrice.BackColor = System.Drawing.Color.Transparent;
+			this.CoverPrice.Disabled = false;
+			this.CoverPrice.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.CoverPrice.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.CoverPrice.IsDesigning = false;
+			this.CoverPrice.Location = new System.Drawing.Point(135, 166);
+			this.CoverPrice.Name = "CoverPrice";
+			this.CoverPrice.Size = new System.Drawing.Size(75, 27);
+			this.CoverPrice.TabIndex = 4;
+			// 
+			// PurchaseCost
+			// 
+			this.PurchaseCost.BackColor = System.Drawing.Color.Transparent;
+			this.PurchaseCost.Disabled = false;
+			this.PurchaseCost.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.PurchaseCost.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.PurchaseCost.IsDesigning = false;
+			this.PurchaseCost.Location = new System.Drawing.Point(135, 104);
+			this.PurchaseCost.Name = "PurchaseCost";
+			this.PurchaseCost.Size = new System.Drawing.Size(78, 27);
+			this.PurchaseCost.TabIndex = 2;
+			// 
+			// SellingPrice
+			// 
+			this.SellingPrice.BackColor = System.Drawing.Color.Transparent;
+			this.SellingPrice.Disabled = false;
+			this.SellingPrice.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.SellingPrice.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.SellingPrice.IsDesigning = false;
+			this.SellingPrice.Location = new System.Drawing.Point(477, 104);
+			this.SellingPrice.Name = "SellingPrice";
+			this.SellingPrice.Size = new System.Drawing.Size(78, 27);
+			this.SellingPrice.TabIndex = 11;
+			// 
+			// ReadToPage
+			// 
+			this.ReadToPage.BackColor = System.Drawing.Color.Transparent;
+			this.ReadToPage.Disabled = false;
+			this.ReadToPage.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.ReadToPage.Format = Janus.Windows.GridEX.NumericEditValueType.Int32;
+			this.ReadToPage.IsDesigning = false;
+			this.ReadToPage.Location = new System.Drawing.Point(103, 67);
+			this.ReadToPage.Name = "ReadToPage";
+			this.ReadToPage.Size = new System.Drawing.Size(62, 27);
+			this.ReadToPage.TabIndex = 202;
+			// 
+			// IsRead
+			// 
+			this.IsRead.BackColor = System.Drawing.Color.Transparent;
+			this.IsRead.Disabled = false;
+			this.IsRead.IsDesigning = false;
+			this.IsRead.Location = new System.Drawing.Point(104, 44);
+			this.IsRead.MaximumSize = new System.Drawing.Size(19, 19);
+			this.IsRead.Name = "IsRead";
+			this.IsRead.Size = new System.Drawing.Size(19, 19);
+			this.IsRead.TabIndex = 1;
+			// 
+			// PersonalReview
+			// 
+			this.PersonalReview.BackColor = System.Drawing.Color.Transparent;
+			this.PersonalReview.Disabled = false;
+			this.PersonalReview.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.PersonalReview.IsDesigning = false;
+			this.PersonalReview.Location = new System.Drawing.Point(374, 14);
+			this.PersonalReview.Multiline = true;
+			this.PersonalReview.Name = "PersonalReview";
+			this.PersonalReview.Size = new System.Drawing.Size(294, 112);
+			this.PersonalReview.TabIndex = 6;
+			// 
+			// IsSubItem
+			// 
+			this.IsSubItem.BackColor = System.Drawing.Color.Transparent;
+			this.IsSubItem.Disabled = false;
+			this.IsSubItem.IsDesigning = false;
+			this.IsSubItem.Location = new System.Drawing.Point(16, 318);
+			this.IsSubItem.MaximumSize = new System.Drawing.Size(19, 19);
+			this.IsSubItem.Name = "IsSubItem";
+			this.IsSubItem.Size = new System.Drawing.Size(19, 19);
+			this.IsSubItem.TabIndex = 1;
+			// 
+			// IsSubItem_Label
+			// 
+			this.IsSubItem_Label.BackColor = System.Drawing.Color.Transparent;
+			this.IsSubItem_Label.Location = new System.Drawing.Point(35, 321);
+			this.IsSubItem_Label.Name = "IsSubItem_Label";
+			this.IsSubItem_Label.Size = new System.Drawing.Size(188, 13);
+			this.IsSubItem_Label.TabIndex = 213;
+			this.IsSubItem_Label.Text = "Is a sub-item?";
+			// 
+			// Notes
+			// 
+			this.Notes.BackColor = System.Drawing.Color.Transparent;
+			this.Notes.Disabled = false;
+			this.Notes.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Notes.IsDesigning = false;
+			this.Notes.Location = new System.Drawing.Point(14, 14);
+			this.Notes.Multiline = true;
+			this.Notes.Name = "Notes";
+			this.Notes.Size = new System.Drawing.Size(654, 355);
+			this.Notes.TabIndex = 0;
+			// 
+			// UserNumber2
+			// 
+			this.UserNumber2.BackColor = System.Drawing.Color.Transparent;
+			this.UserNumber2.Disabled = false;
+			this.UserNumber2.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserNumber2.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.UserNumber2.IsDesigning = false;
+			this.UserNumber2.Location = new System.Drawing.Point(111, 44);
+			this.UserNumber2.Name = "UserNumber2";
+			this.UserNumber2.Size = new System.Drawing.Size(46, 27);
+			this.UserNumber2.TabIndex = 1;
+			// 
+			// UserCheck2
+			// 
+			this.UserCheck2.BackColor = System.Drawing.Color.Transparent;
+			this.UserCheck2.Disabled = false;
+			this.UserCheck2.IsDesigning = false;
+			this.UserCheck2.Location = new System.Drawing.Point(111, 284);
+			this.UserCheck2.MaximumSize = new System.Drawing.Size(19, 19);
+			this.UserCheck2.Name = "UserCheck2";
+			this.UserCheck2.Size = new System.Drawing.Size(19, 19);
+			this.UserCheck2.TabIndex = 9;
+			// 
+			// UserCheck1
+			// 
+			this.UserCheck1.BackColor = System.Drawing.Color.Transparent;
+			this.UserCheck1.Disabled = false;
+			this.UserCheck1.IsDesigning = false;
+			this.UserCheck1.Location = new System.Drawing.Point(111, 261);
+			this.UserCheck1.MaximumSize = new System.Drawing.Size(19, 19);
+			this.UserCheck1.Name = "UserCheck1";
+			this.UserCheck1.Size = new System.Drawing.Size(19, 19);
+			this.UserCheck1.TabIndex = 8;
+			// 
+			// UserText2
+			// 
+			this.UserText2.BackColor = System.Drawing.Color.Transparent;
+			this.UserText2.Disabled = false;
+			this.UserText2.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserText2.IsDesigning = false;
+			this.UserText2.Location = new System.Drawing.Point(110, 106);
+			this.UserText2.Multiline = false;
+			this.UserText2.Name = "UserText2";
+			this.UserText2.Size = new System.Drawing.Size(190, 27);
+			this.UserText2.TabIndex = 3;
+			// 
+			// UserText1
+			// 
+			this.UserText1.BackColor = System.Drawing.Color.Transparent;
+			this.UserText1.Disabled = false;
+			this.UserText1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserText1.IsDesigning = false;
+			this.UserText1.Location = new System.Drawing.Point(110, 75);
+			this.UserText1.Multiline = false;
+			this.UserText1.Name = "UserText1";
+			this.UserText1.Size = new System.Drawing.Size(190, 27);
+			this.UserText1.TabIndex = 2;
+			// 
+			// UserNotes2
+			// 
+			this.UserNotes2.BackColor = System.Drawing.Color.Transparent;
+			this.UserNotes2.Disabled = false;
+			this.UserNotes2.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserNotes2.IsDesigning = false;
+			this.UserNotes2.Location = new System.Drawing.Point(413, 106);
+			this.UserNotes2.Multiline = true;
+			this.UserNotes2.Name = "UserNotes2";
+			this.UserNotes2.Size = new System.Drawing.Size(255, 90);
+			this.UserNotes2.TabIndex = 11;
+			// 
+			// UserNotes1
+			// 
+			this.UserNotes1.BackColor = System.Drawing.Color.Transparent;
+			this.UserNotes1.Disabled = false;
+			this.UserNotes1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserNotes1.IsDesigning = false;
+			this.UserNotes1.Location = new System.Drawing.Point(413, 13);
+			this.UserNotes1.Multiline = true;
+			this.UserNotes1.Name = "UserNotes1";
+			this.UserNotes1.Size = new System.Drawing.Size(255, 90);
+			this.UserNotes1.TabIndex = 10;
+			// 
+			// Pictures
+			// 
+			this.Pictures.BackColor = System.Drawing.Color.Transparent;
+			this.Pictures.Disabled = false;
+			this.Pictures.DocumentType = DocumentLink.DocumentTypes.Artist;
+			this.Pictures.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Pictures.IsDesigning = false;
+			this.Pictures.IsModified = false;
+			this.Pictures.Location = new System.Drawing.Point(11, 13);
+			this.Pictures.Name = "Pictures";
+			this.Pictures.Size = new System.Drawing.Size(97, 118);
+			this.Pictures.TabIndex = 0;
+			// 
+			// UserNotes5
+			// 
+			this.UserNotes5.BackColor = System.Drawing.Color.Transparent;
+			this.UserNotes5.Disabled = false;
+			this.UserNotes5.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserNotes5.IsDesigning = false;
+			this.UserNotes5.Location = new System.Drawing.Point(419, 405);
+			this.UserNotes5.Multiline = true;
+			this.UserNotes5.Name = "UserNotes5";
+			this.UserNotes5.Size = new System.Drawing.Size(244, 90);
+			this.UserNotes5.TabIndex = 216;
+			this.UserNotes5.Visible = false;
+			// 
+			// UserNotes5_Label
+			// 
+			this.UserNotes5_Label.AutoSize = true;
+			this.UserNotes5_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserNotes5_Label.Location = new System.Drawing.Point(342, 411);
+			this.UserNotes5_Label.Name = "UserNotes5_Label";
+			this.UserNotes5_Label.Size = new System.Drawing.Size(69, 13);
+			this.UserNotes5_Label.TabIndex = 217;
+			this.UserNotes5_Label.Text = "Notes  (5):";
+			this.UserNotes5_Label.Visible = false;
+			// 
+			// UserNotes4
+			// 
+			this.UserNotes4.BackColor = System.Drawing.Color.Transparent;
+			this.UserNotes4.Disabled = false;
+			this.UserNotes4.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserNotes4.IsDesigning = false;
+			this.UserNotes4.Location = new System.Drawing.Point(96, 405);
+			this.UserNotes4.Multiline = true;
+			this.UserNotes4.Name = "UserNotes4";
+			this.UserNotes4.Size = new System.Drawing.Size(244, 90);
+			this.UserNotes4.TabIndex = 214;
+			this.UserNotes4.Visible = false;
+			// 
+			// UserNotes4_Label
+			// 
+			this.UserNotes4_Label.AutoSize = true;
+			this.UserNotes4_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserNotes4_Label.Location = new System.Drawing.Point(19, 411);
+			this.UserNotes4_Label.Name = "UserNotes4_Label";
+			this.UserNotes4_Label.Size = new System.Drawing.Size(69, 13);
+			this.UserNotes4_Label.TabIndex = 215;
+			this.UserNotes4_Label.Text = "Notes  (4):";
+			this.UserNotes4_Label.Visible = false;
+			// 
+			// OriginalNameOfSeries_Label
+			// 
+			this.OriginalNameOfSeries_Label.AutoSize = true;
+			this.OriginalNameOfSeries_Label.Location = new System.Drawing.Point(366, 297);
+			this.OriginalNameOfSeries_Label.Name = "OriginalNameOfSeries_Label";
+			this.OriginalNameOfSeries_Label.Size = new System.Drawing.Size(98, 13);
+			this.OriginalNameOfSeries_Label.TabIndex = 170;
+			this.OriginalNameOfSeries_Label.Text = "Name of series:";
+			// 
+			// IsForSale
+			// 
+			this.IsForSale.BackColor = System.Drawing.Color.Transparent;
+			this.IsForSale.Disabled = false;
+			this.IsForSale.IsDesigning = false;
+			this.IsForSale.Location = new System.Drawing.Point(477, 46);
+			this.IsForSale.MaximumSize = new System.Drawing.Size(19, 19);
+			this.IsForSale.Name = "IsForSale";
+			this.IsForSale.Size = new System.Drawing.Size(19, 19);
+			this.IsForSale.TabIndex = 9;
+			// 
+			// IsForSale_Label
+			// 
+			this.IsForSale_Label.AutoSize = true;
+			this.IsForSale_Label.BackColor = System.Drawing.Color.Transparent;
+			this.IsForSale_Label.Location = new System.Drawing.Point(374, 47);
+			this.IsForSale_Label.Name = "IsForSale_Label";
+			this.IsForSale_Label.Size = new System.Drawing.Size(76, 13);
+			this.IsForSale_Label.TabIndex = 234;
+			this.IsForSale_Label.Text = "Is for sale?:";
+			// 
+			// New2
+			// 
+			this.New2.CommandStyle = Janus.Windows.UI.CommandBars.CommandStyle.DropDown;
+			this.New2.Key = "New";
+			this.New2.Name = "New2";
+			// 
+			// Back2
+			// 
+			this.Back2.CommandStyle = Janus.Windows.UI.CommandBars.CommandStyle.DropDown;
+			this.Back2.Key = "Back";
+			this.Back2.Name = "Back2";
+			// 
+			// Forward2
+			// 
+			this.Forward2.CommandStyle = Janus.Windows.UI.CommandBars.CommandStyle.DropDown;
+			this.Forward2.Key = "Forward";
+			this.Forward2.Name = "Forward2";
+			// 
+			// Design2
+			// 
+			this.Design2.Key = "Design";
+			this.Design2.Name = "Design2";
+			// 
+			// Keywords
+			// 
+			this.Keywords.AllowBrowsing = true;
+			this.Keywords.AllowEditing = false;
+			this.Keywords.BackColor = System.Drawing.Color.Transparent;
+			this.Keywords.Disabled = false;
+			this.Keywords.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.Keywords.IsDesigning = false;
+			this.Keywords.Location = new System.Drawing.Point(86, 341);
+			this.Keywords.Name = "Keywords";
+			this.Keywords.ReadOnly = true;
+			this.Keywords.Size = new System.Drawing.Size(256, 27);
+			this.Keywords.TabIndex = 7;
+			// 
+			// Keywords_Label
+			// 
+			this.Keywords_Label.AutoSize = true;
+			this.Keywords_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Keywords_Label.Location = new System.Drawing.Point(16, 347);
+			this.Keywords_Label.Name = "Keywords_Label";
+			this.Keywords_Label.Size = new System.Drawing.Size(68, 13);
+			this.Keywords_Label.TabIndex = 117;
+			this.Keywords_Label.Text = "Keywords:";
+			// 
+			// Loans
+			// 
+			this.Loans.BackColor = System.Drawing.Color.Transparent;
+			this.Loans.Disabled = false;
+			this.Loans.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Loans.IsDesigning = false;
+			this.Loans.Location = new System.Drawing.Point(14, 75);
+			this.Loans.Name = "Loans";
+			this.Loans.Size = new System.Drawing.Size(653, 293);
+			this.Loans.TabIndex = 4;
+			this.Loans.ViewOnly = false;
+			// 
+			// Copies_Label
+			// 
+			this.Copies_Label.AutoSize = true;
+			this.Copies_Label.BackColor = System.Drawing.Color.Transparent;
+			this.Copies_Label.Location = new System.Drawing.Point(409, 50);
+			this.Copies_Label.Name = "Copies_Label";
+			this.Copies_Label.Size = new System.Drawing.Size(51, 13);
+			this.Copies_Label.TabIndex = 120;
+			this.Copies_Label.Text = "Copies:";
+			// 
+			// infoPanel
+			// 
+			this.infoPanel.BackColor = System.Drawing.SystemColors.Info;
+			this.infoPanel.Dock = System.Windows.Forms.DockStyle.Top;
+			this.infoPanel.Location = new System.Drawing.Point(0, 128);
+			this.infoPanel.Name = "infoPanel";
+			this.infoPanel.Size = new System.Drawing.Size(639, 25);
+			this.infoPanel.TabIndex = 11;
+			this.infoPanel.Visible = false;
+			// 
+			// infoPictureBox
+			// 
+			this.infoPictureBox.Location = new System.Drawing.Point(10, 6);
+			this.infoPictureBox.Name = "infoPictureBox";
+			this.infoPictureBox.Size = new System.Drawing.Size(14, 14);
+			this.infoPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.infoPictureBox.TabIndex = 1;
+			this.infoPictureBox.TabStop = false;
+			// 
+			// infoLabel
+			// 
+			this.infoLabel.AutoSize = true;
+			this.infoLabel.Location = new System.Drawing.Point(32, 6);
+			this.infoLabel.Name = "infoLabel";
+			this.infoLabel.Size = new System.Drawing.Size(453, 13);
+			this.infoLabel.TabIndex = 0;
+			this.infoLabel.Text = TEXT_DUPLICATEITEM;
+			// 
+			// info2Label
+			// 
+			this.info2Label.BackColor = System.Drawing.SystemColors.ActiveBorder;
+			this.info2Label.Dock = System.Windows.Forms.DockStyle.Top;
+			this.info2Label.Location = new System.Drawing.Point(0, 0);
+			this.info2Label.Name = "info2Label";
+			this.info2Label.Size = new System.Drawing.Size(689, 1);
+			this.info2Label.TabIndex = 4;
+			// 
+			// info1Label
+			// 
+			this.info1Label.BackColor = System.Drawing.SystemColors.ActiveBorder;
+			this.info1Label.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.info1Label.Location = new System.Drawing.Point(0, 24);
+			this.info1Label.Name = "info1Label";
+			this.info1Label.Size = new System.Drawing.Size(689, 1);
+			this.info1Label.TabIndex = 3;
+			// 
+			// PurchaseVendor
+			// 
+			this.PurchaseVendor.AllowBrowsing = true;
+			this.PurchaseVendor.AllowEditing = true;
+			this.PurchaseVendor.BackColor = System.Drawing.Color.Transparent;
+			this.PurchaseVendor.Disabled = false;
+			this.PurchaseVendor.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.PurchaseVendor.IsDesigning = false;
+			this.PurchaseVendor.Location = new System.Drawing.Point(135, 197);
+			this.PurchaseVendor.Name = "PurchaseVendor";
+			this.PurchaseVendor.ReadOnly = true;
+			this.PurchaseVendor.Size = new System.Drawing.Size(190, 27);
+			this.PurchaseVendor.TabIndex = 5;
+			// 
+			// PurchaseVendor_Label
+			// 
+			this.PurchaseVendor_Label.AutoSize = true;
+			this.PurchaseVendor_Label.BackColor = System.Drawing.Color.Transparent;
+			this.PurchaseVendor_Label.Location = new System.Drawing.Point(16, 203);
+			this.PurchaseVendor_Label.Name = "PurchaseVendor_Label";
+			this.PurchaseVendor_Label.Size = new System.Drawing.Size(53, 13);
+			this.PurchaseVendor_Label.TabIndex = 235;
+			this.PurchaseVendor_Label.Text = "Vendor:";
+			// 
+			// IsSerial
+			// 
+			this.IsSerial.BackColor = System.Drawing.Color.Transparent;
+			this.IsSerial.Disabled = false;
+			this.IsSerial.IsDesigning = false;
+			this.IsSerial.Location = new System.Drawing.Point(477, 47);
+			this.IsSerial.MaximumSize = new System.Drawing.Size(26, 19);
+			this.IsSerial.Name = "IsSerial";
+			this.IsSerial.Size = new System.Drawing.Size(26, 19);
+			this.IsSerial.TabIndex = 215;
+			// 
+			// IsSerial_Label
+			// 
+			this.IsSerial_Label.AutoSize = true;
+			this.IsSerial_Label.BackColor = System.Drawing.Color.Transparent;
+			this.IsSerial_Label.Location = new System.Drawing.Point(364, 50);
+			this.IsSerial_Label.Name = "IsSerial_Label";
+			this.IsSerial_Label.Size = new System.Drawing.Size(114, 13);
+			this.IsSerial_Label.TabIndex = 216;
+			this.IsSerial_Label.Text = "Serial:";
+			// 
+			// Serial
+			// 
+			this.Serial.Controls.Add(this.SerialIssue_Label);
+			this.Serial.Controls.Add(this.SerialIssue);
+			this.Serial.Controls.Add(this.SerialVolume_Label);
+			this.Serial.Controls.Add(this.SerialVolume);
+			this.Serial.Controls.Add(this.ISSN_Label);
+			this.Serial.Controls.Add(this.ISSN);
+			this.Serial.Controls.Add(this.Serials);
+			this.Serial.AllowDrop = true;
+			this.Serial.Location = new System.Drawing.Point(4, 22);
+			this.Serial.Name = "Serial";
+			this.Serial.Size = new System.Drawing.Size(631, 382);
+			this.Serial.TabIndex = 9;
+			this.Serial.Text = "Serial";
+			this.Serial.UseVisualStyleBackColor = true;
+			this.Serial.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EditorFieldUpdate);
+			this.Serial.Click += new System.EventHandler(this.EditorFieldClear);
+			this.Serial.DragDrop += new System.Windows.Forms.DragEventHandler(this.EditorFieldEndDrag);
+			this.Serial.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EditorFieldDropped);
+			this.Serial.DragEnter += new System.Windows.Forms.DragEventHandler(this.EditorFieldBeginDrag);
+			// 
+			// Serials
+			// 
+			this.Serials.BackColor = System.Drawing.Color.Transparent;
+			this.Serials.Disabled = false;
+			this.Serials.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Serials.IsDesigning = false;
+			this.Serials.Location = new System.Drawing.Point(14, 50);
+			this.Serials.Name = "Serials";
+			this.Serials.Size = new System.Drawing.Size(653, 318);
+			this.Serials.TabIndex = 201;
+			// 
+			// ISSN
+			// 
+			this.ISSN.BackColor = System.Drawing.Color.Transparent;
+			this.ISSN.Disabled = false;
+			this.ISSN.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.ISSN.IsDesigning = false;
+			this.ISSN.Location = new System.Drawing.Point(470, 13);
+			this.ISSN.Multiline = false;
+			this.ISSN.Name = "ISSN";
+			this.ISSN.Size = new System.Drawing.Size(197, 27);
+			this.ISSN.TabIndex = 202;
+			this.ISSN.Visible = false;
+			// 
+			// ISSN_Label
+			// 
+			this.ISSN_Label.AutoSize = true;
+			this.ISSN_Label.Location = new System.Drawing.Point(371, 19);
+			this.ISSN_Label.Name = "ISSN_Label";
+			this.ISSN_Label.Size = new System.Drawing.Size(89, 13);
+			this.ISSN_Label.TabIndex = 203;
+			this.ISSN_Label.Text = "ISSN:";
+			// 
+			// SerialIssue
+			// 
+			this.SerialIssue.BackColor = System.Drawing.Color.Transparent;
+			this.SerialIssue.Disabled = false;
+			this.SerialIssue.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.SerialIssue.Format = Janus.Windows.GridEX.NumericEditValueType.Int32;
+			this.SerialIssue.IsDesigning = false;
+			this.SerialIssue.Location = new System.Drawing.Point(72, 13);
+			this.SerialIssue.Name = "SerialIssue";
+			this.SerialIssue.Size = new System.Drawing.Size(62, 27);
+			this.SerialIssue.TabIndex = 204;
+			// 
+			// SerialIssue_Label
+			// 
+			this.SerialIssue_Label.AutoSize = true;
+			this.SerialIssue_Label.BackColor = System.Drawing.Color.Transparent;
+			this.SerialIssue_Label.Location = new System.Drawing.Point(16, 19);
+			this.SerialIssue_Label.Name = "SerialIssue_Label";
+			this.SerialIssue_Label.Size = new System.Drawing.Size(68, 13);
+			this.SerialIssue_Label.TabIndex = 205;
+			this.SerialIssue_Label.Text = "Issue:";
+			// 
+			// SerialVolume
+			// 
+			this.SerialVolume.BackColor = System.Drawing.Color.Transparent;
+			this.SerialVolume.Disabled = false;
+			this.SerialVolume.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.SerialVolume.Format = Janus.Windows.GridEX.NumericEditValueType.Int32;
+			this.SerialVolume.IsDesigning = false;
+			this.SerialVolume.Location = new System.Drawing.Point(222, 13);
+			this.SerialVolume.Name = "SerialVolume";
+			this.SerialVolume.Size = new System.Drawing.Size(62, 27);
+			this.SerialVolume.TabIndex = 206;
+			// 
+			// SerialVolume_Label
+			// 
+			this.SerialVolume_Label.AutoSize = true;
+			this.SerialVolume_Label.BackColor = System.Drawing.Color.Transparent;
+			this.SerialVolume_Label.Location = new System.Drawing.Point(160, 19);
+			this.SerialVolume_Label.Name = "SerialVolume_Label";
+			this.SerialVolume_Label.Size = new System.Drawing.Size(68, 13);
+			this.SerialVolume_Label.TabIndex = 207;
+			this.SerialVolume_Label.Text = "Volume:";
+			// 
+			// LastReadDate
+			// 
+			this.LastReadDate.AllowBrowsing = true;
+			this.LastReadDate.BackColor = System.Drawing.Color.Transparent;
+			this.LastReadDate.Disabled = false;
+			this.LastReadDate.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.LastReadDate.IsDesigning = false;
+			this.LastReadDate.Location = new System.Drawing.Point(104, 98);
+			this.LastReadDate.Name = "LastReadDate";
+			this.LastReadDate.Ordinal = 0;
+			this.LastReadDate.ReadOnly = false;
+			this.LastReadDate.Size = new System.Drawing.Size(158, 27);
+			this.LastReadDate.TabIndex = 3;
+			// 
+			// Copies
+			// 
+			this.Copies.BackColor = System.Drawing.Color.Transparent;
+			this.Copies.Disabled = false;
+			this.Copies.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Copies.IsDesigning = false;
+			this.Copies.Location = new System.Drawing.Point(466, 40);
+			this.Copies.Name = "Copies";
+			this.Copies.Size = new System.Drawing.Size(106, 33);
+			this.Copies.TabIndex = 3;
+			// 
+			// LCC
+			// 
+			this.LCC.BackColor = System.Drawing.Color.Transparent;
+			this.LCC.Disabled = false;
+			this.LCC.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.LCC.IsDesigning = false;
+			this.LCC.Location = new System.Drawing.Point(552, 341);
+			this.LCC.Multiline = false;
+			this.LCC.Name = "LCC";
+			this.LCC.Size = new System.Drawing.Size(116, 27);
+			this.LCC.TabIndex = 11;
+			// 
+			// UpdateFromWeb1
+			// 
+			this.UpdateFromWeb1.Key = "UpdateFromWeb";
+			this.UpdateFromWeb1.Name = "UpdateFromWeb1";
+			// 
+			// UpdateFromWeb
+			// 
+			this.UpdateFromWeb.Key = "UpdateFromWeb";
+			this.UpdateFromWeb.Name = "UpdateFromWeb";
+			this.UpdateFromWeb.Text = "Update from web";
+			this.UpdateFromWeb.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.UpdateFromWeb_Click);
+			// 
+			// ISBN
+			// 
+			this.ISBN.BackColor = System.Drawing.Color.Transparent;
+			this.ISBN.Disabled = false;
+			this.ISBN.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.ISBN.IsDesigning = false;
+			this.ISBN.Location = new System.Drawing.Point(178, 45);
+			this.ISBN.Name = "ISBN";
+			this.ISBN.Size = new System.Drawing.Size(184, 27);
+			this.ISBN.TabIndex = 207;
+			// 
+			// LoanScheme
+			// 
+			this.LoanScheme.AllowBrowsing = true;
+			this.LoanScheme.AllowEditing = false;
+			this.LoanScheme.BackColor = System.Drawing.Color.Transparent;
+			this.LoanScheme.Disabled = false;
+			this.LoanScheme.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.LoanScheme.IsDesigning = false;
+			this.LoanScheme.Location = new System.Drawing.Point(470, 13);
+			this.LoanScheme.Name = "LoanScheme";
+			this.LoanScheme.ReadOnly = true;
+			this.LoanScheme.Size = new System.Drawing.Size(197, 27);
+			this.LoanScheme.TabIndex = 2;
+			// 
+			// LoanScheme_Label
+			// 
+			this.LoanScheme_Label.AutoSize = true;
+			this.LoanScheme_Label.Location = new System.Drawing.Point(371, 19);
+			this.LoanScheme_Label.Name = "LoanScheme_Label";
+			this.LoanScheme_Label.Size = new System.Drawing.Size(89, 13);
+			this.LoanScheme_Label.TabIndex = 153;
+			this.LoanScheme_Label.Text = "Loan Scheme:";
+			// 
+			// CheckOut1
+			// 
+			this.CheckOut1.Key = "CheckOut";
+			this.CheckOut1.Name = "CheckOut1";
+			// 
+			// CheckIn1
+			// 
+			this.CheckIn1.Key = "CheckIn";
+			this.CheckIn1.Name = "CheckIn1";
+			// 
+			// CheckOut
+			// 
+			this.CheckOut.ImageIndex = 14;
+			this.CheckOut.Key = "CheckOut";
+			this.CheckOut.Name = "CheckOut";
+			this.CheckOut.Text = "Check Out";
+			this.CheckOut.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.CheckOut_Click);
+			// 
+			// CheckIn
+			// 
+			this.CheckIn.ImageIndex = 15;
+			this.CheckIn.Key = "CheckIn";
+			this.CheckIn.Name = "CheckIn";
+			this.CheckIn.Text = "Check In";
+			this.CheckIn.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.CheckIn_Click);
+			// 
+			// Edit
+			// 
+			this.Edit.Commands.AddRange(new Janus.Windows.UI.CommandBars.UICommand[] {
+			this.CheckOut1,
+			this.CheckIn1,
+			this.Separator11,
+			this.Loans1,
+			this.Separator15,
+			this.Contents1});
+			this.Edit.Key = "Edit";
+			this.Edit.Name = "Edit";
+			this.Edit.Text = "Edit";
+			// 
+			// CheckOut2
+			// 
+			this.CheckOut2.Key = "CheckOut";
+			this.CheckOut2.Name = "CheckOut2";
+			// 
+			// CheckIn2
+			// 
+			this.CheckIn2.Key = "CheckIn";
+			this.CheckIn2.Name = "CheckIn2";
+			// 
+			// Print2
+			// 
+			this.Print2.Enabled = Janus.Windows.UI.InheritableBoolean.True;
+			this.Print2.Key = "Print";
+			this.Print2.Name = "Print2";
+			// 
+			// UpdateFromWeb2
+			// 
+			this.UpdateFromWeb2.ImageIndex = 16;
+			this.UpdateFromWeb2.Key = "UpdateFromWeb";
+			this.UpdateFromWeb2.Name = "UpdateFromWeb2";
+			this.UpdateFromWeb2.Text = "Web Update";
+			// 
+			// Contents1
+			// 
+			this.Contents1.Key = "Contents";
+			this.Contents1.Name = "Contents1";
+			this.Contents1.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Contents1_Click);
+			// 
+			// Contents2
+			// 
+			this.Contents2.Key = "Contents";
+			this.Contents2.Name = "Contents2";
+			this.Contents2.Text = "Contents";
+			// 
+			// ItemHelp
+			// 
+			this.ItemHelp.Key = "ItemHelp";
+			this.ItemHelp.Name = "ItemHelp";
+			this.ItemHelp.Text = "Item Help";
+			this.ItemHelp.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.ItemHelp_Click);
+			// 
+			// ItemHelp1
+			// 
+			this.ItemHelp1.Key = "ItemHelp";
+			this.ItemHelp1.Name = "ItemHelp1";
+			// 
+			// rapidSpell
+			// 
+			this.rapidSpell.AddMenuText = "Add";
+			this.rapidSpell.AllowMixedCase = false;
+			this.rapidSpell.CheckAsYouType = true;
+			this.rapidSpell.CheckCompoundWords = false;
+			this.rapidSpell.ConsiderationRange = 80;
+			this.rapidSpell.DictFilePath = null;
+			this.rapidSpell.GUILanguage = Keyoti.RapidSpell.LanguageType.English;
+			this.rapidSpell.IgnoreAllMenuText = "Ignore All";
+			this.rapidSpell.IgnoreCapitalizedWords = false;
+			this.rapidSpell.IgnoreURLsAndEmailAddresses = true;
+			this.rapidSpell.IgnoreWordsWithDigits = true;
+			this.rapidSpell.IncludeUserDictionaryInSuggestions = false;
+			this.rapidSpell.LanguageParser = Keyoti.RapidSpell.LanguageType.English;
+			this.rapidSpell.LookIntoHyphenatedText = true;
+			rapidSpellChecker1.AllowMixedCase = false;
+			rapidSpellChecker1.CheckCompoundWords = false;
+			rapidSpellChecker1.DictFilePath = null;
+			rapidSpellChecker1.IgnoreRtfCodes = false;
+			rapidSpellChecker1.IgnoreURLsAndEmailAddresses = true;
+			rapidSpellChecker1.IgnoreWordsWithDigits = true;
+			rapidSpellChecker1.IgnoreXML = false;
+			rapidSpellChecker1.LanguageParser = Keyoti.RapidSpell.LanguageType.English;
+			rapidSpellChecker1.LookIntoHyphenatedText = true;
+			rapidSpellChecker1.ShareDictionary = false;
+			rapidSpellChecker1.SuggestSplitWords = true;
+			rapidSpellChecker1.userDictionary = null;
+			rapidSpellChecker1.V2Parser = true;
+			rapidSpellChecker1.WarnDuplicates = true;
+			this.rapidSpell.RapidSpellChecker = rapidSpellChecker1;
+			this.rapidSpell.SeparateHyphenWords = false;
+			this.rapidSpell.ShowAddMenuOption = true;
+			this.rapidSpell.ShowSuggestionsContextMenu = true;
+			this.rapidSpell.SuggestionsMethod = Keyoti.RapidSpell.SuggestionsMethodType.PhoneticSuggestions;
+			this.rapidSpell.SuggestSplitWords = true;
+			this.rapidSpell.TextComponent = null;
+			this.rapidSpell.UnderlineColor = System.Drawing.Color.Red;
+			this.rapidSpell.UnderlineStyle = Keyoti.RapidSpell.UnderlineStyle.Wavy;
+			this.rapidSpell.UserDictionaryFile = null;
+			this.rapidSpell.V2Parser = true;
+			// 
+			// ItemLocation_Label
+			// 
+			this.ItemLocation_Label.AutoSize = true;
+			this.ItemLocation_Label.BackColor = System.Drawing.Color.Transparent;
+			this.ItemLocation_Label.Location = new System.Drawing.Point(16, 50);
+			this.ItemLocation_Label.Name = "ItemLocation_Label";
+			this.ItemLocation_Label.Size = new System.Drawing.Size(59, 13);
+			this.ItemLocation_Label.TabIndex = 115;
+			this.ItemLocation_Label.Text = "Location:";
+			// 
+			// LCC_Label
+			// 
+			this.LCC_Label.AutoSize = true;
+			this.LCC_Label.BackColor = System.Drawing.Color.Transparent;
+			this.LCC_Label.Location = new System.Drawing.Point(510, 347);
+			this.LCC_Label.Name = "LCC_Label";
+			this.LCC_Label.Size = new System.Drawing.Size(36, 13);
+			this.LCC_Label.TabIndex = 118;
+			this.LCC_Label.Text = "LCC:";
+			// 
+			// UserDate5_Label
+			// 
+			this.UserDate5_Label.AutoSize = true;
+			this.UserDate5_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserDate5_Label.Location = new System.Drawing.Point(325, 313);
+			this.UserDate5_Label.Name = "UserDate5_Label";
+			this.UserDate5_Label.Size = new System.Drawing.Size(60, 13);
+			this.UserDate5_Label.TabIndex = 199;
+			this.UserDate5_Label.Text = "Date (5):";
+			this.UserDate5_Label.Visible = false;
+			// 
+			// UserDate5
+			// 
+			this.UserDate5.BackColor = System.Drawing.Color.Transparent;
+			this.UserDate5.Disabled = false;
+			this.UserDate5.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.UserDate5.IsDesigning = false;
+			this.UserDate5.Location = new System.Drawing.Point(388, 306);
+			this.UserDate5.Name = "UserDate5";
+			this.UserDate5.Ordinal = 0;
+			this.UserDate5.Size = new System.Drawing.Size(131, 27);
+			this.UserDate5.TabIndex = 198;
+			this.UserDate5.Visible = false;
+			// 
+			// UserDate4_Label
+			// 
+			this.UserDate4_Label.AutoSize = true;
+			this.UserDate4_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserDate4_Label.Location = new System.Drawing.Point(325, 291);
+			this.UserDate4_Label.Name = "UserDate4_Label";
+			this.UserDate4_Label.Size = new System.Drawing.Size(60, 13);
+			this.UserDate4_Label.TabIndex = 197;
+			this.UserDate4_Label.Text = "Date (4):";
+			this.UserDate4_Label.Visible = false;
+			// 
+			// UserDate4
+			// 
+			this.UserDate4.BackColor = System.Drawing.Color.Transparent;
+			this.UserDate4.Disabled = false;
+			this.UserDate4.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.UserDate4.IsDesigning = false;
+			this.UserDate4.Location = new System.Drawing.Point(388, 284);
+			this.UserDate4.Name = "UserDate4";
+			this.UserDate4.Ordinal = 0;
+			this.UserDate4.Size = new System.Drawing.Size(131, 27);
+			this.UserDate4.TabIndex = 196;
+			this.UserDate4.Visible = false;
+			// 
+			// UserDate3_Label
+			// 
+			this.UserDate3_Label.AutoSize = true;
+			this.UserDate3_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserDate3_Label.Location = new System.Drawing.Point(325, 269);
+			this.UserDate3_Label.Name = "UserDate3_Label";
+			this.UserDate3_Label.Size = new System.Drawing.Size(60, 13);
+			this.UserDate3_Label.TabIndex = 195;
+			this.UserDate3_Label.Text = "Date (3):";
+			this.UserDate3_Label.Visible = false;
+			// 
+			// UserDate3
+			// 
+			this.UserDate3.BackColor = System.Drawing.Color.Transparent;
+			this.UserDate3.Disabled = false;
+			this.UserDate3.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.UserDate3.IsDesigning = false;
+			this.UserDate3.Location = new System.Drawing.Point(388, 262);
+			this.UserDate3.Name = "UserDate3";
+			this.UserDate3.Ordinal = 0;
+			this.UserDate3.Size = new System.Drawing.Size(131, 27);
+			this.UserDate3.TabIndex = 194;
+			this.UserDate3.Visible = false;
+			// 
+			// UserNumber5_Label
+			// 
+			this.UserNumber5_Label.AutoSize = true;
+			this.UserNumber5_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserNumber5_Label.Location = new System.Drawing.Point(329, 244);
+			this.UserNumber5_Label.Name = "UserNumber5_Label";
+			this.UserNumber5_Label.Size = new System.Drawing.Size(78, 13);
+			this.UserNumber5_Label.TabIndex = 187;
+			this.UserNumber5_Label.Text = "Number (5):";
+			this.UserNumber5_Label.Visible = false;
+			// 
+			// UserNumber5
+			// 
+			this.UserNumber5.BackColor = System.Drawing.Color.Transparent;
+			this.UserNumber5.Disabled = false;
+			this.UserNumber5.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserNumber5.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.UserNumber5.IsDesigning = false;
+			this.UserNumber5.Location = new System.Drawing.Point(409, 237);
+			this.UserNumber5.Name = "UserNumber5";
+			this.UserNumber5.Size = new System.Drawing.Size(46, 27);
+			this.UserNumber5.TabIndex = 186;
+			this.UserNumber5.Visible = false;
+			// 
+			// UserNumber4_Label
+			// 
+			this.UserNumber4_Label.AutoSize = true;
+			this.UserNumber4_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserNumber4_Label.Location = new System.Drawing.Point(329, 221);
+			this.UserNumber4_Label.Name = "UserNumber4_Label";
+			this.UserNumber4_Label.Size = new System.Drawing.Size(78, 13);
+			this.UserNumber4_Label.TabIndex = 185;
+			this.UserNumber4_Label.Text = "Number (4):";
+			this.UserNumber4_Label.Visible = false;
+			// 
+			// UserNumber4
+			// 
+			this.UserNumber4.BackColor = System.Drawing.Color.Transparent;
+			this.UserNumber4.Disabled = false;
+			this.UserNumber4.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserNumber4.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.UserNumber4.IsDesigning = false;
+			this.UserNumber4.Location = new System.Drawing.Point(409, 214);
+			this.UserNumber4.Name = "UserNumber4";
+			this.UserNumber4.Size = new System.Drawing.Size(46, 27);
+			this.UserNumber4.TabIndex = 184;
+			this.UserNumber4.Visible = false;
+			// 
+			// UserNumber3_Label
+			// 
+			this.UserNumber3_Label.AutoSize = true;
+			this.UserNumber3_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserNumber3_Label.Location = new System.Drawing.Point(329, 199);
+			this.UserNumber3_Label.Name = "UserNumber3_Label";
+			this.UserNumber3_Label.Size = new System.Drawing.Size(78, 13);
+			this.UserNumber3_Label.TabIndex = 183;
+			this.UserNumber3_Label.Text = "Number (3):";
+			this.UserNumber3_Label.Visible = false;
+			// 
+			// UserNumber3
+			// 
+			this.UserNumber3.BackColor = System.Drawing.Color.Transparent;
+			this.UserNumber3.Disabled = false;
+			this.UserNumber3.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserNumber3.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.UserNumber3.IsDesigning = false;
+			this.UserNumber3.Location = new System.Drawing.Point(409, 192);
+			this.UserNumber3.Name = "UserNumber3";
+			this.UserNumber3.Size = new System.Drawing.Size(46, 27);
+			this.UserNumber3.TabIndex = 182;
+			this.UserNumber3.Visible = false;
+			// 
+			// UserNotes3_Label
+			// 
+			this.UserNotes3_Label.AutoSize = true;
+			this.UserNotes3_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserNotes3_Label.Location = new System.Drawing.Point(19, 315);
+			this.UserNotes3_Label.Name = "UserNotes3_Label";
+			this.UserNotes3_Label.Size = new System.Drawing.Size(69, 13);
+			this.UserNotes3_Label.TabIndex = 213;
+			this.UserNotes3_Label.Text = "Notes  (3):";
+			this.UserNotes3_Label.Visible = false;
+			// 
+			// UserPick5_Label
+			// 
+			this.UserPick5_Label.AutoSize = true;
+			this.UserPick5_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserPick5_Label.Location = new System.Drawing.Point(526, 313);
+			this.UserPick5_Label.Name = "UserPick5_Label";
+			this.UserPick5_Label.Size = new System.Drawing.Size(79, 13);
+			this.UserPick5_Label.TabIndex = 205;
+			this.UserPick5_Label.Text = "Pick List (5):";
+			this.UserPick5_Label.Visible = false;
+			// 
+			// UserPick5
+			// 
+			this.UserPick5.AllowBrowsing = true;
+			this.UserPick5.AllowEditing = true;
+			this.UserPick5.BackColor = System.Drawing.Color.Transparent;
+			this.UserPick5.Disabled = false;
+			this.UserPick5.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.UserPick5.IsDesigning = false;
+			this.UserPick5.Location = new System.Drawing.Point(611, 305);
+			this.UserPick5.Name = "UserPick5";
+			this.UserPick5.ReadOnly = true;
+			this.UserPick5.Size = new System.Drawing.Size(190, 27);
+			this.UserPick5.TabIndex = 204;
+			this.UserPick5.Visible = false;
+			// 
+			// UserPick4_Label
+			// 
+			this.UserPick4_Label.AutoSize = true;
+			this.UserPick4_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserPick4_Label.Location = new System.Drawing.Point(525, 290);
+			this.UserPick4_Label.Name = "UserPick4_Label";
+			this.UserPick4_Label.Size = new System.Drawing.Size(79, 13);
+			this.UserPick4_Label.TabIndex = 203;
+			this.UserPick4_Label.Text = "Pick List (4):";
+			this.UserPick4_Label.Visible = false;
+			// 
+			// UserPick4
+			// 
+			this.UserPick4.AllowBrowsing = true;
+			this.UserPick4.AllowEditing = true;
+			this.UserPick4.BackColor = System.Drawing.Color.Transparent;
+			this.UserPick4.Disabled = false;
+			this.UserPick4.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.UserPick4.IsDesigning = false;
+			this.UserPick4.Location = new System.Drawing.Point(610, 282);
+			this.UserPick4.Name = "UserPick4";
+			this.UserPick4.ReadOnly = true;
+			this.UserPick4.Size = new System.Drawing.Size(190, 27);
+			this.UserPick4.TabIndex = 202;
+			this.UserPick4.Visible = false;
+			// 
+			// UserPick3_Label
+			// 
+			this.UserPick3_Label.AutoSize = true;
+			this.UserPick3_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserPick3_Label.Location = new System.Drawing.Point(525, 269);
+			this.UserPick3_Label.Name = "UserPick3_Label";
+			this.UserPick3_Label.Size = new System.Drawing.Size(79, 13);
+			this.UserPick3_Label.TabIndex = 201;
+			this.UserPick3_Label.Text = "Pick List (3):";
+			this.UserPick3_Label.Visible = false;
+			// 
+			// UserPick3
+			// 
+			this.UserPick3.AllowBrowsing = true;
+			this.UserPick3.AllowEditing = true;
+			this.UserPick3.BackColor = System.Drawing.Color.Transparent;
+			this.UserPick3.Disabled = false;
+			this.UserPick3.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.UserPick3.IsDesigning = false;
+			this.UserPick3.Location = new System.Drawing.Point(610, 261);
+			this.UserPick3.Name = "UserPick3";
+			this.UserPick3.ReadOnly = true;
+			this.UserPick3.Size = new System.Drawing.Size(190, 27);
+			this.UserPick3.TabIndex = 200;
+			this.UserPick3.Visible = false;
+			// 
+			// UserText5
+			// 
+			this.UserText5.BackColor = System.Drawing.Color.Transparent;
+			this.UserText5.Disabled = false;
+			this.UserText5.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserText5.IsDesigning = false;
+			this.UserText5.Location = new System.Drawing.Point(522, 240);
+			this.UserText5.Multiline = false;
+			this.UserText5.Name = "UserText5";
+			this.UserText5.Size = new System.Drawing.Size(190, 27);
+			this.UserText5.TabIndex = 192;
+			this.UserText5.Visible = false;
+			// 
+			// UserText5_Label
+			// 
+			this.UserText5_Label.AutoSize = true;
+			this.UserText5_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserText5_Label.Location = new System.Drawing.Point(461, 245);
+			this.UserText5_Label.Name = "UserText5_Label";
+			this.UserText5_Label.Size = new System.Drawing.Size(58, 13);
+			this.UserText5_Label.TabIndex = 193;
+			this.UserText5_Label.Text = "Text (5):";
+			this.UserText5_Label.Visible = false;
+			// 
+			// UserText4
+			// 
+			this.UserText4.BackColor = System.Drawing.Color.Transparent;
+			this.UserText4.Disabled = false;
+			this.UserText4.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserText4.IsDesigning = false;
+			this.UserText4.Location = new System.Drawing.Point(522, 216);
+			this.UserText4.Multiline = false;
+			this.UserText4.Name = "UserText4";
+			this.UserText4.Size = new System.Drawing.Size(190, 27);
+			this.UserText4.TabIndex = 190;
+			this.UserText4.Visible = false;
+			// 
+			// UserText4_Label
+			// 
+			this.UserText4_Label.AutoSize = true;
+			this.UserText4_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserText4_Label.Location = new System.Drawing.Point(461, 221);
+			this.UserText4_Label.Name = "UserText4_Label";
+			this.UserText4_Label.Size = new System.Drawing.Size(58, 13);
+			this.UserText4_Label.TabIndex = 191;
+			this.UserText4_Label.Text = "Text (4):";
+			this.UserText4_Label.Visible = false;
+			// 
+			// UserText3
+			// 
+			this.UserText3.BackColor = System.Drawing.Color.Transparent;
+			this.UserText3.Disabled = false;
+			this.UserText3.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserText3.IsDesigning = false;
+			this.UserText3.Location = new System.Drawing.Point(523, 192);
+			this.UserText3.Multiline = false;
+			this.UserText3.Name = "UserText3";
+			this.UserText3.Size = new System.Drawing.Size(190, 27);
+			this.UserText3.TabIndex = 188;
+			this.UserText3.Visible = false;
+			// 
+			// UserText3_Label
+			// 
+			this.UserText3_Label.AutoSize = true;
+			this.UserText3_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserText3_Label.Location = new System.Drawing.Point(461, 198);
+			this.UserText3_Label.Name = "UserText3_Label";
+			this.UserText3_Label.Size = new System.Drawing.Size(58, 13);
+			this.UserText3_Label.TabIndex = 189;
+			this.UserText3_Label.Text = "Text (3):";
+			this.UserText3_Label.Visible = false;
+			// 
+			// UserNotes3
+			// 
+			this.UserNotes3.BackColor = System.Drawing.Color.Transparent;
+			this.UserNotes3.Disabled = false;
+			this.UserNotes3.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserNotes3.IsDesigning = false;
+			this.UserNotes3.Location = new System.Drawing.Point(96, 309);
+			this.UserNotes3.Multiline = true;
+			this.UserNotes3.Name = "UserNotes3";
+			this.UserNotes3.Size = new System.Drawing.Size(255, 90);
+			this.UserNotes3.TabIndex = 212;
+			this.UserNotes3.Visible = false;
+			// 
+			// UserCheck5
+			// 
+			this.UserCheck5.BackColor = System.Drawing.Color.Transparent;
+			this.UserCheck5.Disabled = false;
+			this.UserCheck5.IsDesigning = false;
+			this.UserCheck5.Location = new System.Drawing.Point(610, 335);
+			this.UserCheck5.MaximumSize = new System.Drawing.Size(19, 19);
+			this.UserCheck5.Name = "UserCheck5";
+			this.UserCheck5.Size = new System.Drawing.Size(19, 19);
+			this.UserCheck5.TabIndex = 210;
+			this.UserCheck5.Visible = false;
+			// 
+			// UserCheck5_Label
+			// 
+			this.UserCheck5_Label.AutoSize = true;
+			this.UserCheck5_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserCheck5_Label.Location = new System.Drawing.Point(535, 337);
+			this.UserCheck5_Label.Name = "UserCheck5_Label";
+			this.UserCheck5_Label.Size = new System.Drawing.Size(69, 13);
+			this.UserCheck5_Label.TabIndex = 211;
+			this.UserCheck5_Label.Text = "Check (5):";
+			this.UserCheck5_Label.Visible = false;
+			// 
+			// UserCheck4
+			// 
+			this.UserCheck4.BackColor = System.Drawing.Color.Transparent;
+			this.UserCheck4.Disabled = false;
+			this.UserCheck4.IsDesigning = false;
+			this.UserCheck4.Location = new System.Drawing.Point(502, 335);
+			this.UserCheck4.MaximumSize = new System.Drawing.Size(19, 19);
+			this.UserCheck4.Name = "UserCheck4";
+			this.UserCheck4.Size = new System.Drawing.Size(19, 19);
+			this.UserCheck4.TabIndex = 208;
+			this.UserCheck4.Visible = false;
+			// 
+			// UserCheck4_Label
+			// 
+			this.UserCheck4_Label.AutoSize = true;
+			this.UserCheck4_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserCheck4_Label.Location = new System.Drawing.Point(427, 337);
+			this.UserCheck4_Label.Name = "UserCheck4_Label";
+			this.UserCheck4_Label.Size = new System.Drawing.Size(69, 13);
+			this.UserCheck4_Label.TabIndex = 209;
+			this.UserCheck4_Label.Text = "Check (4):";
+			this.UserCheck4_Label.Visible = false;
+			// 
+			// UserCheck3
+			// 
+			this.UserCheck3.BackColor = System.Drawing.Color.Transparent;
+			this.UserCheck3.Disabled = false;
+			this.UserCheck3.IsDesigning = false;
+			this.UserCheck3.Location = new System.Drawing.Point(400, 334);
+			this.UserCheck3.MaximumSize = new System.Drawing.Size(19, 19);
+			this.UserCheck3.Name = "UserCheck3";
+			this.UserCheck3.Size = new System.Drawing.Size(19, 19);
+			this.UserCheck3.TabIndex = 206;
+			this.UserCheck3.Visible = false;
+			// 
+			// UserCheck3_Label
+			// 
+			this.UserCheck3_Label.AutoSize = true;
+			this.UserCheck3_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserCheck3_Label.Location = new System.Drawing.Point(325, 336);
+			this.UserCheck3_Label.Name = "UserCheck3_Label";
+			this.UserCheck3_Label.Size = new System.Drawing.Size(69, 13);
+			this.UserCheck3_Label.TabIndex = 207;
+			this.UserCheck3_Label.Text = "Check (3):";
+			this.UserCheck3_Label.Visible = false;
+			// 
+			// UserNumber1_Label
+			// 
+			this.UserNumber1_Label.AutoSize = true;
+			this.UserNumber1_Label.BackColor = System.Drawing.Color.Transparent;
+			this.UserNumber1_Label.Location = new System.Drawing.Point(16, 19);
+			this.UserNumber1_Label.Name = "UserNumber1_Label";
+			this.UserNumber1_Label.Size = new System.Drawing.Size(78, 13);
+			this.UserNumber1_Label.TabIndex = 114;
+			this.UserNumber1_Label.Text = "Number (1):";
+			// 
+			// UserNumber1
+			// 
+			this.UserNumber1.BackColor = System.Drawing.Color.Transparent;
+			this.UserNumber1.Disabled = false;
+			this.UserNumber1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.UserNumber1.Format = Janus.Windows.GridEX.NumericEditValueType.OneDecimal;
+			this.UserNumber1.IsDesigning = false;
+			this.UserNumber1.Location = new System.Drawing.Point(111, 13);
+			this.UserNumber1.Name = "UserNumber1";
+			this.UserNumber1.Size = new System.Drawing.Size(46, 27);
+			this.UserNumber1.TabIndex = 0;
+			// 
+			// Expander1
+			// 
+			this.Expander1.ImageIndex = 17;
+			this.Expander1.Key = "Expander";
+			this.Expander1.Name = "Expander1";
+			this.Expander1.TextAlignment = Janus.Windows.UI.CommandBars.ContentAlignment.MiddleLeft;
+			this.Expander1.TextImageRelation = Janus.Windows.UI.CommandBars.TextImageRelation.ImageAboveText;
+			// 
+			// Expander
+			// 
+			this.Expander.CommandType = Janus.Windows.UI.CommandBars.CommandType.ToggleButton;
+			this.Expander.Key = "Expander";
+			this.Expander.Name = "Expander";
+			this.Expander.Text = "More";
+			this.Expander.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Expander_Click);
+			// 
+			// tasksPanel
+			// 
+			this.tasksPanel.Controls.Add(this.collectionItemTaskControl);
+			this.tasksPanel.Dock = System.Windows.Forms.DockStyle.Right;
+			this.tasksPanel.Location = new System.Drawing.Point(639, 54);
+			this.tasksPanel.Name = "tasksPanel";
+			this.tasksPanel.Size = new System.Drawing.Size(50, 507);
+			this.tasksPanel.TabIndex = 13;
+			// 
+			// collectionItemTaskControl
+			// 
+			this.collectionItemTaskControl.BackColor = System.Drawing.Color.Transparent;
+			this.collectionItemTaskControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.collectionItemTaskControl.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.collectionItemTaskControl.Location = new System.Drawing.Point(0, 0);
+			this.collectionItemTaskControl.Name = "collectionItemTaskControl";
+			this.collectionItemTaskControl.Size = new System.Drawing.Size(50, 507);
+			this.collectionItemTaskControl.TabIndex = 0;
+			// 
+			// Extended1
+			// 
+			this.Extended1.Key = "Extended";
+			this.Extended1.Name = "Extended1";
+			// 
+			// Extended
+			// 
+			this.Extended.CommandType = Janus.Windows.UI.CommandBars.CommandType.ToggleButton;
+			this.Extended.Key = "Extended";
+			this.Extended.Name = "Extended";
+			this.Extended.Text = "Extended";
+			this.Extended.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Expander_Click);
+			// 
+			// Copy2
+			// 
+			this.Copy2.Key = "Copy";
+			this.Copy2.Name = "Copy2";
+			this.Copy2.Text = "Copy";
+			// 
+			// Copy1
+			// 
+			this.Copy1.Key = "Copy";
+			this.Copy1.Name = "Copy1";
+			this.Copy1.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Copy1_Click);
+			// 
+			// Loans1
+			// 
+			this.Loans1.Key = "Loans";
+			this.Loans1.Name = "Loans1";
+			this.Loans1.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Loans_Click);
+			// 
+			// Loans2
+			// 
+			this.Loans2.Key = "Loans";
+			this.Loans2.Name = "Loans2";
+			this.Loans2.Text = "List of Loans";
+			// 
+			// welsatro
+			// 
+			this.welsatro.Enabled = Janus.Windows.UI.InheritableBoolean.False;
+			this.welsatro.ImageIndex = 18;
+			this.welsatro.Key = "welsatro";
+			this.welsatro.Name = "welsatro";
+			this.welsatro.ToolTipText = "Open item in Welsatro";
+			this.welsatro.Visible = Janus.Windows.UI.InheritableBoolean.False;
+			// 
+			// welsatro1
+			// 
+			this.welsatro1.Key = "welsatro";
+			this.welsatro1.Name = "welsatro1";
+			this.welsatro1.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.welsatro1_Click);
+			// 
+			// Save2
+			// 
+			this.Save2.ImageIndex = 1;
+			this.Save2.Key = "Save";
+			this.Save2.Name = "Save2";
+			this.Save2.Text = "Save";
+			this.Save2.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Save1_Click);
+			// 
+			// CollectionItemForPrintForm
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(689, 561);
+			this.Controls.Add(this.tabControl);
+			this.Controls.Add(this.infoPanel);
+			this.Controls.Add(this.fixedFieldsExplorerBar);
+			this.Controls.Add(this.tasksPanel);
+			this.Controls.Add(this.TopRebar1);
+			this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.helpProvider.SetHelpKeyword(this, "Overview10.html");
+			this.helpProvider.SetHelpNavigator(this, System.Windows.Forms.HelpNavigator.Topic);
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "CollectionItemForPrintForm";
+			this.helpProvider.SetShowHelp(this, true);
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "PRINT";
+			this.Activated += new System.EventHandler(this.CollectionItemForPrintForm_Activated);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CollectionItemForPrintForm_FormClosing);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.CollectionItemForPrintForm_Closing);
+			((System.ComponentModel.ISupportInitialize)(this.uiCommandManager)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.BottomRebar1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.uiCommandBar1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.toolBar)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.LeftRebar1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.RightRebar1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.TopRebar1)).EndInit();
+			this.TopRebar1.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.infoPictureBox)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.fixedFieldsExplorerBar)).EndInit();
+			this.fixedFieldsExplorerBar.ResumeLayout(false);
+			this.fixedFieldsExplorerBar.PerformLayout();
+			this.infoPanel.ResumeLayout(false);
+			this.infoPanel.PerformLayout();
+			this.tabControl.ResumeLayout(false);
+			this.Classification.ResumeLayout(false);
+			this.Classification.PerformLayout();
+			this.Description.ResumeLayout(false);
+			this.Description.PerformLayout();
+			this.Publication.ResumeLayout(false);
+			this.Publication.PerformLayout();
+			this.Valuation.ResumeLayout(false);
+			this.Valuation.PerformLayout();
+			this.Content.ResumeLayout(false);
+			this.Rating.ResumeLayout(false);
+			this.Rating.PerformLayout();
+			this.Library.ResumeLayout(false);
+			this.Library.PerformLayout();
+			this.Document.ResumeLayout(false);
+			this.Extra.ResumeLayout(false);
+			this.Note.ResumeLayout(false);
+			this.User.ResumeLayout(false);
+			this.User.PerformLayout();
+			this.tasksPanel.ResumeLayout(false);
+			this.ResumeLayout(false);
+			this.Serial.ResumeLayout(false);
+
+		}
+	}
+}
