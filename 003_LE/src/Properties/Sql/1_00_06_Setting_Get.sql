@@ -1,0 +1,28 @@
+CREATE PROCEDURE [dbo].[Setting_Get]
+AS
+BEGIN
+	SELECT ID,
+			Name,
+			AutoGenerateFilenames,
+			ItemSeparator,
+			UseShiftWordsForTitle,
+			TitleShiftWords,
+			UseCapitalsForTitle,
+			UseSimpleCapitals,
+			AutoGenerateCodeNumbers,
+			AutoConvertISBNNumbers,
+			UseProxyServer,
+			ProxyServer,
+			ProxyPort,
+			UseDefaultProxyCredentials,
+			ProxyUserName,
+			ProxyPassword,
+			UseEmailSettings,
+			EmailSMTPServer,
+			EmailAddress,
+			EmailUserName,
+			EmailPassword,
+			EmailPort,
+			UseEmailSSL
+	FROM Setting
+END

@@ -1,0 +1,7 @@
+CREATE PROCEDURE [dbo].[MembershipRole_GetCount]
+			@Result int OUTPUT
+AS
+BEGIN
+	SELECT @Result = Count(ID)
+	FROM MembershipRole
+END

@@ -1,0 +1,9 @@
+CREATE PROCEDURE [dbo].[ArtistRoleLink_UpdateByID]
+			@RoleID int,
+			@RoleTypeID int
+AS
+BEGIN
+	UPDATE ArtistRoleLink
+	SET RoleTypeID = @RoleTypeID
+	WHERE RoleID = @RoleID
+END

@@ -1,0 +1,15 @@
+CREATE PROCEDURE [dbo].[Code_GetPublisherCount]
+			@ID int,
+			@TotalCount int OUTPUT
+AS
+BEGIN
+	DECLARE @Count1 int
+	DECLARE @Count2 int
+	SELECT @Count1 = Count(ID)
+	FROM CollectionItem
+	WHERE PublisherID = @ID
+	SELECT @Count2 = Count(ID)
+	FROM CollectionItem
+	WHERE OriginalPublisherID = @ID
+	SET @TotalCount = @Count1 + @Count2
+END

@@ -1,0 +1,13 @@
+CREATE PROCEDURE [dbo].[CollectionItem_GetTitleByID]
+			@ID int
+AS
+BEGIN
+	SELECT ID,
+			Title,
+			Code,
+			MediaTypeID,
+			CreatedByUserID,
+			DateOfLastChange
+	FROM CollectionItem
+	WHERE ID = @ID
+END

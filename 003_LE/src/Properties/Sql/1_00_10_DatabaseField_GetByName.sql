@@ -1,0 +1,32 @@
+CREATE PROCEDURE [dbo].[DatabaseField_GetByName]
+			@Name nvarchar(200),
+			@SearchBySystemName bit
+AS
+BEGIN
+	SELECT DatabaseField.ID,
+			DatabaseField.Name,
+			DatabaseField.MediaTypeID,
+			Media.Name AS MediaType,
+			Media.CustomName AS CustomMediaTypeName,
+			DatabaseField.DefaultName,
+			DatabaseField.CustomName,
+			DatabaseField.JoinTableName,
+			DatabaseField.JoinTableField,
+			DatabaseField.DataType,
+			DatabaseField.SubType,
+			DatabaseField.Length,
+			DatabaseField.DefaultHint,
+			DatabaseField.CustomHint,
+			DatabaseField.IsCalculated,
+			DatabaseField.IsImportable,
+			DatabaseField.UseCustomValidation,
+			DatabaseField.AllowBlank,
+			DatabaseField.MinIntValue,
+			DatabaseField.MaxIntValue,
+			DatabaseField.MinDecimalValue,
+			DatabaseField.MaxDecimalValue
+	FROM DatabaseField, Media
+	WHERE Media.ID = DatabaseField.MediaTypeID
+	AND (((@SearchBySystemName = 1) AND ((DatabaseField.Name = @Name) OR (DatabaseField.DefaultName = @Name)))
+		OR ((@SearchBySystemName = 0) AND (DatabaseField.CustomName = @Name)))
+END
