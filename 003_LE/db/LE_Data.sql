@@ -2710,6 +2710,253 @@ BEGIN
 END
 GO
 
+CREATE PROCEDURE [dbo].[Address_Add]
+			@ParentID int,
+			@Type nvarchar(50),
+			@AddressLine1 nvarchar(200),
+			@ID int OUTPUT
+AS
+BEGIN
+	INSERT INTO Address(ParentID, Type, AddressLine1, CountryID)
+	VALUES(@ParentID, @Type, @AddressLine1, -1)
+	SET @ID = SCOPE_IDENTITY()
+END
+GO
+
+CREATE PROCEDURE [dbo].[Address_GetByID]
+			@ID int
+AS
+BEGIN
+	SELECT ID,
+			ParentID,
+			Type,
+			AddressLine1,
+			AddressLine2,
+			City,
+			State,
+			ZIP,
+			CountryID,
+			Telephone,
+			Fax,
+			Email
+	FROM Address
+	WHERE ID = @ID
+END
+GO
+
+CREATE PROCEDURE [dbo].[Address_RemoveByID]
+			@ID int
+AS
+BEGIN
+	DELETE FROM Address
+	WHERE ID = @ID
+END
+GO
+
+CREATE PROCEDURE [dbo].[Address_UpdateByID]
+			@ID int,
+			@AddressLine1 nvarchar(200),
+			@AddressLine2 nvarchar(200),
+			@City nvarchar(100),
+			@State nvarchar(100),
+			@ZIP nvarchar(50),
+			@CountryID int,
+			@Telephone nvarchar(50),
+			@Fax nvarchar(50),
+			@Email nvarchar(200)
+AS
+BEGIN
+	UPDATE Address
+	SET AddressLine1 = @AddressLine1,
+		AddressLine2 = @AddressLine2,
+		City = @City,
+		State = @State,
+		ZIP = @ZIP,
+		CountryID = @CountryID,
+		Telephone = @Telephone,
+		Fax = @Fax,
+		Email = @Email
+	WHERE ID = @ID
+END
+GO
+
+CREATE PROCEDURE [dbo].[DocumentLink_Add]
+			@ParentID int,
+			@Type nvarchar(50),
+			@ID int OUTPUT
+AS
+BEGIN
+	INSERT INTO DocumentLink(ParentID, Type, Description, DocumentName)
+	VALUES(@ParentID, @Type, '', '')
+	SET @ID = SCOPE_IDENTITY()
+END
+GO
+
+CREATE PROCEDURE [dbo].[DocumentLink_GetByID]
+			@ID int
+AS
+BEGIN
+	SELECT ID,
+			ParentID,
+			Type,
+			Description,
+			DocumentName
+	FROM DocumentLink
+	WHERE ID = @ID
+END
+GO
+
+CREATE PROCEDURE [dbo].[DocumentLink_ListByParentID]
+			@ParentID int,
+			@Type nvarchar(50)
+AS
+BEGIN
+	SELECT ID,
+			ParentID,
+			Type,
+			Description,
+			DocumentName
+	FROM DocumentLink
+	WHERE ParentID = @ParentID
+	AND Type = @Type
+	ORDER BY Description
+END
+GO
+
+CREATE PROCEDURE [dbo].[DocumentLink_RemoveByID]
+			@ID int
+AS
+BEGIN
+	DELETE FROM DocumentLink
+	WHERE ID = @ID
+END
+GO
+
+CREATE PROCEDURE [dbo].[DocumentLink_UpdateByID]
+			@ID int,
+			@Description nvarchar(500),
+			@DocumentName nvarchar(500)
+AS
+BEGIN
+	UPDATE DocumentLink
+	SET Description = @Description,
+		DocumentName = @DocumentName
+	WHERE ID = @ID
+END
+GO
+
+CREATE PROCEDURE [dbo].[Media_GetByID]
+			@ID int
+AS
+BEGIN
+	SELECT ID,
+			Name,
+			CustomName,
+			Description
+	FROM Media
+	WHERE ID = @ID
+END
+GO
+
+CREATE PROCEDURE [dbo].[Media_GetByName]
+			@Name nvarchar(50)
+AS
+BEGIN
+	SELECT ID,
+			Name,
+			CustomName,
+			Description
+	FROM Media
+	WHERE Name = @Name
+END
+GO
+
+CREATE PROCEDURE [dbo].[Media_List]
+AS
+BEGIN
+	SELECT ID,
+			Name,
+			CustomName,
+			Description
+	FROM Media
+	ORDER BY ID
+END
+GO
+
+CREATE PROCEDURE [dbo].[MembershipRole_List]
+AS
+BEGIN
+	SELECT ID,
+			Code,
+			Name,
+			Description,
+			IsInteractive,
+			LoanSchemeID
+	FROM MembershipRole
+	ORDER BY Name
+END
+GO
+
+CREATE PROCEDURE [dbo].[MembershipRole_RemoveByID]
+			@ID int
+AS
+BEGIN
+	DELETE FROM MembershipRole
+	WHERE ID = @ID
+END
+GO
+
+CREATE PROCEDURE [dbo].[Picture_Add]
+			@ParentID int,
+			@Type nvarchar(50),
+			@Description nvarchar(500),
+			@NameOfFile nvarchar(500),
+			@IsMainPicture bit,
+			@Orientation int,
+			@ID int OUTPUT
+AS
+BEGIN
+	-- Only one main picture per owner.
+	IF @IsMainPicture = 1
+		UPDATE Picture SET IsMainPicture = 0 WHERE ParentID = @ParentID AND Type = @Type
+	INSERT INTO Picture(ParentID, Type, Description, NameOfFile, IsMainPicture, Orientation)
+	VALUES(@ParentID, @Type, @Description, @NameOfFile, @IsMainPicture, @Orientation)
+	SET @ID = SCOPE_IDENTITY()
+END
+GO
+
+CREATE PROCEDURE [dbo].[Picture_ListByParentID]
+			@ParentID int,
+			@Type nvarchar(50)
+AS
+BEGIN
+	SELECT ID,
+			ParentID,
+			Type,
+			Description,
+			NameOfFile,
+			IsMainPicture,
+			Orientation
+	FROM Picture
+	WHERE ParentID = @ParentID
+	AND Type = @Type
+	ORDER BY IsMainPicture DESC, ID
+END
+GO
+
+CREATE PROCEDURE [dbo].[User_GetCountByMembershipRoleID]
+			@MembershipRoleID int,
+			@TotalCount int OUTPUT
+AS
+BEGIN
+	DECLARE @Count1 int
+	SELECT @Count1 = Count(ID)
+	FROM [User]
+	WHERE MembershipRoleID = @MembershipRoleID
+	SET @TotalCount = @Count1
+END
+GO
+
 /* The fields of CollectionItem as version 1.00.01 shows them. Updates 1.00.02 to 1.00.09 replace these rows. */
 INSERT INTO DatabaseField (MediaTypeID, Name, DefaultName, CustomName, JoinTableName, JoinTableField, DataType, Length, DefaultHint, CustomHint, SubType, IsDataField, IsCalculated) VALUES(1, 'Picture', 'Picture', 'Picture',NULL,NULL, 'String',NULL, 'The group of pictures assoicated with an item.', 'The group of pictures assoicated with an item.',NULL, 1, 1)
 INSERT INTO DatabaseField (MediaTypeID, Name, DefaultName, CustomName, JoinTableName, JoinTableField, DataType, Length, DefaultHint, CustomHint, SubType, IsDataField, IsCalculated) VALUES(1, 'Title', 'Title', 'Title',NULL,NULL, 'String', 200, 'The main title of an item.', 'The main title of an item.',NULL, 1, 0)

@@ -1,12 +1,12 @@
-/* The ID of the address of a user (Type USER) or of the library (Type LIBRARY, ParentID -1), or -1. */
+/* The address of a user (Type USER) or of the library (Type LIBRARY, ParentID -1); no row when there is none. */
 CREATE PROCEDURE [dbo].[Address_GetByParentID]
 			@ParentID int,
-			@Type nvarchar(50),
-			@ID int OUTPUT
+			@Type nvarchar(50)
 AS
 BEGIN
-	SET @ID = -1
-	SELECT TOP 1 @ID = ID
+	SELECT ID,
+			ParentID,
+			Type
 	FROM Address
 	WHERE ParentID = @ParentID
 	AND Type = @Type

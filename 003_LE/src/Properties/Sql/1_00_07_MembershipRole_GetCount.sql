@@ -1,7 +1,7 @@
 CREATE PROCEDURE [dbo].[MembershipRole_GetCount]
-			@Result int OUTPUT
+			@Count int OUTPUT
 AS
 BEGIN
-	SELECT @Result = Count(ID)
+	SELECT @Count = Count(ID)
 	FROM MembershipRole
 END
