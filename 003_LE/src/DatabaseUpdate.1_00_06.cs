@@ -259,6 +259,7 @@ namespace LE {
 
             // Fix system templates...
                 System.Collections.Generic.Dictionary<string,string> p = new System.Collections.Generic.Dictionary<string,string>();
+                script = Properties.Resources._1_00_06_Template_Insert;
 
                 // REPORT: Most Popular Artists
                 p.Clear();
