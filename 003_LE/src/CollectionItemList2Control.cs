@@ -159,7 +159,6 @@ namespace LE
 			this.grid.AllowEdit = Janus.Windows.GridEX.InheritableBoolean.False;
 			this.grid.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.grid.GroupByBoxVisible = false;
-			this.grid.HideSelection = Janus.Windows.GridEX.HideSelection.Highlight;
 			this.grid.Name = "grid";
 			this.grid.TabIndex = 0;
 			this.grid.RowDoubleClick += new Janus.Windows.GridEX.RowActionEventHandler(this.grid_RowDoubleClick);
