@@ -18,7 +18,7 @@ namespace LE
 	/// </summary>
 	public class PictureDetailControl : System.Windows.Forms.UserControl
 	{
-		private const string FILENAME_TEMP = "PictureDetailControl.tmp";
+		private const string FILENAME_TEMP = "PictureDetailControl.png";
 		private const string TEXT_ADDFROMWEB = "Address (URL) of the picture:";
 		private const string ERROR_ADDPICTURE = "The picture could not be added.";
 
@@ -202,14 +202,18 @@ namespace LE
 		private void AddPicture(string fileName)
 		{
 			string nameOfFile = string.Empty;
-			if (!Document.CopyFileToDocumentsDirectory(parentID, pictureType, fileName, ref nameOfFile, true))
+			if (!Document.CopyFileToDocumentsDirectory(parentID, pictureType, fileName, ref nameOfFile, false))
 			{
 				UI.ShowErrorDialog(ERROR_ADDPICTURE);
 				return;
 			}
 
 			bool isMainPicture = (mainPicture == null);
-			listOfPictures.Add(pictureType, Picture.TEXT_NEWPICTURE, nameOfFile, isMainPicture);
+			if (!listOfPictures.Add(pictureType, Picture.TEXT_NEWPICTURE, nameOfFile, isMainPicture))
+			{
+				UI.ShowErrorDialog(ERROR_ADDPICTURE);
+				return;
+			}
 			isModified = true;
 
 			Initialize(parentID, pictureType);
