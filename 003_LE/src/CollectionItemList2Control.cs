@@ -93,6 +93,10 @@ namespace LE
 		private bool viewAsSimpleList = false;
 		private bool isUpdateAvailable = false;
 		private bool isPaneInitialized = false;
+		/// <summary>
+		/// Set while OpenView sets up the bars, whose first events must not reload the list.
+		/// </summary>
+		private bool isOpening = false;
 		private Form parentForm = null;
 
 		public CollectionItemList2Control()
@@ -537,6 +541,7 @@ namespace LE
 			try
 			{
 				UI.ShowBusy(true);
+				isOpening = true;
 				collectionView.ViewAsSimpleList = viewAsSimpleList;
 				collectionView.Open(grid);
 				collectionView.OnRefreshedEvent += new CollectionView2.OnRefreshedDelegate(ToggleFilterWarning);
@@ -549,6 +554,7 @@ namespace LE
 			}
 			finally
 			{
+				isOpening = false;
 				UI.ShowBusy(false);
 			}
 		}
@@ -633,7 +639,7 @@ namespace LE
 
 		private void ChangeAlphaGroup()
 		{
-			if (collectionView == null || collectionView.Data == null) return;
+			if (isOpening || collectionView == null || collectionView.Data == null) return;
 			collectionView.FirstAlphaGroup = alphaBarControl.FirstAlphaGroup;
 			collectionView.SecondAlphaGroup = alphaBarControl.SecondAlphaGroup;
 			Refresh();
