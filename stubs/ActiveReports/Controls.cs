@@ -16,8 +16,13 @@ namespace DataDynamics.ActiveReports
 	public abstract class ARControl : ISupportInitialize
 	{
 		private readonly Border border = new Border();
+		private string name = string.Empty;
 
-		public string Name { get; set; }
+		public string Name
+		{
+			get { return name; }
+			set { name = value; }
+		}
 
 		public float Left { get; set; }
 

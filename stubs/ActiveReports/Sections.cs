@@ -15,8 +15,13 @@ namespace DataDynamics.ActiveReports
 	{
 		private readonly ControlCollection controls = new ControlCollection();
 		private bool canGrow = true;
+		private string name = string.Empty;
 
-		public string Name { get; set; }
+		public string Name
+		{
+			get { return name; }
+			set { name = value; }
+		}
 
 		public float Height { get; set; }
 
@@ -74,6 +79,9 @@ namespace DataDynamics.ActiveReports
 	{
 		public string DataField { get; set; }
 
+		/// <summary>
+		/// Kept for the layout: a section is only ever split when it is taller than a page.
+		/// </summary>
 		public bool KeepTogether { get; set; }
 	}
 

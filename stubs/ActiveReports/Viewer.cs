@@ -145,12 +145,18 @@ namespace DataDynamics.ActiveReports.Viewer
 			internal void ShowPage()
 			{
 				Document.Page page = viewer.CurrentPage;
-				if (page != null)
+				if (page != null && IsHandleCreated)
 				{
 					using (Graphics graphics = CreateGraphics())
 						AutoScrollMinSize = new Size((int)(page.Width * graphics.DpiX * zoom) + 2 * GAP, (int)(page.Height * graphics.DpiY * zoom) + 2 * GAP);
 				}
 				Invalidate();
+			}
+
+			protected override void OnHandleCreated(EventArgs e)
+			{
+				base.OnHandleCreated(e);
+				ShowPage();
 			}
 
 			protected override void OnPaint(PaintEventArgs e)
@@ -163,11 +169,8 @@ namespace DataDynamics.ActiveReports.Viewer
 				float x = AutoScrollPosition.X + Math.Max(GAP, (ClientSize.Width - width) / 2), y = AutoScrollPosition.Y + GAP;
 				graphics.FillRectangle(Brushes.White, x, y, width, height);
 				graphics.DrawRectangle(Pens.Black, x, y, width, height);
-				graphics.PageUnit = GraphicsUnit.Inch;
-				graphics.PageScale = zoom;
-				graphics.TranslateTransform(x / (graphics.DpiX * zoom), y / (graphics.DpiY * zoom));
-				graphics.SetClip(new RectangleF(0, 0, page.Width, page.Height));
-				page.Draw(graphics);
+				graphics.SetClip(new RectangleF(x, y, width, height));
+				page.Draw(new Document.Canvas(graphics, graphics.DpiX * zoom, x, y));
 			}
 		}
 	}

@@ -26,6 +26,22 @@ namespace ReportDesigner
 		[STAThread]
 		private static void Main(string[] args)
 		{
+			// Started by a path with a backslash in it (as LE does), Mono looks for the program's
+			// assemblies in the folder above its own, so the engine is loaded from beside the program.
+			AppDomain.CurrentDomain.AssemblyResolve += delegate(object sender, ResolveEventArgs e)
+			{
+				string folder = Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', '/'));
+				string file = Path.Combine(folder, new System.Reflection.AssemblyName(e.Name).Name + ".dll");
+				return File.Exists(file) ? System.Reflection.Assembly.LoadFrom(file) : null;
+			};
+			Run(args);
+		}
+
+		/// <summary>
+		/// Opens the layout file LE handed over, or the .rpx file named on the command line.
+		/// </summary>
+		private static void Run(string[] args)
+		{
 			string fileName = Environment.GetEnvironmentVariable("TEMP") + @"\" + FILENAME_DESIGNERTEMP;
 			foreach (string argument in args)
 				if (argument.EndsWith(".rpx", StringComparison.OrdinalIgnoreCase)) fileName = argument;
@@ -71,7 +87,12 @@ namespace ReportDesigner
 			layoutTree.Dock = DockStyle.Fill;
 			layoutTree.AfterSelect += LayoutTree_AfterSelect;
 
-			SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 260 };
+			SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
+			Shown += delegate
+			{
+				split.SplitterDistance = 260;
+				layoutText.Select(0, 0);
+			};
 			split.Panel1.Controls.Add(layoutTree);
 			split.Panel2.Controls.Add(layoutText);
 			Controls.Add(split);

@@ -150,7 +150,11 @@ namespace DataDynamics.ActiveReports.Code
 		/// </summary>
 		private static void WriteProperties(XmlWriter writer, object target, object defaults, string prefix)
 		{
-			foreach (PropertyInfo property in target.GetType().GetProperties())
+			List<PropertyInfo> properties = new List<PropertyInfo>(target.GetType().GetProperties());
+			// Base class properties (Name, Left, Top ...) first, each class in declaration order.
+			properties.Sort((a, b) => Depth(a.DeclaringType) != Depth(b.DeclaringType)
+				? Depth(a.DeclaringType).CompareTo(Depth(b.DeclaringType)) : a.MetadataToken.CompareTo(b.MetadataToken));
+			foreach (PropertyInfo property in properties)
 			{
 				if (property.GetIndexParameters().Length > 0) continue;
 				object value = property.GetValue(target, null);
@@ -159,6 +163,13 @@ namespace DataDynamics.ActiveReports.Code
 				else if (property.CanWrite && IsPlain(property.PropertyType) && !Equals(value, property.GetValue(defaults, null)))
 					writer.WriteAttributeString(prefix + property.Name, ToText(value));
 			}
+		}
+
+		private static int Depth(Type type)
+		{
+			int depth = 0;
+			for (; type != null; type = type.BaseType) depth++;
+			return depth;
 		}
 
 		private static bool IsPlain(Type type)

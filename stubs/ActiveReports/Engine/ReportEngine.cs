@@ -428,7 +428,7 @@ namespace DataDynamics.ActiveReports
 		private static void SetLines(TextItem item, string text, bool canGrow)
 		{
 			Font font = Fonts.Get(item.Style);
-			item.LineHeight = font.GetHeight(Fonts.Measure);
+			item.LineHeight = Fonts.LineHeight(font);
 			List<string> lines = Wrap(text, font, item.Bounds.Width);
 			int fit = Math.Max(1, (int)((item.Bounds.Height + 0.01F) / item.LineHeight));
 			if (!canGrow && lines.Count > fit) lines.RemoveRange(fit, lines.Count - fit);
