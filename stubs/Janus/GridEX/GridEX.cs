@@ -85,6 +85,8 @@ namespace Janus.Windows.GridEX
 		private IList sourceList;
 		private DataTable sourceTable;
 		private bool rowsStale, refreshPosted, raisingLoad;
+		private int quiet;
+		private bool fitting, settingColumns;
 		private Point dragStart;
 		private bool dragPending;
 		private GridLines gridLines;
@@ -190,14 +192,14 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
-		/// <summary>When true the columns share the grid width.</summary>
+		/// <summary>When true the columns share the grid width in proportion to their widths.</summary>
 		public bool ColumnAutoResize
 		{
 			get { return columnAutoResize; }
 			set
 			{
 				columnAutoResize = value;
-				AutoSizeColumnsMode = value ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+				FitColumns();
 			}
 		}
 
@@ -246,11 +248,6 @@ namespace Janus.Windows.GridEX
 		/// <summary>Writes the tables, columns, sort keys and groups in the layout format of GridEXLayout.</summary>
 		public void SaveLayoutFile(Stream stream)
 		{
-			foreach (DataGridViewColumn shown in Columns)
-			{
-				GridEXColumn column = shown.Tag as GridEXColumn;
-				if (column != null && !columnAutoResize) column.Width = shown.Width;
-			}
 			StreamWriter writer = new StreamWriter(stream);
 			writer.Write(GridEXLayout.Write(rootTable));
 			writer.Flush();
@@ -330,9 +327,13 @@ namespace Janus.Windows.GridEX
 			rows.properties = ListBindingHelper.GetListItemProperties(sourceList);
 			if (rootTable.Columns.Count == 0)
 				RetrieveStructure(Hierarchical);
-			FillRows();
-			SyncColumns();
-			base.DataSource = rows;
+			rowsStale = false;
+			Quietly(delegate
+			{
+				FillRowsNow();
+				SyncColumns();
+				base.DataSource = rows;
+			});
 		}
 
 		/// <summary>Reads the rows again from the bound source.</summary>
@@ -408,7 +409,11 @@ namespace Janus.Windows.GridEX
 		private void FillRows()
 		{
 			rowsStale = false;
-			object current = CurrentCellAddress.Y >= 0 && CurrentCellAddress.Y < rows.Count ? rows[CurrentCellAddress.Y] : null;
+			Quietly(FillRowsNow);
+		}
+
+		private void FillRowsNow()
+		{
 			GridEXFilterCondition filter = rootTable.FilterCondition is GridEXStoredFilter
 				? ((GridEXStoredFilter)rootTable.FilterCondition).FilterCondition
 				: rootTable.FilterCondition as GridEXFilterCondition;
@@ -445,6 +450,11 @@ namespace Janus.Windows.GridEX
 			if (sorted != null) ordered = sorted;
 
 			rows.Fill(ordered.Select(r => r.DataRow));
+			ShowSortGlyphs();
+		}
+
+		private void ShowSortGlyphs()
+		{
 			foreach (DataGridViewColumn shownColumn in Columns)
 			{
 				GridEXColumn column = shownColumn.Tag as GridEXColumn;
@@ -452,8 +462,35 @@ namespace Janus.Windows.GridEX
 				shownColumn.HeaderCell.SortGlyphDirection = index < 0 ? System.Windows.Forms.SortOrder.None
 					: rootTable.SortKeys.list[index].SortOrder == Janus.Windows.GridEX.SortOrder.Ascending ? System.Windows.Forms.SortOrder.Ascending : System.Windows.Forms.SortOrder.Descending;
 			}
-			int position = current == null ? -1 : rows.IndexOf(current);
-			if (position >= 0) Row = position;
+		}
+
+		/// <summary>
+		/// Makes a change to the rows or columns shown, keeping the current record current where it
+		/// is still shown; SelectionChanged is raised once afterwards if the current record changed.
+		/// </summary>
+		private void Quietly(Action change)
+		{
+			object before = CurrentItem();
+			quiet++;
+			try
+			{
+				change();
+				int position = before == null ? -1 : rows.IndexOf(before);
+				if (position >= 0) Row = position;
+			}
+			finally { quiet--; }
+			if (CurrentItem() != before) OnSelectionChanged(EventArgs.Empty);
+		}
+
+		private object CurrentItem()
+		{
+			int index = CurrentCellAddress.Y;
+			return base.DataSource != null && index >= 0 && index < rows.Count ? rows[index] : null;
+		}
+
+		protected override void OnSelectionChanged(EventArgs e)
+		{
+			if (quiet == 0) base.OnSelectionChanged(e);
 		}
 
 		/// <summary>Makes the grid's columns match the visible columns of the root table (and its check box).</summary>
@@ -465,23 +502,37 @@ namespace Janus.Windows.GridEX
 				if (column.Visible) wanted.Add(column);
 
 			if (!wanted.SequenceEqual(Columns.Cast<DataGridViewColumn>().Select(c => c.Tag)))
-			{
-				Columns.Clear();
-				foreach (object tag in wanted)
+				// Columns are bound to the data when the grid is bound, so a bound grid is bound again.
+				Quietly(delegate
 				{
-					GridEXColumn column = tag as GridEXColumn;
-					DataGridViewColumn shown;
-					if (column == null)
-						shown = new DataGridViewCheckBoxColumn { Width = 24, Resizable = DataGridViewTriState.False, AutoSizeMode = DataGridViewAutoSizeColumnMode.None };
-					else if (column.ColumnType == ColumnType.Image)
-						shown = new DataGridViewImageColumn();
-					else
-						shown = new DataGridViewTextBoxColumn();
-					shown.Tag = tag;
-					shown.SortMode = DataGridViewColumnSortMode.Programmatic;
-					Columns.Add(shown);
-				}
-			}
+					object bound = base.DataSource;
+					base.DataSource = null;
+					Columns.Clear();
+					foreach (object tag in wanted)
+					{
+						GridEXColumn column = tag as GridEXColumn;
+						DataGridViewColumn shown = column != null && column.ColumnType == ColumnType.Image ? new DataGridViewImageColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+						if (column == null)
+						{
+							shown.Width = 24;
+							shown.Resizable = DataGridViewTriState.False;
+							shown.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+						}
+						shown.Tag = tag;
+						shown.SortMode = DataGridViewColumnSortMode.Programmatic;
+						Columns.Add(shown);
+					}
+					SetColumnProperties();
+					base.DataSource = bound;
+					ShowSortGlyphs();
+				});
+			else
+				SetColumnProperties();
+		}
+
+		private void SetColumnProperties()
+		{
+			settingColumns = true;
 			foreach (DataGridViewColumn shown in Columns)
 			{
 				GridEXColumn column = shown.Tag as GridEXColumn;
@@ -489,7 +540,6 @@ namespace Janus.Windows.GridEX
 				shown.Name = column.Key;
 				shown.HeaderText = column.Caption;
 				shown.Width = Math.Max(column.Width, shown.MinimumWidth);
-				shown.FillWeight = Math.Max(1, Math.Min(column.Width, 60000));
 				shown.Resizable = column.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
 				bool bound = column.ColumnType != ColumnType.Image && !string.IsNullOrEmpty(column.DataMember)
 					&& rows.properties != null && rows.properties.Find(column.DataMember, false) != null;
@@ -497,6 +547,38 @@ namespace Janus.Windows.GridEX
 				shown.DefaultCellStyle.Alignment = column.TextAlignment == TextAlignment.Center ? DataGridViewContentAlignment.MiddleCenter
 					: column.TextAlignment == TextAlignment.Far ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
 			}
+			settingColumns = false;
+			FitColumns();
+		}
+
+		/// <summary>With ColumnAutoResize, shares the width left by fixed-size columns among the others.</summary>
+		private void FitColumns()
+		{
+			if (!columnAutoResize || fitting) return;
+			fitting = true;
+			try
+			{
+				int free = ClientSize.Width - 2 - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0), total = 0;
+				foreach (DataGridViewColumn shown in Columns)
+				{
+					GridEXColumn column = shown.Tag as GridEXColumn;
+					if (column == null || !column.AllowSize) free -= shown.Width;
+					else total += column.Width;
+				}
+				foreach (DataGridViewColumn shown in Columns)
+				{
+					GridEXColumn column = shown.Tag as GridEXColumn;
+					if (column != null && column.AllowSize && total > 0)
+						shown.Width = Math.Max(shown.MinimumWidth, free * column.Width / total);
+				}
+			}
+			finally { fitting = false; }
+		}
+
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			base.OnSizeChanged(e);
+			FitColumns();
 		}
 
 		internal void InvalidateGridRow(GridEXRow row)
@@ -550,7 +632,11 @@ namespace Janus.Windows.GridEX
 					if (first == null) return;
 					column = first.Index;
 				}
-				CurrentCell = base.Rows[value].Cells[column];
+				object before = CurrentItem();
+				quiet++;
+				try { CurrentCell = base.Rows[value].Cells[column]; }
+				finally { quiet--; }
+				if (CurrentItem() != before) OnSelectionChanged(EventArgs.Empty);
 			}
 		}
 
@@ -677,7 +763,7 @@ namespace Janus.Windows.GridEX
 			object tag = Columns[e.ColumnIndex].Tag;
 			GridEXColumn column = tag as GridEXColumn;
 			if (tag == checkColumnTag)
-				e.Value = row.IsChecked;
+				e.Value = string.Empty;
 			else if (column == null)
 				return;
 			else if (column.ColumnType == ColumnType.Image)
@@ -690,6 +776,18 @@ namespace Janus.Windows.GridEX
 			else
 				return;
 			e.FormattingApplied = true;
+		}
+
+		/// <summary>Draws the row check boxes.</summary>
+		protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+		{
+			base.OnCellPainting(e);
+			GridEXRow row = RowAt(e.RowIndex);
+			if (row == null || e.ColumnIndex < 0 || Columns[e.ColumnIndex].Tag != checkColumnTag) return;
+			e.PaintBackground(e.ClipBounds, true);
+			Rectangle box = new Rectangle(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13);
+			ControlPaint.DrawCheckBox(e.Graphics, box, row.IsChecked ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
+			e.Handled = true;
 		}
 
 		protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
@@ -730,7 +828,8 @@ namespace Janus.Windows.GridEX
 		{
 			base.OnColumnWidthChanged(e);
 			GridEXColumn column = e.Column.Tag as GridEXColumn;
-			if (column != null && !columnAutoResize) column.Width = e.Column.Width;
+			if (column != null && !fitting && !settingColumns) column.Width = e.Column.Width;
+			FitColumns();
 		}
 
 		protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)

@@ -27,7 +27,7 @@ namespace Janus.Windows.UI.Dock
 	public enum PanelDockStyle { Right = 1 }
 
 	/// <summary>A panel or panel group, known to the manager by its Id.</summary>
-	public class UIPanelBase : Control, ISupportInitialize
+	public class UIPanelBase : Panel, ISupportInitialize
 	{
 		internal UIPanelManager manager;
 
@@ -165,7 +165,7 @@ namespace Janus.Windows.UI.Dock
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
 			foreach (Control button in buttons.Controls)
-				button.Width = ClientSize.Width;
+				button.Width = ClientSize.Width - button.Margin.Horizontal;
 			base.OnLayout(levent);
 		}
 	}

@@ -64,7 +64,7 @@ namespace Janus.Windows.UI.StatusBar
 	/// <summary>A status bar panel: a label with text, image and tooltip.</summary>
 	public class UIStatusBarPanel
 	{
-		internal readonly ToolStripStatusLabel Label = new ToolStripStatusLabel { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft };
+		internal readonly ToolStripStatusLabel Label = new ToolStripStatusLabel { TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft };
 
 		public string Key { get; set; }
 
@@ -96,7 +96,11 @@ namespace Janus.Windows.UI.StatusBar
 		public int Width
 		{
 			get { return Label.Width; }
-			set { Label.Width = value; }
+			set
+			{
+				Label.AutoSize = false;
+				Label.Width = value;
+			}
 		}
 
 		public StatusBarPanelAutoSize AutoSize
