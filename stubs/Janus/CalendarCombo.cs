@@ -30,6 +30,7 @@ namespace Janus.Windows.CalendarCombo
 		public CalendarCombo()
 		{
 			DropDownCalendar = new DropDownCalendarSettings();
+			Format = DateTimePickerFormat.Short;
 		}
 
 		public event EventHandler TodayButtonClick;

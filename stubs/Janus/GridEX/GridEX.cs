@@ -382,13 +382,16 @@ namespace Janus.Windows.GridEX
 				AddTables(child, tables);
 		}
 
-		/// <summary>The source changed (a fill adds many rows): the rows are read again once, later or when asked for.</summary>
+		/// <summary>
+		/// The source changed (a fill adds many rows): the rows are read again once, later or when
+		/// asked for. A change made on another thread is handled on the grid's thread.
+		/// </summary>
 		private void SourceListChanged(object sender, ListChangedEventArgs e)
 		{
-			// Records cleared or deleted can no longer be read, so the grid drops its rows at once.
-			if ((e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemDeleted) && rows.Count > 0)
-				rows.Fill(new object[0]);
 			rowsStale = true;
+			// Records cleared or deleted can no longer be read, so the grid drops its rows at once.
+			if (!InvokeRequired && (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemDeleted) && rows.Count > 0)
+				rows.Fill(new object[0]);
 			if (IsHandleCreated && !refreshPosted)
 			{
 				refreshPosted = true;
@@ -427,6 +430,7 @@ namespace Janus.Windows.GridEX
 				if (!rowCache.TryGetValue(key, out row))
 					row = new GridEXRow(this, rootTable, item, null);
 				row.DataRow = item;
+				row.table = rootTable;
 				row.loaded = false;
 				row.cells.Clear();
 				cache[key] = row;

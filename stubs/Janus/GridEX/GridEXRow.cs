@@ -13,7 +13,9 @@ namespace Janus.Windows.GridEX
 	public class GridEXRow
 	{
 		private readonly GridEX grid;
-		private readonly GridEXTable table;
+
+		/// <summary>The table whose columns the row's cells belong to.</summary>
+		internal GridEXTable table;
 		private bool isChecked;
 
 		/// <summary>Cells given a display text or image, by column key; cleared when the row reloads.</summary>
