@@ -80,7 +80,7 @@ sealed class ColumnSpec
 	{
 		if (Identity) return Translator.Q(Name) + " INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL";
 		return Translator.Q(Name) + " " + Declared + (PrimaryKey ? " PRIMARY KEY" : "") + (Unique ? " UNIQUE" : "") + (NotNull ? " NOT NULL" : "")
-			+ (Default != null ? " DEFAULT " + Default : "") + (Type.IsString ? (CaseSensitive ? " COLLATE BINARY" : " COLLATE NOCASE") : "");
+			+ (Default != null ? " DEFAULT " + Default : "") + (Type?.IsString == true ? (CaseSensitive ? " COLLATE BINARY" : " COLLATE NOCASE") : "");
 	}
 }
 
@@ -115,7 +115,7 @@ sealed partial class Interpreter
 					ColumnSpec spec = specs.FirstOrDefault(s => s.Name.Equals(alter.ColumnIdentifier.Value, StringComparison.OrdinalIgnoreCase))
 						?? throw new SqlError(4924, $"ALTER TABLE ALTER COLUMN failed because column '{alter.ColumnIdentifier.Value}' does not exist in table '{table}'.");
 					spec.Type = type;
-					spec.Declared = type.ToString();
+					spec.Declared = type.Declared;
 					if (alter.AlterTableAlterColumnOption == AlterTableAlterColumnOption.NotNull) spec.NotNull = true;
 					if (alter.AlterTableAlterColumnOption == AlterTableAlterColumnOption.Null) spec.NotNull = false;
 				}, null);
@@ -208,7 +208,7 @@ sealed partial class Interpreter
 			}
 			case BackupDatabaseStatement backup:
 			{
-				Database db = DatabaseNamed(backup.DatabaseName.Value);
+				Database db = DatabaseNamed(NameOf(backup.DatabaseName));
 				string path = OutputPath(SqlType.ToText(Evaluate(backup.Devices[0].PhysicalDevice, out _)));
 				if (File.Exists(path)) File.Delete(path);
 				db.Exec("VACUUM INTO " + Translator.Literal(path));
@@ -218,7 +218,7 @@ sealed partial class Interpreter
 			case RestoreStatement restore:
 			{
 				if (restore.Kind != RestoreStatementKind.Database) throw NotSupported(restore);
-				string name = restore.DatabaseName.Value;
+				string name = NameOf(restore.DatabaseName);
 				string path = ResolvePath(SqlType.ToText(Evaluate(restore.Devices[0].PhysicalDevice, out _)));
 				if (path == null || !IsSqliteFile(path))
 					throw new SqlError(3241, $"The media family on device '{path}' is incorrectly formed. SQL Server cannot process this media family.");
@@ -235,6 +235,10 @@ sealed partial class Interpreter
 				throw NotSupported(statement);
 		}
 	}
+
+	/// <summary>A database named by an identifier, a literal or a variable.</summary>
+	string NameOf(IdentifierOrValueExpression name) =>
+		name.Identifier != null ? name.Identifier.Value : SqlType.ToText(Evaluate(name.ValueExpression, out _));
 
 	static SqlError AlreadyExists(string name) => new SqlError(2714, $"There is already an object named '{name}' in the database.");
 
@@ -265,7 +269,7 @@ sealed partial class Interpreter
 		SqlType type = TSql.TypeOf(definition.DataType);
 		var spec = new ColumnSpec
 		{
-			Name = definition.ColumnIdentifier.Value, Type = type, Declared = type.ToString(), Identity = definition.IdentityOptions != null,
+			Name = definition.ColumnIdentifier.Value, Type = type, Declared = type.Declared, Identity = definition.IdentityOptions != null,
 			NotNull = definition.Constraints.OfType<NullableConstraintDefinition>().Any(c => !c.Nullable),
 			CaseSensitive = definition.Collation?.Value.Contains("_CS_", StringComparison.OrdinalIgnoreCase) == true
 		};
@@ -329,7 +333,7 @@ sealed partial class Interpreter
 		TableInfo info = Db.Table(table);
 		var specs = info.Columns.Select(c => new ColumnSpec
 		{
-			Name = c.Name, Type = c.Type, Declared = c.Type.ToString(), NotNull = c.NotNull && !c.Identity, Default = c.Default, Identity = c.Identity
+			Name = c.Name, Type = c.Type, Declared = c.Type?.Declared ?? "", NotNull = c.NotNull && !c.Identity, Default = c.Default, Identity = c.Identity
 		}).ToList();
 		var primaryKey = info.Columns.Where(c => c.PrimaryKey).Select(c => c.Name).ToList();
 		var old = specs.Select(s => s.Name).ToList();

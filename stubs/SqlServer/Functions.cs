@@ -20,7 +20,7 @@ static class Functions
 				try
 				{
 					for (int i = 0; i < args.Length; i++) if (args[i] is DBNull) args[i] = null;
-					return function(args);
+					return SqlType.ToSqlite(function(args));
 				}
 				catch (Exception e)
 				{
@@ -59,6 +59,7 @@ static class Functions
 		Add("tsql_replicate", a => a[0] == null || a[1] == null ? null : string.Concat(Enumerable.Repeat(SqlType.ToText(a[0]), (int)Math.Max(0, (long)a[1]))));
 		Add("tsql_floor", a => a[0] is double d ? Math.Floor(d) : a[0]);
 		Add("tsql_ceiling", a => a[0] is double d ? Math.Ceiling(d) : a[0]);
+		Add("tsql_divisor", a => a[0] is long l && l == 0 || a[0] is double d && d == 0 ? throw new SqlError(8134, "Divide by zero error encountered.") : a[0]);
 		Add("tsql_newid", a => Guid.NewGuid().ToString("D").ToUpperInvariant());
 		Add("tsql_scope_identity", a => Interpreter.Current?.Frame.ScopeIdentity);
 		Add("tsql_identity", a => Interpreter.Current?.Session.Identity);
@@ -71,8 +72,8 @@ static class Functions
 			string name = TSql.BaseName(SqlType.ToText(a[0]));
 			return db.Object(name)?.id;
 		});
-		Add("tsql_typename", a => a[0] == null ? null : (SqlType.Parse((string)a[0]) ?? SqlType.NVarCharMax).Kind == TypeKind.Int && ((string)a[0]).Equals("INTEGER", StringComparison.OrdinalIgnoreCase)
-			? "int" : Regex.Replace(((string)a[0]).ToLowerInvariant(), @"\(.*$", "").Trim('[', ']', ' '));
+		Add("tsql_typename", a => a[0] == null ? null : ((string)a[0]).Equals("INTEGER", StringComparison.OrdinalIgnoreCase) ? "int"
+			: Regex.Replace(((string)a[0]).ToLowerInvariant(), @"\(.*$", "").Trim('[', ']', ' '));
 		Add("tsql_typelength", a =>
 		{
 			SqlType type = SqlType.Parse(a[0] as string);
@@ -129,7 +130,7 @@ static class Functions
 					}
 					else sb.Append(Regex.Escape(c.ToString()));
 				}
-				sb.Append(" *$");
+				sb.Append('$');
 				regex = new Regex(sb.ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
 				if (likeCache.Count > 2000) likeCache.Clear();
 				likeCache[key] = regex;

@@ -346,6 +346,7 @@ sealed partial class Interpreter
 			case NullLiteral: type = null; return null;
 			case IntegerLiteral integer: type = SqlType.Int; return long.Parse(integer.Value, CultureInfo.InvariantCulture);
 			case StringLiteral text: type = SqlType.NVarChar; return text.Value;
+			case IdentifierLiteral identifier: type = SqlType.NVarChar; return identifier.Value;
 			case VariableReference reference:
 			{
 				Variable variable = Variable(reference.Name);

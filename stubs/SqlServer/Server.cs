@@ -81,9 +81,10 @@ sealed class Server
 	public void DropDatabase(string name)
 	{
 		if (!Exists(name)) throw new SqlError(3701, $"Cannot drop the database '{name}', because it does not exist or you do not have permission.");
-		CloseDatabase(name);
+		string stored = DatabaseNames().First(n => n.Equals(name, StringComparison.OrdinalIgnoreCase));
+		CloseDatabase(stored);
 		foreach (string suffix in new[] { "", "-wal", "-shm" })
-			File.Delete(FileOf(DatabaseNames().First(n => n.Equals(name, StringComparison.OrdinalIgnoreCase))) + suffix);
+			File.Delete(FileOf(stored) + suffix);
 	}
 
 	public IReadOnlyList<Login> Logins => logins;
@@ -171,7 +172,7 @@ CREATE TEMP VIEW syscolumns AS SELECT c.name AS name, o.id AS id, c.cid + 1 AS c
 CREATE TEMP VIEW [INFORMATION_SCHEMA.TABLES] AS SELECT db_name() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME,
  CASE type WHEN 'V' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM main.__objects WHERE type IN ('U', 'V');
 CREATE TEMP VIEW [INFORMATION_SCHEMA.COLUMNS] AS SELECT db_name() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, o.name AS TABLE_NAME,
- c.name AS COLUMN_NAME, c.cid + 1 AS ORDINAL_POSITION, c.dflt_value AS COLUMN_DEFAULT,
+ c.name AS COLUMN_NAME, c.cid + 1 AS ORDINAL_POSITION, '(' || c.dflt_value || ')' AS COLUMN_DEFAULT,
  CASE WHEN c.""notnull"" THEN 'NO' ELSE 'YES' END AS IS_NULLABLE, tsql_typename(c.type) AS DATA_TYPE,
  tsql_typelength(c.type) AS CHARACTER_MAXIMUM_LENGTH FROM main.__objects o JOIN pragma_table_info(o.name) c WHERE o.type IN ('U', 'V');
 CREATE TEMP VIEW [INFORMATION_SCHEMA.ROUTINES] AS SELECT db_name() AS ROUTINE_CATALOG, 'dbo' AS ROUTINE_SCHEMA, name AS ROUTINE_NAME,
@@ -258,8 +259,8 @@ CREATE TEMP TABLE [sys.databases] (name nvarchar(128), database_id int, create_d
 		{
 			var column = new ColumnInfo
 			{
-				Name = (string)row[0], Type = SqlType.Parse(row[1] as string) ?? SqlType.NVarCharMax,
-				NotNull = (long)row[2] != 0, Default = row[3] as string, PrimaryKey = (long)row[4] != 0
+				Name = (string)row[0], Type = SqlType.Parse(row[1] as string),
+				NotNull = (long)row[2] != 0, Default = Parenthesized(row[3] as string), PrimaryKey = (long)row[4] != 0
 			};
 			column.Identity = autoIncrement && column.PrimaryKey && "INTEGER".Equals(row[1] as string, StringComparison.OrdinalIgnoreCase);
 			table.Columns.Add(column);
@@ -267,6 +268,8 @@ CREATE TEMP TABLE [sys.databases] (name nvarchar(128), database_id int, create_d
 		tables[name] = table;
 		return table;
 	}
+
+	static string Parenthesized(string text) => text == null || text.StartsWith("(") && text.EndsWith(")") ? text : "(" + text + ")";
 
 	/// <summary>A stored procedure or function by name, parsed once; null when there is none.</summary>
 	public Routine Routine(string name)

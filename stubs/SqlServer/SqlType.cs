@@ -59,7 +59,7 @@ sealed class SqlType
 
 	public static SqlType Higher(SqlType a, SqlType b) => a == null ? b : b == null ? a : (b.Rank > a.Rank ? b : a);
 
-	static readonly Regex typePattern = new Regex(@"^\s*\[?(?:dbo\]?\.\[?)?([a-z0-9_ ]+?)\]?\s*(?:\(\s*(max|\d+)\s*(?:,\s*(\d+)\s*)?\))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+	static readonly Regex typePattern = new Regex(@"^\s*\[?(?:dbo\]?\.\[?)?([a-z0-9_ ]+?)\]?\s*(?:\(\s*(max|-1|\d+)\s*(?:,\s*(\d+)\s*)?\))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 	static readonly Dictionary<string, SqlType> parsed = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
 
 	/// <summary>
@@ -101,7 +101,7 @@ sealed class SqlType
 			"ntext" or "xml" => new SqlType(TypeKind.NText, -1),
 			"binary" => new SqlType(TypeKind.Binary, length == 0 ? 1 : length),
 			"varbinary" or "timestamp" or "rowversion" => new SqlType(TypeKind.VarBinary, length == 0 ? 1 : length),
-			"image" or "blob" => new SqlType(TypeKind.Image, -1),
+			"image" => new SqlType(TypeKind.Image, -1),
 			"uniqueidentifier" => Guid,
 			"sql_variant" => NVarCharMax,
 			_ => null
@@ -109,6 +109,9 @@ sealed class SqlType
 		lock (parsed) parsed[text] = type;
 		return type;
 	}
+
+	/// <summary>The type as a SQLite column declares it: (max) is written (-1), which SQLite's grammar takes.</summary>
+	public string Declared => ToString().Replace("(max)", "(-1)");
 
 	public override string ToString()
 	{

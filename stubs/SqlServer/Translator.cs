@@ -223,7 +223,7 @@ sealed class Translator
 	public string Coerce(SqlType target, ScalarExpression value)
 	{
 		string sql = Expr(value);
-		if (value is NullLiteral || value is ColumnReferenceExpression) return sql;
+		if (target == null || value is NullLiteral || value is ColumnReferenceExpression) return sql;
 		SqlType source = TypeOf(value);
 		bool same = source != null && (target.IsInteger && source.IsInteger && target.Kind != TypeKind.Bit
 			|| target.Kind == TypeKind.Bit && (source.Kind == TypeKind.Bit || value is IntegerLiteral i && (i.Value == "0" || i.Value == "1"))
@@ -465,8 +465,8 @@ sealed class Translator
 				return "tsql_add(" + a + ", " + b + ")";
 			case BinaryExpressionType.Subtract: return numeric ? "(" + a + " - " + b + ")" : "tsql_sub(" + a + ", " + b + ")";
 			case BinaryExpressionType.Multiply: return "(" + a + " * " + b + ")";
-			case BinaryExpressionType.Divide: return "(" + a + " / " + b + ")";
-			case BinaryExpressionType.Modulo: return "(" + a + " % " + b + ")";
+			case BinaryExpressionType.Divide: return "(" + a + " / tsql_divisor(" + b + "))";
+			case BinaryExpressionType.Modulo: return "(" + a + " % tsql_divisor(" + b + "))";
 			case BinaryExpressionType.BitwiseAnd: return "(" + a + " & " + b + ")";
 			case BinaryExpressionType.BitwiseOr: return "(" + a + " | " + b + ")";
 			default: return "((" + a + " | " + b + ") - (" + a + " & " + b + "))";
@@ -474,7 +474,7 @@ sealed class Translator
 	}
 
 	static string PartName(ScalarExpression e) =>
-		e is ColumnReferenceExpression c ? Literal(c.MultiPartIdentifier.Identifiers.Last().Value) : e is StringLiteral s ? Literal(s.Value) : throw Unsupported(e);
+		e is ColumnReferenceExpression c ? Literal(c.MultiPartIdentifier.Identifiers.Last().Value) : e is Literal l ? Literal(l.Value) : throw Unsupported(e);
 
 	string Function(FunctionCall call)
 	{
