@@ -411,6 +411,7 @@ sealed partial class Interpreter
 	/// <summary>Calls a stored procedure (or a system procedure) and returns its return status.</summary>
 	public int Call(string name, List<Argument> arguments)
 	{
+		name = TSql.BaseName(name);
 		if (SystemProcedure(name, arguments, out int systemStatus)) return systemStatus;
 		Routine routine = Db.Routine(name) ?? throw new SqlError(2812, $"Could not find stored procedure '{name}'.");
 		if (routine.IsFunction) throw new SqlError(2809, $"The request for procedure '{routine.Name}' failed because '{routine.Name}' is a function object.");
@@ -446,9 +447,10 @@ sealed partial class Interpreter
 			frame.Variables[parameter.Name] = new Variable { Name = parameter.Name, Type = parameter.Type, Value = parameter.Type.Convert(value) };
 		}
 		Frame saved = Frame;
+		bool noCount = Session.NoCount;
 		Frame = frame;
 		try { Run(routine.Body); }
-		finally { Frame = saved; }
+		finally { Frame = saved; Session.NoCount = noCount; }
 		for (int i = 0; i < bound.Length; i++)
 			if (bound[i] != null && bound[i].Output) bound[i].OutputValue = frame.Variables[routine.Parameters[i].Name].Value;
 		return frame.ReturnValue == null ? 0 : (int)(long)SqlType.Int.Convert(frame.ReturnValue);
