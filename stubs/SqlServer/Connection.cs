@@ -51,7 +51,14 @@ sealed class Connection : IOutput
 		}
 		catch (IOException) { }
 		catch (ObjectDisposedException) { }
-		finally { client.Close(); }
+		finally
+		{
+			// A transaction left open by a client that went away is rolled back.
+			if (session.TranCount > 0)
+				lock (server.Sync)
+					try { session.Database.Exec("ROLLBACK TO tsql_transaction; RELEASE tsql_transaction"); } catch (SqlError) { }
+			client.Close();
+		}
 	}
 
 	void Send() => tds.WriteMessage(0x04, writer.GetBuffer(), writer.Length);

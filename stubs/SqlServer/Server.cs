@@ -329,6 +329,7 @@ static class Sqlite
 		string message = raw.sqlite3_errmsg(db).utf8_to_string();
 		if (message.StartsWith("no such table: ")) return new SqlError(208, $"Invalid object name '{message.Substring(15)}'.");
 		if (message.StartsWith("no such column: ")) return new SqlError(207, $"Invalid column name '{message.Substring(16)}'.");
+		if (message.StartsWith("ambiguous column name: ")) return new SqlError(209, $"Ambiguous column name '{message.Substring(23)}'.");
 		if (message.StartsWith("UNIQUE constraint failed")) return new SqlError(2627, "Violation of UNIQUE KEY constraint. Cannot insert duplicate key. (" + message + ")", 14);
 		if (message.StartsWith("NOT NULL constraint failed: "))
 			return new SqlError(515, $"Cannot insert the value NULL into column '{message.Substring(message.LastIndexOf('.') + 1)}'; column does not allow nulls. INSERT fails.");

@@ -176,7 +176,8 @@ sealed class TdsReader
 				byte[] bytes;
 				if (max == 0xFFFF) bytes = ReadPlp();
 				else { int n = UShort(); bytes = n == 0xFFFF ? null : Bytes(n); }
-				SqlType type = binary ? SqlType.VarBinaryMax : SqlType.NVarCharMax;
+				SqlType type = max == 0xFFFF ? (binary ? SqlType.VarBinaryMax : SqlType.NVarCharMax)
+					: new SqlType(binary ? TypeKind.VarBinary : TypeKind.NVarChar, Math.Max(1, unicode ? max / 2 : max));
 				if (bytes == null) return (type, null);
 				return (type, binary ? bytes : unicode ? Encoding.Unicode.GetString(bytes) : Encoding.Latin1.GetString(bytes));
 			}
