@@ -510,18 +510,22 @@ sealed partial class Interpreter
 		server.CreateDatabase(name);
 		var session = new Session { Server = server, DatabaseName = name, LoginName = Session.LoginName, Spid = Session.Spid };
 		var interpreter = new Interpreter(session, new NoOutput());
+		int start = 0, firstLine = 1;
 		try
 		{
-			foreach (string batch in Regex.Split(script, @"^\s*GO\s*;?\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+			foreach (Match go in Regex.Matches(script + "\nGO", @"^[ \t]*GO[ \t]*;?[ \t]*\r?$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+			{
+				string batch = script.Substring(start, Math.Min(go.Index, script.Length) - start);
 				if (batch.Trim().Length > 0) interpreter.RunBatch(batch);
+				firstLine += batch.Count(c => c == '\n');
+				start = Math.Min(go.Index + go.Length, script.Length);
+			}
 		}
 		catch (SqlError error)
 		{
-			Current = this;
 			server.DropDatabase(name);
-			throw new SqlError(error.Number, $"Attaching '{given}' failed at line {error.Line} of a batch: {error.Message}");
+			throw new SqlError(error.Number, $"Attaching '{given}' failed at its line {firstLine + Math.Max(1, error.Line) - 1}: {error.Message}");
 		}
-		finally { Current = this; }
 	}
 
 	// ---------------------------------------------------------------- system procedures

@@ -1,6 +1,7 @@
 // Stand-in for Microsoft SQL Server: a small server that speaks TDS on 127.0.0.1 and keeps each
 // database in an SQLite file. Usage:
 //   dotnet SqlServer.dll --port 14330 --data /path/to/folder [--sa-password P] [--trace]
+// --port 0 takes a free port; the line printed once it listens names the port.
 using System.Net;
 using System.Net.Sockets;
 using SqlServerStandIn;
@@ -24,7 +25,7 @@ if (data == null)
 var server = new Server(data, saPassword);
 var listener = new TcpListener(IPAddress.Loopback, port);
 listener.Start();
-Console.WriteLine($"SQL Server stand-in listening on 127.0.0.1:{port}, data in {server.DataFolder}");
+Console.WriteLine($"SQL Server stand-in listening on 127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}, data in {server.DataFolder}");
 // Parsing once here keeps the first client request from paying for the parser's start-up.
 ThreadPool.QueueUserWorkItem(_ => TSql.Parse("SELECT 1"));
 while (true)
