@@ -375,8 +375,10 @@ sealed class Translator
 	{
 		SqlType lt = TypeOf(left), rt = TypeOf(right);
 		string a = Expr(left), b = Expr(right);
-		if (lt != null && lt.IsDate && rt != null && rt.IsString) b = "tsql_coerce('datetime', " + b + ")";
-		else if (rt != null && rt.IsDate && lt != null && lt.IsString) a = "tsql_coerce('datetime', " + a + ")";
+		// Text compared with a date or a uniqueidentifier is read as one, as SQL Server converts it.
+		static bool Converts(SqlType t) => t != null && (t.IsDate || t.Kind == TypeKind.UniqueIdentifier);
+		if (Converts(lt) && rt != null && rt.IsString) b = "tsql_coerce(" + Literal(lt.IsDate ? "datetime" : "uniqueidentifier") + ", " + b + ")";
+		else if (Converts(rt) && lt != null && lt.IsString) a = "tsql_coerce(" + Literal(rt.IsDate ? "datetime" : "uniqueidentifier") + ", " + a + ")";
 		bool text = (lt == null || lt.IsString) && (rt == null || rt.IsString);
 		if (text && left is not ColumnReferenceExpression && right is not ColumnReferenceExpression) b += " COLLATE NOCASE";
 		return a + " " + op + " " + b;
