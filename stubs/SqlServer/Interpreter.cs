@@ -312,7 +312,13 @@ sealed partial class Interpreter
 			for (int i = 0; i < columns.Count; i++)
 				row[i] = ToClient(columns[i].Type, row[i]);
 		for (int i = 0; i < columns.Count; i++)
-			columns[i].Type = TokenWriter.WireType(columns[i].Type, rows.Select(r => r[i]).FirstOrDefault(v => v is string s && s.Length > 4000 || v is byte[] b && b.Length > 8000));
+		{
+			SqlType type = columns[i].Type;
+			int longest = rows.Select(r => r[i] is string s ? s.Length : r[i] is byte[] b ? b.Length : 0).DefaultIfEmpty(0).Max();
+			if ((type.IsString || type.IsBinary) && !type.IsLong && longest > type.Length)
+				type = new SqlType(type.IsString ? TypeKind.NVarChar : TypeKind.VarBinary, longest > (type.IsString ? 4000 : 8000) ? -1 : longest);
+			columns[i].Type = TokenWriter.WireType(type, null);
+		}
 		Output.Result(columns, rows);
 	}
 

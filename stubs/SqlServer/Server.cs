@@ -43,7 +43,7 @@ sealed class Server
 				if (f.Length >= 5 && !f[0].Equals("sa", StringComparison.OrdinalIgnoreCase))
 					logins.Add(new Login { Name = f[0], Salt = f[1], Hash = f[2], DefaultDatabase = f[3], Roles = f[4] });
 			}
-		if (!File.Exists(FileOf("master"))) CreateDatabase("master").Close();
+		if (!File.Exists(FileOf("master"))) CreateDatabase("master");
 	}
 
 	public string FileOf(string database) => Path.Combine(DataFolder, database + ".sqlite");
