@@ -97,8 +97,19 @@ namespace DataDynamics.ActiveReports
 		/// <summary>
 		/// Lays every record of the data source out onto pages and puts them in Document.
 		/// </summary>
+		/// <summary>
+		/// Raised when Run starts, before any section is laid out.
+		/// </summary>
+		public event EventHandler ReportStart;
+
+		/// <summary>
+		/// Set by a detail's Format handler; reset to all three actions for each record.
+		/// </summary>
+		public LayoutAction LayoutAction { get; set; }
+
 		public void Run()
 		{
+			if (ReportStart != null) ReportStart(this, EventArgs.Empty);
 			new ReportEngine(this).Run();
 		}
 

@@ -51,11 +51,23 @@ namespace DataDynamics.ActiveReports
 		public event EventHandler BeforePrint;
 
 		/// <summary>
+		/// Raised before the section is laid out for a record; a handler may set the report's
+		/// LayoutAction to leave the place empty.
+		/// </summary>
+		public event EventHandler Format;
+
+		/// <summary>
 		/// Lets a section read from a layout keep the handlers of the section it replaces.
 		/// </summary>
 		internal void TakeHandlersFrom(Section section)
 		{
 			BeforePrint = section.BeforePrint;
+			Format = section.Format;
+		}
+
+		internal void OnFormat()
+		{
+			if (Format != null) Format(this, EventArgs.Empty);
 		}
 
 		internal void OnBeforePrint()
@@ -113,6 +125,18 @@ namespace DataDynamics.ActiveReports
 	/// <summary>
 	/// Order in which detail columns fill.
 	/// </summary>
+	/// <summary>
+	/// What the engine does with the detail after its Format event: MoveLayout alone leaves the place
+	/// empty and formats the same record again.
+	/// </summary>
+	[Flags]
+	public enum LayoutAction
+	{
+		MoveLayout = 1,
+		NextRecord = 2,
+		PrintSection = 4
+	}
+
 	public enum ColumnDirection
 	{
 		DownAcross,

@@ -129,7 +129,15 @@ namespace DataDynamics.ActiveReports
 			}
 			for (int group = firstChangedGroup; group < groupHeaders.Count; group++) PrintBand(groupHeaders[group]);
 			if (detail == null) return;
-			if (detail.ColumnCount > 1) PrintColumn();
+			while (true)
+			{
+				report.LayoutAction = LayoutAction.MoveLayout | LayoutAction.NextRecord | LayoutAction.PrintSection;
+				detail.OnFormat();
+				if (report.LayoutAction != LayoutAction.MoveLayout) break;
+				if (detail.ColumnCount > 1) PrintColumn(false);
+				else y += detail.Height;
+			}
+			if (detail.ColumnCount > 1) PrintColumn(true);
 			else PrintBand(detail);
 		}
 
@@ -250,13 +258,13 @@ namespace DataDynamics.ActiveReports
 		}
 
 		/// <summary>
-		/// Prints the detail in the next column of a label sheet.
+		/// Prints the detail in the next column of a label sheet, or leaves that place empty.
 		/// </summary>
-		private void PrintColumn()
+		private void PrintColumn(bool print)
 		{
 			int count = detail.ColumnCount;
 			float width = (report.PrintWidth - (count - 1) * detail.ColumnSpacing) / count;
-			Band band = Render(detail, width);
+			Band band = print ? Render(detail, width) : new Band { Height = detail.Height };
 			if (detail.ColumnDirection == ColumnDirection.AcrossDown)
 			{
 				if (column == 0)
