@@ -225,7 +225,8 @@ namespace LE
 				if (this.settingsCheckBox.Checked && Helper.DoesFolderExist(Path.Combine(folder, TEXT_SETTINGSFOLDER)))
 					CopyFolder(Path.Combine(folder, TEXT_SETTINGSFOLDER), Helper.GetPersonalSettingsFolder(), ref errors);
 
-				if (this.mediaFilesCheckBox.Checked && Helper.DoesFolderExist(Path.Combine(folder, TEXT_MEDIAFOLDER)))
+				// GetMediaFolder is empty when the shared folder has no Media folder to restore into.
+				if (this.mediaFilesCheckBox.Checked && Helper.GetMediaFolder() != string.Empty && Helper.DoesFolderExist(Path.Combine(folder, TEXT_MEDIAFOLDER)))
 					CopyFolder(Path.Combine(folder, TEXT_MEDIAFOLDER), Helper.GetMediaFolder(), ref errors);
 			}
 			finally

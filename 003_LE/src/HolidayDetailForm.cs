@@ -75,9 +75,9 @@ namespace LE
 		{
 			this.Text = "Holiday Details";
 
-			this.dayOfWeekComboBox.DataSource = Holiday.GetListODays();
-			this.monthComboBox.DataSource = Holiday.GetListOfMonths();
-			this.dayOfMonthComboBox.DataSource = Holiday.GetListODaysOfMonth();
+			this.dayOfWeekComboBox.Items.AddRange(Holiday.GetListODays().ToArray());
+			this.monthComboBox.Items.AddRange(Holiday.GetListOfMonths().ToArray());
+			this.dayOfMonthComboBox.Items.AddRange(Holiday.GetListODaysOfMonth().ToArray());
 
 			int day = this.holiday.GetFieldAsInt("Day");
 			int month = this.holiday.GetFieldAsInt("Month");
