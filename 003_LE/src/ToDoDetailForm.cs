@@ -1,7 +1,7 @@
 /*
  * Edits one entry of the current user's to-do list: subject, due date, priority, how far it is
- * done and details. Built with a subject, such as the title of the item being viewed, it creates
- * a new to-do with that subject; built with an ID it edits that to-do, and -1 creates a blank one.
+ * done and details. It creates a new to-do with the subject it is given, such as the title of the
+ * item being viewed; an empty subject gives the default one.
  * The subject, date and details are bound to the ToDo row, while priority and percentage are
  * copied into the row when OK saves it. Cancel removes a to-do that this form created.
  */
@@ -30,23 +30,7 @@ namespace LE
 
 		private System.ComponentModel.IContainer components = null;
 
-		#region Class Properties
-		public int ID
-		{
-			get { return this.toDo.ID; }
-		}
-		#endregion
-
 		#region Constructors
-		/// <summary>
-		/// Edits the to-do with the given ID, or a new blank to-do when ID is -1.
-		/// </summary>
-		public ToDoDetailForm(int ID) : this()
-		{
-			this.toDo = new ToDo(ID);
-			Initialize();
-		}
-
 		/// <summary>
 		/// Creates a new to-do with the given subject and edits it.
 		/// </summary>
