@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using DravaNex;
 using System.Drawing.Printing;
 
 
@@ -28,7 +27,7 @@ namespace LE
 		{
             // UpdateBoundControl is passed the IsSerial control before any of the record's flags
             // below are read.
-            this.UI.UpdateBoundControl(this.IsSerial);
+            UI.UpdateBoundControl(this.IsSerial);
 
 			// A non-serial copy inherits its descriptive, classification, collection and
 			// loan-scheme data, so those fields are locked. A plain item that is neither a copy
