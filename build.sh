@@ -10,11 +10,11 @@ export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 PROJECTS=(
   001_DORBENIX/DORBENIX.csproj
   002_Freedb/Freedb.csproj
+  004_SQLSetup/SQLSetup.csproj
   $(ls stubs/*/*.csproj 2>/dev/null)
   tests/LE.Tests.csproj
 )
 PROGRESS=(
-  004_SQLSetup/SQLSetup.csproj
   003_LE/LE.csproj
 )
 
