@@ -43,8 +43,8 @@ namespace LE
         {
             // Declared outside the try so the catch block can still read any service error carried
             // by a response that arrived but could not be unpacked.
-            LE.AmazonDE.ItemSearchResponse itemSearchResponse = null;
-            LE.AmazonDE.Item[] items = null;
+            LE.AmazonCA.ItemSearchResponse itemSearchResponse = null;
+            LE.AmazonCA.Item[] items = null;
 
             // Errors from an earlier page or search are dropped, so the list only ever shows the
             // failure of the latest call.
@@ -59,13 +59,13 @@ namespace LE
                 // default size limit.
                 awsBinding.MaxReceivedMessageSize = Int32.MaxValue;
 
-                LE.AmazonDE.AWSECommerceServicePortTypeClient xmlService = new LE.AmazonDE.AWSECommerceServicePortTypeClient(awsBinding, new System.ServiceModel.EndpointAddress("https://webservices.amazon.de/onca/soap?Service=AWSECommerceService"));
+                LE.AmazonCA.AWSECommerceServicePortTypeClient xmlService = new LE.AmazonCA.AWSECommerceServicePortTypeClient(awsBinding, new System.ServiceModel.EndpointAddress("https://webservices.amazon.de/onca/soap?Service=AWSECommerceService"));
                 // The behaviour signs each outgoing message with the inherited key pair; without
                 // it the service refuses the request.
                 xmlService.ChannelFactory.Endpoint.Behaviors.Add(new AmazonSigningEndpointBehavior(TEXT_PKEY, TEXT_SKEY));
 
                 //get the request for items
-                LE.AmazonDE.ItemSearch itemSearch = GetSearchForItemsRequest(webSearch);
+                LE.AmazonCA.ItemSearch itemSearch = GetSearchForItemsRequest(webSearch);
 
                 //make service request;
                 itemSearchResponse = xmlService.ItemSearch(itemSearch);
@@ -115,12 +115,12 @@ namespace LE
         /// </summary>
         /// <param name="webSearch">reference to Websearch to get media-type and search-string</param>
         /// <returns>Itemsearch with a request for items of the media-type</returns>
-        private LE.AmazonDE.ItemSearch GetSearchForItemsRequest(WebSearch webSearch)
+        private LE.AmazonCA.ItemSearch GetSearchForItemsRequest(WebSearch webSearch)
         {
             try
             {
                 //get catalog
-                LE.AmazonDE.ItemSearchRequest request = new LE.AmazonDE.ItemSearchRequest();
+                LE.AmazonCA.ItemSearchRequest request = new LE.AmazonCA.ItemSearchRequest();
 
                 // Pages are 1-based while the counter starts at 0, so the first call asks for page
                 // 1.
@@ -183,8 +183,8 @@ namespace LE
 
                 // Wrapped in a one-element array, because the service takes a batch of requests
                 // and SearchForListOfItems reads only the first result block.
-                LE.AmazonDE.ItemSearchRequest[] requests = new LE.AmazonDE.ItemSearchRequest[] { request };
-                LE.AmazonDE.ItemSearch itemSearch = new LE.AmazonDE.ItemSearch();
+                LE.AmazonCA.ItemSearchRequest[] requests = new LE.AmazonCA.ItemSearchRequest[] { request };
+                LE.AmazonCA.ItemSearch itemSearch = new LE.AmazonCA.ItemSearch();
                 // The subscription id goes on the outer ItemSearch, not on the inner request.
                 itemSearch.SubscriptionId = TEXT_SUSCRIPTIONID;
                 itemSearch.Request = requests;
@@ -206,11 +206,11 @@ namespace LE
         /// </summary>
         /// <param name="items">listofitems from response</param>
         /// <param name="webSearch">reference to Websearch for appening results to listofwebsearchlistresults</param>
-        private void GetListOfResultsFromSearch(LE.AmazonDE.Item[] items, WebSearch webSearch)
+        private void GetListOfResultsFromSearch(LE.AmazonCA.Item[] items, WebSearch webSearch)
         {
             // Turns raw items into short list entries, dropping any item that cannot later be
             // looked up by id.
-            LE.AmazonDE.Item item;
+            LE.AmazonCA.Item item;
             for (int i = 0; i < items.Length; i++)
             {
                 // Items are skipped when null, when they lack a title, or when they lack the id
@@ -294,8 +294,8 @@ namespace LE
             // the result list for that index. Errors are written both to the search's error list
             // and to the current result list's error list, so each item's result can show its own
             // failure.
-            LE.AmazonDE.ItemLookupResponse itemLookupResponse = null;
-            LE.AmazonDE.Item[] items = null;
+            LE.AmazonCA.ItemLookupResponse itemLookupResponse = null;
+            LE.AmazonCA.Item[] items = null;
 
             webSearch.ListOfErrors.Clear();
 
@@ -309,11 +309,11 @@ namespace LE
                 // changed together if the service address or keys change.
                 System.ServiceModel.BasicHttpBinding awsBinding = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
                 awsBinding.MaxReceivedMessageSize = Int32.MaxValue;
-                LE.AmazonDE.AWSECommerceServicePortTypeClient xmlService = new LE.AmazonDE.AWSECommerceServicePortTypeClient(awsBinding, new System.ServiceModel.EndpointAddress("https://webservices.amazon.de/onca/soap?Service=AWSECommerceService"));
+                LE.AmazonCA.AWSECommerceServicePortTypeClient xmlService = new LE.AmazonCA.AWSECommerceServicePortTypeClient(awsBinding, new System.ServiceModel.EndpointAddress("https://webservices.amazon.de/onca/soap?Service=AWSECommerceService"));
                 xmlService.ChannelFactory.Endpoint.Behaviors.Add(new AmazonSigningEndpointBehavior(TEXT_PKEY, TEXT_SKEY));
 
                 //get the request for items
-                LE.AmazonDE.ItemLookup itemLookup = GetItemLookupRequest(webSearch);
+                LE.AmazonCA.ItemLookup itemLookup = GetItemLookupRequest(webSearch);
 
                 //make service request;
                 itemLookupResponse = xmlService.ItemLookup(itemLookup);
@@ -369,12 +369,12 @@ namespace LE
         /// the media type, and the large response group asks for all the attributes that the detail
         /// parser reads.
         /// </summary>
-        private LE.AmazonDE.ItemLookup GetItemLookupRequest(WebSearch webSearch)
+        private LE.AmazonCA.ItemLookup GetItemLookupRequest(WebSearch webSearch)
         {
             try
             {
                 //get catalog
-                LE.AmazonDE.ItemLookupRequest request = new LE.AmazonDE.ItemLookupRequest();
+                LE.AmazonCA.ItemLookupRequest request = new LE.AmazonCA.ItemLookupRequest();
 
                 //select by media type
                 if (webSearch.MediaType.Name == "PRINT")
@@ -382,7 +382,7 @@ namespace LE
                     // The term here must be an ISBN, which is the id that
                     // GetListOfResultsFromSearch stored for print results.
                     request.ItemId = new string[] { webSearch.ListOfTerms[webSearch.IndexOfCurrentSearchTerm] };
-                    request.IdType = LE.AmazonDE.ItemLookupRequestIdType.ISBN;
+                    request.IdType = LE.AmazonCA.ItemLookupRequestIdType.ISBN;
                     request.SearchIndex = TEXT_CATALOGNAMEFORPRINT;
                     // The XML serializer omits a value-type member whose matching Specified flag
                     // is false. Without this line IdType would not be sent at all.
@@ -392,7 +392,7 @@ namespace LE
                 if (webSearch.MediaType.Name == "MOVIE")
                 {
                     request.ItemId = new string[] { webSearch.ListOfTerms[webSearch.IndexOfCurrentSearchTerm] };
-                    request.IdType = LE.AmazonDE.ItemLookupRequestIdType.UPC;
+                    request.IdType = LE.AmazonCA.ItemLookupRequestIdType.UPC;
                     request.SearchIndex = TEXT_CATALOGNAMEFORVIDEO;
                     request.IdTypeSpecified = true;
                 }
@@ -405,10 +405,10 @@ namespace LE
                     // For an ASIN lookup no SearchIndex is set; a catalogue is named only for the
                     // UPC case.
                     if (webSearch.SearchByAsin)
-                        request.IdType = LE.AmazonDE.ItemLookupRequestIdType.ASIN;
+                        request.IdType = LE.AmazonCA.ItemLookupRequestIdType.ASIN;
                     else
                     {
-                        request.IdType = LE.AmazonDE.ItemLookupRequestIdType.UPC;
+                        request.IdType = LE.AmazonCA.ItemLookupRequestIdType.UPC;
                         request.SearchIndex = TEXT_CATALOGNAMEFORMUSIC;
                     }
 
@@ -420,8 +420,8 @@ namespace LE
 
                 // One request per lookup, which is why SearchForItemDetails and
                 // GetListOfDetailsFromItem read only the first block and item.
-                LE.AmazonDE.ItemLookupRequest[] requests = new LE.AmazonDE.ItemLookupRequest[] { request };
-                LE.AmazonDE.ItemLookup itemLookup = new LE.AmazonDE.ItemLookup();
+                LE.AmazonCA.ItemLookupRequest[] requests = new LE.AmazonCA.ItemLookupRequest[] { request };
+                LE.AmazonCA.ItemLookup itemLookup = new LE.AmazonCA.ItemLookup();
                 // The subscription id sits on the outer ItemLookup, as it does for ItemSearch.
                 itemLookup.SubscriptionId = TEXT_SUSCRIPTIONID;
                 itemLookup.Request = requests;
@@ -452,13 +452,13 @@ namespace LE
         /// fields, categories, tracks, picture and links. The three media branches are separate
         /// ifs, so a media type matching none of them still gets title, ASIN, picture and links.
         /// </summary>
-        private void GetListOfDetailsFromItem(LE.AmazonDE.Item[] items, WebSearch webSearch)
+        private void GetListOfDetailsFromItem(LE.AmazonCA.Item[] items, WebSearch webSearch)
         {
             // Checked again because cancellation may have happened during the network call.
             if (webSearch.IsCancelled) return;
 
             //should be only one item
-            LE.AmazonDE.Item item = items[0];
+            LE.AmazonCA.Item item = items[0];
 
             // Each rejection writes the source name and a reason to the current item's errors
             // only, then returns before anything is added to the result.
@@ -582,21 +582,21 @@ namespace LE
                 {
                     // Each browse node gives one category path, so one item can receive several
                     // AMAZONCATEGORY entries.
-                    LE.AmazonDE.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
+                    LE.AmazonCA.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
 
-                    foreach (LE.AmazonDE.BrowseNode bn in browseNodes)
+                    foreach (LE.AmazonCA.BrowseNode bn in browseNodes)
                     {
                         List<string> categoryList = new List<string>();
 
                         // A node's ancestors are walked to build the path above it.
-                        LE.AmazonDE.BrowseNode[] children = bn.Ancestors;
+                        LE.AmazonCA.BrowseNode[] children = bn.Ancestors;
 
-                        foreach (LE.AmazonDE.BrowseNode bnc in children)
+                        foreach (LE.AmazonCA.BrowseNode bnc in children)
                         {
                             // At most three names are taken per ancestor branch, following the
                             // first ancestor at each step. For example, a parent chain A, B, C, D
                             // yields A, B, C.
-                            LE.AmazonDE.BrowseNode tempBn = bnc;
+                            LE.AmazonCA.BrowseNode tempBn = bnc;
                             //only append up to three ancestors to avoid recursion over and over
                             for (int i = 0; (tempBn != null && i <= 2); i++)
                             {
@@ -654,7 +654,7 @@ namespace LE
                 if (item.ItemAttributes.Languages != null)
                 {
                     //original
-                    foreach (LE.AmazonDE.ItemAttributesLanguage lang in item.ItemAttributes.Languages)
+                    foreach (LE.AmazonCA.ItemAttributesLanguage lang in item.ItemAttributes.Languages)
                     {
                         // Every language whose type equals the original-language text is added as
                         // LANGUAGEID, so more than one can be stored.
@@ -664,7 +664,7 @@ namespace LE
                         }
                     }
                     //subtitles
-                    foreach (LE.AmazonDE.ItemAttributesLanguage lang in item.ItemAttributes.Languages)
+                    foreach (LE.AmazonCA.ItemAttributesLanguage lang in item.ItemAttributes.Languages)
                     {
                         //exclude original language
                         if (lang.Type == TEXT_ORIGINALLANGUAGE)
@@ -725,17 +725,17 @@ namespace LE
                 if (item.BrowseNodes != null)
                 {
                     // Builds the same three-level category paths as the print branch.
-                    LE.AmazonDE.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
+                    LE.AmazonCA.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
 
-                    foreach (LE.AmazonDE.BrowseNode bn in browseNodes)
+                    foreach (LE.AmazonCA.BrowseNode bn in browseNodes)
                     {
                         List<string> categoryList = new List<string>();
 
-                        LE.AmazonDE.BrowseNode[] children = bn.Ancestors;
+                        LE.AmazonCA.BrowseNode[] children = bn.Ancestors;
 
-                        foreach (LE.AmazonDE.BrowseNode bnc in children)
+                        foreach (LE.AmazonCA.BrowseNode bnc in children)
                         {
-                            LE.AmazonDE.BrowseNode tempBn = bnc;
+                            LE.AmazonCA.BrowseNode tempBn = bnc;
                             //only append up to three ancestors to avoid recursion
                             for (int i = 0; (tempBn != null && i <= 2); i++)
                             {
@@ -813,17 +813,17 @@ namespace LE
                 //category
                 if (item.BrowseNodes != null)
                 {
-                    LE.AmazonDE.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
+                    LE.AmazonCA.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
 
-                    foreach (LE.AmazonDE.BrowseNode bn in browseNodes)
+                    foreach (LE.AmazonCA.BrowseNode bn in browseNodes)
                     {
                         List<string> categoryList = new List<string>();
 
-                        LE.AmazonDE.BrowseNode[] children = bn.Ancestors;
+                        LE.AmazonCA.BrowseNode[] children = bn.Ancestors;
 
-                        foreach (LE.AmazonDE.BrowseNode bnc in children)
+                        foreach (LE.AmazonCA.BrowseNode bnc in children)
                         {
-                            LE.AmazonDE.BrowseNode tempBn = bnc;
+                            LE.AmazonCA.BrowseNode tempBn = bnc;
                             //only append up to three ancestors to avoid recursion
                             for (int i = 0; (tempBn != null && i <= 2); i++)
                             {
@@ -861,7 +861,7 @@ namespace LE
                         mB.GetTracksByID(webSearch.MusicBrainzID, ref tracklistTable, ref trackIDList);
                     }
 
-                    foreach (LE.AmazonDE.TracksDisc trdisc in item.Tracks)
+                    foreach (LE.AmazonCA.TracksDisc trdisc in item.Tracks)
                     {
                         for (int i = 0; i < trdisc.Track.Length; i++)
                         {

@@ -13,7 +13,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using LE.AmazonFR;
+using LE.AmazonCA;
 
 namespace LE
 {
@@ -48,7 +48,7 @@ namespace LE
         // through this client carries it.
         client.ChannelFactory.Endpoint.Behaviors.Add(new AmazonSigningEndpointBehavior(TEXT_PKEY, TEXT_SKEY));
 
-        LE.AmazonFR.ItemSearch request = GetSearchForItemsRequest(webSearch);
+        LE.AmazonCA.ItemSearch request = GetSearchForItemsRequest(webSearch);
 
         response = client.ItemSearch(request);
         // Only the first Items block is read. A response without one throws here and is reported
@@ -86,11 +86,11 @@ namespace LE
     /// Builds the ItemSearch for the current media type, filling the creator or title field from
     /// searchTerm. Returns null after logging the error if building fails.
     /// </summary>
-    private LE.AmazonFR.ItemSearch GetSearchForItemsRequest(WebSearch webSearch)
+    private LE.AmazonCA.ItemSearch GetSearchForItemsRequest(WebSearch webSearch)
     {
       try
       {
-        LE.AmazonFR.ItemSearchRequest request = new LE.AmazonFR.ItemSearchRequest();
+        LE.AmazonCA.ItemSearchRequest request = new LE.AmazonCA.ItemSearchRequest();
         if (webSearch.MediaType.Name == "PRINT")
         {
           request.SearchIndex = TEXT_CATALOGNAMEFORPRINT;
@@ -137,7 +137,7 @@ namespace LE
         request.ResponseGroup = new string[] { TEXT_MEDIUMRESULTS };
 
         
-        LE.AmazonFR.ItemSearchRequest[] requests = new LE.AmazonFR.ItemSearchRequest[] { request };
+        LE.AmazonCA.ItemSearchRequest[] requests = new LE.AmazonCA.ItemSearchRequest[] { request };
 
         ItemSearch itemSearch = new ItemSearch();
         itemSearch.SubscriptionId = TEXT_SUSCRIPTIONID;
@@ -222,7 +222,7 @@ namespace LE
 
         client.ChannelFactory.Endpoint.Behaviors.Add(new AmazonSigningEndpointBehavior(TEXT_PKEY, TEXT_SKEY));
 
-        LE.AmazonFR.ItemLookup request = GetItemLookupRequest(webSearch);
+        LE.AmazonCA.ItemLookup request = GetItemLookupRequest(webSearch);
 
         response = client.ItemLookup(request); 
         items = response.Items[0].Item;
@@ -301,7 +301,7 @@ namespace LE
         // image read by GetListOfDetailsFromItem.
         request.ResponseGroup = new string[] { TEXT_LARGERESULTS };
 
-        LE.AmazonFR.ItemLookupRequest[] requests = new LE.AmazonFR.ItemLookupRequest[] { request };
+        LE.AmazonCA.ItemLookupRequest[] requests = new LE.AmazonCA.ItemLookupRequest[] { request };
 
         ItemLookup itemLookup = new ItemLookup();
         itemLookup.SubscriptionId = TEXT_SUSCRIPTIONID;
@@ -472,10 +472,10 @@ namespace LE
         // The languages are read in two passes. The first stores original-language entries as
         // LANGUAGEID. The second stores every other language as SUBTITLE, if CanAddLanguage
         // accepts it.
-        LE.AmazonFR.ItemAttributesLanguage[] languages = item.ItemAttributes.Languages;
+        LE.AmazonCA.ItemAttributesLanguage[] languages = item.ItemAttributes.Languages;
         if (languages != null)
         {
-          foreach (LE.AmazonFR.ItemAttributesLanguage l in languages)
+          foreach (LE.AmazonCA.ItemAttributesLanguage l in languages)
           {
             if (l.Type == TEXT_ORIGINALLANGUAGE)
             {
@@ -485,7 +485,7 @@ namespace LE
         }
         if (languages != null)
         {
-          foreach (LE.AmazonFR.ItemAttributesLanguage l in languages)
+          foreach (LE.AmazonCA.ItemAttributesLanguage l in languages)
           {
             if (l.Type == TEXT_ORIGINALLANGUAGE)
             {
@@ -633,7 +633,7 @@ namespace LE
             StringList warnings = new StringList();
             musicBrainz.GetTracksByID(webSearch.MusicBrainzID, ref track_list, ref warnings);
           }
-          foreach (LE.AmazonFR.TracksDisc disc in item.Tracks)
+          foreach (LE.AmazonCA.TracksDisc disc in item.Tracks)
           {
             for (int k = 0; k < disc.Track.Length; k++)
             {

@@ -46,10 +46,10 @@ namespace LE
         public override void SearchForListOfItems(WebSearch webSearch)
         {
             //Init result and list of items
-            LE.AmazonUK.ItemSearchResponse result = null;
+            LE.AmazonCA.ItemSearchResponse result = null;
             // Stays null if anything in the try fails, and the method then returns before any
             // results are read.
-            LE.AmazonUK.Item[] items = null;
+            LE.AmazonCA.Item[] items = null;
             
             // Cleared on every call, including each recursive page call, so after paging the list
             // holds only errors from the last page requested.
@@ -70,13 +70,13 @@ namespace LE
                 binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
                 // A new client with transport security is created on every call, including each
                 // recursive page call; nothing is reused between pages.
-                LE.AmazonUK.AWSECommerceServicePortTypeClient service = new LE.AmazonUK.AWSECommerceServicePortTypeClient(binding, new EndpointAddress(new Uri("https://webservices.amazon.co.uk/onca/soap?Service=AWSECommerceService")));
+                LE.AmazonCA.AWSECommerceServicePortTypeClient service = new LE.AmazonCA.AWSECommerceServicePortTypeClient(binding, new EndpointAddress(new Uri("https://webservices.amazon.co.uk/onca/soap?Service=AWSECommerceService")));
                 // The signing behaviour takes the two keys and must be attached before the first
                 // call, because WCF applies endpoint behaviours when the channel factory opens.
                 service.ChannelFactory.Endpoint.Behaviors.Add(new AmazonSigningEndpointBehavior(TEXT_PKEY, TEXT_SKEY));
                 // The request reads the inherited page counter, so the page that is asked for
                 // depends on how many times this method has already recursed.
-                LE.AmazonUK.ItemSearch request = GetSearchForItemsRequest(webSearch);
+                LE.AmazonCA.ItemSearch request = GetSearchForItemsRequest(webSearch);
                 
                 //Call Web Service
                 result = service.ItemSearch(request);
@@ -127,13 +127,13 @@ namespace LE
         }
 
         //Create the request to get the search for a list of items
-        private LE.AmazonUK.ItemSearch GetSearchForItemsRequest(WebSearch webSearch)
+        private LE.AmazonCA.ItemSearch GetSearchForItemsRequest(WebSearch webSearch)
         {
             // Maps the media type and search type onto an ItemSearchRequest. Any exception is
             // recorded in ListOfErrors and null is returned to the caller.
             try
             {
-                LE.AmazonUK.ItemSearchRequest request = new LE.AmazonUK.ItemSearchRequest();
+                LE.AmazonCA.ItemSearchRequest request = new LE.AmazonCA.ItemSearchRequest();
 
                 // Media type names are compared exactly. An unrecognised name leaves SearchIndex
                 // and every criterion unset, and only the page number and response group are sent.
@@ -193,8 +193,8 @@ namespace LE
                 // actor and artist fields of each item.
                 request.ResponseGroup = new string[] { TEXT_MEDIUMRESULTS };
                 // The Request field is an array, but exactly one request is sent per call.
-                LE.AmazonUK.ItemSearchRequest[] reqs = new LE.AmazonUK.ItemSearchRequest[] { request };
-                LE.AmazonUK.ItemSearch itemSearch = new LE.AmazonUK.ItemSearch();
+                LE.AmazonCA.ItemSearchRequest[] reqs = new LE.AmazonCA.ItemSearchRequest[] { request };
+                LE.AmazonCA.ItemSearch itemSearch = new LE.AmazonCA.ItemSearch();
                 // The associate tag and access key id travel inside the request body, separately
                 // from the key pair that the signing behaviour uses.
                 itemSearch.AssociateTag = TEXT_ASSOCID;
@@ -214,12 +214,12 @@ namespace LE
         }
 
         //Get a list of results from an array of items
-        private void GetListOfResultsFromSearch(LE.AmazonUK.Item[] items, WebSearch webSearch)
+        private void GetListOfResultsFromSearch(LE.AmazonCA.Item[] items, WebSearch webSearch)
         {
             // Converts each returned item into a WebSearchListResult of identifier, title,
             // description and source name. Items without a title are skipped, and so are items
             // without the identifier their media type needs.
-            LE.AmazonUK.Item item;
+            LE.AmazonCA.Item item;
 
             //Add each result for each result
             for (int i = 0; i < items.Length; i++)
@@ -298,8 +298,8 @@ namespace LE
         //This method call the Web Service and get the result for the given search
         public override void SearchForItemDetails(WebSearch webSearch)
         {
-            LE.AmazonUK.ItemLookupResponse result = null;
-            LE.AmazonUK.Item[] items = null;
+            LE.AmazonCA.ItemLookupResponse result = null;
+            LE.AmazonCA.Item[] items = null;
 
             // Cleared per call, so it holds only the errors from looking up the current term.
             webSearch.ListOfErrors.Clear();
@@ -315,9 +315,9 @@ namespace LE
                 // Only the message size limit is raised here; unlike the list search, the reader
                 // quota on string length stays at the binding default.
                 binding.MaxReceivedMessageSize = 2147483647;
-                LE.AmazonUK.AWSECommerceServicePortTypeClient service = new LE.AmazonUK.AWSECommerceServicePortTypeClient(binding, new EndpointAddress(new Uri("https://webservices.amazon.co.uk/onca/soap?Service=AWSECommerceService")));
+                LE.AmazonCA.AWSECommerceServicePortTypeClient service = new LE.AmazonCA.AWSECommerceServicePortTypeClient(binding, new EndpointAddress(new Uri("https://webservices.amazon.co.uk/onca/soap?Service=AWSECommerceService")));
                 service.ChannelFactory.Endpoint.Behaviors.Add(new AmazonSigningEndpointBehavior(TEXT_PKEY, TEXT_SKEY));
-                LE.AmazonUK.ItemLookup request = GetItemLookupRequest(webSearch);
+                LE.AmazonCA.ItemLookup request = GetItemLookupRequest(webSearch);
 
                 //Call Web Service
                 result = service.ItemLookup(request);
@@ -362,19 +362,19 @@ namespace LE
         }
 
         //Create the request to get the search for a list of items
-        private LE.AmazonUK.ItemLookup GetItemLookupRequest(WebSearch webSearch)
+        private LE.AmazonCA.ItemLookup GetItemLookupRequest(WebSearch webSearch)
         {
             // Builds an ItemLookup for the term at IndexOfCurrentSearchTerm in ListOfTerms. On an
             // exception it records the error in both lists and returns null.
             try
             {
-                LE.AmazonUK.ItemLookupRequest request = new LE.AmazonUK.ItemLookupRequest();
+                LE.AmazonCA.ItemLookupRequest request = new LE.AmazonCA.ItemLookupRequest();
 
                 if (webSearch.MediaType.Name == "PRINT")
                 {
                     // ItemId is an array, but only the current term is sent.
                     request.ItemId = new string[] { webSearch.ListOfTerms[webSearch.IndexOfCurrentSearchTerm] };
-                    request.IdType = LE.AmazonUK.ItemLookupRequestIdType.ISBN;
+                    request.IdType = LE.AmazonCA.ItemLookupRequestIdType.ISBN;
                     request.SearchIndex = TEXT_CATALOGNAMEFORPRINT;
                     // XmlSerializer writes IdType only when IdTypeSpecified is true, so each
                     // branch sets it after choosing the id type.
@@ -384,7 +384,7 @@ namespace LE
                 if (webSearch.MediaType.Name == "MOVIE")
                 {
                     request.ItemId = new string[] { webSearch.ListOfTerms[webSearch.IndexOfCurrentSearchTerm] };
-                    request.IdType = LE.AmazonUK.ItemLookupRequestIdType.UPC;
+                    request.IdType = LE.AmazonCA.ItemLookupRequestIdType.UPC;
                     request.SearchIndex = TEXT_CATALOGNAMEFORVIDEO;
                     request.IdTypeSpecified = true;
                 }
@@ -397,11 +397,11 @@ namespace LE
                     // one.
                     if ( webSearch.SearchByAsin )
                     {
-                        request.IdType = LE.AmazonUK.ItemLookupRequestIdType.ASIN;
+                        request.IdType = LE.AmazonCA.ItemLookupRequestIdType.ASIN;
                     }
                     else
                     {
-                        request.IdType = LE.AmazonUK.ItemLookupRequestIdType.UPC;
+                        request.IdType = LE.AmazonCA.ItemLookupRequestIdType.UPC;
                         request.SearchIndex = TEXT_CATALOGNAMEFORMUSIC;
                     }
 
@@ -411,8 +411,8 @@ namespace LE
                 // The large response group is requested because the detail step reads reviews,
                 // browse nodes, tracks, images and dimensions, none of which the list search uses.
                 request.ResponseGroup = new string[] { TEXT_LARGERESULTS };
-                LE.AmazonUK.ItemLookupRequest[] reqs = new LE.AmazonUK.ItemLookupRequest[] { request };
-                LE.AmazonUK.ItemLookup itemLookup = new LE.AmazonUK.ItemLookup();
+                LE.AmazonCA.ItemLookupRequest[] reqs = new LE.AmazonCA.ItemLookupRequest[] { request };
+                LE.AmazonCA.ItemLookup itemLookup = new LE.AmazonCA.ItemLookup();
                 itemLookup.AssociateTag = TEXT_ASSOCID;
                 itemLookup.AWSAccessKeyId = TEXT_SUSCRIPTIONID;
                 itemLookup.Request = reqs;
@@ -433,7 +433,7 @@ namespace LE
         }
 
         //Get list of details from an array of items
-        private void GetListOfDetailsFromItem(LE.AmazonUK.Item[] items, WebSearch webSearch)
+        private void GetListOfDetailsFromItem(LE.AmazonCA.Item[] items, WebSearch webSearch)
         {
             //If it is cancelled it might be cause no data was found
             //There is no use continuing if we don't have a result
@@ -441,7 +441,7 @@ namespace LE
                 return;
 
             // Only the first returned item is used, even if the lookup matched several.
-            LE.AmazonUK.Item item = items[0];
+            LE.AmazonCA.Item item = items[0];
 
             // Each check below writes the source name and an error text to the current term's
             // result list and returns before anything is written to the item result.
@@ -554,15 +554,15 @@ namespace LE
                     // TEXT_SUBJECTS. Example: Crime, whose parent is Fiction, whose parent is
                     // TEXT_SUBJECTS, collects Crime and Fiction. Reversing gives Fiction, Crime,
                     // and the node's own name is then appended last.
-                    LE.AmazonUK.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
-                    foreach (LE.AmazonUK.BrowseNode browseNode in browseNodes)
+                    LE.AmazonCA.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
+                    foreach (LE.AmazonCA.BrowseNode browseNode in browseNodes)
                     {
                         List<string> catList = new List<string>();
-                        LE.AmazonUK.BrowseNode[] ancestorArray = browseNode.Ancestors;
+                        LE.AmazonCA.BrowseNode[] ancestorArray = browseNode.Ancestors;
                         
-                        foreach (LE.AmazonUK.BrowseNode ancestorNode in ancestorArray)
+                        foreach (LE.AmazonCA.BrowseNode ancestorNode in ancestorArray)
                         {
-                            LE.AmazonUK.BrowseNode parentNode = ancestorNode;
+                            LE.AmazonCA.BrowseNode parentNode = ancestorNode;
                             
                             for ( int count = 0 ; parentNode != null && count <= 2 ; count += 1 )
                             {
@@ -616,11 +616,11 @@ namespace LE
                     }
                 }
 
-                LE.AmazonUK.ItemAttributesLanguage[] languages;
+                LE.AmazonCA.ItemAttributesLanguage[] languages;
                 languages = item.ItemAttributes.Languages;
                 if (languages != null)
                 {
-                    foreach (LE.AmazonUK.ItemAttributesLanguage language in languages)
+                    foreach (LE.AmazonCA.ItemAttributesLanguage language in languages)
                     {
                         // Every language typed as TEXT_ORIGINALLANGUAGE becomes a LANGUAGEID
                         // without going through CanAddLanguage.
@@ -635,7 +635,7 @@ namespace LE
                 // CanAddLanguage accepts it.
                 if (languages != null)
                 {
-                    foreach (LE.AmazonUK.ItemAttributesLanguage language in languages)
+                    foreach (LE.AmazonCA.ItemAttributesLanguage language in languages)
                     {
                         if (language.Type == TEXT_ORIGINALLANGUAGE)
                         {
@@ -691,15 +691,15 @@ namespace LE
 
                 if (item.BrowseNodes != null)
                 {
-                    LE.AmazonUK.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
-                    foreach (LE.AmazonUK.BrowseNode browseNode in browseNodes)
+                    LE.AmazonCA.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
+                    foreach (LE.AmazonCA.BrowseNode browseNode in browseNodes)
                     {
                         List<string> catList = new List<string>();
-                        LE.AmazonUK.BrowseNode[] ancestorArray = browseNode.Ancestors;
+                        LE.AmazonCA.BrowseNode[] ancestorArray = browseNode.Ancestors;
                         
-                        foreach (LE.AmazonUK.BrowseNode ancestorNode in ancestorArray)
+                        foreach (LE.AmazonCA.BrowseNode ancestorNode in ancestorArray)
                         {
-                            LE.AmazonUK.BrowseNode parentNode = ancestorNode;
+                            LE.AmazonCA.BrowseNode parentNode = ancestorNode;
                             
                             for ( int count = 0 ; parentNode != null && count <= 2 ; count += 1 )
                             {
@@ -778,15 +778,15 @@ namespace LE
 
                 if (item.BrowseNodes != null)
                 {
-                    LE.AmazonUK.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
-                    foreach (LE.AmazonUK.BrowseNode browseNode in browseNodes)
+                    LE.AmazonCA.BrowseNode[] browseNodes = item.BrowseNodes.BrowseNode;
+                    foreach (LE.AmazonCA.BrowseNode browseNode in browseNodes)
                     {
                         List<string> catList = new List<string>();
-                        LE.AmazonUK.BrowseNode[] ancestorArray = browseNode.Ancestors;
+                        LE.AmazonCA.BrowseNode[] ancestorArray = browseNode.Ancestors;
                         
-                        foreach (LE.AmazonUK.BrowseNode ancestorNode in ancestorArray)
+                        foreach (LE.AmazonCA.BrowseNode ancestorNode in ancestorArray)
                         {
-                            LE.AmazonUK.BrowseNode parentNode = ancestorNode;
+                            LE.AmazonCA.BrowseNode parentNode = ancestorNode;
                             
                             for ( int count = 0 ; parentNode != null && count <= 2 ; count += 1 )
                             {
@@ -825,7 +825,7 @@ namespace LE
                         musicBrainz.GetTracksByID(webSearch.MusicBrainzID, ref dataTable, ref titleList);
                     }
 
-                    foreach (LE.AmazonUK.TracksDisc trackDisc in item.Tracks)
+                    foreach (LE.AmazonCA.TracksDisc trackDisc in item.Tracks)
                     {
                         for (int count = 0; count < trackDisc.Track.Length; count++)
                         {

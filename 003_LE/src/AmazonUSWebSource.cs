@@ -39,8 +39,8 @@ namespace LE
 		{
 			// Declared outside the try so the catch can tell an error the service reported in a
 			// response that arrived from a failure before any response.
-			LE.AmazonUS.ItemSearchResponse    itemSearchResponse = null;
-			LE.AmazonUS.Item[]                itemsArray         = null;
+			LE.AmazonCA.ItemSearchResponse    itemSearchResponse = null;
+			LE.AmazonCA.Item[]                itemsArray         = null;
 
 			// Errors are cleared on every call, so after the paging recursion below only the
 			// errors of the last page fetched remain.
@@ -54,7 +54,7 @@ namespace LE
 				httpBinding.MaxReceivedMessageSize            = Int32.MaxValue;
 				httpBinding.ReaderQuotas.MaxStringContentLength = Int32.MaxValue;
 				
-				LE.AmazonUS.AWSECommerceServicePortTypeClient amazonClient = new LE.AmazonUS.AWSECommerceServicePortTypeClient(httpBinding, new System.ServiceModel.EndpointAddress("https://webservices.amazon.com/onca/soap?Service=AWSECommerceService"));
+				LE.AmazonCA.AWSECommerceServicePortTypeClient amazonClient = new LE.AmazonCA.AWSECommerceServicePortTypeClient(httpBinding, new System.ServiceModel.EndpointAddress("https://webservices.amazon.com/onca/soap?Service=AWSECommerceService"));
 				
 				// Every outgoing message passes through this endpoint behavior, built from the two
 				// key constants; WCF only honours behaviors added before the channel is opened by
@@ -64,7 +64,7 @@ namespace LE
 				// The builder reads the media type, search type and inherited page counter; if
 				// building fails it records an error and returns null, and the exception this
 				// raises on the next line ends in the catch below.
-				LE.AmazonUS.ItemSearch searchRequest = this.GetSearchForItemsRequest(webSearch);
+				LE.AmazonCA.ItemSearch searchRequest = this.GetSearchForItemsRequest(webSearch);
 				// Replaces the access key the builder set with the key that is also used for
 				// signing.
 				searchRequest.AWSAccessKeyId = TEXT_PKEY;
@@ -114,13 +114,13 @@ namespace LE
 		/// </summary>
 		/// <param name="webSearch">Current web search.</param>
 		/// <returns>Item search request for AmazonWebService.</returns>
-		private LE.AmazonUS.ItemSearch GetSearchForItemsRequest(WebSearch webSearch)
+		private LE.AmazonCA.ItemSearch GetSearchForItemsRequest(WebSearch webSearch)
 		{
 			// Any exception while building is recorded in the search's error list and turned into
 			// a null return.
 			try
 			{
-				LE.AmazonUS.ItemSearchRequest itemSearchRequest = new LE.AmazonUS.ItemSearchRequest();
+				LE.AmazonCA.ItemSearchRequest itemSearchRequest = new LE.AmazonCA.ItemSearchRequest();
 
 				// The media type name picks the catalogue index and the request field that gets
 				// the inherited search term; a name other than PRINT, MOVIE or MUSIC leaves both
@@ -164,11 +164,11 @@ namespace LE
 				// large one.
 				itemSearchRequest.ResponseGroup	= new string[] { TEXT_MEDIUMRESULTS };
 
-				LE.AmazonUS.ItemSearchRequest[] itemSearchRequests ={itemSearchRequest};
+				LE.AmazonCA.ItemSearchRequest[] itemSearchRequests ={itemSearchRequest};
 
 				// The outer envelope carries the associate tag and key, and the single request
 				// goes in as a one-element array.
-				LE.AmazonUS.ItemSearch itemSearch = new LE.AmazonUS.ItemSearch();
+				LE.AmazonCA.ItemSearch itemSearch = new LE.AmazonCA.ItemSearch();
 				itemSearch.AssociateTag		= TEXT_ASSOCID;
 				itemSearch.AWSAccessKeyId	= TEXT_SUSCRIPTIONID;
 				itemSearch.Request			= itemSearchRequests;
@@ -188,11 +188,11 @@ namespace LE
 		/// </summary>
 		/// <param name="items">Items from Amazon AWS</param>
 		/// <param name="webSearch">Current web search</param>
-		private void GetListOfResultsFromSearch(LE.AmazonUS.Item[] items, WebSearch webSearch)
+		private void GetListOfResultsFromSearch(LE.AmazonCA.Item[] items, WebSearch webSearch)
 		{
 			for(int item = 0; item < items.Length; item++) 
 			{
-				LE.AmazonUS.Item itemResult = items[item];
+				LE.AmazonCA.Item itemResult = items[item];
 
 				// Entries without a title are skipped. The per-type checks below also drop books
 				// without an ISBN and films or music without a UPC, because that code becomes the
@@ -258,8 +258,8 @@ namespace LE
 		{
 			// Declared outside the try so the catch can report the service's own error when a
 			// response arrived.
-			LE.AmazonUS.ItemLookupResponse itemLookupResponse = null;
-			LE.AmazonUS.Item[] itemsArray = null;
+			LE.AmazonCA.ItemLookupResponse itemLookupResponse = null;
+			LE.AmazonCA.Item[] itemsArray = null;
 
 			// Errors from earlier calls are cleared first, then a cancelled search returns before
 			// any request is sent.
@@ -277,13 +277,13 @@ namespace LE
 				System.ServiceModel.BasicHttpBinding httpBinding = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
 				httpBinding.MaxReceivedMessageSize = Int32.MaxValue;
 				
-				LE.AmazonUS.AWSECommerceServicePortTypeClient amazonClient = new LE.AmazonUS.AWSECommerceServicePortTypeClient(httpBinding, new System.ServiceModel.EndpointAddress("https://webservices.amazon.com/onca/soap?Service=AWSECommerceService"));
+				LE.AmazonCA.AWSECommerceServicePortTypeClient amazonClient = new LE.AmazonCA.AWSECommerceServicePortTypeClient(httpBinding, new System.ServiceModel.EndpointAddress("https://webservices.amazon.com/onca/soap?Service=AWSECommerceService"));
 				
 				amazonClient.ChannelFactory.Endpoint.Behaviors.Add(new AmazonSigningEndpointBehavior(TEXT_PKEY, TEXT_SKEY));
 				
 				// GetItemLookupRequest reads the term at IndexOfCurrentSearchTerm; its key is then
 				// replaced with the signing key, as in the list search.
-				LE.AmazonUS.ItemLookup lookupRequest = this.GetItemLookupRequest(webSearch);
+				LE.AmazonCA.ItemLookup lookupRequest = this.GetItemLookupRequest(webSearch);
 				lookupRequest.AWSAccessKeyId = TEXT_PKEY;
 
 				itemLookupResponse = amazonClient.ItemLookup(lookupRequest);
@@ -337,18 +337,18 @@ namespace LE
 		/// </summary>
 		/// <param name="webSearch">Current web search.</param>
 		/// <returns>Item lookup request for AmazonWebService.</returns>
-		private LE.AmazonUS.ItemLookup GetItemLookupRequest(WebSearch webSearch)
+		private LE.AmazonCA.ItemLookup GetItemLookupRequest(WebSearch webSearch)
 		{
 			try
 			{
-				LE.AmazonUS.ItemLookupRequest itemLookupRequest = new LE.AmazonUS.ItemLookupRequest();
+				LE.AmazonCA.ItemLookupRequest itemLookupRequest = new LE.AmazonCA.ItemLookupRequest();
 
 				if (webSearch.MediaType.Name == "PRINT")
 				{
 					// All three media types send the current search term as the single item id;
 					// books look it up as an ISBN in the print catalogue.
 					itemLookupRequest.ItemId = new string[] {webSearch.ListOfTerms[webSearch.IndexOfCurrentSearchTerm]};
-					itemLookupRequest.IdType = LE.AmazonUS.ItemLookupRequestIdType.ISBN;
+					itemLookupRequest.IdType = LE.AmazonCA.ItemLookupRequestIdType.ISBN;
 					itemLookupRequest.SearchIndex = TEXT_CATALOGNAMEFORPRINT;
 					// The Specified flag makes the serializer include IdType; without it the enum
 					// value would be left out of the request.
@@ -357,7 +357,7 @@ namespace LE
 				if (webSearch.MediaType.Name == "MOVIE")
 				{
 					itemLookupRequest.ItemId = new string[] {webSearch.ListOfTerms[webSearch.IndexOfCurrentSearchTerm]};
-					itemLookupRequest.IdType = LE.AmazonUS.ItemLookupRequestIdType.UPC;
+					itemLookupRequest.IdType = LE.AmazonCA.ItemLookupRequestIdType.UPC;
 					itemLookupRequest.SearchIndex = TEXT_CATALOGNAMEFORVIDEO;
 					itemLookupRequest.IdTypeSpecified = true;
 				}
@@ -366,10 +366,10 @@ namespace LE
 					itemLookupRequest.ItemId = new string[] {webSearch.ListOfTerms[webSearch.IndexOfCurrentSearchTerm]};
 					// With SearchByAsin the term is treated as an ASIN and no catalogue index is
 					// set; otherwise it is looked up as a UPC in the music catalogue.
-					if (webSearch.SearchByAsin) itemLookupRequest.IdType = LE.AmazonUS.ItemLookupRequestIdType.ASIN;
+					if (webSearch.SearchByAsin) itemLookupRequest.IdType = LE.AmazonCA.ItemLookupRequestIdType.ASIN;
 					else
 					{
-						itemLookupRequest.IdType = LE.AmazonUS.ItemLookupRequestIdType.UPC;
+						itemLookupRequest.IdType = LE.AmazonCA.ItemLookupRequestIdType.UPC;
 						itemLookupRequest.SearchIndex = TEXT_CATALOGNAMEFORMUSIC;
 					}
 					itemLookupRequest.IdTypeSpecified = true;
@@ -378,9 +378,9 @@ namespace LE
 				// Detail lookups ask for the large response group.
 				itemLookupRequest.ResponseGroup = new string[] { TEXT_LARGERESULTS };
 
-				LE.AmazonUS.ItemLookupRequest[] itemLookupRequests ={itemLookupRequest};
+				LE.AmazonCA.ItemLookupRequest[] itemLookupRequests ={itemLookupRequest};
 
-				LE.AmazonUS.ItemLookup itemLookup = new LE.AmazonUS.ItemLookup();
+				LE.AmazonCA.ItemLookup itemLookup = new LE.AmazonCA.ItemLookup();
 				itemLookup.AssociateTag    = TEXT_ASSOCID;
 				itemLookup.AWSAccessKeyId  = TEXT_SUSCRIPTIONID;
 				itemLookup.Request         = itemLookupRequests;
@@ -406,10 +406,10 @@ namespace LE
 		/// </summary>
 		/// <param name="items">Items from Amazon webservice.</param>
 		/// <param name="webSearch">Current web search.</param>
-		private void GetListOfDetailsFromItem(LE.AmazonUS.Item[] items, WebSearch webSearch)
+		private void GetListOfDetailsFromItem(LE.AmazonCA.Item[] items, WebSearch webSearch)
 		{
 			// Only the first returned item is used, even when the lookup matches several.
-			LE.AmazonUS.Item item = items[0];
+			LE.AmazonCA.Item item = items[0];
 
 			if(webSearch.IsCancelled) 
 			{
@@ -506,15 +506,15 @@ namespace LE
 				// and grandparent C gives A, B, C, then C, B, A, X.
 				if (item.BrowseNodes != null)
 				{
-					LE.AmazonUS.BrowseNode[] arrayOfNodes = item.BrowseNodes.BrowseNode;
-					foreach (LE.AmazonUS.BrowseNode nodeItem in arrayOfNodes)
+					LE.AmazonCA.BrowseNode[] arrayOfNodes = item.BrowseNodes.BrowseNode;
+					foreach (LE.AmazonCA.BrowseNode nodeItem in arrayOfNodes)
 					{
 						List<string> listOfNames = new List<string>();
 						
-						LE.AmazonUS.BrowseNode[] arrayOfAncestors = nodeItem.Ancestors;
+						LE.AmazonCA.BrowseNode[] arrayOfAncestors = nodeItem.Ancestors;
 						for (int indexAncestor = 0; indexAncestor < arrayOfAncestors.Length; indexAncestor++)
 						{
-							LE.AmazonUS.BrowseNode node = arrayOfAncestors[indexAncestor];
+							LE.AmazonCA.BrowseNode node = arrayOfAncestors[indexAncestor];
 							for (int index = 0; node != null && index <= 2; index++)
 							{
 								if (node.Name != TEXT_SUBJECTS) listOfNames.Add(node.Name);
@@ -560,10 +560,10 @@ namespace LE
 				// Two passes over the languages: entries of the original-language type become
 				// LANGUAGEID, and every other entry becomes SUBTITLE if CanAddLanguage allows it,
 				// so all LANGUAGEID values are stored before any subtitle.
-				LE.AmazonUS.ItemAttributesLanguage[] arrayOfLanguages = item.ItemAttributes.Languages;
+				LE.AmazonCA.ItemAttributesLanguage[] arrayOfLanguages = item.ItemAttributes.Languages;
 				if (arrayOfLanguages != null)
 				{
-					foreach (LE.AmazonUS.ItemAttributesLanguage languageItem in arrayOfLanguages)
+					foreach (LE.AmazonCA.ItemAttributesLanguage languageItem in arrayOfLanguages)
 					{
 						if (languageItem.Type == TEXT_ORIGINALLANGUAGE)
 						{
@@ -574,7 +574,7 @@ namespace LE
 				
 				if (arrayOfLanguages != null)
 				{
-					foreach (LE.AmazonUS.ItemAttributesLanguage languageItem in arrayOfLanguages)
+					foreach (LE.AmazonCA.ItemAttributesLanguage languageItem in arrayOfLanguages)
 					{
 						if (languageItem.Type == TEXT_ORIGINALLANGUAGE) continue;
 						if (webSearch.CanAddLanguage(languageItem.Name)) webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("SUBTITLE", languageItem.Name);
@@ -619,15 +619,15 @@ namespace LE
 				// TEXT_CATALOGNAMEFORDVD, and only the two store categories drop a path.
 				if (item.BrowseNodes != null)
 				{
-					LE.AmazonUS.BrowseNode[] arrayOfNodes = item.BrowseNodes.BrowseNode;
-					foreach (LE.AmazonUS.BrowseNode nodeItem in arrayOfNodes)
+					LE.AmazonCA.BrowseNode[] arrayOfNodes = item.BrowseNodes.BrowseNode;
+					foreach (LE.AmazonCA.BrowseNode nodeItem in arrayOfNodes)
 					{
 						List<string> listOfNames = new List<string>();
 						
-						LE.AmazonUS.BrowseNode[] arrayOfAncestors = nodeItem.Ancestors;
+						LE.AmazonCA.BrowseNode[] arrayOfAncestors = nodeItem.Ancestors;
 						for (int indexAncestor = 0; indexAncestor < arrayOfAncestors.Length; indexAncestor++)
 						{
-							LE.AmazonUS.BrowseNode node = arrayOfAncestors[indexAncestor];
+							LE.AmazonCA.BrowseNode node = arrayOfAncestors[indexAncestor];
 							for (int index = 0; node != null && index <= 2; index++)
 							{
 								if (node.Name != TEXT_GENRES && node.Name != TEXT_CATALOGNAMEFORDVD) listOfNames.Add(node.Name);
@@ -679,15 +679,15 @@ namespace LE
 				}
 				if (item.BrowseNodes != null)
 				{
-					LE.AmazonUS.BrowseNode[] arrayOfNodes = item.BrowseNodes.BrowseNode;
-					foreach (LE.AmazonUS.BrowseNode nodeItem in arrayOfNodes)
+					LE.AmazonCA.BrowseNode[] arrayOfNodes = item.BrowseNodes.BrowseNode;
+					foreach (LE.AmazonCA.BrowseNode nodeItem in arrayOfNodes)
 					{
 						List<string> listOfNames = new List<string>();
 						
-						LE.AmazonUS.BrowseNode[] arrayOfAncestors = nodeItem.Ancestors;
+						LE.AmazonCA.BrowseNode[] arrayOfAncestors = nodeItem.Ancestors;
 						for (int indexAncestor = 0; indexAncestor < arrayOfAncestors.Length; indexAncestor++)
 						{
-							LE.AmazonUS.BrowseNode node = arrayOfAncestors[indexAncestor];
+							LE.AmazonCA.BrowseNode node = arrayOfAncestors[indexAncestor];
 							for (int index = 0; node != null && index <= 2; index++)
 							{
 								// The music walk leaves the genre, music catalogue and style names
@@ -719,7 +719,7 @@ namespace LE
 						musicBrainz.GetTracksByID(webSearch.MusicBrainzID, ref mbTrackList, ref mbAlbumTrackIDs);
 					}
 
-					foreach(LE.AmazonUS.TracksDisc discItem in item.Tracks)
+					foreach(LE.AmazonCA.TracksDisc discItem in item.Tracks)
 					{
 						for(int trackIndex = 0; trackIndex < discItem.Track.Length; trackIndex++)
 						{
