@@ -112,12 +112,13 @@ namespace LE
 			int index = page.IndexOf(pattern, StringComparison.OrdinalIgnoreCase);
 			while (index >= 0)
 			{
-				int start = page.IndexOf(TEXT_HREF, index, StringComparison.OrdinalIgnoreCase) + TEXT_HREF.Length;
-				int end = page.IndexOf('"', start);
-				int textStart = page.IndexOf('>', end) + 1;
-				int textEnd = page.IndexOf(TEXT_ENDOFLINK, textStart, StringComparison.OrdinalIgnoreCase);
-				if (end < 0 || textStart < 1 || textEnd < 0)
+				int start = page.IndexOf(TEXT_HREF, index, StringComparison.OrdinalIgnoreCase);
+				int end = start < 0 ? -1 : page.IndexOf('"', start + TEXT_HREF.Length);
+				int textStart = end < 0 ? 0 : page.IndexOf('>', end) + 1;
+				int textEnd = textStart < 1 ? -1 : page.IndexOf(TEXT_ENDOFLINK, textStart, StringComparison.OrdinalIgnoreCase);
+				if (textEnd < 0)
 					break;
+				start += TEXT_HREF.Length;
 
 				string link = new Uri(baseUri, HttpUtility.HtmlDecode(page.Substring(start, end - start))).GetLeftPart(UriPartial.Path);
 				string text = HttpUtility.HtmlDecode(Helper.StripHTMLTags(page.Substring(textStart, textEnd - textStart))).Trim();
