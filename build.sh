@@ -11,11 +11,11 @@ PROJECTS=(
   001_DORBENIX/DORBENIX.csproj
   002_Freedb/Freedb.csproj
   004_SQLSetup/SQLSetup.csproj
+  003_LE/LE.csproj
   $(ls stubs/*/*.csproj 2>/dev/null)
   tests/LE.Tests.csproj
 )
 PROGRESS=(
-  003_LE/LE.csproj
 )
 
 status=0
@@ -28,7 +28,7 @@ for p in "${PROJECTS[@]}"; do
     echo "built: $p"
   fi
 done
-for p in "${PROGRESS[@]}"; do
+for p in "${PROGRESS[@]+"${PROGRESS[@]}"}"; do
   out=$(dotnet build "$p" -nologo -v q 2>&1)
   n=$(echo "$out" | grep -E ": error [A-Z]+[0-9]+" | sort -u | wc -l)
   echo "progress: $p has $n compile errors"

@@ -74,7 +74,7 @@ namespace LE
                 d.AddParameter("@Result", -1, ParameterDirection.Output);
 
                 int result = 0;
-                d.Open("Category_DoesCodeFieldContainAlphaNum", out result);
+                d.Open("Category_DoesCodeFieldContainAlphaNum", ref result);
 
                 // A result of 0 means no alphanumeric codes; any other value, including the seeded
                 // -1, gives true.

@@ -227,7 +227,7 @@ namespace LE
 				// ret.
 				dObj.AddParameter("ID", -1, ParameterDirection.Output);
 				int ret = -1;
-				if (dObj.Open("Charge_Add", out ret))
+				if (dObj.Open("Charge_Add", ref ret))
 				{
 					return ret;
 				}
@@ -262,7 +262,7 @@ namespace LE
 				dObj.AddParameter("@ParentID", ID, ParameterDirection.Input);
 				dObj.AddParameter("@TotalCount", -1, ParameterDirection.Output);
 				// The count comes back through the @TotalCount output parameter.
-				dObj.Open("PaymentAllocation_GetCountByChargeID", out count);
+				dObj.Open("PaymentAllocation_GetCountByChargeID", ref count);
 
 				// Any allocation blocks removal, and the row is left untouched.
 				if (count > 0)

@@ -183,7 +183,7 @@ namespace LE
 
                 // Any failure of the insert yields -1, which the constructor stores and Open()
                 // then rejects.
-                if (dataObject.Open("Collection_Add", out collectionID))
+                if (dataObject.Open("Collection_Add", ref collectionID))
                     return collectionID;
                 else
                     return -1;
@@ -205,7 +205,7 @@ namespace LE
                 // Retreive the ID of the default collection:
                 dataObject.AddParameter("@ID", -1, ParameterDirection.Output);
                 int ID = -1;
-                if (dataObject.Open("Collection_GetDefaultCollection", out ID))
+                if (dataObject.Open("Collection_GetDefaultCollection", ref ID))
                 {
                     // A missing or non-positive ID becomes -1, so callers treat every value above
                     // -1 as a real default.
@@ -235,7 +235,7 @@ namespace LE
             {
                 dataObject.AddParameter("@CollectionID", ID, ParameterDirection.Input);
                 dataObject.AddParameter("@TotalCount", -1, ParameterDirection.Output);
-                dataObject.Open("CollectionItem_GetCountByCollectionID", out totalCount);
+                dataObject.Open("CollectionItem_GetCountByCollectionID", ref totalCount);
                 if (totalCount > 0) return false; // cannot remove a collection if there are items associated with it.
             }
 

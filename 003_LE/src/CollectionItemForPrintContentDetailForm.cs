@@ -642,7 +642,7 @@ namespace LE
             this.userDate2.IsDesigning = false;
             this.userDate2.Location = new System.Drawing.Point(118, 232);
             this.userDate2.Name = "userDate2";
-            this.userDate2.Ordinal = ((uint)(0u));
+            this.userDate2.Ordinal = 0;
             this.userDate2.Size = new System.Drawing.Size(131, 27);
             this.userDate2.TabIndex = 7;
             // 
@@ -654,7 +654,7 @@ namespace LE
             this.userDate1.IsDesigning = false;
             this.userDate1.Location = new System.Drawing.Point(118, 201);
             this.userDate1.Name = "userDate1";
-            this.userDate1.Ordinal = ((uint)(0u));
+            this.userDate1.Ordinal = 0;
             this.userDate1.Size = new System.Drawing.Size(131, 27);
             this.userDate1.TabIndex = 6;
             // 

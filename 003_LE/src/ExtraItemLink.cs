@@ -171,7 +171,7 @@ namespace LE
 				int newID = -1;
 				// The result of Open is not checked; the value of newID after the call is returned
 				// as it stands.
-				data.Open("ExtraItemLink_Add",out newID);
+				data.Open("ExtraItemLink_Add",ref newID);
 				return newID;
 			}
 			finally					

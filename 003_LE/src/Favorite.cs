@@ -113,7 +113,7 @@ namespace LE
                 int result = -1;
                 // Open's success flag isn't checked; the caller gets whatever ID comes back
                 // through the output parameter.
-                d.Open("Favorite_Add", out result);
+                d.Open("Favorite_Add", ref result);
 
                 return result;
             }

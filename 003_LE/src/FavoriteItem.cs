@@ -80,7 +80,7 @@ namespace LE
                 int result = -1;
 
                 // The output ID is returned only when Open reports success; otherwise -1.
-                if (d.Open("FavoriteItem_Add", out result) == true)
+                if (d.Open("FavoriteItem_Add", ref result) == true)
                     return result;
 
                 return -1;

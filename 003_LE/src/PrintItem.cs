@@ -1994,7 +1994,7 @@ namespace LE
 				dataObject.AddParameter("@ID", -1, ParameterDirection.Output);
 				int newCollectionItemID = -1;
 
-				if (dataObject.Open("PrintItem_Add", out newCollectionItemID))
+				if (dataObject.Open("PrintItem_Add", ref newCollectionItemID))
 				{
 					// Template values are copied only when a copy object is passed. The
 					// constructors for plain and imported records pass null.
@@ -2142,7 +2142,7 @@ namespace LE
 				dataObject.AddParameter("@TotalCount", -1, ParameterDirection.Output);
 				// The sub-item count comes back through the @TotalCount output parameter, and any
 				// count above zero blocks the delete.
-				dataObject.Open("CollectionSubItem_GetCountByParentID", out totalCount);
+				dataObject.Open("CollectionSubItem_GetCountByParentID", ref totalCount);
 				if (totalCount > 0) // cant remove a parent item
 				{
 					listOfErrors.Add(ERROR_CANTDELETEPARENT);

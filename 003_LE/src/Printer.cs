@@ -78,7 +78,7 @@ namespace LE
 				name = name.Trim();
 				data.AddParameter("@Name",name);				
 				data.AddParameter("@ID",-1,ParameterDirection.Output);				
-				data.Open("Printer_GetByName",out ID);
+				data.Open("Printer_GetByName",ref ID);
 			}
 			finally					
 			{
@@ -160,7 +160,7 @@ namespace LE
 				data.AddParameter("@Name",TEXT_NEWPRINTER);				
 				data.AddParameter("@ID",-1,ParameterDirection.Output);				
 				int newID = -1;
-				if (data.Open("Printer_Add",out newID))
+				if (data.Open("Printer_Add",ref newID))
 					return newID;
 			
 				return -1;
@@ -182,7 +182,7 @@ namespace LE
 			{					
 				findData.AddParameter("@PrinterID",ID,ParameterDirection.Input);
 				findData.AddParameter("@TotalCount",-1,ParameterDirection.Output);				
-				findData.Open("CollectionItem_GetCountByPrinterID",out totalCount);
+				findData.Open("CollectionItem_GetCountByPrinterID",ref totalCount);
 				if (totalCount > 0)
 					return false;
 			}

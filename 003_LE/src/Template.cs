@@ -155,7 +155,7 @@ namespace LE
 				data.AddParameter("@ID",-1,ParameterDirection.Output);				
 				int newID = -1;
 				
-				if (data.Open("Template_Add",out newID))
+				if (data.Open("Template_Add",ref newID))
 					return newID;
 
 				return -1;
@@ -279,7 +279,7 @@ namespace LE
 
 				int ID = -1;	
 
-				if (data.Open("Template_GetByCode",out ID))
+				if (data.Open("Template_GetByCode",ref ID))
 				{											
 					// Only a positive ID counts as found; zero, a negative value or a failed call
 					// all give -1.
@@ -311,7 +311,7 @@ namespace LE
 
 				int ID = -1;	
 
-				if (data.Open("Template_GetByType",out ID))
+				if (data.Open("Template_GetByType",ref ID))
 				{											
 					if (ID > 0)
 						return ID;

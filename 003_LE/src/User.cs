@@ -346,7 +346,7 @@ namespace LE
 
 				int userID = -1;
 
-				databaseObject.Open("User_ValidateLogin", out userID);
+				databaseObject.Open("User_ValidateLogin", ref userID);
 
 				if (userID > 0)
 				{
@@ -558,7 +558,7 @@ namespace LE
 				databaseObject.AddParameter("@StartDate", DateTime.Today);
 				int id = -1;
 
-				if (databaseObject.Open("User_Add", out id))
+				if (databaseObject.Open("User_Add", ref id))
 				{
 					// Add Address.
 					using (Address address = new Address(id, Address.AddressTypes.User))
@@ -617,7 +617,7 @@ namespace LE
 			{
 				loans.AddParameter("@UserID", ID, ParameterDirection.Input);
 				loans.AddParameter("@TotalCount", -1, ParameterDirection.Output);
-				loans.Open("Collection_GetCountByUserID", out count);
+				loans.Open("Collection_GetCountByUserID", ref count);
 
 				if (count > 0)
 					return false;
@@ -635,7 +635,7 @@ namespace LE
 			{
 				reviews.AddParameter("@UserID", ID, ParameterDirection.Input);
 				reviews.AddParameter("@TotalCount", -1, ParameterDirection.Output);
-				reviews.Open("Review_GetCountByUserID", out countReviews);
+				reviews.Open("Review_GetCountByUserID", ref countReviews);
 				
 				if (countReviews > 0)
 					return false;
@@ -653,7 +653,7 @@ namespace LE
 			{
 				charges.AddParameter("@UserID", ID, ParameterDirection.Input);
 				charges.AddParameter("@TotalCount", -1, ParameterDirection.Output);
-				charges.Open("Charge_GetCountByUserID", out chargeCount);
+				charges.Open("Charge_GetCountByUserID", ref chargeCount);
 				
 				if (chargeCount > 0)
 					return false;
@@ -691,7 +691,7 @@ namespace LE
 			{
 				databaseObject.AddParameter("@ID", -1, ParameterDirection.Output);
 				int id = -1;
-				databaseObject.Open("User_GetDefaultID", out id);
+				databaseObject.Open("User_GetDefaultID", ref id);
 
 				if (id > 0)
 					return new User(id);
@@ -717,7 +717,7 @@ namespace LE
 			string forename = "";
 			string middlenames = "";
 
-			int id = User.DoesUserExist(userName, out surname, out forename, out middlenames);
+			int id = User.DoesUserExist(userName, ref surname, ref forename, ref middlenames);
 
 			if (id == -1)
 			{
@@ -743,17 +743,17 @@ namespace LE
 		/// <param name="forename">Returns the forename of the user.</param>
 		/// <param name="middlenames">Returns the middlenames of the user.</param>
 		/// <returns>-1 if the user is not in the database, the id of the user otherwise.</returns>
-		public static int DoesUserExist(string fullName, out string surname, out string forename, out string middlenames)
+		public static int DoesUserExist(string fullName, ref string surname, ref string forename, ref string middlenames)
 		{
 			using (DataObject databaseObject = new DataObject())
 			{
-				Helper.SplitName(fullName, out surname, out forename, out middlenames);
+				Helper.SplitName(fullName, ref surname, ref forename, ref middlenames);
 				databaseObject.AddParameter("@LastName", surname);
 				databaseObject.AddParameter("@FirstName", forename);
 				databaseObject.AddParameter("@ID", -1, ParameterDirection.Output);
 
 				int id = -1;
-				databaseObject.Open("User_FindByName", out id);
+				databaseObject.Open("User_FindByName", ref id);
 
 				if (id > 0)
 					return id;
@@ -775,7 +775,7 @@ namespace LE
 				
 				int id = -1;
 
-				if (databaseObject.Open("User_GetAddressID", out id))
+				if (databaseObject.Open("User_GetAddressID", ref id))
 					return id;
 				else
 					return -1;
@@ -793,7 +793,7 @@ namespace LE
 			{
 				databaseObject.AddParameter("@Result", -1, ParameterDirection.Output);
 
-				databaseObject.Open("User_GetCount", out count);
+				databaseObject.Open("User_GetCount", ref count);
 
 				return count;
 			}
@@ -815,7 +815,7 @@ namespace LE
 				
 				bool result = false;
 
-				if (databaseObject.Open("User_DoesLoginNameExist", out result))
+				if (databaseObject.Open("User_DoesLoginNameExist", ref result))
 					return !result;
 				else
 					return false;
@@ -935,7 +935,7 @@ namespace LE
 
 				chargeID = -1;
 
-				if (databaseObject.Open("User_GetMembershipRenewalChargeID", out chargeID))
+				if (databaseObject.Open("User_GetMembershipRenewalChargeID", ref chargeID))
 				{
 					if (chargeID > 0)
 						return true;
