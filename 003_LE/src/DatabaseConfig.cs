@@ -50,7 +50,7 @@ namespace LE
 		private const string REGISTRY_EDITION = "Edition";
 		private const string REGISTRY_EXPRESSEDITION = "Express Edition";
 
-		private const string QUERY_TESTCONNECTION = "SELECT Name FROM Setting";
+		private const string QUERY_TESTCONNECTION = "SELECT MajorVersion FROM Setting";
 		private const string QUERY_SCHEMA = "SELECT TABLE_NAME, COLUMN_NAME, DATA_TYPE FROM INFORMATION_SCHEMA.COLUMNS ORDER BY TABLE_NAME, ORDINAL_POSITION";
 		private const string QUERY_DATABASEFILES = "SELECT name, filename FROM sysfiles";
 
