@@ -14,7 +14,9 @@
  * FOLDER keeps the certificate authority (webhost-ca.crt, for "cert-sync --user"), the feedback answers
  * (feedback.txt), the portal uploads (portal/), the e-mails (mail/) and, when present, the version file
  * of the update check (version.txt, else the one beside this program). The items come from items.json
- * beside this program.
+ * beside this program. For each album it writes the table of contents of its disc to
+ * discs/<disc ID>.txt (track start frames, then the lead-out), the file the CD drive stand-in reads as
+ * the inserted disc.
  */
 using System;
 using System.IO;
@@ -43,6 +45,10 @@ namespace WebHost
 
 			string home = AppContext.BaseDirectory;
 			Catalogue catalogue = new Catalogue(Path.Combine(home, "items.json"));
+			Directory.CreateDirectory(Path.Combine(data, "discs"));
+			foreach (Item album in catalogue.OfType("MUSIC"))
+				File.WriteAllText(Path.Combine(data, "discs", album.DiscId + ".txt"),
+					"# " + album.FirstArtist + " / " + album.Title + "\n" + string.Join("\n", album.DiscOffsets) + "\n");
 			AmazonService amazon = new AmazonService(catalogue);
 			ImdbSite imdb = new ImdbSite(catalogue);
 			MusicBrainzService musicBrainz = new MusicBrainzService(catalogue);
