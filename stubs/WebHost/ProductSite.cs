@@ -1,6 +1,8 @@
 /*
  * Stand-in for the product's own web site and the other web pages the program opens or reads:
- *  - the update check: the version file (version.txt in the data folder, else beside this program);
+ *  - the update check, /update/version.txt on www.product-site.example: the version file (version.txt in
+ *    the data folder, else beside this program): the newest version as a five-digit number (10031 for
+ *    1.00.31), the address of the download page, then one line per change;
  *  - the feedback questionnaire, /feedback1.aspx?Q1=..&Q5=.. on www.survey-host.example, whose answers
  *    are added to DATA/feedback.txt;
  *  - cover pictures on any host (an address ending in .jpg, .jpeg, .gif, .png or .bmp): a placeholder
@@ -31,7 +33,7 @@ namespace WebHost
 		public Response Answer(Request request)
 		{
 			string path = request.Path.ToLowerInvariant();
-			if (path.EndsWith("/version.txt"))
+			if (request.Host == "www.product-site.example" && path == "/update/version.txt")
 			{
 				string file = Path.Combine(data, "version.txt");
 				return Response.Text(File.ReadAllText(File.Exists(file) ? file : Path.Combine(home, "version.txt")), "text/plain; charset=utf-8");
