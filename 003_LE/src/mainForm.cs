@@ -1761,6 +1761,7 @@ namespace LE
             this.Updates.Key = "Updates";
             this.Updates.Name = "Updates";
             this.Updates.Text = "Check for Updates...";
+            this.Updates.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.CheckForUpdates_Click);
             // 
             // Codes
             // 
@@ -1816,6 +1817,7 @@ namespace LE
             this.Refresh2.Key = "Refresh";
             this.Refresh2.Name = "Refresh2";
             this.Refresh2.Text = "Refresh";
+            this.Refresh2.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.Refresh1_Click);
             // 
             // Artists
             // 
