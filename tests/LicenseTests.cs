@@ -3,6 +3,8 @@ using Xunit;
 
 namespace LE.Tests
 {
+    using License = DORBENIX.License;
+
     // The licence job of 001_DORBENIX: codes as a user types them never pass the check.
     public class LicenseTests
     {

@@ -489,7 +489,7 @@ namespace LE
             NextStep();
             AddSproc("Code_GetUserContent2Count", Properties.Resources._1_00_08_Code_GetUserContent2Count);
             NextStep();
-            AddSproc("Code_GetUserContent2Count", Properties.Resources._1_00_08_Code_GetVenueCount);
+            AddSproc("Code_GetVenueCount", Properties.Resources._1_00_08_Code_GetVenueCount);
             NextStep();
             AddSproc("Code_GetVideoStandardCount", Properties.Resources._1_00_08_Code_GetVideoStandardCount);
             NextStep();
