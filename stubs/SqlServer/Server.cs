@@ -177,6 +177,7 @@ CREATE TEMP VIEW [INFORMATION_SCHEMA.COLUMNS] AS SELECT db_name() AS TABLE_CATAL
  tsql_typelength(c.type) AS CHARACTER_MAXIMUM_LENGTH FROM main.__objects o JOIN pragma_table_info(o.name) c WHERE o.type IN ('U', 'V');
 CREATE TEMP VIEW [INFORMATION_SCHEMA.ROUTINES] AS SELECT db_name() AS ROUTINE_CATALOG, 'dbo' AS ROUTINE_SCHEMA, name AS ROUTINE_NAME,
  CASE type WHEN 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END AS ROUTINE_TYPE, definition AS ROUTINE_DEFINITION FROM main.__objects WHERE type IN ('P', 'FN');
+CREATE TEMP VIEW sysfiles AS SELECT 1 AS fileid, 1 AS groupid, db_name() AS name, file AS filename FROM pragma_database_list WHERE name = 'main';
 CREATE TEMP TABLE [sys.server_principals] (name nvarchar(128), principal_id int, type char(1), type_desc nvarchar(60), is_disabled bit, default_database_name nvarchar(128));
 CREATE TEMP TABLE [sys.databases] (name nvarchar(128), database_id int, create_date datetime, state_desc nvarchar(60), compatibility_level tinyint);");
 	}

@@ -4,20 +4,20 @@
  *
  * Use:
  *   [Collection(DatabaseCollection.Name)]
- *   public class MyJobTests
+ *   public class LoanTests
  *   {
- *       public MyJobTests(DatabaseFixture database) { database.Reset(); }   // Reset: only if the test needs a clean copy
- *       [Fact] public void ... { using (Artist artist = new Artist()) ... }  // LE's own classes just work
+ *       public LoanTests(DatabaseFixture database) { database.Reset(); }  // Reset only where a test needs a clean copy
+ *       [Fact] public void ...() { using (Artist artist = new Artist(id)) ... }  // LE's own classes reach the database
  *   }
  *
  * Once per run the fixture starts the stand-in, attaches 003_LE/db/LE_Data.sql (version 1.00.01)
  * as the database LE, points LE's Setting.Database at it (Server "127.0.0.1,PORT", login sa), runs
  * the program's own DatabaseUpdate from the version the database holds, and backs the result up.
- *   UpdateSucceeded, UpdateErrors  what RunUpdates returned and its ListOfErrors, as the update left them
- *   Reset()                        brings back the freshly updated database (RESTORE from the backup)
- *   ConnectionString               the connection LE uses (Setting.Database.ConnectionString)
- * The server stops when the run ends. LE's personal folder is $HOME (Mono reads it at start-up),
- * so run the tests with HOME set to a scratch folder.
+ *   UpdateSucceeded, UpdateErrors  what RunUpdates returned, and its ListOfErrors as the update left it
+ *   Reset()                        brings back the database as the update left it (RESTORE of the backup)
+ * Plain SQL for a check goes through the program's own DataObject.OpenQuery. The server stops
+ * when the run ends. LE's personal folder is $HOME, which Mono reads at start-up: run the tests
+ * with HOME set to a scratch folder.
  */
 using System;
 using System.Collections.Generic;
@@ -45,7 +45,6 @@ namespace LE.Tests
 
 		public bool UpdateSucceeded { get; private set; }
 		public List<string> UpdateErrors { get; private set; }
-		public string ConnectionString { get { return Setting.Database.ConnectionString; } }
 
 		public DatabaseFixture()
 		{
