@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using SQLSetup;
+using Xunit;
+
+namespace LE.Tests
+{
+    // The database setup of 004_SQLSetup, run through the steps of its start (SQLSetup.Program) from its setup
+    // media folder, as on a fresh machine: the instance the installer stand-in makes keeps its data in a new
+    // folder (XDG_DATA_HOME), and build.sh gives the test run a new Mono machine registry (MONO_REGISTRY_PATH).
+    // The files setup writes to the common application data folder are put back as they were.
+    public class SqlSetupTests : IDisposable
+    {
+        private const string INSTANCE = "LIBRARYEXPRESS";
+        private static readonly string[] applicationFiles = { "DatabaseConfig.xml", "SQLSetup.DBInstall", "LE_Data.MDF", "LE_Log.LDF" };
+
+        private readonly string root;
+        private readonly string media;
+        private readonly string temp;
+        private readonly string applicationFolder;
+        private readonly string oldDirectory;
+        private readonly string oldDataHome;
+        private readonly Dictionary<string, byte[]> oldFiles = new Dictionary<string, byte[]>();
+
+        public SqlSetupTests()
+        {
+            root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "004_SQLSetup/bin/Debug/SQLSetup.exe")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            media = Path.Combine(root, "004_SQLSetup/bin/Debug");
+            temp = Path.Combine(Path.GetTempPath(), "sqlsetup-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(temp);
+
+            oldDirectory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = media;
+            oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", temp);
+
+            applicationFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Library Express");
+            foreach (string file in applicationFiles)
+                if (File.Exists(Path.Combine(applicationFolder, file)))
+                    oldFiles[file] = File.ReadAllBytes(Path.Combine(applicationFolder, file));
+        }
+
+        public void Dispose()
+        {
+            foreach (string file in applicationFiles)
+            {
+                if (oldFiles.ContainsKey(file))
+                    File.WriteAllBytes(Path.Combine(applicationFolder, file), oldFiles[file]);
+                else if (File.Exists(Path.Combine(applicationFolder, file)))
+                    File.Delete(Path.Combine(applicationFolder, file));
+            }
+            Environment.CurrentDirectory = oldDirectory;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", oldDataHome);
+            Directory.Delete(temp, true);
+        }
+
+        [Fact]
+        public void DefaultSetupInstallsTheInstanceAttachesTheDatabaseAndWritesTheConnectionFile()
+        {
+            InstallInstancePage page = new InstallInstancePage();
+            string summary = string.Empty;
+            try
+            {
+                Assert.True(Program.SetupDefault(page, ref summary), summary + Environment.NewLine + page.Output);
+
+                using (DataSet config = new DataSet())
+                {
+                    config.ReadXml(Path.Combine(applicationFolder, "DatabaseConfig.xml"));
+                    Assert.Equal(@".\LIBRARYEXPRESS", config.Tables["Database"].Rows[0]["Server"]);
+                    Assert.Equal("LELogin", config.Tables["Database"].Rows[0]["UserName"]);
+                }
+
+                // The login setup made reaches the attached base database (version 1.00.01) by the instance's name.
+                using (SqlConnection connection = new SqlConnection(@"data source=.\LIBRARYEXPRESS;User Id=LELogin;Password=<LOGIN_PASSWORD>"))
+                using (SqlCommand command = new SqlCommand("USE LE SELECT BuildVersion FROM Setting", connection))
+                {
+                    connection.Open();
+                    Assert.Equal(1, Convert.ToInt32(command.ExecuteScalar()));
+                }
+            }
+            finally
+            {
+                using (Process uninstall = Process.Start(new ProcessStartInfo(Path.Combine(media, "SQLEXPR_x86_ENU.exe"), "/q /action=Uninstall /features=SQL /instancename=" + INSTANCE) { UseShellExecute = false }))
+                    uninstall.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void CustomSetupWithAWrongPasswordGetsTheSetupError()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll") + "\" --port " + port + " --data \"" + Path.Combine(temp, "server") + "\" --sa-password \"sa password\"");
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            using (Process server = Process.Start(start))
+            {
+                try
+                {
+                    server.StandardOutput.ReadLine();
+
+                    string folder = Path.Combine(temp, "database");
+                    Directory.CreateDirectory(folder);
+                    string summary = string.Empty;
+                    DatabaseConnection connection = new DatabaseConnection("127.0.0.1," + port, false, "sa", "not the sa password");
+
+                    Assert.False(Program.SetupCustom(new InstallInstancePage(), connection, folder, ref summary));
+                    // Mono's SqlException repeats the server's message after a line break, inside the quotes.
+                    string error = string.Format(InstallInstancePage.ERROR_FAILEDTOCREATEDB, "Login failed for user 'sa'.");
+                    Assert.StartsWith(error.TrimEnd('\''), summary);
+                }
+                finally
+                {
+                    server.Kill();
+                    server.WaitForExit();
+                }
+            }
+        }
+    }
+}
