@@ -26,6 +26,7 @@ namespace LE.Tests
         private readonly string applicationFolder;
         private readonly string oldDirectory;
         private readonly string oldDataHome;
+        private readonly bool hadApplicationFolder;
         private readonly Dictionary<string, byte[]> oldFiles = new Dictionary<string, byte[]>();
 
         public SqlSetupTests()
@@ -43,6 +44,7 @@ namespace LE.Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", temp);
 
             applicationFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Library Express");
+            hadApplicationFolder = Directory.Exists(applicationFolder);
             foreach (string file in applicationFiles)
                 if (File.Exists(Path.Combine(applicationFolder, file)))
                     oldFiles[file] = File.ReadAllBytes(Path.Combine(applicationFolder, file));
@@ -57,6 +59,8 @@ namespace LE.Tests
                 else if (File.Exists(Path.Combine(applicationFolder, file)))
                     File.Delete(Path.Combine(applicationFolder, file));
             }
+            if (!hadApplicationFolder && Directory.Exists(applicationFolder) && Directory.GetFileSystemEntries(applicationFolder).Length == 0)
+                Directory.Delete(applicationFolder);
             Environment.CurrentDirectory = oldDirectory;
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", oldDataHome);
             Directory.Delete(temp, true);
