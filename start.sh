@@ -55,20 +55,18 @@ dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port "$sql_port" --data
 pids+=($!)
 started "The SQL Server stand-in" "$home/sqlserver.log" "listening on"
 
-# First start: the database setup attaches the LE database on the stand-in, from its setup media (the base
-# database LE_Data.MDF and an empty log).
+# First start: the database setup, run from its setup media folder as its custom setup does, copies the database
+# files to ~/.le/database and attaches them on the stand-in (the connection file is LE's own to write).
 if [ ! -f "$home/sqlserver/LE.sqlite" ]; then
   mkdir -p "$home/database"
-  cp 003_LE/db/LE_Data.sql "$home/database/LE_Data.MDF"
-  : > "$home/database/LE_Log.LDF"
   cat > "$home/database/attach.cs" <<END
 string summary = string.Empty;
 SQLSetup.InstallInstancePage page = new SQLSetup.InstallInstancePage();
-bool done = page.AttachDb(new SQLSetup.DatabaseConnection("127.0.0.1,$sql_port", false, "sa", "$sa_password"), "$home/database", ref summary);
+bool done = page.CopyDatabaseFilesToFolder("$home/database", ref summary) &&
+  page.AttachDb(new SQLSetup.DatabaseConnection("127.0.0.1,$sql_port", false, "sa", "$sa_password"), "$home/database", ref summary);
 Console.WriteLine(page.Output + (done ? "ATTACHED" : summary));
 END
-  setup=$(ls 004_SQLSetup/bin/Debug/SQLSetup.exe 004_SQLSetup/bin/Debug/SQLSetup.dll 2>/dev/null | head -1)
-  result=$(csharp -r:"$setup" -r:System.Windows.Forms "$home/database/attach.cs" 2>&1)
+  result=$(cd 004_SQLSetup/bin/Debug && csharp -r:SQLSetup.exe -r:System.Windows.Forms "$home/database/attach.cs" 2>&1)
   if ! echo "$result" | grep -q ATTACHED; then
     echo "$result" >&2
     exit 1
