@@ -38,6 +38,8 @@ done
 if [ "${1:-}" = "test" ]; then
   runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
   log=$(mktemp)
+  # the tests get a home and a Mono registry of their own, so nothing of the user's is read or changed
+  export HOME=$(mktemp -d) MONO_REGISTRY_PATH=$(mktemp -d)
   xvfb-run -a mono "$runner" tests/bin/Debug/LE.Tests.dll -noshadow -parallel none 2>&1 | tee "$log"
   total=$(grep -oE "Total: [0-9]+" "$log" | awk '{s+=$2} END {print s+0}')
   failed=$(grep -oE "(Failed|Errors): [0-9]+" "$log" | awk '{s+=$2} END {print s+0}')
