@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts LE (003_LE) under Mono with what it needs from stubs/:
 #   bash start.sh [LE's arguments, e.g. /Config]
-# - builds everything first when LE.exe is missing;
+# - builds everything first when LE.exe, the SQL Server stand-in or the setup is missing;
 # - starts the SQL Server stand-in on 127.0.0.1,$LE_SQL_PORT (14330) with its data in ~/.le/sqlserver; the first
 #   time, the database setup (004_SQLSetup) attaches the LE database there, as its custom setup does;
 # - starts the web host stand-in on 127.0.0.1:$LE_WEB_PORT (8888, SMTP on $LE_SMTP_PORT, 2525) with its data in
@@ -19,9 +19,9 @@ if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a -s "-screen 0 1280x1024x24" bash "$root/start.sh" "$@"
 fi
 
-if [ ! -f 003_LE/bin/Debug/LE.exe ]; then
-  bash build.sh || exit 1
-fi
+for program in 003_LE/bin/Debug/LE.exe stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 004_SQLSetup/bin/Debug/SQLSetup.exe; do
+  [ -f "$program" ] || { bash build.sh || exit 1; break; }
+done
 
 home=${LE_HOME:-$HOME/.le}
 sql_port=${LE_SQL_PORT:-14330}
