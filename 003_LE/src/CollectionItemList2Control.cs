@@ -32,10 +32,8 @@ namespace LE
 		private const string ERROR_REMOVEFAILED = "This item cannot be removed because of the following reason(s):\r\n\r\n";
 		private const string ERROR_NOPRINTER = "The report cannot be diplayed because no printer is installed on this machine.\r\nIf necessary, add a dummy printer and then retry.";
 		private const string QUERY_REMOVEITEMS = "Are you sure you want to remove the {0} selected item(s)?";
-		private const string QUERY_IMPORT = "{0} row(s) will be imported from the file. Continue?";
 		private const string TEXT_CHOOSEMEDIA = "Choose the media type of the new item:";
 		private const string TEXT_CHOOSETEMPLATE = "Choose the template for the new item:";
-		private const string TEXT_FILEFILTER = "Text files (*.csv;*.txt;*.tab)|*.csv;*.txt;*.tab|All files (*.*)|*.*";
 
 		/// <summary>
 		/// The side panes; None hides the pane area.
@@ -1098,8 +1096,7 @@ namespace LE
 		#region Import, export and print
 
 		/// <summary>
-		/// Imports a delimited text file whose first line names the fields; columns are matched to
-		/// the catalogue fields by name, and the import log is shown afterwards.
+		/// Imports a delimited text file through the import wizard, for the media type of new items.
 		/// </summary>
 		public void ImportFromFile()
 		{
@@ -1111,46 +1108,13 @@ namespace LE
 			Media mediaType = GetMediaTypeForNewItem();
 			if (mediaType == null) return;
 
-			string fileName;
-			using (OpenFileDialog dialog = new OpenFileDialog())
+			bool isDirty;
+			using (DelimitedFileImportForm form = new DelimitedFileImportForm(mediaType))
 			{
-				dialog.Filter = TEXT_FILEFILTER;
-				if (dialog.ShowDialog() != DialogResult.OK) return;
-				fileName = dialog.FileName;
+				form.ShowDialog(ParentForm);
+				isDirty = form.IsDirty;
 			}
-
-			StringList errors = new StringList();
-			DelimitedFileImport import = new DelimitedFileImport();
-			try
-			{
-				UI.ShowBusy(true);
-				import.ImportFilename = fileName;
-				import.HasHeader = true;
-				bool isRead = import.WriteSchema(ref errors)
-					&& import.Read(fileName, mediaType, ref errors)
-					&& import.ValidateFieldMappings(ref errors);
-				UI.ShowBusy(false);
-				if (!isRead)
-				{
-					UI.ShowErrorDialog(errors.ToString());
-					return;
-				}
-				if (UI.ShowQueryDialog(string.Format(QUERY_IMPORT, import.Data.Rows.Count)) != DialogResult.Yes)
-					return;
-
-				UI.ShowBusy(true);
-				import.Import(mediaType);
-				string log = import.SaveLog();
-				UI.ShowBusy(false);
-				if (log != string.Empty)
-					Helper.OpenFile(log);
-			}
-			finally
-			{
-				UI.ShowBusy(false);
-				import.Dispose();
-			}
-			Refresh();
+			if (isDirty) Refresh();
 		}
 
 		public void ImportFromBookCollection()
