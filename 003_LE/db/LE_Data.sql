@@ -3085,7 +3085,7 @@ VALUES(1, 0, 1, 0, 1, '; ', 1, 'The;A;An', 0, 0, 0)
 GO
 
 INSERT INTO Media(Name, CustomName, Description) VALUES('ALL', 'All', 'All types of item.')
-INSERT INTO Media(Name, CustomName, Description) VALUES('PRINT', 'Book', 'Books, magazines & other printed items.')
+INSERT INTO Media(Name, CustomName, Description) VALUES('PRINT', 'Print', 'Books, magazines & other printed items.')
 GO
 
 INSERT INTO AccessionNumber(Type, AutoGenerateNumber, SeedValue, IncrementValue, CurrentValue) VALUES('ARTIST', 0, 1, 1, 0)

@@ -787,8 +787,8 @@ namespace LE
 		}
 
 		/// <summary>
-		/// The IDOfItem parameter hides the field, so pictures and the artist link-exists checks
-		/// use the parameter while new links use this.IDOfItem; callers pass this item's own ID.
+		/// The IDOfItem parameter hides the field; the field takes its value, so pictures, checks
+		/// and new links all belong to that item; callers pass this item's own ID.
 		/// Values are written through SetFieldValue on this object, bad values go to listOfErrors,
 		/// and the method returns true once it finishes.
 		/// </summary>
@@ -801,6 +801,7 @@ namespace LE
 				ArgumentNullException ex = Log.ArgumentNullException(GetType(), MethodInfo.GetCurrentMethod(), "importObject");
 				throw ex;
 			}
+			this.IDOfItem = IDOfItem;
 
 			// Find details about the database fields we're going to import
 			if( databaseFieldList == null )

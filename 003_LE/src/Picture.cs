@@ -765,7 +765,8 @@ namespace LE
             {
                 // No ImageFormat is passed, so the output format comes from the image itself and
                 // not from the extension in fileName.
-                picture.Save(fileName);
+                // GDI+ opens the file itself, so the path takes this system's separator.
+                picture.Save(fileName.Replace('\\', Path.DirectorySeparatorChar));
                 return true;
             }
             catch(System.Exception)
