@@ -1,21 +1,22 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Janus.Windows.GridEX;
 using Xunit;
 
 namespace LE.Tests
 {
-	// Jobs I1-I9 (web search and import), through the web search wizard as File > Create New > New From Web opens it.
+	// Jobs I1-I9: the web search wizard as File > Create New > New From Web opens it (issues 6, 13 and 14),
+	// against the web host stand-in and yaz-ztest.
 	[Collection(DatabaseCollection.Name)]
 	public class WebSearchTests : IClassFixture<WebHostFixture>
 	{
-		private readonly DatabaseFixture database;
 		private readonly WebHostFixture web;
 
 		public WebSearchTests(DatabaseFixture database, WebHostFixture web)
 		{
-			this.database = database;
 			this.web = web;
 			database.Reset();
 			Security.Initialize(User.GetDefaultUser());
@@ -25,40 +26,145 @@ namespace LE.Tests
 		public void AnIsbnLookupAtTheStoreImportsTheBookWithItsFieldsAndPicture()
 		{
 			EnableSources("Amazon(US)");
-			using (FormDriver driver = new FormDriver(dialog => dialog is WebSearchItemImportForm ? Click(dialog, "importButton") : DialogResult.Yes))
-			using (WebSearchForm form = new WebSearchForm(new Media("PRINT")))
-			{
-				form.Show();
-				FormDriver.Get<TextBox>(form, "codeTextBox").Text = "0140043012";
-				FormDriver.Click(form, "nextButton");
-				FormDriver.Click(form, "nextButton");
-				FormDriver.Click(form, "nextButton");
-				driver.Pump(() => !form.IsSearching);
+			WebResultList result = SearchAndImport(new Media("PRINT"), "codeTextBox", "0140043012");
 
-				WebResultList result = ((WebSearch)FormDriver.Get<WebSearch>(form, "webSearch")).ListOfItemResults.Single();
-				Assert.Equal("", result.ListOfErrors.Text);
-				Assert.Equal("Pride and Prejudice", result.DisplayName);
-				FormDriver.Raise(form, "searchItemDetailGrid_DoubleClick");
-				Assert.True(result.HasBeenImported, string.Join(" | ", driver.Seen));
-			}
-
-			int id = ItemIDs().Single();
-			using (PrintItem item = new PrintItem(id))
+			Assert.Equal("Pride and Prejudice", result.DisplayName);
+			using (PrintItem item = new PrintItem(ItemIDs().Single()))
 			{
 				Assert.Equal("Pride and Prejudice", item.GetFieldAsString("Title"));
 				Assert.Equal("0140043012", item.GetFieldAsString("ISBN"));
 				Assert.Equal("Austen, Jane", item.GetFieldAsString("Artists"));
 				Assert.Equal(480, item.GetFieldAsInt("NoOfPages"));
-				Assert.True(System.IO.File.Exists(item.GetFilenameForDefaultPicture()), "picture " + item.GetFilenameForDefaultPicture());
+				Assert.True(File.Exists(item.GetFilenameForDefaultPicture()), "picture " + item.GetFilenameForDefaultPicture());
 			}
 		}
 
-		private static int[] ItemIDs()
+		[Fact]
+		public void AStoreTitleSearchListsItsMatchesAndImportsTheOneTicked()
 		{
-			StringList errors = new StringList();
-			DataTable items = DataObject.OpenQuery("SELECT ID FROM CollectionItem", ref errors);
-			Assert.Equal("", errors.Text);
-			return items.Rows.Cast<DataRow>().Select(row => (int)row["ID"]).ToArray();
+			EnableSources("Amazon(US)");
+			WebResultList result = SearchAndImport(new Media("PRINT"), "titleTextBox", "Great Expectations",
+				search => Assert.Equal("0140043047", search.ListOfSearchResults.Single().Code));
+			Assert.Equal("Great Expectations", result.DisplayName);
+			using (PrintItem item = new PrintItem(ItemIDs().Single()))
+			{
+				Assert.Equal("0140043047", item.GetFieldAsString("ISBN"));
+				Assert.Equal("Dickens, Charles", item.GetFieldAsString("Artists"));
+				Assert.True(File.Exists(item.GetFilenameForDefaultPicture()), "picture " + item.GetFilenameForDefaultPicture());
+			}
+		}
+
+		[Fact]
+		public void AZ3950TitleSearchListsTheCatalogueRecordsThatHaveAnIsbn()
+		{
+			// yaz-ztest answers "history" with its first six records; only the sixth has an ISBN (020).
+			EnableSources("Library of Congress");
+			WebSearch search = null;
+			SearchAndImport(new Media("PRINT"), "titleTextBox", "history", found => search = found, false);
+
+			WebSearchListResult record = search.ListOfSearchResults.Single();
+			Assert.Equal("0839108826", record.Code);
+			Assert.StartsWith("Reconstruction tomography in diagnostic radiology", record.Title);
+			Assert.Empty(search.ListOfErrors);
+		}
+
+		[Fact]
+		public void AnLccnLookupInTheZ3950CatalogueImportsTheRecord()
+		{
+			// A number that is no ISBN is looked up as an LCCN; yaz-ztest's record 1 has LCCN 11224466.
+			EnableSources("Library of Congress");
+			WebResultList result = SearchAndImport(new Media("PRINT"), "codeTextBox", "11224466");
+
+			Assert.Equal("", result.ListOfErrors.Text);
+			using (PrintItem item = new PrintItem(ItemIDs().Single()))
+			{
+				Assert.Equal("How to program a computer", item.GetFieldAsString("Title"));
+				Assert.Equal("11224466", item.GetFieldAsString("LCCN"));
+				// The record names its author "Jack Collins" (not inverted as MARC has it), so the name parts swap.
+				Assert.Contains("Collins", item.GetFieldAsString("Artists"));
+			}
+		}
+
+		[Fact]
+		public void AScannedCdIsFoundThroughFreedbAndMusicBrainzAndImportedWithItsTracks()
+		{
+			// The web host keeps the table of contents of each album's disc; the CD drive stand-in reads it.
+			Environment.SetEnvironmentVariable("LE_CD_DISC", Directory.GetFiles(Path.Combine(web.Data, "discs"))
+				.Single(file => File.ReadAllText(file).StartsWith("# Antonio Vivaldi / The Four Seasons")));
+			Setting.User.CDRomDriveLetter = "D";
+			using (FormDriver driver = new FormDriver(dialog => dialog is WebSearchItemImportForm ? Click(dialog, "importButton") : DialogResult.OK))
+			using (WebSearchForm form = new WebSearchForm(new Media("MUSIC")))
+			{
+				form.Show();
+				WebSearch search = FormDriver.Get<WebSearch>(form, "webSearch");
+				FormDriver.Raise(form, "scanCD1LinkLabel_LinkClicked");
+				driver.Pump(() => !form.IsSearching);
+
+				Assert.Equal(new string[0], driver.Seen.Where(text => text != "Import Item"));
+				Assert.True(search.ListOfItemResults.Single().HasBeenImported);
+			}
+			using (MusicItem item = new MusicItem(ItemIDs().Single()))
+			{
+				Assert.Equal("Four Seasons, The", item.GetFieldAsString("Title"));
+				Assert.Equal("Vivaldi, Antonio", item.GetFieldAsString("Artists"));
+				using (CollectionItemContentList tracks = new CollectionItemContentList(item.ID, new Media("MUSIC")))
+				{
+					// The album's second "Autumn: Allegro" counts as the same track as its first.
+					Assert.Equal(11, tracks.Count);
+					Assert.Equal("Spring: Allegro", tracks.GetFieldAsString(0, "Title"));
+				}
+			}
+		}
+
+		[Fact]
+		public void AnEmptySearchTermGetsTheProgramsErrorAndTheWizardStays()
+		{
+			using (FormDriver driver = new FormDriver(dialog => DialogResult.OK))
+			using (WebSearchForm form = new WebSearchForm(new Media("PRINT")))
+			{
+				form.Show();
+				FormDriver.Get<TextBox>(form, "titleTextBox").Text = "  ";
+				FormDriver.Click(form, "nextButton");
+
+				Assert.Equal(new[] { "A term to search by has not been supplied." }, driver.Seen);
+				Assert.True(FormDriver.Get<Panel>(form, "searchTermsPanel").Visible);
+			}
+		}
+
+		/// <summary>
+		/// Runs the wizard with one term in the given box. A title or artist search shows its matches to
+		/// onList, and the first match is ticked for the details. The details found are imported through the
+		/// import dialog, unless import is false. Returns the details of the first term.
+		/// </summary>
+		private WebResultList SearchAndImport(Media mediaType, string termBox, string term, Action<WebSearch> onList = null, bool import = true)
+		{
+			using (FormDriver driver = new FormDriver(dialog => dialog is WebSearchItemImportForm ? Click(dialog, "importButton") : DialogResult.Yes))
+			using (WebSearchForm form = new WebSearchForm(mediaType))
+			{
+				form.Show();
+				WebSearch search = FormDriver.Get<WebSearch>(form, "webSearch");
+				FormDriver.Get<TextBox>(form, termBox).Text = term;
+				FormDriver.Click(form, "nextButton");
+				FormDriver.Click(form, "nextButton");
+				FormDriver.Click(form, "nextButton");
+				driver.Pump(() => !form.IsSearching);
+
+				if (termBox != "codeTextBox")
+				{
+					onList?.Invoke(search);
+					if (!import)
+						return null;
+					FormDriver.Get<GridEX>(form, "searchItemListGrid").GetRows()[0].IsChecked = true;
+					FormDriver.Click(form, "nextButton");
+					driver.Pump(() => !form.IsSearching);
+				}
+
+				WebResultList result = search.ListOfItemResults.First();
+				Assert.True(result.CanImport(), result.ListOfErrors.Text);
+				FormDriver.Raise(form, "searchItemDetailGrid_DoubleClick");
+				Assert.True(result.HasBeenImported, string.Join(" | ", driver.Seen));
+				return result;
+			}
 		}
 
 		/// <summary>
@@ -82,6 +188,14 @@ namespace LE.Tests
 							Assert.True(source.Save(ref errors), errors.Text);
 						}
 				}
+		}
+
+		private static int[] ItemIDs()
+		{
+			StringList errors = new StringList();
+			DataTable items = DataObject.OpenQuery("SELECT ID FROM CollectionItem", ref errors);
+			Assert.Equal("", errors.Text);
+			return items.Rows.Cast<DataRow>().Select(row => (int)row["ID"]).ToArray();
 		}
 
 		private static DialogResult Click(Form dialog, string button)

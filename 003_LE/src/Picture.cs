@@ -730,7 +730,8 @@ namespace LE
                 wc = new WebClient();
                 // Here the name is treated as a URL and is never resolved against the media
                 // folder.
-                Stream stream = wc.OpenRead(filePathAndName);
+                // The whole answer is read, so its connection is free for the next request.
+                Stream stream = new MemoryStream(wc.DownloadData(filePathAndName));
                 picture = Image.FromStream(stream);
                 // The downloaded image is cached at full size, not framed, so a later GetPicture
                 // returns this image rather than a thumbnail.

@@ -4,7 +4,8 @@
  * thread as they would on the program's, and a timer, which also runs inside the message loop of a
  * modal dialog, answers every modal dialog that opens: the test's answer function gets the dialog and
  * gives the DialogResult to close it with (None when it has answered it itself, e.g. with Click).
- * Seen lists the dialogs answered, by their text (a message box's message, else the caption).
+ * Seen lists the dialogs answered, by their text (a message box's message, else the caption); an exception
+ * thrown while answering is added to Seen and thrown again by Pump.
  *
  *   using (FormDriver driver = new FormDriver(dialog => DialogResult.OK))
  *   using (SomeForm form = new SomeForm(...))
@@ -29,6 +30,7 @@ namespace LE.Tests
 		private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 		private readonly HashSet<Form> answered = new HashSet<Form>();
 		private readonly Func<Form, DialogResult> answer;
+		private Exception failure;
 
 		public List<string> Seen { get; } = new List<string>();
 
@@ -42,9 +44,18 @@ namespace LE.Tests
 				{
 					answered.Add(dialog);
 					Seen.Add(TextOf(dialog));
-					DialogResult result = this.answer(dialog);
-					if (result != DialogResult.None)
-						dialog.DialogResult = result;
+					try
+					{
+						DialogResult result = this.answer(dialog);
+						if (result != DialogResult.None)
+							dialog.DialogResult = result;
+					}
+					catch (Exception exception)
+					{
+						failure = exception;
+						Seen.Add(exception.ToString());
+						dialog.DialogResult = DialogResult.Cancel;
+					}
 				}
 			};
 			timer.Start();
@@ -58,6 +69,8 @@ namespace LE.Tests
 			DateTime end = DateTime.Now.AddSeconds(seconds);
 			while (!condition())
 			{
+				if (failure != null)
+					throw new InvalidOperationException("Answering a dialog failed", failure);
 				if (DateTime.Now > end)
 					throw new TimeoutException("The condition did not hold within " + seconds + " s; dialogs seen: " + string.Join(" | ", Seen));
 				Application.DoEvents();
