@@ -65,7 +65,7 @@ namespace Keyoti.RapidSpell
 
 		/// <summary>
 		/// The user's own dictionary file, one word a line; its words count as known, and "Add" appends
-		/// to it.
+		/// to it (and so creates a file that does not exist yet).
 		/// </summary>
 		public string UserDictionaryFile
 		{
@@ -74,7 +74,7 @@ namespace Keyoti.RapidSpell
 			{
 				userDictionaryFile = value;
 				if (value != null)
-					rapidSpellChecker.userDictionary = new HashSet<string>(File.ReadAllLines(value));
+					rapidSpellChecker.userDictionary = File.Exists(value) ? new HashSet<string>(File.ReadAllLines(value)) : new HashSet<string>();
 			}
 		}
 
