@@ -975,13 +975,15 @@ CREATE PROCEDURE [dbo].[Category_GetByID]
 			@ID int
 AS
 BEGIN
-	SELECT ID,
-			MediaTypeID,
-			ParentID,
-			Code,
-			Description
+	SELECT Category.ID,
+			Category.MediaTypeID,
+			Category.ParentID,
+			Category.Code,
+			Category.Description,
+			Parent.Description AS ParentDescription
 	FROM Category
-	WHERE ID = @ID
+	LEFT OUTER JOIN Category AS Parent ON Parent.ID = Category.ParentID
+	WHERE Category.ID = @ID
 END
 GO
 

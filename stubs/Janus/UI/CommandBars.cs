@@ -21,12 +21,12 @@ namespace Janus.Windows.UI.CommandBars
 		public UICommand Command { get; private set; }
 	}
 
-	/// <summary>Commands by index or by Key (the first with that Key).</summary>
+	/// <summary>Commands by index or by Key (the first with that Key, in any case, as WinForms keys are).</summary>
 	public class UICommandCollection : List<UICommand>
 	{
 		public UICommand this[string key]
 		{
-			get { return Find(c => c.Key == key); }
+			get { return Find(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)); }
 		}
 	}
 
