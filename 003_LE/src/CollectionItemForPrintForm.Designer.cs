@@ -13,6 +13,7 @@ namespace LE
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CollectionItemForPrintForm));
 			Keyoti.RapidSpell.RapidSpellChecker rapidSpellChecker1 = new Keyoti.RapidSpell.RapidSpellChecker();
 			Janus.Windows.UI.CommandBars.UICommandCategory uiCommandCategory1 = new Janus.Windows.UI.CommandBars.UICommandCategory();
 			Janus.Windows.UI.CommandBars.UICommandCategory uiCommandCategory2 = new Janus.Windows.UI.CommandBars.UICommandCategory();
@@ -2336,6 +2337,7 @@ namespace LE
 			// 
 			// smallImageList
 			// 
+			this.smallImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("smallImageList.ImageStream")));
 			this.smallImageList.TransparentColor = System.Drawing.Color.Fuchsia;
 			this.smallImageList.Images.SetKeyName(0, "Save Blue 16 d m.bmp");
 			this.smallImageList.Images.SetKeyName(1, "Save Blue 16 h m.bmp");
