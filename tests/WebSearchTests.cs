@@ -117,6 +117,67 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void ACatalogueAddedOnTheSourcesPageIsSavedAndVerifies()
+		{
+			Func<Form, DialogResult?> answer = dialog =>
+			{
+				if (!(dialog is WebSourceDetailForm))
+					return DialogResult.Yes;
+				FormDriver.Get<TextBox>(dialog, "nameTextBox").Text = "Test catalogue";
+				FormDriver.Get<TextBox>(dialog, "hostTextBox").Text = "127.0.0.1";
+				FormDriver.Get<NumericUpDown>(dialog, "portNumericUpDown").Value = web.ZtestPort;
+				FormDriver.Get<TextBox>(dialog, "databaseNameTextBox").Text = "Default";
+				FormDriver.Get<CheckBox>(dialog, "isEnabledCheckBox").Checked = true;
+				foreach (Control field in dialog.Controls)
+					FormDriver.Write(field);
+				return Click(dialog, "OKButton");
+			};
+			using (FormDriver driver = new FormDriver(answer))
+			using (WebSearchForm form = new WebSearchForm(new Media("PRINT")))
+			{
+				form.Show();
+				FormDriver.Get<TextBox>(form, "titleTextBox").Text = "history";
+				FormDriver.Click(form, "nextButton");
+				FormDriver.Click(form, "addWebSourceButton");
+
+				WebSourceList sources = FormDriver.Get<WebSearch>(form, "webSearch").ListOfAvailableWebSources;
+				int row = Enumerable.Range(0, sources.Count).Single(i => sources.GetFieldAsString(i, "Name") == "Test catalogue");
+				Assert.True(sources.GetFieldAsBool(row, "IsZ3950"));
+				UI.SelectGridRowIndexByID(FormDriver.Get<GridEX>(form, "webSourceListGrid"), sources.GetFieldAsInt(row, "ID"));
+				FormDriver.Click(form, "verifyWebSourceButton");
+
+				Assert.Equal(new[] { "Web Source Details", "Would you like verify that this web source is functioning?", "This source is functioning correctly." }, driver.Seen);
+			}
+		}
+
+		[Fact]
+		public void AMovieEditorFindsTheImdbEntryByTheTitleAndKeepsItsIdAndPage()
+		{
+			// I7 (B37): the movie editor's IMDb ID button, with no ID yet, searches IMDb for the title.
+			Func<Form, DialogResult?> answer = dialog =>
+			{
+				if (!(dialog is WebSearchHTMLScrapeForm))
+					return DialogResult.OK;
+				ListView entries = FormDriver.Get<ListView>(dialog, "linkListView");
+				if (entries.Items.Count == 0)
+					return null;
+				entries.Items.Cast<ListViewItem>().Single(entry => entry.Text == "Metropolis (1927)").Checked = true;
+				return Click(dialog, "OKButton");
+			};
+			using (FormDriver driver = new FormDriver(answer))
+			using (CollectionItemForm form = new CollectionItemFactory().GetFormForNewItem(new Media("MOVIE"), -1))
+			{
+				form.Show();
+				FormDriver.Get<TextBoxControl>(form, "Title").Text = "Metropolis";
+				FormDriver.Click(FormDriver.Get<EditBoxControl>(form, "IMDbID"), "browseButton");
+
+				Assert.Equal(new[] { "Search the web" }, driver.Seen);
+				Assert.Equal("tt0017136", FormDriver.Get<EditBoxControl>(form, "IMDbID").Text);
+				Assert.True(DocumentLink.DoesLinkForItemExist(form.ID, "http://imdb.com/title/tt0017136/"));
+			}
+		}
+
+		[Fact]
 		public void AnEmptySearchTermGetsTheProgramsErrorAndTheWizardStays()
 		{
 			using (FormDriver driver = new FormDriver(dialog => DialogResult.OK))

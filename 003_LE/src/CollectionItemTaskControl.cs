@@ -238,10 +238,12 @@ namespace LE
 		/// <summary>
 		/// Overrides Control.Refresh, so any Refresh call reloads data instead of only repainting.
 		/// Hiding overviewPanel shows the busy picture behind it until UpdateOverview makes the
-		/// panel visible again. RunWorkerAsync throws if a load is still running.
+		/// panel visible again. A load still running is left to finish: under Mono a control is also
+		/// refreshed when its Enabled changes, as when a dialog over the form opens or closes.
 		/// </summary>
 		public override void Refresh()
 		{
+			if (this.overviewBackgroundWorker.IsBusy) return;
 			overviewPanel.Visible = false;
 			this.overviewBackgroundWorker.RunWorkerAsync();
 		}

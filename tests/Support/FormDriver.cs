@@ -3,9 +3,11 @@
  * posts back to the window thread (a BackgroundWorker's progress and completion) run on the test's
  * thread as they would on the program's, and a timer, which also runs inside the message loop of a
  * modal dialog, answers every modal dialog that opens: the test's answer function gets the dialog and
- * gives the DialogResult to close it with (None when it has answered it itself, e.g. with Click).
+ * gives the DialogResult to close it with (None when it has answered it itself, e.g. with Click; null when
+ * the dialog is not ready yet, to be asked again at the next tick).
  * Seen lists the dialogs answered, by their text (a message box's message, else the caption); an exception
- * thrown while answering is added to Seen and thrown again by Pump.
+ * thrown while answering is added to Seen and thrown again by Pump, and a dialog still open 5 s after its
+ * answer, or not ready 5 s after it opened, is cancelled, so that a test fails instead of waiting.
  *
  *   using (FormDriver driver = new FormDriver(dialog => DialogResult.OK))
  *   using (SomeForm form = new SomeForm(...))
@@ -28,30 +30,48 @@ namespace LE.Tests
 	{
 		private readonly SynchronizationContext previousContext = SynchronizationContext.Current;
 		private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-		private readonly HashSet<Form> answered = new HashSet<Form>();
-		private readonly Func<Form, DialogResult> answer;
+		private readonly Dictionary<Form, DateTime> answered = new Dictionary<Form, DateTime>();
+		private readonly Dictionary<Form, DateTime> opened = new Dictionary<Form, DateTime>();
+		private readonly Func<Form, DialogResult?> answer;
 		private Exception failure;
 
 		public List<string> Seen { get; } = new List<string>();
 
-		public FormDriver(Func<Form, DialogResult> answer)
+		public FormDriver(Func<Form, DialogResult?> answer)
 		{
 			this.answer = answer;
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			timer.Tick += (sender, e) =>
 			{
-				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !answered.Contains(f)).ToList())
+				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
 				{
-					answered.Add(dialog);
-					Seen.Add(TextOf(dialog));
+					if (answered.ContainsKey(dialog))
+					{
+						if (DateTime.Now > answered[dialog].AddSeconds(5))
+						{
+							failure = new TimeoutException("The dialog \"" + TextOf(dialog) + "\" stayed open after its answer.");
+							Seen.Add(failure.Message);
+							dialog.DialogResult = DialogResult.Cancel;
+						}
+						continue;
+					}
 					try
 					{
-						DialogResult result = this.answer(dialog);
+						DialogResult? result = this.answer(dialog);
+						if (!opened.ContainsKey(dialog))
+							opened.Add(dialog, DateTime.Now);
+						if (result == null && DateTime.Now > opened[dialog].AddSeconds(5))
+							throw new TimeoutException("The dialog \"" + TextOf(dialog) + "\" was not ready for its answer.");
+						if (result == null)
+							continue;
+						answered.Add(dialog, DateTime.Now);
+						Seen.Add(TextOf(dialog));
 						if (result != DialogResult.None)
-							dialog.DialogResult = result;
+							dialog.DialogResult = result.Value;
 					}
 					catch (Exception exception)
 					{
+						answered[dialog] = DateTime.Now;
 						failure = exception;
 						Seen.Add(exception.ToString());
 						dialog.DialogResult = DialogResult.Cancel;
@@ -85,6 +105,15 @@ namespace LE.Tests
 		{
 			FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 			return message != null ? (string)message.GetValue(form) : form.Text;
+		}
+
+		/// <summary>
+		/// Writes a control's value to the data it is bound to, as leaving the control does.
+		/// </summary>
+		public static void Write(Control control)
+		{
+			foreach (Binding binding in control.DataBindings)
+				binding.WriteValue();
 		}
 
 		/// <summary>
