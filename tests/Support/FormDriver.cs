@@ -5,7 +5,7 @@
  * modal dialog, answers every modal dialog that opens: the test's answer function gets the dialog and
  * gives the DialogResult to close it with (None when it has answered it itself, e.g. with Click; null when
  * the dialog is not ready yet, to be asked again at the next tick).
- * Seen lists the dialogs answered, by their text (a message box's message, else the caption); an exception
+ * Seen lists the dialogs answered, by their text (a message box's or MessageForm's message, else the caption); an exception
  * thrown while answering is added to Seen and thrown again by Pump, and a dialog still open 5 s after its
  * answer, or not ready 5 s after it opened, is cancelled, so that a test fails instead of waiting.
  *
@@ -99,12 +99,14 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// A message box's message, else the form's caption.
+		/// A message box's message or the program's MessageForm's, else the form's caption.
 		/// </summary>
 		public static string TextOf(Form form)
 		{
 			FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-			return message != null ? (string)message.GetValue(form) : form.Text;
+			if (message != null)
+				return (string)message.GetValue(form);
+			return form is MessageForm ? ((MessageForm)form).Message : form.Text;
 		}
 
 		/// <summary>
