@@ -7,8 +7,9 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Job E8 (and F8, which sends through the same Email class): Manage > Manage Loans (LoanManagementForm)
-	// e-mails a reminder with the reminder letter attached as a PDF, to the web host stand-in's SMTP server.
+	// Jobs E8 and F8: Manage > Manage Loans (LoanManagementForm) e-mails a loan reminder, and Manage > Manage
+	// Users (UserManagementForm) an account statement, each with its letter attached as a PDF, through the
+	// web host stand-in's SMTP server.
 	[Collection(DatabaseCollection.Name)]
 	public class EmailTests : IClassFixture<WebHostFixture>
 	{
@@ -29,13 +30,7 @@ namespace LE.Tests
 		[Fact]
 		public void ALoanReminderEMailArrivesWithTheLetterAsPdf()
 		{
-			int userID = NewMember("Ada", "Reader");
-			using (Address address = new Address(Address.GetIDFromParentID(userID, Address.AddressTypes.User)))
-			{
-				StringList errors = new StringList();
-				address.SetFieldValue("Email", "ada.reader@example.org");
-				Assert.True(address.Save(ref errors), errors.Text);
-			}
+			int userID = NewMember("Ada", "Reader", "ada.reader@example.org");
 			int itemID = NewItem("Moby-Dick");
 			StringList loanErrors = new StringList();
 			Assert.True(Loan.NewCheckOut(-1, itemID, userID, new SqlDateTime(DateTime.Today.AddDays(-20)), new SqlDateTime(DateTime.Today.AddDays(-6)), "Moby-Dick", ref loanErrors) > 0, loanErrors.Text);
@@ -62,6 +57,48 @@ namespace LE.Tests
 			Assert.Contains("Moby-Dick", System.Text.Encoding.ASCII.GetString(pdf));
 		}
 
+		[Fact]
+		public void AnAccountStatementEMailArrivesWithTheStatementAsPdf()
+		{
+			int userID = NewMember("Ben", "Borrower", "ben@example.org");
+
+			string[] before = MailFolders();
+			using (FormDriver driver = new FormDriver(dialog => DialogResult.OK))
+			using (UserManagementForm form = new UserManagementForm(new Media("PRINT")))
+			{
+				form.Show();
+				FormDriver.Get<ListView>(form, "userListView").Items.Cast<ListViewItem>().Single(row => (int)row.Tag == userID).Checked = true;
+				FormDriver.Click(form, "emailButton");
+
+				Assert.Equal(new[] { "1 e-mail(s) sent." }, driver.Seen.Select(text => text.Trim()));
+			}
+
+			string message = MailFolders().Except(before).Single();
+			Assert.Contains("Subject: Reminder of unpaid user account charges", File.ReadAllText(Path.Combine(message, "message.eml")));
+			Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(message, "Statement.pdf")));
+		}
+
+		[Fact]
+		public void WithoutTheMailServerSettingNoReminderIsSentAndTheSettingIsNamed()
+		{
+			int userID = NewMember("Cy", "Late", "cy@example.org");
+			StringList errors = new StringList();
+			Assert.True(Loan.NewCheckOut(-1, NewItem("Emma"), userID, new SqlDateTime(DateTime.Today), new SqlDateTime(DateTime.Today.AddDays(14)), "Emma", ref errors) > 0, errors.Text);
+			Setting.Global.EmailSMTPServer = string.Empty;
+
+			string[] before = MailFolders();
+			using (FormDriver driver = new FormDriver(dialog => DialogResult.OK))
+			using (LoanManagementForm form = new LoanManagementForm(new Media("PRINT")))
+			{
+				form.Show();
+				FormDriver.Get<ListView>(form, "loanListView").Items[0].Checked = true;
+				FormDriver.Click(form, "emailButton");
+
+				Assert.Equal(new[] { "E-mail account settings are missing:" + Environment.NewLine + "SMTP Server: Field cannot be blank." }, driver.Seen.Select(text => text.Trim()));
+			}
+			Assert.Empty(MailFolders().Except(before));
+		}
+
 		private string[] MailFolders()
 		{
 			string mail = Path.Combine(web.Data, "mail");
@@ -69,19 +106,26 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// A new member with the Member role, as the user editor adds one.
+		/// A new member with the Member role and an e-mail address, as the user editor adds one.
 		/// </summary>
-		private static int NewMember(string firstName, string lastName)
+		private static int NewMember(string firstName, string lastName, string email)
 		{
 			StringList errors = new StringList();
+			int id;
 			using (User user = new User(-1))
 			{
 				user.SetFieldValue("FirstName", firstName);
 				user.SetFieldValue("LastName", lastName);
 				user.SetFieldValue("MembershipRoleID", (int)DataObject.OpenQuery("SELECT ID FROM MembershipRole WHERE Code = 'MEMBER'", ref errors).Rows[0][0]);
 				Assert.True(user.Save(ref errors), errors.Text);
-				return user.ID;
+				id = user.ID;
 			}
+			using (Address address = new Address(Address.GetIDFromParentID(id, Address.AddressTypes.User)))
+			{
+				address.SetFieldValue("Email", email);
+				Assert.True(address.Save(ref errors), errors.Text);
+			}
+			return id;
 		}
 
 		/// <summary>
