@@ -14,6 +14,7 @@ namespace LE
 		{
 			this.components = new System.ComponentModel.Container();
 			Keyoti.RapidSpell.RapidSpellChecker rapidSpellChecker1 = new Keyoti.RapidSpell.RapidSpellChecker();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CollectionItemForPrintForm));
 			Janus.Windows.UI.CommandBars.UICommandCategory uiCommandCategory1 = new Janus.Windows.UI.CommandBars.UICommandCategory();
 			Janus.Windows.UI.CommandBars.UICommandCategory uiCommandCategory2 = new Janus.Windows.UI.CommandBars.UICommandCategory();
 			this.TopRebar1 = new Janus.Windows.UI.CommandBars.UIRebar();
@@ -378,6 +379,8 @@ namespace LE
 			this.uiCommandBar1,
 			this.toolBar});
 			this.TopRebar1.CommandManager = this.uiCommandManager;
+			this.TopRebar1.Controls.Add(this.uiCommandBar1);
+			this.TopRebar1.Controls.Add(this.toolBar);
 			this.TopRebar1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.TopRebar1.Location = new System.Drawing.Point(0, 0);
 			this.TopRebar1.Name = "TopRebar1";
@@ -2336,6 +2339,7 @@ namespace LE
 			// 
 			// smallImageList
 			// 
+			this.smallImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("smallImageList.ImageStream")));
 			this.smallImageList.TransparentColor = System.Drawing.Color.Fuchsia;
 			this.smallImageList.Images.SetKeyName(0, "Save Blue 16 d m.bmp");
 			this.smallImageList.Images.SetKeyName(1, "Save Blue 16 h m.bmp");

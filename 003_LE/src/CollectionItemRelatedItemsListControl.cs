@@ -462,10 +462,12 @@ namespace LE
         /// <summary>
         /// Overrides Control.Refresh, so any caller asking for a repaint also triggers a data
         /// reload. Hiding the list box uncovers the busy picture, which sits behind it in the
-        /// z-order.
+        /// z-order. A call while a load is still running (Mono's WinForms refreshes a control
+        /// whenever its form is enabled again) leaves that load to finish.
         /// </summary>
         public override void Refresh()
         {
+            if (backgroundWorker.IsBusy) return;
             itemsListBox.Visible = false;
             backgroundWorker.RunWorkerAsync();
         }

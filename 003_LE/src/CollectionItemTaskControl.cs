@@ -238,10 +238,12 @@ namespace LE
 		/// <summary>
 		/// Overrides Control.Refresh, so any Refresh call reloads data instead of only repainting.
 		/// Hiding overviewPanel shows the busy picture behind it until UpdateOverview makes the
-		/// panel visible again. RunWorkerAsync throws if a load is still running.
+		/// panel visible again. A call while a load is still running (Mono's WinForms refreshes a
+		/// control whenever its form is enabled again) leaves that load to finish.
 		/// </summary>
 		public override void Refresh()
 		{
+			if (this.overviewBackgroundWorker.IsBusy) return;
 			overviewPanel.Visible = false;
 			this.overviewBackgroundWorker.RunWorkerAsync();
 		}

@@ -819,7 +819,7 @@ namespace LE
 				//cut off the first word
 				for(int i = 1; i < titleWords.Length; i++)
 				{
-					if(i > 0)
+					if(i > 1)
 						shiftedTitle += " ";
 
 					shiftedTitle += titleWords[i];

@@ -65,7 +65,7 @@ namespace Keyoti.RapidSpell
 
 		/// <summary>
 		/// The user's own dictionary file, one word a line; its words count as known, and "Add" appends
-		/// to it.
+		/// to it (making it when it is not there yet).
 		/// </summary>
 		public string UserDictionaryFile
 		{
@@ -74,7 +74,7 @@ namespace Keyoti.RapidSpell
 			{
 				userDictionaryFile = value;
 				if (value != null)
-					rapidSpellChecker.userDictionary = new HashSet<string>(File.ReadAllLines(value));
+					rapidSpellChecker.userDictionary = new HashSet<string>(File.Exists(value) ? File.ReadAllLines(value) : new string[0]);
 			}
 		}
 

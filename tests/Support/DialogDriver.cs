@@ -1,0 +1,104 @@
+/*
+ * Answers the modal windows that the code under test opens on the test's thread (an item editor
+ * shown with ShowDialog, a message box, a picker). A WinForms timer runs inside the modal loop:
+ * each window that shows modally gets the next answer, in the order given, posted to the window
+ * so that an answer may itself open further windows. A window with no answer left is dismissed
+ * (its Cancel button, else its last button, as No or OK in a message box), and so is one whose
+ * answer throws. Shown lists each answered window as "caption: message" (a
+ * message box's text); Unanswered those that were cancelled for want of an answer or whose answer
+ * failed.
+ *
+ *   using (DialogDriver driver = new DialogDriver(form => Fill(form), DialogDriver.Reply(DialogResult.Yes)))
+ *       list.Add();
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace LE.Tests
+{
+	public sealed class DialogDriver : IDisposable
+	{
+		private readonly Timer timer = new Timer();
+		private readonly Queue<Action<Form>> answers;
+		private readonly HashSet<Form> answered = new HashSet<Form>();
+		private Form waiting;
+
+		public List<string> Shown { get; private set; }
+		public List<string> Unanswered { get; private set; }
+
+		public DialogDriver(params Action<Form>[] answers)
+		{
+			this.answers = new Queue<Action<Form>>(answers);
+			Shown = new List<string>();
+			Unanswered = new List<string>();
+			timer.Interval = 50;
+			timer.Tick += Answer;
+			timer.Start();
+		}
+
+		/// <summary>
+		/// Closes the window with the result, as its button would.
+		/// </summary>
+		public static Action<Form> Reply(DialogResult result)
+		{
+			return form => form.DialogResult = result;
+		}
+
+		/// <summary>
+		/// True when every answer has been used.
+		/// </summary>
+		public bool IsDone
+		{
+			get { return answers.Count == 0; }
+		}
+
+		private static void Dismiss(Form form)
+		{
+			IButtonControl button = form.CancelButton ?? form.Controls.OfType<Button>().LastOrDefault();
+			if (button != null)
+				button.PerformClick();
+			else
+				form.DialogResult = DialogResult.Cancel;
+		}
+
+		private void Answer(object sender, EventArgs e)
+		{
+			Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
+			// A window is answered on the tick after the one that found it, once its modal loop runs
+			// (Mono's loop does not end for a window closed while it is still being shown).
+			if (form == null || form != waiting)
+			{
+				waiting = form;
+				return;
+			}
+			answered.Add(form);
+			FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+			string shown = form.Text + ": " + (message != null ? message.GetValue(form) : "");
+			Shown.Add(shown);
+			if (answers.Count == 0)
+				Unanswered.Add(shown);
+			Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : Dismiss;
+			form.BeginInvoke((MethodInvoker)delegate
+			{
+				try
+				{
+					answer(form);
+				}
+				catch (Exception exception)
+				{
+					Unanswered.Add(shown + " (answer failed: " + exception + ")");
+					Dismiss(form);
+				}
+			});
+		}
+
+		public void Dispose()
+		{
+			timer.Stop();
+			timer.Dispose();
+		}
+	}
+}
