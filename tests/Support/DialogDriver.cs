@@ -1,8 +1,9 @@
 /*
  * Answers the modal windows that the code under test opens on the test's thread (an item editor
  * shown with ShowDialog, a message box, a picker). A WinForms timer runs inside the modal loop:
- * each window that shows modally gets the next answer, in the order given, posted to the window
- * so that an answer may itself open further windows. A window with no answer left is dismissed
+ * each time a modal window comes on top (newly shown, or again once a window it opened has
+ * closed) it gets the next answer, in the order given, posted to the window so that an answer
+ * may itself open further windows. A window with no answer left is dismissed
  * (its Cancel button, else its last button, as No or OK in a message box), and so is one whose
  * answer throws. Shown lists each answered window as "caption: message" (a
  * message box's text); Unanswered those that were cancelled for want of an answer or whose answer
@@ -23,8 +24,8 @@ namespace LE.Tests
 	{
 		private readonly Timer timer = new Timer();
 		private readonly Queue<Action<Form>> answers;
-		private readonly HashSet<Form> answered = new HashSet<Form>();
-		private Form waiting;
+		private Form top;
+		private bool isTopAnswered;
 
 		public List<string> Shown { get; private set; }
 		public List<string> Unanswered { get; private set; }
@@ -66,15 +67,19 @@ namespace LE.Tests
 
 		private void Answer(object sender, EventArgs e)
 		{
-			Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
-			// A window is answered on the tick after the one that found it, once its modal loop runs
-			// (Mono's loop does not end for a window closed while it is still being shown).
-			if (form == null || form != waiting)
+			// The topmost modal window is answered on the tick after the one that found it there,
+			// once it has settled; a window that comes back on top after a window it opened has
+			// closed is answered again.
+			Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+			if (form != top)
 			{
-				waiting = form;
+				top = form;
+				isTopAnswered = false;
 				return;
 			}
-			answered.Add(form);
+			if (form == null || isTopAnswered)
+				return;
+			isTopAnswered = true;
 			FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 			string shown = form.Text + ": " + (message != null ? message.GetValue(form) : "");
 			Shown.Add(shown);

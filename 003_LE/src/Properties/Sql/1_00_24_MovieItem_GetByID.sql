@@ -65,6 +65,7 @@ BEGIN
 			OriginalCountryOfPublicationID,
 			OriginalLanguageID,
 			OriginalSeriesID,
+			OriginalVolume,
 			DateOfPurchase,
 			PurchaseCurrencyID,
 			CostOfPurchase,

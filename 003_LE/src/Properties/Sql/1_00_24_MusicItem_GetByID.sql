@@ -72,6 +72,7 @@ BEGIN
 			OriginalCountryOfPublicationID,
 			OriginalLanguageID,
 			OriginalSeriesID,
+			OriginalVolume,
 			DateOfPurchase,
 			PurchaseCurrencyID,
 			CostOfPurchase,
