@@ -210,15 +210,19 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// The catalogue list in a shown window, opened as the main window opens it.
+		/// The catalogue list in a shown window of the main window's size, opened as the main
+		/// window opens it (with the main window's answer to the view's request to clear all
+		/// filters).
 		/// </summary>
 		internal static CollectionItemList2Control OpenList(Form window)
 		{
 			CollectionItemList2Control list = new CollectionItemList2Control();
+			window.ClientSize = new System.Drawing.Size(792, 566);
 			window.Controls.Add(list);
 			list.Dock = DockStyle.Fill;
 			list.Open();
 			list.ParentForm = window;
+			list.CollectionView.OnClearFilterEvent += list.ClearFilters;
 			window.Show();
 			return list;
 		}
@@ -295,6 +299,15 @@ namespace LE.Tests
 			Select(list, id);
 			typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
 				.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCellAddress.X, grid.CurrentCellAddress.Y) });
+		}
+
+		/// <summary>
+		/// Clicks the link label's link, as the user does.
+		/// </summary>
+		internal static void ClickLink(LinkLabel label)
+		{
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
 		}
 
 		/// <summary>

@@ -1,0 +1,138 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LE.Tests
+{
+	// Area C of jobs.md: the panes beside the main window's catalogue list (search, filter,
+	// collections, A-Z bar, favourites, to-do), opened as the View menu opens them
+	// (CollectionItemList2Control.ShowPane) and driven through their own controls.
+	[Collection(DatabaseCollection.Name)]
+	public class ListPaneTests : IDisposable
+	{
+		private readonly Form window = new Form();
+		private readonly int dune, emma, duneMessiah;
+		private readonly CollectionItemList2Control list;
+
+		public ListPaneTests(DatabaseFixture database)
+		{
+			database.Reset();
+			ItemTests.Start();
+			dune = ItemTests.NewItem(Media.MediaTypes.PRINT, "Dune");
+			emma = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Emma");
+			duneMessiah = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Dune Messiah");
+			list = ItemTests.OpenList(window);
+		}
+
+		public void Dispose()
+		{
+			window.Dispose();
+		}
+
+		private T Pane<T>(CollectionItemList2Control.Panes pane) where T : Control
+		{
+			list.ShowPane(pane);
+			return ItemTests.AllControls(list).OfType<T>().Single();
+		}
+
+		[Fact]
+		public void C2_SearchFindsTheMatchingRowsInTurnAndThenSaysThereAreNoMore()
+		{
+			SearchListControl search = Pane<SearchListControl>(CollectionItemList2Control.Panes.Search);
+			((TextBoxControl)search.Controls.Find("searchTextBox", true).Single()).Text = "dune";
+			Button forward = (Button)search.Controls.Find("searchForwardButton", true).Single();
+			int[] shown = ItemTests.IDs(list);
+			int[] expected = shown.Where(id => id != emma).ToArray();
+
+			forward.PerformClick();
+			int first = list.SelectedRowID;
+			forward.PerformClick();
+			int second = list.SelectedRowID;
+			using (DialogDriver driver = new DialogDriver(DialogDriver.Reply(DialogResult.OK)))
+			{
+				forward.PerformClick();
+				ItemTests.AssertAnswered(driver);
+				Assert.Contains("No item was found", driver.Shown[0]);
+			}
+
+			Assert.Equal(expected, new[] { first, second });
+		}
+
+		[Fact]
+		public void C6_C7_TheAToZBarShowsOneGroupOfTitlesAndClearingTheFiltersShowsAllAgain()
+		{
+			Button cd = (Button)list.Controls.Find("filterCDButton", true).Single();
+			cd.PerformClick();
+
+			Assert.Equal(new[] { dune, duneMessiah }, ItemTests.IDs(list).OrderBy(id => id));
+			Assert.True(list.CollectionView.IsFiltered);
+			Assert.True(list.Controls.Find("filterWarningPanel", true).Single().Visible);
+
+			ItemTests.ClickLink((LinkLabel)list.Controls.Find("clearFiltersLinkLabel", true).Single());
+
+			Assert.Equal(new[] { dune, emma, duneMessiah }, ItemTests.IDs(list).OrderBy(id => id));
+			Assert.False(list.Controls.Find("filterWarningPanel", true).Single().Visible);
+		}
+
+		[Fact]
+		public void C3_ACustomFilterShowsOnlyTheMatchingItemsAndIsSavedUnderItsName()
+		{
+			FilterListControl filter = Pane<FilterListControl>(CollectionItemList2Control.Panes.Filter);
+			ComboBox field = (ComboBox)filter.Controls.Find("fieldListComboBox", true).Single();
+			field.SelectedIndex = field.FindStringExact("Title");
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					ComboBox condition = (ComboBox)form.Controls.Find("conditionComboBox", true).Single();
+					condition.SelectedIndex = condition.FindStringExact("Contains");
+					form.Controls.Find("textValue1ComboBox", true).Single().Text = "Dune";
+					((Button)form.Controls.Find("OKButton", true).Single()).PerformClick();
+				},
+				form =>
+				{
+					form.Controls.Find("itemTextBox", true).Single().Text = "Dune titles";
+					form.AcceptButton.PerformClick();
+				}))
+			{
+				((Button)filter.Controls.Find("addFilterButton", true).Single()).PerformClick();
+				((Button)filter.Controls.Find("applyFilterButton", true).Single()).PerformClick();
+				ItemTests.AssertAnswered(driver);
+			}
+
+			Assert.Equal(new[] { dune, duneMessiah }, ItemTests.IDs(list).OrderBy(id => id));
+			Assert.True(list.CollectionView.IsFiltered);
+			using (UserFilterList saved = new UserFilterList(Security.User.ID))
+			{
+				Assert.Equal(1, saved.Count);
+				Assert.Equal("Dune titles", saved.GetFieldAsString(0, "Name"));
+				Assert.Equal(saved.GetFieldAsInt(0, "ID"), list.CollectionView.CustomFilterID);
+			}
+		}
+
+		[Fact]
+		public void C4_ASavedFilterChosenFromTheSavedFiltersIsApplied()
+		{
+			FilterList emmaOnly = new FilterList();
+			Filter title = new Filter();
+			title.FieldName = "Title";
+			title.DataType = Constants.DATATYPE_STRING;
+			title.MediaType = Media.MediaTypes.ALL;
+			title.ConditionOperator = new FilterCondition(Janus.Windows.GridEX.ConditionOperator.Equal);
+			title.Value = "Emma";
+			emmaOnly.Add(title);
+			Assert.True(emmaOnly.SaveToDatabase("Emma"));
+			FilterListControl filter = Pane<FilterListControl>(CollectionItemList2Control.Panes.Filter);
+
+			using (DialogDriver driver = new DialogDriver(form => ((Button)form.Controls.Find("loadButton", true).Single()).PerformClick()))
+			{
+				ItemTests.ClickLink((LinkLabel)filter.Controls.Find("loadFilterLinkLabel", true).Single());
+				ItemTests.AssertAnswered(driver);
+			}
+
+			Assert.Equal(new[] { emma }, ItemTests.IDs(list));
+			Assert.Equal(emmaOnly.ID, list.CollectionView.CustomFilterID);
+		}
+	}
+}
