@@ -36,7 +36,7 @@ namespace LE
 		private System.Windows.Forms.Label genderLabel;
 		private ComboBoxControl genderComboBoxControl;
 		private System.Windows.Forms.Label dateOfBirthLabel;
-		private Janus.Windows.CalendarCombo.CalendarCombo dateOfBirthCalendarCombo;
+		private DatePickerControl dateOfBirthDatePickerControl;
 		private System.Windows.Forms.Button addressButton;
 		private System.Windows.Forms.Label notesLabel;
 		private System.Windows.Forms.TextBox notesTextBox;
@@ -122,7 +122,7 @@ namespace LE
 				UI.BindToControl(this.user, "MiddleName", this.middleNameTextBox);
 				UI.BindToControl(this.user, "LastName", this.lastNameTextBox);
 				UI.BindToControl(this.user.ListOfGenders, "Description", "ID", this.user, "GenderID", this.genderComboBoxControl);
-				UI.BindToControl(this.user, "DateOfBirth", this.dateOfBirthCalendarCombo);
+				UI.BindToControl(this.user, "DateOfBirth", this.dateOfBirthDatePickerControl);
 				UI.BindToControl(this.user, "Notes", this.notesTextBox);
 
 				UI.BindToControl(this.user.ListOfMembershipRoles, "Name", "ID", this.user, "MembershipRoleID", this.roleComboBoxControl);
@@ -481,7 +481,7 @@ namespace LE
 			this.genderLabel = new System.Windows.Forms.Label();
 			this.genderComboBoxControl = new LE.ComboBoxControl();
 			this.dateOfBirthLabel = new System.Windows.Forms.Label();
-			this.dateOfBirthCalendarCombo = new Janus.Windows.CalendarCombo.CalendarCombo();
+			this.dateOfBirthDatePickerControl = new LE.DatePickerControl();
 			this.addressButton = new System.Windows.Forms.Button();
 			this.notesLabel = new System.Windows.Forms.Label();
 			this.notesTextBox = new System.Windows.Forms.TextBox();
@@ -526,7 +526,7 @@ namespace LE
 			this.detailsTabPage.Controls.Add(this.notesTextBox);
 			this.detailsTabPage.Controls.Add(this.notesLabel);
 			this.detailsTabPage.Controls.Add(this.addressButton);
-			this.detailsTabPage.Controls.Add(this.dateOfBirthCalendarCombo);
+			this.detailsTabPage.Controls.Add(this.dateOfBirthDatePickerControl);
 			this.detailsTabPage.Controls.Add(this.dateOfBirthLabel);
 			this.detailsTabPage.Controls.Add(this.genderComboBoxControl);
 			this.detailsTabPage.Controls.Add(this.genderLabel);
@@ -660,15 +660,12 @@ namespace LE
 			this.dateOfBirthLabel.TabIndex = 26;
 			this.dateOfBirthLabel.Text = "Date of Birth:";
 			// 
-			// dateOfBirthCalendarCombo
+			// dateOfBirthDatePickerControl
 			// 
-			this.dateOfBirthCalendarCombo.IsNullDate = true;
-			this.dateOfBirthCalendarCombo.Location = new System.Drawing.Point(120, 190);
-			this.dateOfBirthCalendarCombo.MinDate = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
-			this.dateOfBirthCalendarCombo.Name = "dateOfBirthCalendarCombo";
-			this.dateOfBirthCalendarCombo.Nullable = true;
-			this.dateOfBirthCalendarCombo.Size = new System.Drawing.Size(130, 21);
-			this.dateOfBirthCalendarCombo.TabIndex = 6;
+			this.dateOfBirthDatePickerControl.Location = new System.Drawing.Point(120, 190);
+			this.dateOfBirthDatePickerControl.Name = "dateOfBirthDatePickerControl";
+			this.dateOfBirthDatePickerControl.Size = new System.Drawing.Size(135, 27);
+			this.dateOfBirthDatePickerControl.TabIndex = 6;
 			// 
 			// addressButton
 			// 

@@ -1,12 +1,13 @@
 /*
  * Answers the modal dialogs that the code under test opens (detail forms, message boxes) while it
  * waits in ShowDialog: a WinForms timer, ticking inside every message loop, hands each new modal
- * form to the next answer in the queue. A modal form that no answer is left for is closed with
+ * form to the next answer in the queue (run from the form's message queue, so that a dialog the
+ * answer opens is answered in turn). A modal form that no answer is left for is closed with
  * Cancel, so a test never hangs; every modal form seen is described in Seen (the message of a
  * message box, else the caption), and an answer that throws is rethrown by Dispose.
  *
  *   using (ModalDriver dialogs = new ModalDriver(f => Fill(f), ModalDriver.Answer(DialogResult.Yes)))
- *       Button(form, "addButton").PerformClick();
+ *       ModalDriver.Click(form, "addButton");
  */
 using System;
 using System.Collections.Generic;
@@ -76,6 +77,21 @@ namespace LE.Tests
 		}
 
 		/// <summary>
+		/// Chooses an entry of the named combo box (or the program's ComboBoxControl) by its text,
+		/// as a user does, and lets its data bindings take the choice.
+		/// </summary>
+		public static void Choose(Control form, string name, string item)
+		{
+			Control control = Find<Control>(form, name);
+			ComboBox box = control is ComboBoxControl ? ((ComboBoxControl)control).Control : (ComboBox)control;
+			box.SelectedIndex = box.FindStringExact(item);
+			if (box.SelectedIndex == -1)
+				throw new InvalidOperationException(name + " has no entry " + item);
+			foreach (Binding binding in box.DataBindings)
+				binding.WriteValue();
+		}
+
+		/// <summary>
 		/// Calls a form's own private event handler, for events (such as a combo box's
 		/// SelectionChangeCommitted) that only a user can raise.
 		/// </summary>
@@ -92,19 +108,22 @@ namespace LE.Tests
 					continue;
 				FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 				Seen.Add(message != null ? (string)message.GetValue(form) : form.Text);
-				try
+				// The answer runs from the form's message queue, not inside this tick, so that the
+				// timer keeps ticking for a dialog the answer itself opens.
+				Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : Answer(DialogResult.Cancel);
+				form.BeginInvoke((Action)(() =>
 				{
-					if (answers.Count > 0)
-						answers.Dequeue()(form);
-					else
-						form.DialogResult = DialogResult.Cancel;
-				}
-				catch (Exception ex)
-				{
-					failure = failure ?? ex;
-					if (!form.IsDisposed)
-						form.DialogResult = DialogResult.Cancel;
-				}
+					try
+					{
+						answer(form);
+					}
+					catch (Exception ex)
+					{
+						failure = failure ?? ex;
+						if (!form.IsDisposed)
+							form.DialogResult = DialogResult.Cancel;
+					}
+				}));
 			}
 		}
 
