@@ -32,6 +32,21 @@ namespace LE.Tests
 			}
 		}
 
+		/// <summary>
+		/// A member who borrows (role Member, active), made through the User data class.
+		/// </summary>
+		private static int NewMember(string lastName)
+		{
+			using (User user = new User(-1))
+			{
+				user.SetFieldValue("LastName", lastName);
+				user.SetFieldValue("MembershipRoleID", 2);
+				StringList errors = new StringList();
+				Assert.True(user.Save(ref errors), errors.Text);
+				return user.ID;
+			}
+		}
+
 		private static void Run(string sql)
 		{
 			StringList errors = new StringList();
@@ -91,6 +106,49 @@ namespace LE.Tests
 				Assert.Equal(1, charges.Count);
 				Assert.Equal(3.00m, charges.GetFieldAsDecimal(0, "Cost"));
 			}
+		}
+	
+		[Fact]
+		public void AReservationQueuedFromTheLoanDialogHandsTheItemToTheReservingMember()
+		{
+			int itemID = NewItem("Reserved");
+			int memberID = NewMember("Waiting");
+			int adminID = Security.User.ID;
+			StringList errors = new StringList();
+			Assert.NotEqual(-1, Loan.NewCheckOut(-1, itemID, adminID, DateTime.Today, DateTime.Today.AddDays(14), "Reserved", ref errors));
+
+			using (LoanDetailForm form = new LoanDetailForm(itemID, print, false))
+			{
+				form.Show();
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Click(f, "addButton");
+					ModalDriver.Click(f, "doneButton");
+				}, f => PickUser(f, memberID)))
+					ModalDriver.Invoke(form, "reservationsLinkLabel_LinkClicked", null, null);
+				Assert.Equal(memberID, Reservation.GetIDOfUserForNextReservation(itemID));
+				ModalDriver.Click(form, "OKButton");
+			}
+			Assert.False(Loan.IsCollectionItemOnLoan(itemID));
+
+			// Lending it to someone else is queried: Discard hands the loan to the member in turn.
+			using (LoanDetailForm form = new LoanDetailForm(itemID, print, false))
+			{
+				form.Show();
+				using (new ModalDriver(f => PickUser(f, adminID)))
+					ModalDriver.Click(form, "editUserButton");
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Find<RadioButton>(f, "discardRadioButton").Checked = true;
+					ModalDriver.Click(f, "proceedButton");
+				}))
+					ModalDriver.Click(form, "OKButton");
+				Assert.Equal(DialogResult.None, form.DialogResult);
+				ModalDriver.Click(form, "OKButton");
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+			Assert.Equal(memberID, Loan.GetUserIDForLoan(itemID));
+			Assert.Equal(-1, Reservation.GetIDOfUserForNextReservation(itemID));
 		}
 	}
 }

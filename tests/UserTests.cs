@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -76,6 +77,61 @@ namespace LE.Tests
 				Assert.Equal(DialogResult.None, form.DialogResult);
 				Assert.Null(form.User);
 				Assert.Equal("", ModalDriver.Find<TextBox>(form, "passwordTextBox").Text);
+			}
+		}
+	
+		[Fact]
+		public void AChargeOnAMembersAccountIsSettledByAPaymentAllocatedToIt()
+		{
+			int memberID;
+			using (User member = new User(-1))
+			{
+				member.SetFieldValue("LastName", "Payer");
+				member.SetFieldValue("MembershipRoleID", 2);
+				StringList errors = new StringList();
+				Assert.True(member.Save(ref errors), errors.Text);
+				memberID = member.ID;
+			}
+
+			int chargeID, paymentID;
+			using (UserDetailForm form = new UserDetailForm(memberID))
+			{
+				form.Show();
+				ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 2;
+				UserChargeListControl account = ModalDriver.Find<UserChargeListControl>(form, "userChargeListControl");
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Type(f, "descriptionTextBox", "Lost card");
+					ModalDriver.Type(f, "costTextBox", "5");
+					ModalDriver.Click(f, "OKButton");
+				}))
+					ModalDriver.Click(form, "addChargeButton");
+				chargeID = account.ID;
+
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Type(f, "paymentValueTextBox", "5");
+					ModalDriver.Invoke(f, "tipControl_OnTipClicked");
+					ModalDriver.Click(f, "addButton");
+					ModalDriver.Click(f, "OKButton");
+				}, f =>
+				{
+					ModalDriver.Click(f, "editButton");
+					ModalDriver.Type(f, "paymentValueTextBox", "5");
+					ModalDriver.Click(f, "OKButton");
+				}, f => ModalDriver.Invoke(ModalDriver.Find<UserChargeListControl>(f, "userChargeListControl"), "chargeListGrid_RowDoubleClick", null, null)))
+					ModalDriver.Click(form, "addPaymentButton");
+				paymentID = account.ID;
+				ModalDriver.Click(form, "OKButton");
+			}
+
+			using (ChargeList account = new ChargeList(memberID, true, true))
+			{
+				int charge = Enumerable.Range(0, account.Count).Single(i => account.GetFieldAsInt(i, "ID") == chargeID);
+				int payment = Enumerable.Range(0, account.Count).Single(i => account.GetFieldAsInt(i, "ID") == paymentID);
+				Assert.Equal("CHRG Lost card 5.00 settled", account.GetFieldAsString(charge, "Type") + " " + account.GetFieldAsString(charge, "Description") + " " + account.GetFieldAsDecimal(charge, "Cost").ToString("0.00") + (account.GetFieldAsBool(charge, "IsSettled") ? " settled" : ""));
+				Assert.Equal("PYMT 5.00 settled", account.GetFieldAsString(payment, "Type") + " " + account.GetFieldAsDecimal(payment, "Cost").ToString("0.00") + (account.GetFieldAsBool(payment, "IsSettled") ? " settled" : ""));
+				Assert.Equal(0m, account.CalculateBalance());
 			}
 		}
 	}

@@ -4,7 +4,8 @@
  * PaymentAllocation_GetByID. Passing a payment ID and -1 first adds an allocation under that
  * payment through PaymentAllocation_Add. Save validates and writes the charge and amount through
  * PaymentAllocation_UpdateByID; an allocation needs a charge and an amount above zero that
- * neither the payment's unallocated amount nor the charge's unpaid balance is below.
+ * neither the payment's unallocated amount nor the charge's unpaid balance is below. Saving or
+ * removing an allocation saves its charge and payment again, so their settled flags follow.
  */
 using System;
 using System.Data;
@@ -147,8 +148,11 @@ namespace LE
 				data.AddParameter("@ID", IDOfPaymentAllocation);
 				data.AddParameter("@AllocatedToID", GetField("AllocatedToID"));
 				data.AddParameter("@Paid", GetField("Paid"));
-				return data.Execute("PaymentAllocation_UpdateByID");
+				if (!data.Execute("PaymentAllocation_UpdateByID"))
+					return false;
 			}
+			UpdateSettledStatus();
+			return true;
 		}
 
 		public override bool Remove()
@@ -156,8 +160,25 @@ namespace LE
 			using (DataObject data = new DataObject())
 			{
 				data.AddParameter("@ID", IDOfPaymentAllocation);
-				return data.Execute("PaymentAllocation_RemoveByID");
+				if (!data.Execute("PaymentAllocation_RemoveByID"))
+					return false;
 			}
+			UpdateSettledStatus();
+			return true;
+		}
+
+		/// <summary>
+		/// Saves the charge and the payment of this allocation again, which stores whether each
+		/// is now settled.
+		/// </summary>
+		private void UpdateSettledStatus()
+		{
+			StringList errorList = new StringList();
+			if (GetFieldAsInt("AllocatedToID") > 0)
+				using (Charge charge = new Charge(GetFieldAsInt("AllocatedToID")))
+					charge.Save(ref errorList);
+			using (Payment payment = new Payment(GetFieldAsInt("ParentID")))
+				payment.Save(ref errorList);
 		}
 
 		#endregion

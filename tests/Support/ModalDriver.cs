@@ -65,15 +65,34 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// Types text into the named box as a user does: the text, then its data bindings take it
-		/// as they do when the box loses focus.
+		/// Types text into the named box (or the program's box control) as a user does: the text,
+		/// then the data bindings of the box and its inner controls take it as on leaving the box.
 		/// </summary>
 		public static void Type(Control form, string name, string text)
 		{
 			Control box = Find<Control>(form, name);
-			box.Text = text;
-			foreach (Binding binding in box.DataBindings)
+			TextBoxBase inner = box as TextBoxBase ?? Inner(box);
+			(inner ?? box).Text = text;
+			WriteBindings(box);
+		}
+
+		private static TextBoxBase Inner(Control control)
+		{
+			foreach (Control child in control.Controls)
+			{
+				TextBoxBase box = child as TextBoxBase ?? Inner(child);
+				if (box != null)
+					return box;
+			}
+			return null;
+		}
+
+		private static void WriteBindings(Control control)
+		{
+			foreach (Binding binding in control.DataBindings)
 				binding.WriteValue();
+			foreach (Control child in control.Controls)
+				WriteBindings(child);
 		}
 
 		/// <summary>
@@ -131,7 +150,7 @@ namespace LE.Tests
 		{
 			timer.Dispose();
 			if (failure != null)
-				throw new InvalidOperationException("A dialog answer failed: " + failure.Message, failure);
+				throw new InvalidOperationException("A dialog answer failed: " + failure.Message + " (dialogs seen: " + string.Join(" | ", Seen) + ")", failure);
 		}
 	}
 }
