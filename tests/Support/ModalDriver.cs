@@ -96,6 +96,17 @@ namespace LE.Tests
 		}
 
 		/// <summary>
+		/// Changes the named control as a user does (ticks a box, sets a number), then lets its data
+		/// bindings take the change.
+		/// </summary>
+		public static void Set<T>(Control form, string name, Action<T> change) where T : Control
+		{
+			T control = Find<T>(form, name);
+			change(control);
+			WriteBindings(control);
+		}
+
+		/// <summary>
 		/// Chooses an entry of the named combo box (or the program's ComboBoxControl) by its text,
 		/// as a user does, and lets its data bindings take the choice.
 		/// </summary>

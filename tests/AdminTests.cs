@@ -1,0 +1,225 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LE.Tests
+{
+	// Administration (jobs.md area J): the Tools commands' dialogs as mainForm opens them, and the
+	// edition limits the program's own checks apply.
+	[Collection(DatabaseCollection.Name)]
+	public class AdminTests
+	{
+		private readonly DatabaseFixture database;
+
+		public AdminTests(DatabaseFixture database)
+		{
+			this.database = database;
+			Security.Initialize(User.GetDefaultUser());
+			// As start-up does before any window opens.
+			if (!Helper.DoesPersonalSettingsFolderExist())
+				Helper.CreatePersonalSettingsFolder();
+		}
+
+		private static DataTable Query(string sql)
+		{
+			StringList errors = new StringList();
+			DataTable table = DataObject.OpenQuery(sql, ref errors);
+			Assert.Equal("", errors.Text);
+			return table;
+		}
+
+		[Fact]
+		public void SettingsChangedInTheSettingsDialogAreSavedAndReadBack()
+		{
+			try
+			{
+				using (SettingDetailForm form = new SettingDetailForm())
+				{
+					form.Show();
+					ModalDriver.Type(form, "nameTextBox", "Town Library");
+					ModalDriver.Find<RadioButton>(form, "publicLibraryRadioButton").Checked = true;
+					ModalDriver.Find<TabControl>(form, "tabControl").SelectedTab = ModalDriver.Find<TabPage>(form, "internetTabPage");
+					ModalDriver.Set<CheckBox>(form, "userProxyServerCheckBox", box => box.Checked = true);
+					ModalDriver.Type(form, "proxyServerTextBox", "proxy.example");
+					ModalDriver.Set<NumericUpDown>(form, "proxyPortNumericUpDown", box => box.Value = 8080);
+					ModalDriver.Find<RadioButton>(form, "useCustomProxyCredentialsRadioButton").Checked = true;
+					ModalDriver.Type(form, "proxyUsernameTextBox", "librarian");
+					ModalDriver.Type(form, "proxyPasswordTextBox", "pass word");
+					ModalDriver.Find<TabControl>(form, "tabControl").SelectedTab = ModalDriver.Find<TabPage>(form, "devicesTabPage");
+					ModalDriver.Type(form, "CDDriveLetterTextBox", "E");
+					ModalDriver.Click(form, "OKButton");
+				}
+
+				AppSetting saved = new AppSetting();
+				Assert.Equal("Town Library", saved.GetFieldAsString("Name"));
+				Assert.True(saved.IsLendingLibrary);
+				Assert.Equal("proxy.example:8080 librarian/pass word", saved.ProxyServer + ":" + saved.ProxyPort + " " + saved.ProxyUsername + "/" + saved.ProxyPassword);
+				Assert.False(saved.UseDefaultProxyCredentials);
+				string stored = (string)Query("SELECT ProxyPassword FROM Setting").Rows[0][0];
+				Assert.NotEqual("pass word", stored);
+				Assert.NotEqual("", stored);
+				Assert.Equal("E", new UserSetting().CDRomDriveLetter);
+			}
+			finally
+			{
+				database.Reset();
+				Setting.Global.Refresh();
+			}
+		}
+	
+		[Fact]
+		public void TheBackupCommandCopiesTheLibraryToAFolderWhoseDatabaseTheRestoreCommandBringsBack()
+		{
+			string root = Path.Combine(Path.GetTempPath(), "le-backup-" + Guid.NewGuid().ToString("N"));
+			string shared = Path.Combine(root, "Shared"), folder = Path.Combine(root, "Backup");
+			string sharedBefore = Setting.User.PathOfSharedFolder;
+			try
+			{
+				Helper.CreateSharedSettingsFolder(shared);
+				Setting.User.PathOfSharedFolder = shared;
+				File.WriteAllText(Path.Combine(shared, "Media", "cover.jpg"), "picture");
+				Media music = new Media("MUSIC");
+				int artistID = Artist.GetOrAddArtist("Kept Safe", "", music);
+
+				using (BackupForm form = new BackupForm(BackupForm.BackupType.Backup))
+				{
+					form.Show();
+					ModalDriver.Type(form, "folderTextBox", folder);
+					using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.OK)))
+					{
+						ModalDriver.Click(form, "OKButton");
+						Assert.Equal(new[] { "Backup Confirmation" }, dialogs.Seen);
+					}
+					Assert.Equal(DialogResult.OK, form.DialogResult);
+				}
+				Assert.True(File.Exists(Path.Combine(folder, "LE.bak")));
+				Assert.Equal("picture", File.ReadAllText(Path.Combine(folder, "Media", "cover.jpg")));
+				Assert.NotEmpty(Directory.GetFiles(Path.Combine(folder, "Settings")));
+				Assert.Equal(folder, Setting.User.BackupFolder);
+
+				using (ArtistList artists = new ArtistList(music))
+					Assert.True(artists.Remove(artistID));
+
+				// The restore command refuses a folder that holds no backup and stays open.
+				using (BackupForm form = new BackupForm(BackupForm.BackupType.Restore))
+				{
+					form.Show();
+					ModalDriver.Type(form, "folderTextBox", shared);
+					using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.OK)))
+					{
+						ModalDriver.Click(form, "OKButton");
+						Assert.Contains("The folder does not hold a database backup", dialogs.Seen.Single());
+					}
+					Assert.Equal(DialogResult.None, form.DialogResult);
+				}
+
+				// With a backup it restores the database and then restarts the program, which would
+				// end this test run: its database step runs here on its own.
+				MethodInfo run = typeof(BackupForm).GetMethod("RunDatabaseCommand", BindingFlags.NonPublic | BindingFlags.Static);
+				string restore = (string)typeof(BackupForm).GetField("SQL_RESTOREDATABASE", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+				object[] arguments = { restore, Path.Combine(folder, "LE.bak"), true, new StringList() };
+				Assert.True((bool)run.Invoke(null, arguments), ((StringList)arguments[3]).Text);
+				using (ArtistList artists = new ArtistList(music))
+					Assert.NotEqual(-1, artists.FindRow("ID", artistID));
+			}
+			finally
+			{
+				Setting.User.PathOfSharedFolder = sharedBefore;
+				Directory.Delete(root, true);
+			}
+		}
+	
+		[Fact]
+		public void AStaleLockOnAUserIsListedAndRemovedFromTheLockListThatEditingOffers()
+		{
+			int userID;
+			using (User user = new User(-1))
+			{
+				user.SetFieldValue("LastName", "Locked");
+				user.SetFieldValue("MembershipRoleID", 2);
+				StringList errors = new StringList();
+				Assert.True(user.Save(ref errors), errors.Text);
+				userID = user.ID;
+			}
+			int lockID;
+			using (Lock stale = User.AddLock(userID))
+				lockID = stale.ID;
+
+			using (UserListForm form = new UserListForm(userID) { CloseOnDoubleClick = false })
+			{
+				form.Show();
+				string[] lockRow = null;
+				using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.Yes), f =>
+				{
+					ListView locks = ModalDriver.Find<ListView>(f, "lockListView");
+					ListViewItem row = locks.Items.Cast<ListViewItem>().Single(item => (int)item.Tag == lockID);
+					lockRow = row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text).ToArray();
+					row.Selected = true;
+					ModalDriver.Click(f, "removeButton");
+					ModalDriver.Click(f, "doneButton");
+				}, ModalDriver.Answer(DialogResult.Yes), f => ModalDriver.Click(f, "cancelButton")))
+				{
+					ModalDriver.Click(form, "editButton");
+					Assert.Equal(4, dialogs.Seen.Count);
+					Assert.StartsWith("User Details", dialogs.Seen[3]);
+				}
+				Assert.Equal(new[] { "User", "Locked", "LE Admin" }, lockRow.Take(3));
+			}
+			Assert.False(User.IsLocked(userID));
+		}
+
+		[Fact]
+		public void TheDatabaseQueryWindowShowsTheRowsOfAQueryAndTheErrorOfABadOne()
+		{
+			using (SQLForm form = new SQLForm())
+			{
+				form.Show();
+				ModalDriver.Type(form, "queryTextBox", "SELECT Code, Name FROM MembershipRole ORDER BY ID");
+				ModalDriver.Click(form, "runButton");
+				DataTable rows = (DataTable)ModalDriver.Find<DataGridView>(form, "resultsGrid").DataSource;
+				Assert.Equal(new[] { "ADMIN", "MEMBER" }, rows.Rows.Cast<DataRow>().Select(row => (string)row["Code"]).Take(2));
+
+				ModalDriver.Type(form, "queryTextBox", "SELECT Nothing FROM NoSuchTable");
+				ModalDriver.Click(form, "runButton");
+				Assert.Null(ModalDriver.Find<DataGridView>(form, "resultsGrid").DataSource);
+				Assert.Contains("NoSuchTable", form.Controls.Cast<Control>().Single(c => c.Name == "statusLabel").Text);
+			}
+		}
+
+		[Fact]
+		public void TheTrialEditionRefusesAnItemBeyondItsFiftieth()
+		{
+			try
+			{
+				database.Reset();
+				int count = Convert.ToInt32(Query("SELECT COUNT(ID) FROM CollectionItem").Rows[0][0]);
+				Query("INSERT INTO CollectionItem (Title, MediaTypeID) SELECT TOP " + (49 - count) + " Name, 2 FROM DatabaseField");
+				Assert.False(License.IsMaximumNoOfCollectionItemsExceeded());
+				Query("INSERT INTO CollectionItem (Title, MediaTypeID) VALUES ('Fiftieth', 2)");
+				Assert.True(License.IsMaximumNoOfCollectionItemsExceeded());
+
+				using (Form window = new Form())
+				using (CollectionItemList2Control list = new CollectionItemList2Control())
+				{
+					window.Controls.Add(list);
+					window.Show();
+					list.Open(new Media("PRINT"));
+					using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.OK)))
+					{
+						list.Add();
+						Assert.Equal(new[] { License.ERROR_FEATUREMAXIMUMVALUE }, dialogs.Seen);
+					}
+				}
+				Assert.Equal(50, Convert.ToInt32(Query("SELECT COUNT(ID) FROM CollectionItem").Rows[0][0]));
+			}
+			finally
+			{
+				database.Reset();
+			}
+		}
+	}
+}
