@@ -150,5 +150,43 @@ namespace LE.Tests
 			Assert.Equal(memberID, Loan.GetUserIDForLoan(itemID));
 			Assert.Equal(-1, Reservation.GetIDOfUserForNextReservation(itemID));
 		}
+	
+		[Fact]
+		public void ALoanSchemeAddedThroughTheSchemeListSetsTheDueDateOfItsItems()
+		{
+			int schemeID;
+			using (LoanSchemeListForm form = new LoanSchemeListForm(-1) { CloseOnDoubleClick = false })
+			{
+				form.Show();
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Type(f, "nameTextBox", "Short loan");
+					ModalDriver.Set<CheckBox>(f, "allowLoansCheckBox", box => box.Checked = true);
+					ModalDriver.Find<TabControl>(f, "membershipRoleTab").SelectedTab = ModalDriver.Find<TabPage>(f, "settingsTabPage");
+					ModalDriver.Type(f, "defaultLoanPeriodEditBox", "7");
+					ModalDriver.Set<CalendarCombo>(f, "defaultReturnTimeDateTimePicker", box => { box.IsNullDate = false; box.Value = new DateTime(1900, 1, 1, 12, 30, 0); });
+					ModalDriver.Click(f, "OKButton");
+				}))
+					ModalDriver.Click(form, "addButton");
+				schemeID = form.SelectedRowID;
+			}
+			using (LoanSchemeList schemes = new LoanSchemeList())
+			{
+				int row = Enumerable.Range(0, schemes.Count).Single(i => schemes.GetFieldAsInt(i, "ID") == schemeID);
+				Assert.Equal("Short loan", schemes.GetFieldAsString(row, "Name"));
+			}
+
+			int itemID = NewItem("Pamphlet");
+			using (PrintItem item = new PrintItem(itemID))
+			{
+				item.SetFieldValue("LoanSchemeID", schemeID);
+				StringList errors = new StringList();
+				Assert.True(item.Save(ref errors), errors.Text);
+			}
+			StringList details = new StringList();
+			DateTime start = new DateTime(2030, 3, 1);
+			Assert.Equal(start.AddDays(7).AddHours(12).AddMinutes(30), Loan.GetDueDateForNewLoan(start, Security.User.ID, itemID, ref details).Value);
+			Assert.True(Loan.CanCollectionItemBeLoaned(itemID, ref details));
+		}
 	}
 }

@@ -134,5 +134,50 @@ namespace LE.Tests
 				Assert.Equal(0m, account.CalculateBalance());
 			}
 		}
+	
+		[Fact]
+		public void ARoleAddedFromAUsersRolePickerGrantsThePermissionsTickedInIt()
+		{
+			int userID, roleID = -1;
+			using (UserDetailForm form = new UserDetailForm(-1))
+			{
+				form.Show();
+				ModalDriver.Type(form, "lastNameTextBox", "Volunteer");
+				ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+				ComboBoxControl role = ModalDriver.Find<ComboBoxControl>(form, "roleComboBoxControl");
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Click(f, "addButton");
+					roleID = ((MembershipRoleListForm)f).SelectedRowID;
+					ModalDriver.Invoke(f, "membershipRoleListBox_DoubleClick", null, null);
+				}, f =>
+				{
+					ModalDriver.Type(f, "nameTextBox", "Shelver");
+					ModalDriver.Find<RadioButton>(f, "nonInteractiveRoleRadioButton").Checked = true;
+					TabControl tabs = ModalDriver.Find<TabControl>(f, "membershipRoleTab");
+					tabs.SelectedTab = ModalDriver.Find<TabPage>(f, "permissionsTabPage");
+					ModalDriver.Set<CheckBox>(f, "browseCheckBox", box => box.Checked = true);
+					ModalDriver.Set<CheckBox>(f, "editCheckBox", box => box.Checked = true);
+					ModalDriver.Set<CheckBox>(f, "addNewCheckBox", box => box.Checked = false);
+					ModalDriver.Set<CheckBox>(f, "editSystemCheckBox", box => box.Checked = false);
+					tabs.SelectedTab = ModalDriver.Find<TabPage>(f, "loansTabPage");
+					ModalDriver.Choose(f, "loanSchemeComboBoxControl", "Standard");
+					ModalDriver.Click(f, "OKButton");
+				}))
+					ModalDriver.Click(role, "editButton");
+				ModalDriver.Click(form, "OKButton");
+				userID = form.ID;
+			}
+
+			using (User user = new User(userID))
+			{
+				Assert.Equal(roleID, user.MembershipRoleID);
+				Security.Initialize(user);
+			}
+			Assert.True(Security.CanBrowse() && Security.CanEdit());
+			Assert.False(Security.CanAdd());
+			Assert.False(Security.MembershipRole.GetFieldAsBool("AllowEditSettings"));
+			Assert.Equal(1, Security.MembershipRole.GetFieldAsInt("LoanSchemeID"));
+		}
 	}
 }
