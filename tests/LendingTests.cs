@@ -69,6 +69,18 @@ namespace LE.Tests
 		{
 			database.Reset();
 			Run("UPDATE LoanScheme SET ApplyOverdueFees = 1, DailyOverdueFee = 0.5 WHERE ID = 1");
+			try
+			{
+				CheckOutAndInLate();
+			}
+			finally
+			{
+				Run("UPDATE LoanScheme SET ApplyOverdueFees = 0, DailyOverdueFee = 0 WHERE ID = 1");
+			}
+		}
+
+		private void CheckOutAndInLate()
+		{
 			int itemID = NewItem("Atlas");
 			int userID = Security.User.ID;
 
@@ -187,6 +199,38 @@ namespace LE.Tests
 			DateTime start = new DateTime(2030, 3, 1);
 			Assert.Equal(start.AddDays(7).AddHours(12).AddMinutes(30), Loan.GetDueDateForNewLoan(start, Security.User.ID, itemID, ref details).Value);
 			Assert.True(Loan.CanCollectionItemBeLoaned(itemID, ref details));
+		}
+	
+		[Fact]
+		public void TheManageLoansWindowShowsTheOverdueLoansAndChecksOneIn()
+		{
+			int onTimeID = NewItem("On time");
+			int lateID = NewItem("Late");
+			int memberID = NewMember("Borrower");
+			StringList errors = new StringList();
+			Loan.NewCheckOut(-1, onTimeID, memberID, DateTime.Today, DateTime.Today.AddDays(14), "On time", ref errors);
+			Loan.NewCheckOut(-1, lateID, memberID, DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-6), "Late", ref errors);
+			Assert.Equal("", errors.Text);
+
+			using (LoanManagementForm form = new LoanManagementForm(print))
+			{
+				form.Show();
+				ListView loans = ModalDriver.Find<ListView>(form, "loanListView");
+				Func<string, ListViewItem> row = title => loans.Items.Cast<ListViewItem>().SingleOrDefault(item => item.Text == title);
+				Assert.NotNull(row("On time"));
+				Assert.Equal(System.Drawing.Color.Red, row("Late").ForeColor);
+
+				ModalDriver.Find<CheckBox>(form, "overdueOnlyCheckBox").Checked = true;
+				Assert.Null(row("On time"));
+				Assert.All(loans.Items.Cast<ListViewItem>(), item => Assert.Equal(System.Drawing.Color.Red, item.ForeColor));
+
+				row("Late").Selected = true;
+				using (new ModalDriver(f => ModalDriver.Click(f, "OKButton")))
+					ModalDriver.Click(form, "checkInButton");
+				Assert.Null(row("Late"));
+			}
+			Assert.False(Loan.IsCollectionItemOnLoan(lateID));
+			Assert.True(Loan.IsCollectionItemOnLoan(onTimeID));
 		}
 	}
 }

@@ -1,4 +1,4 @@
-/* Loans of an item or of a user (-1 for either means any); only current loans unless @ShowAll is set. */
+/* Loans of an item or of a user (-1 for either means any), with the item's title; only current loans unless @ShowAll is set. */
 CREATE PROCEDURE [dbo].[CollectionItemLoan_ListByCollectionItemID]
 			@CollectionItemID int,
 			@UserID int,
@@ -12,7 +12,8 @@ BEGIN
 			UserTransaction.StartDate,
 			UserTransaction.DueDate,
 			UserTransaction.ReturnedDate,
-			dbo.GetFullName([User].LastName, [User].FirstName) AS Name
+			dbo.GetFullName([User].LastName, [User].FirstName) AS Name,
+			(SELECT CollectionItem.Title FROM CollectionItem WHERE CollectionItem.ID = UserTransaction.CollectionItemID) AS Title
 	FROM UserTransaction, [User]
 	WHERE UserTransaction.Type = 'LOAN'
 	AND [User].ID = UserTransaction.UserID
