@@ -179,5 +179,57 @@ namespace LE.Tests
 			Assert.False(Security.MembershipRole.GetFieldAsBool("AllowEditSettings"));
 			Assert.Equal(1, Security.MembershipRole.GetFieldAsInt("LoanSchemeID"));
 		}
+	
+		private static int NewMember(string lastName)
+		{
+			using (User member = new User(-1))
+			{
+				member.SetFieldValue("LastName", lastName);
+				member.SetFieldValue("MembershipRoleID", 2);
+				StringList errors = new StringList();
+				Assert.True(member.Save(ref errors), errors.Text);
+				return member.ID;
+			}
+		}
+
+		private static void AddToAccount(int userID, string type, decimal amount)
+		{
+			StringList errors = new StringList();
+			DataObject.OpenQuery("INSERT INTO UserTransaction (Type, UserID, Description, StartDate, Cost, IsSettled) VALUES ('" + type + "', " + userID + ", 'Test', '20300101', " + amount + ", 0)", ref errors);
+			Assert.Equal("", errors.Text);
+		}
+
+		[Fact]
+		public void TheManageUsersWindowShowsWhoOwesTheLibraryAndEditsAMember()
+		{
+			int owingID = NewMember("Owing");
+			AddToAccount(owingID, "CHRG", 5);
+			AddToAccount(owingID, "PYMT", 2);
+			int inCreditID = NewMember("InCredit");
+			AddToAccount(inCreditID, "PYMT", 4);
+
+			using (UserManagementForm form = new UserManagementForm(new Media("ALL")))
+			{
+				form.Show();
+				ListView users = ModalDriver.Find<ListView>(form, "userListView");
+				Func<int, ListViewItem> row = id => users.Items.Cast<ListViewItem>().SingleOrDefault(item => (int)item.Tag == id);
+				Assert.Equal(System.Drawing.Color.Red, row(owingID).ForeColor);
+				Assert.NotEqual(System.Drawing.Color.Red, row(inCreditID).ForeColor);
+
+				ModalDriver.Find<CheckBox>(form, "owingOnlyCheckBox").Checked = true;
+				Assert.NotNull(row(owingID));
+				Assert.Null(row(inCreditID));
+
+				row(owingID).Selected = true;
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Type(f, "firstNameTextBox", "Still");
+					ModalDriver.Click(f, "OKButton");
+				}))
+					ModalDriver.Click(form, "editButton");
+				Assert.Contains("Still", row(owingID).Text);
+			}
+			Assert.False(User.IsLocked(owingID));
+		}
 	}
 }

@@ -114,14 +114,15 @@ namespace LE
 						balance = charges.CalculateBalance();
 					}
 
-					if (this.owingOnlyCheckBox.Checked && balance <= 0)
+					// The balance is payments less charges, so a member who owes has a negative one.
+					if (this.owingOnlyCheckBox.Checked && balance >= 0)
 						continue;
 
 					ListViewItem item = new ListViewItem(Helper.GetFullNameForDisplay(this.listOfUsers.GetFieldAsString(i, "LastName"), this.listOfUsers.GetFieldAsString(i, "FirstName")));
 					item.SubItems.Add(this.listOfUsers.GetFieldAsString(i, "Code"));
 					item.SubItems.Add(this.listOfUsers.GetFieldAsString(i, "MembershipRoleName"));
 					item.SubItems.Add(balance.ToString("c"));
-					if (balance > 0)
+					if (balance < 0)
 						item.ForeColor = System.Drawing.Color.Red;
 					item.Tag = userID;
 					this.userListView.Items.Add(item);
