@@ -231,5 +231,54 @@ namespace LE.Tests
 			}
 			Assert.False(User.IsLocked(owingID));
 		}
+	
+		[Fact]
+		public void AMembershipRenewedWithItsFeeSettledRollsTheEndDateForward()
+		{
+			int roleID;
+			using (MembershipRole role = new MembershipRole(-1))
+			{
+				role.SetFieldValue("Name", "Annual member");
+				role.SetFieldValue("IsInteractive", false);
+				role.SetFieldValue("LoanSchemeID", 1);
+				role.SetFieldValue("IsRenewalRequired", true);
+				role.SetFieldValue("RenewalPeriod", 12);
+				role.SetFieldValue("IsRenewalFeePayable", true);
+				role.SetFieldValue("RenewalFee", 10m);
+				StringList errors = new StringList();
+				Assert.True(role.Save(ref errors), errors.Text);
+				roleID = role.ID;
+			}
+			int memberID = NewMember("Renewing");
+			using (User member = new User(memberID))
+			{
+				member.SetFieldValue("MembershipRoleID", roleID);
+				member.SetFieldValue("EndDate", new System.Data.SqlTypes.SqlDateTime(new DateTime(2031, 1, 31)));
+				StringList errors = new StringList();
+				Assert.True(member.Save(ref errors), errors.Text);
+			}
+
+			using (UserDetailForm form = new UserDetailForm(memberID))
+			{
+				form.Show();
+				ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+				using (ModalDriver dialogs = new ModalDriver(f => ModalDriver.Click(f, "OKButton"),
+					ModalDriver.Answer(DialogResult.Yes), f => ModalDriver.Click(f, "OKButton"), ModalDriver.Answer(DialogResult.OK)))
+				{
+					ModalDriver.Invoke(form, "renewLinkLabel_LinkClicked", null, null);
+					Assert.Equal(string.Format(User.TEXT_MEMBSERHIPRENEWED, new DateTime(2032, 1, 31).ToShortDateString()), dialogs.Seen.Last());
+				}
+				ModalDriver.Click(form, "OKButton");
+			}
+
+			using (User member = new User(memberID))
+				Assert.Equal(new DateTime(2032, 1, 31), member.GetFieldAsDateTime("EndDate").Value);
+			using (ChargeList account = new ChargeList(memberID, true, true))
+			{
+				int charge = Enumerable.Range(0, account.Count).Single(i => account.GetFieldAsString(i, "Type") == "CHRG");
+				Assert.Equal(10m, account.GetFieldAsDecimal(charge, "Cost"));
+				Assert.True(account.GetFieldAsBool(charge, "IsSettled"));
+			}
+		}
 	}
 }
