@@ -11,6 +11,7 @@ namespace LE.Tests
 	public class LookupTests
 	{
 		private readonly Media music = new Media("MUSIC");
+		private readonly Media print = new Media("PRINT");
 
 		public LookupTests(DatabaseFixture database)
 		{
@@ -67,6 +68,15 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void CharactersAreAddedEditedAndRemovedThroughTheCharacterList()
+		{
+			using (CharacterListForm form = new CharacterListForm(-1, music) { CloseOnDoubleClick = false, AllowMediaTypeChange = true })
+				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "lastNameTextBox", () => form.ID,
+					id => { CharacterList characters = new CharacterList(music); return characters.GetFieldAsString(characters.FindRow("ID", id), "LastName"); },
+					id => new CharacterList(music).FindRow("ID", id) != -1);
+		}
+
+		[Fact]
 		public void CodesAreAddedEditedAndRemovedThroughTheCodeList()
 		{
 			using (CodeListForm form = new CodeListForm(Code.CodeTypes.All, -1, music) { CloseOnDoubleClick = false, AllowMediaTypeChange = true })
@@ -87,6 +97,15 @@ namespace LE.Tests
 				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "nameTextBox", () => form.SelectedRowID,
 					id => { CollectionList collections = new CollectionList(); return collections.GetFieldAsString(collections.FindRow("ID", id), "Name"); },
 					id => new CollectionList().FindRow("ID", id) != -1);
+		}
+
+		[Fact]
+		public void PrintersAreAddedEditedAndRemovedThroughThePrinterList()
+		{
+			using (PrinterListForm form = new PrinterListForm(-1, print))
+				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "nameTextBox", () => form.SelectedRowID,
+					id => { using (Printer printer = new Printer(id)) return printer.GetFieldAsString("Name"); },
+					id => new PrinterList(print).FindRow("ID", id) != -1);
 		}
 
 		[Fact]
