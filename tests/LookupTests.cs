@@ -13,8 +13,11 @@ namespace LE.Tests
 		private readonly Media music = new Media("MUSIC");
 		private readonly Media print = new Media("PRINT");
 
+		private readonly DatabaseFixture database;
+
 		public LookupTests(DatabaseFixture database)
 		{
+			this.database = database;
 			Security.Initialize(User.GetDefaultUser());
 		}
 
@@ -159,6 +162,134 @@ namespace LE.Tests
 				using (new ModalDriver(ModalDriver.Answer(DialogResult.Yes)))
 					ModalDriver.Click(form, "removeButton");
 				Assert.Equal(before, new HolidayList().Count);
+			}
+		}
+	
+		[Fact]
+		public void AFieldRenamedInTheFieldListKeepsItsNewNameAndHint()
+		{
+			DatabaseFieldList fields = new DatabaseFieldList();
+			fields.FillByMediaType(print);
+			int id = Enumerable.Range(0, fields.Count).Select(i => fields[i]).Single(field => field.Name == "Title").ID;
+			try
+			{
+				using (FieldListForm form = new FieldListForm(print))
+				{
+					form.Show();
+					ListBox list = ModalDriver.Find<ListBox>(form, "fieldListBox");
+					list.SelectedIndex = Enumerable.Range(0, list.Items.Count).Single(i => ((DatabaseField)list.Items[i]).ID == id);
+					using (new ModalDriver(f =>
+					{
+						ModalDriver.Type(f, "nameTextBox", "Book title");
+						ModalDriver.Type(f, "hintTextBox", "As printed on the title page.");
+						ModalDriver.Click(f, "OKButton");
+					}))
+						ModalDriver.Click(form, "editButton");
+				}
+				DatabaseField saved = new DatabaseField(id);
+				Assert.Equal("Book title: As printed on the title page.", saved.CustomName + ": " + saved.CustomHint);
+			}
+			finally
+			{
+				database.Reset();
+			}
+		}
+	
+		[Fact]
+		public void AccessionNumbersSwitchedOnForUsersNumberEachNewUserFromTheSeed()
+		{
+			try
+			{
+				using (AccessionNumberForm form = new AccessionNumberForm())
+				{
+					form.Show();
+					ModalDriver.Find<ComboBox>(form, "typeComboBox").SelectedIndex = 4;
+					ModalDriver.Set<CheckBox>(form, "generateNumbersCheckBox", box => box.Checked = true);
+					ModalDriver.Type(form, "defaultLoanPeriodEditBox", "100");
+					ModalDriver.Type(form, "incrementNumericEditBox", "5");
+					ModalDriver.Click(form, "OKButton");
+				}
+				using (User first = new User(-1))
+				using (User second = new User(-1))
+					Assert.Equal("00100 00105", first.GetFieldAsString("Code") + " " + second.GetFieldAsString("Code"));
+			}
+			finally
+			{
+				database.Reset();
+			}
+		}
+
+		/// <summary>
+		/// Opens Tools > Settings as its command does, with the personal folder start-up makes, and
+		/// runs the steps on it; the settings are read back afresh by the caller.
+		/// </summary>
+		private static void InSettings(Action<SettingDetailForm> steps)
+		{
+			if (!Helper.DoesPersonalSettingsFolderExist())
+				Helper.CreatePersonalSettingsFolder();
+			using (SettingDetailForm form = new SettingDetailForm())
+			{
+				form.Show();
+				steps(form);
+			}
+		}
+
+		[Fact]
+		public void TitleArticlesAddedInTheSettingsAreSavedWithThem()
+		{
+			try
+			{
+				InSettings(form =>
+				{
+					ModalDriver.Find<TabControl>(form, "tabControl").SelectedTab = ModalDriver.Find<TabPage>(form, "editingTabPage");
+					using (new ModalDriver(f =>
+					{
+						ModalDriver.Type(f, "wordTextBox", "Der");
+						ModalDriver.Click(f, "addButton");
+						ModalDriver.Click(f, "OKButton");
+					}))
+						ModalDriver.Click(form, "editArticlesButton");
+					Assert.Equal("A;An;Der;The", ModalDriver.Find<TextBox>(form, "articlesTextBox").Text);
+					ModalDriver.Click(form, "OKButton");
+				});
+				Assert.Equal("A;An;Der;The", new AppSetting().TitleShiftWords);
+			}
+			finally
+			{
+				database.Reset();
+				Setting.Global.Refresh();
+			}
+		}
+
+		[Fact]
+		public void TheLibraryAddressIsEnteredFromTheSettings()
+		{
+			try
+			{
+				Setting.Global.IsLendingLibrary = true;
+				Setting.Global.Save();
+				InSettings(form =>
+				{
+					ModalDriver.Find<TabControl>(form, "tabControl").SelectedTab = ModalDriver.Find<TabPage>(form, "libraryTabPage");
+					using (new ModalDriver(f =>
+					{
+						ModalDriver.Type(f, "addressLine1TextBox", "1 High Street");
+						ModalDriver.Type(f, "cityTextBox", "Kingston");
+						ModalDriver.Type(f, "emailTextBox", "desk@library.example");
+						ModalDriver.Click(f, "OKButton");
+					}))
+						ModalDriver.Click(form, "editAddressButton");
+					ModalDriver.Click(form, "cancelButton");
+				});
+				int addressID = Address.GetIDFromParentID(-1, Address.AddressTypes.Library);
+				Assert.NotEqual(-1, addressID);
+				using (Address address = new Address(addressID))
+					Assert.Equal("1 High Street, Kingston, desk@library.example", address.GetFieldAsString("AddressLine1") + ", " + address.GetFieldAsString("City") + ", " + address.GetFieldAsString("Email"));
+			}
+			finally
+			{
+				database.Reset();
+				Setting.Global.Refresh();
 			}
 		}
 	}
