@@ -15,6 +15,7 @@ namespace LE
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CollectionItemForPrintForm));
 			Keyoti.RapidSpell.RapidSpellChecker rapidSpellChecker1 = new Keyoti.RapidSpell.RapidSpellChecker();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CollectionItemForPrintForm));
 			Janus.Windows.UI.CommandBars.UICommandCategory uiCommandCategory1 = new Janus.Windows.UI.CommandBars.UICommandCategory();
 			Janus.Windows.UI.CommandBars.UICommandCategory uiCommandCategory2 = new Janus.Windows.UI.CommandBars.UICommandCategory();
 			this.TopRebar1 = new Janus.Windows.UI.CommandBars.UIRebar();
@@ -379,6 +380,8 @@ namespace LE
 			this.uiCommandBar1,
 			this.toolBar});
 			this.TopRebar1.CommandManager = this.uiCommandManager;
+			this.TopRebar1.Controls.Add(this.uiCommandBar1);
+			this.TopRebar1.Controls.Add(this.toolBar);
 			this.TopRebar1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.TopRebar1.Location = new System.Drawing.Point(0, 0);
 			this.TopRebar1.Name = "TopRebar1";
