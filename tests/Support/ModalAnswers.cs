@@ -80,9 +80,10 @@ namespace LE.Tests
 			bool isMessageBox = modal.GetType().DeclaringType == typeof(MessageBox);
 			if (answers.Count > 0 && (isMessageBox ? answers.Peek().Key == typeof(MessageBox) : answers.Peek().Key.IsInstanceOfType(modal)))
 			{
-				// Taken off the queue first: the answer may open the next modal window, whose loop
-				// ticks this timer again before the answer returns.
-				answers.Dequeue().Value(modal);
+				// Run from the window's own loop, not inside this tick: the answer may open the
+				// next modal window, and a timer does not tick again while its handler runs.
+				Action<Form> answer = answers.Dequeue().Value;
+				modal.BeginInvoke(answer, modal);
 				return;
 			}
 			Unexpected.Add(TextOf(modal));

@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LE.Tests
+{
+	// Reports, printing and labels (jobs G3, G7, G10; issue 5): LE's Report class runs rows of the
+	// database onto pages, the viewer shows them and its Export command writes them to a file.
+	[Collection(DatabaseCollection.Name)]
+	public class ReportTests : IDisposable
+	{
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "le-reports-" + Guid.NewGuid().ToString("N"));
+
+		public ReportTests(DatabaseFixture database)
+		{
+			database.Reset();
+			ProgramState.Ensure();
+			Directory.CreateDirectory(folder);
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(folder, true);
+		}
+
+		[Fact]
+		public void TheDetailsPageOfABookIsShownInTheViewerAndExportedToPdf()
+		{
+			int id = AddBook("The Left Hand of Darkness", "LH-1969");
+			AddBook("A Wizard of Earthsea", "WE-1968");
+			string pdf = Path.Combine(folder, "details.pdf");
+
+			string pages;
+			using (CollectionItemReportForm form = new CollectionItemReportForm(new Media("PRINT"), id))
+			{
+				form.Show();
+				Find<CheckBox>(form, "printDetailsPageForPrintItemCheckBox").Checked = true;
+				Find<RadioButton>(form, "printPreviewRadioButton").Checked = true;
+				pages = PreviewAndExport(() => Find<Button>(form, "printButton").PerformClick(), "PDF", pdf);
+			}
+
+			Assert.Matches(@"^Page 1 of \d+$", pages);
+			string text = TextOfPdf(pdf);
+			// The program files a title under its first word after the article.
+			Assert.Contains("Left Hand of Darkness, The", text);
+			Assert.Contains("LH-1969", text);
+			Assert.DoesNotContain("A Wizard of Earthsea", text);
+		}
+
+		[Fact]
+		public void TheBooksOfTheListArePrintedOnASheetOfLabels()
+		{
+			string[] titles = { "Kindred", "Dawn", "Wild Seed" };
+			foreach (string title in titles)
+				AddBook(title, "OB-" + title.Length);
+			string pdf = Path.Combine(folder, "labels.pdf");
+
+			StringList errors = new StringList();
+			DataTable labels = DataObject.OpenQuery("SELECT ID FROM Template WHERE Type = 'LABEL'", ref errors);
+			int labelID = (int)labels.Rows[0]["ID"];
+
+			string pages;
+			using (Form window = new Form())
+			using (CollectionItemList2Control list = new CollectionItemList2Control())
+			{
+				window.Controls.Add(list);
+				window.Show();
+				list.Open(new Media("PRINT"));
+				// What File > Print Labels does once the printer check has passed (no printer here).
+				DataSet data = list.CollectionView.GetVisibleRowsAsDataset(ref errors);
+				Assert.Equal(3, data.Tables[0].Rows.Count);
+				using (Report report = new Report(Report.Types.Label, data, labelID, 0))
+				using (ReportViewerForm viewer = new ReportViewerForm(report))
+				{
+					viewer.AllowDesigning = false;
+					bool shown = false;
+					pages = PreviewAndExport(() => shown = viewer.Preview(ref errors), "PDF", pdf);
+					Assert.True(shown, errors.Text);
+				}
+			}
+
+			Assert.Equal("Page 1 of 1", pages);
+			string text = TextOfPdf(pdf);
+			foreach (string title in titles)
+				Assert.Contains(title, text);
+		}
+
+		[Fact]
+		public void AReportOfTheLibraryIsViewedAndExportedAsRichText()
+		{
+			AddBook("Parable of the Sower", "PS-1993");
+			string rtf = Path.Combine(folder, "recent.rtf");
+
+			string pages;
+			using (ReportListForm form = new ReportListForm(new Media("ALL")))
+			{
+				form.Show();
+				ListBox reports = Find<ListBox>(form, "reportListBox");
+				reports.SelectedIndex = Enumerable.Range(0, reports.Items.Count)
+					.Single(i => reports.GetItemText(reports.Items[i]) == "Most Recently Changed Items");
+				pages = PreviewAndExport(() => InvokeHandler(form, "reportListBox_DoubleClick"), "RTF", rtf);
+			}
+
+			Assert.Equal("Page 1 of 1", pages);
+			string text = File.ReadAllText(rtf);
+			Assert.Contains("Most Recently Changed Items", text);
+			Assert.Contains("Parable of the Sower", text);
+		}
+
+		/// <summary>
+		/// Runs the command that opens the report viewer; in the viewer, reads the page count
+		/// and clicks Export, answers the export dialog with the format and file, and closes the
+		/// viewer. Returns the viewer's page text, e.g. "Page 1 of 2".
+		/// </summary>
+		private static string PreviewAndExport(Action command, string format, string fileName)
+		{
+			string pages = null;
+			using (ModalAnswers answers = new ModalAnswers()
+				.On<ReportViewerForm>(viewer =>
+				{
+					ToolStrip toolbar = AllControls(viewer).OfType<ToolStrip>().Single();
+					pages = toolbar.Items.OfType<ToolStripLabel>().Select(i => i.Text).Single(t => t.StartsWith("Page"));
+					toolbar.Items.OfType<ToolStripButton>().Single(b => b.Text == "Export").PerformClick();
+					viewer.Close();
+				})
+				.On<ReportExportDetailForm>(export =>
+				{
+					Find<RadioButton>(export, format.ToLower() == "pdf" ? "pdfRadioButton" : "rtfRadioButton").Checked = true;
+					Find<TextBox>(export, "filenameTextBox").Text = fileName;
+					Find<Button>(export, "OKButton").PerformClick();
+				}))
+			{
+				command();
+				Assert.Empty(answers.Unexpected);
+				Assert.Equal(0, answers.Pending);
+			}
+			return pages;
+		}
+
+		/// <summary>
+		/// Adds a book as the program adds an item that it did not open in an editor (the import
+		/// does the same): an import object through CollectionItemFactory, then Save.
+		/// </summary>
+		internal static int AddBook(string title, string code)
+		{
+			StringList errors = new StringList();
+			using (CollectionItemImportObject values = new CollectionItemImportObject())
+			{
+				values.Add("TITLE", title);
+				values.Add("CODE", code);
+				CollectionItem item = CollectionItemFactory.New(new Media("PRINT"), values, ref errors);
+				item.Save(ref errors);
+				Assert.Equal("", errors.Text);
+				int id = item.ID;
+				item.Dispose();
+				return id;
+			}
+		}
+
+		/// <summary>
+		/// The text that the PDF's pages show: the strings of its text operators.
+		/// </summary>
+		internal static string TextOfPdf(string fileName)
+		{
+			string pdf = Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(fileName));
+			Assert.StartsWith("%PDF-", pdf);
+			return string.Join("\n", Regex.Matches(pdf, @"\(((?:\\.|[^\\)])*)\) Tj").Cast<Match>()
+				.Select(m => Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1")));
+		}
+
+		internal static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true).Single();
+		}
+
+		internal static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				yield return control;
+				foreach (Control child in AllControls(control))
+					yield return child;
+			}
+		}
+
+		/// <summary>
+		/// Calls a form's own event handler where no public path raises it (a double-click).
+		/// </summary>
+		internal static void InvokeHandler(Form form, string handler)
+		{
+			form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(form, new object[] { form, EventArgs.Empty });
+		}
+	}
+}
