@@ -211,7 +211,6 @@ namespace LE
       // 
       // OKButton
       // 
-      this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
       this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.OKButton.Location = new System.Drawing.Point(145, 252);
@@ -419,12 +418,15 @@ namespace LE
       if (!accessionNumber.Validate(ref errList))
       {
         UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errList.Text);
-        // OK carries DialogResult.OK, so resetting it to None keeps the dialog open for the user
+        // DialogResult stays None, which keeps the dialog open for the user
         // to correct the errors; only a valid record is saved and allowed to close the form.
         this.DialogResult = DialogResult.None;
       }
       else
+      {
         accessionNumber.Save(ref errList);
+        this.DialogResult = DialogResult.OK;
+      }
     
     }
 

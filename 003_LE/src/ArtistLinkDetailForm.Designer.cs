@@ -78,7 +78,6 @@ namespace LE {
       // 
       // OKButton
       // 
-      this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
       this.OKButton.Font = new System.Drawing.Font( "Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 0 ) ) );
       this.OKButton.Location = new System.Drawing.Point( 124, 230 );

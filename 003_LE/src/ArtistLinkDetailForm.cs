@@ -177,7 +177,7 @@ namespace LE
 
       if( ! artistLink.Validate( ref listOfErrors ) ) {
         UI.ShowErrorDialog( "Changes cannot be saved due to errors on this form." + "\r" + "\r" + listOfErrors.Text );
-        // The OK button's DialogResult is OK, so resetting it to None here keeps the dialog open
+        // The OK button carries no DialogResult; None here keeps the dialog open
         // for the user to correct the listed errors.
         DialogResult = DialogResult.None;
       }

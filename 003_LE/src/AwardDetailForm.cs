@@ -150,7 +150,6 @@ namespace LE
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.OKButton.Location = new System.Drawing.Point(120, 225);
@@ -310,7 +309,7 @@ namespace LE
 		#endregion
 
 		/// <summary>
-		/// OKButton's DialogResult is OK, so the form closes after this unless Save resets
+		/// Save sets DialogResult to OK, which closes the form, unless validation fails and it sets
 		/// DialogResult to None.
 		/// </summary>
 		private void OKButton_Click(object sender, System.EventArgs e)
@@ -417,7 +416,7 @@ namespace LE
 			if (!this.award.Validate(ref brokenRules))
 			{
 				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + brokenRules.Text);
-				// None overrides the OK button's result and keeps the dialog open so the user can
+				// None keeps the dialog open so the user can
 				// correct the errors.
 				DialogResult = DialogResult.None;
 			}

@@ -474,7 +474,6 @@ namespace LE
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Location = new System.Drawing.Point(251, 236);
 			this.OKButton.Name = "OKButton";

@@ -546,6 +546,8 @@ namespace LE
             public BookCollectionImportForm()
             {
                 this.InitializeComponent();
+                // Close sets the result itself: a result on the button would close the form first
+                this.doneButton.DialogResult = DialogResult.None;
                 this.Open();
             }
 

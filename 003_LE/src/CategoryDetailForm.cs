@@ -144,7 +144,6 @@ namespace LE
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.OKButton.Location = new System.Drawing.Point(120, 228);
@@ -368,7 +367,7 @@ namespace LE
 			if(category.Validate( ref errors ) == false)
 			{
 				UI.ShowErrorDialog( "Changes cannot be saved due to errors on this form.\r\r" + errors.Text );
-				// The OK button's DialogResult would close the form; None cancels that close so
+				// None keeps the form open so
 				// the user can correct the fields.
 				this.DialogResult = DialogResult.None;
 				return;

@@ -206,7 +206,6 @@ namespace LE
             // 
             // OKButton
             // 
-            this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.OKButton.Location = new System.Drawing.Point(120, 206);
             this.OKButton.Name = "OKButton";
@@ -344,7 +343,7 @@ namespace LE
             if (!categoryScheme.Validate(ref errorList, sortValuesAsNumbers))
             {
                 UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errorList.Text);
-                // The OK button's dialog result would otherwise close the form; None keeps it open
+                // None keeps the form open
                 // so the user can correct the errors.
                 DialogResult = DialogResult.None;
                 return;

@@ -212,7 +212,6 @@ namespace LE
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F);
 			this.OKButton.Location = new System.Drawing.Point(120, 131);
@@ -351,8 +350,8 @@ namespace LE
 		private void Save()
 		{
 			StringList messages = new StringList();
-			// On failure DialogResult is set to None, which stops the OK button's DialogResult.OK
-			// from closing the dialog, so the user can correct the entry.
+			// On failure DialogResult is set to None, which keeps
+			// the dialog open, so the user can correct the entry.
 			if (!code.Validate(ref messages))
 			{
 				MessageBox.Show("Changes cannot be saved due to errors on this form.\r\r" + messages.Text, "Error(s)");

@@ -185,8 +185,8 @@ namespace LE
     }
 
     /// <summary>
-    /// The designer gives this button DialogResult.OK, so a click would close the form. Save resets
-    /// the result to None on validation errors to keep the form open.
+    /// Save sets DialogResult to OK, which closes the form, or to None on validation errors to
+    /// keep the form open.
     /// </summary>
     private void OKButton_Click(object sender, System.EventArgs e)
     {
@@ -1101,7 +1101,6 @@ namespace LE
             // 
             // OKButton
             // 
-            this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.OKButton.Location = new System.Drawing.Point(307, 400);

@@ -1180,7 +1180,6 @@ namespace LE
             // 
             // OKButton
             // 
-            this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.OKButton.Location = new System.Drawing.Point(403, 400);
@@ -1399,8 +1398,8 @@ namespace LE
         /// </summary>
         private void OKButton_Click(object sender, EventArgs e)
         {
-            // The OK button's DialogResult would close the dialog after this handler; Save resets
-            // DialogResult to None on a validation failure so the form stays open.
+            // Save sets DialogResult to OK, which closes the dialog, or to None on a validation
+            // failure so the form stays open.
             Save();
         }
 
@@ -1996,7 +1995,7 @@ namespace LE
 			{
                 // Shows errors.Text beneath a fixed heading; nothing is written in this branch.
                 UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
-				// None overrides the OK button's DialogResult, so the dialog stays open for
+				// None keeps the dialog open for
 				// correction; for Prior and Next it keeps the form on the current entry.
 				this.DialogResult = DialogResult.None;
 			}

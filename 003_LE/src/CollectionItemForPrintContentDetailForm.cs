@@ -252,7 +252,6 @@ namespace LE
             // 
             // OKButton
             // 
-            this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.OKButton.Location = new System.Drawing.Point(307, 400);
@@ -926,7 +925,7 @@ namespace LE
         
         private void OKButton_Click(object sender, System.EventArgs e)
         {
-            // The button's own DialogResult is OK, so a failed Save must reset it to None to keep
+            // The button has no DialogResult of its own: Save sets OK, or None to keep
             // the form open.
             Save();
         }
@@ -1172,7 +1171,7 @@ namespace LE
         
         /// <summary>
         /// Validation runs first. If it fails, the errors are shown and DialogResult is set to
-        /// None, so neither OK's built-in result nor a navigation click closes the form.
+        /// None, so neither OK nor a navigation click closes the form.
         /// </summary>
         private void Save()
         {

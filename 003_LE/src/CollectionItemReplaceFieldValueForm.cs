@@ -163,6 +163,8 @@ private System.Windows.Forms.RadioButton setTextReplaceValueRadioButton;
 			parentView = collectionView;
 
 			InitializeComponent();
+			// doneButton_Click decides whether to close; a result on the button would close first
+			this.doneButton.DialogResult = DialogResult.None;
 			Open();
 		}
 
@@ -196,8 +198,8 @@ private System.Windows.Forms.RadioButton setTextReplaceValueRadioButton;
 		}
 
 		/// <summary>
-		/// The button's DialogResult is Cancel, so a click closes the modal dialog unless
-		/// DialogResult is set back to None.
+		/// The button carries no DialogResult, so a click closes the modal dialog only through
+		/// Close.
 		/// </summary>
 		private void doneButton_Click(object sender, System.EventArgs e)
 		{
@@ -213,7 +215,7 @@ private System.Windows.Forms.RadioButton setTextReplaceValueRadioButton;
 			}
 			else
 			{
-				// Resetting to None stops the close that the button's Cancel result would trigger
+				// None keeps the dialog open
 				// when the user answers No.
 				if (UI.ShowQueryDialog(QUERY_QUIT) == DialogResult.Yes)
 					Close();

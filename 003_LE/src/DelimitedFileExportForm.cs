@@ -894,6 +894,8 @@ namespace LE
 		{
 			// Controls must exist before Open, which reads and sets them.
 			InitializeComponent();
+			// Close sets the result itself: a result on the button would close the form first
+			this.doneButton.DialogResult = System.Windows.Forms.DialogResult.None;
 
 			this.mediaType													= mediaType;
 
@@ -1141,8 +1143,8 @@ namespace LE
 		}
 
 		/// <summary>
-		/// Called from the Done/Cancel button. That button's DialogResult is Cancel, so the value
-		/// set here replaces it: None keeps the dialog open and OK closes it.
+		/// Called from the Done/Cancel button. That button carries no DialogResult, so the value
+		/// set here decides: None keeps the dialog open and OK closes it.
 		/// </summary>
 		private void Close()
 		{

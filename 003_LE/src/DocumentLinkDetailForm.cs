@@ -186,7 +186,6 @@ namespace LE {
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.OKButton.Location = new System.Drawing.Point(147, 133);
@@ -308,8 +307,8 @@ namespace LE {
 		
 		
         /// <summary>
-        /// The OK button's DialogResult is OK, so the dialog closes after this returns unless Save
-        /// resets DialogResult to None.
+        /// Save sets DialogResult to OK, which closes the dialog, or to None when
+        /// validation fails.
         /// </summary>
         private void OKButton_Click(object sender,EventArgs e) {
 			Save();

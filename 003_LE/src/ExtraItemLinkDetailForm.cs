@@ -119,7 +119,7 @@ namespace LE
 			if (!extraItemLink.Validate(ref errors))
 			{
 				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
-				// Overrides the OK button's DialogResult.OK so the dialog stays open and the user
+				// None keeps the dialog open so the user
 				// can correct the errors.
 				DialogResult = DialogResult.None;
 			}

@@ -264,7 +264,7 @@ namespace LE
 			if( ! field.Validate( ref errors ) )
 			{
 				UI.ShowErrorDialog( "Changes cannot be saved due to errors on this form.\r\r" + errors.Text );
-				// OKButton carries DialogResult.OK, so resetting to None here keeps the dialog
+				// OKButton carries no DialogResult, and None here keeps the dialog
 				// open for corrections.
 				DialogResult = DialogResult.None;
 			}
@@ -416,7 +416,6 @@ namespace LE
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.OKButton.Location = new System.Drawing.Point(145, 308);

@@ -282,7 +282,6 @@ namespace LE
 			this.cancelButton.Size = new System.Drawing.Size(75, 25);
 			this.cancelButton.TabIndex = 36;
 			this.cancelButton.Text = "Cancel";
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.OKButton.Location = new System.Drawing.Point(143, 271);
@@ -421,7 +420,7 @@ namespace LE
 		}
 
 		/// <summary>
-		/// The OK button's DialogResult would close the dialog; resetting it to None after failed
+		/// Setting DialogResult to OK closes the dialog; None after failed
 		/// validation keeps the dialog open for correction.
 		/// </summary>
 		private void OKButton_Click(object sender, System.EventArgs e)

@@ -890,7 +890,6 @@ namespace LE
 			// doneButton
 			// 
 			this.doneButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.doneButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.doneButton.Location = new System.Drawing.Point(936, 26);
 			this.doneButton.Name = "doneButton";
 			this.doneButton.Size = new System.Drawing.Size(75, 23);
@@ -1251,7 +1250,7 @@ namespace LE
 		/// </summary>
 		private void Cancel()
 		{
-			// doneButton has DialogResult Cancel, so a click would close the form on its own.
+			// doneButton has no DialogResult of its own; Cancel closes the form.
 			// Setting None keeps the form open when the user declines.
 			if(UI.ShowQueryDialog(QUERY_QUIT) == DialogResult.Yes)
 				DialogResult = DialogResult.Cancel;

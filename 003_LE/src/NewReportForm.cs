@@ -1392,7 +1392,6 @@ namespace LE
 			// doneButton
 			// 
 			this.doneButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.doneButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.doneButton.Location = new System.Drawing.Point(936, 26);
 			this.doneButton.Name = "doneButton";
 			this.doneButton.Size = new System.Drawing.Size(75, 23);

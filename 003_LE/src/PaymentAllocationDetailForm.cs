@@ -109,8 +109,8 @@ namespace LE {
 		/// <param name="sender">The object raising the event.</param>
 		/// <param name="e">Additional information about the event.</param>
 		private void OKButton_Click(object sender, EventArgs e) {
-			// OKButton's DialogResult is OK, so the dialog closes after this handler unless Save
-			// resets DialogResult to None.
+			// Save sets DialogResult to OK, which closes the dialog, or to None when
+			// validation fails.
 			Save(); 
 		}
 
@@ -262,7 +262,7 @@ namespace LE {
 			if (!paymentAllocation.Validate(ref errors)) {
 				// The blank lines separate the heading from the error list gathered by Validate.
 				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
-				// Setting None cancels the close that the OK button's DialogResult would cause,
+				// Setting None keeps the dialog open,
 				// leaving the user's edits in place.
 				DialogResult = DialogResult.None;
 				return;
@@ -367,7 +367,6 @@ namespace LE {
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.OKButton.Location = new System.Drawing.Point(177, 231);

@@ -137,7 +137,6 @@ namespace LE
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.OKButton.Location = new System.Drawing.Point(219, 355);
@@ -374,8 +373,7 @@ namespace LE
 			if (!ok)
 			{
 				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
-				// Clearing the result keeps the dialog open when OK started the save, since OK's
-				// own DialogResult would otherwise close it.
+				// Clearing the result keeps the dialog open when OK started the save.
 				DialogResult = DialogResult.None;
 				return false;
 			}

@@ -265,7 +265,6 @@ namespace LE
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Location = new System.Drawing.Point(150, 314);
 			this.OKButton.Name = "OKButton";

@@ -547,6 +547,8 @@ namespace LE
         {
             // Must run before Open, which repositions panels that InitializeComponent creates.
             InitializeComponent();
+            // cancelButton_Click sets the result; one on the button would close the form first
+            this.cancelButton.DialogResult = DialogResult.None;
 
             Open();
         }
@@ -561,8 +563,8 @@ namespace LE
         /// </summary>
         private void cancelButton_Click(object sender, EventArgs e)
         {
-            // cancelButton has DialogResult.Cancel, so the click has already set the form to close
-            // before this runs; setting None on a No answer keeps the form open. Escape routes
+            // cancelButton has no DialogResult, so the form closes only when
+            // this sets Cancel; setting None on a No answer keeps the form open. Escape routes
             // here too, because the form's CancelButton is this button.
             if (UI.ShowQueryDialog(QUERY_QUIT) == DialogResult.Yes)
                 this.DialogResult = DialogResult.Cancel;

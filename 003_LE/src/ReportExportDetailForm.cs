@@ -89,6 +89,8 @@ namespace LE
 				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\n\r\nFile: Field cannot be blank.");
 				this.DialogResult = DialogResult.None;
 			}
+			else
+				this.DialogResult = DialogResult.OK;
 		}
 		#endregion
 
@@ -205,7 +207,6 @@ namespace LE
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Location = new System.Drawing.Point(241, 176);
 			this.OKButton.Name = "OKButton";

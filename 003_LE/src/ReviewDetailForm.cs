@@ -103,7 +103,6 @@ namespace LE
       // 
       // OKButton
       // 
-      this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
       this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
       ((byte)(0)));
@@ -512,7 +511,7 @@ namespace LE
 			if (!review.Validate(ref ProblemList))
 			{
 				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" +  ProblemList.Text);
-				// Setting None keeps the dialog open even though OKButton's DialogResult is OK.
+				// Setting None keeps the dialog open.
 				DialogResult = DialogResult.None;
 			}
 			else

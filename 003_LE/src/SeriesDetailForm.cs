@@ -143,7 +143,6 @@ namespace LE
             // 
             // OKButton
             // 
-            this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.OKButton.Location = new System.Drawing.Point(120, 264);
@@ -369,7 +368,7 @@ namespace LE
 		private System.ComponentModel.IContainer components = null;
 
 		/// <summary>
-		/// This handler runs before the form closes on the button's DialogResult, so Save can keep
+		/// The button carries no DialogResult: Save closes the form by setting OK, or keeps
 		/// the form open by setting DialogResult to None.
 		/// </summary>
 		private void OKButton_Click(object sender, System.EventArgs e)
@@ -464,7 +463,7 @@ namespace LE
 			StringList requiredFieldsIncompleteList = new StringList();
 			
 			// Validate fills the list with a line per problem, and its Text is shown. DialogResult
-			// None cancels the close that the OK button would otherwise cause.
+			// None keeps the form open.
 			if (this.series.Validate(ref requiredFieldsIncompleteList) == false)
 			{
 				MessageBox.Show("Changes cannot be saved due to errors on this form." + "\r" + "\r" + requiredFieldsIncompleteList.Text,"Error(s)");

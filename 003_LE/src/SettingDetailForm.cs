@@ -306,7 +306,6 @@ namespace LE
             // OKButton
             // 
             this.OKButton.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.OKButton.Location = new System.Drawing.Point(276, 392);
@@ -1747,7 +1746,7 @@ namespace LE
 		}
 
 		/// <summary>
-		/// OK's DialogResult closes the dialog after this returns, unless Save resets DialogResult
+		/// Save sets DialogResult to OK, which closes the dialog, or DialogResult
 		/// to None on a validation failure.
 		/// </summary>
 		private void OKButton_Click(object sender, System.EventArgs e)
@@ -1957,6 +1956,7 @@ namespace LE
             Setting.Global.Save();
 			Setting.User.Update();
 			Setting.User.Save();
+			this.DialogResult = DialogResult.OK;
 		}
 		
 		private void Cancel()

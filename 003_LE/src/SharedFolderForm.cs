@@ -89,8 +89,8 @@ namespace LE
         ===========================================================*/
         private void doneButton_Click(object sender, System.EventArgs e)
         {
-            // This calls the private Close, not Form.Close. The form ends because Done carries
-            // DialogResult.OK, and Close can cancel that.
+            // This calls the private Close, not Form.Close. The form ends when Close sets
+            // DialogResult.OK; an invalid folder leaves it None.
             Close();
         }
         /*===========================================================
@@ -154,7 +154,7 @@ namespace LE
                 if (!Helper.DoesFolderExist(editBoxControl.Text))
                 {
                     UI.ShowErrorDialog(ERROR_FOLDERINVALID);
-                    // Resetting DialogResult to None after the Done click keeps the modal form
+                    // DialogResult None after the Done click keeps the modal form
                     // open, so the user can choose another path.
                     DialogResult = DialogResult.None;
                 }
@@ -168,6 +168,8 @@ namespace LE
                 UsePersonalFolder = false;
                 CustomPath = editBoxControl.Text;
             }
+            if (!useCustomRadioButton.Checked || Helper.DoesFolderExist(editBoxControl.Text))
+                DialogResult = DialogResult.OK;
         }
 		/*===========================================================
 		 *  Finalize resources
@@ -329,7 +331,6 @@ namespace LE
             // 
             // doneButton
             // 
-            this.doneButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.doneButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.doneButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.doneButton.Location = new System.Drawing.Point(246, 291);

@@ -305,7 +305,6 @@ using Janus.Windows.CalendarCombo;
             // 
             // OKButton
             // 
-            this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.OKButton.Location = new System.Drawing.Point(231, 374);
@@ -548,7 +547,7 @@ using Janus.Windows.CalendarCombo;
             if (!success)
             {
                 UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + sl.Text);
-                // Setting None overrides the OK button's DialogResult, which keeps the dialog open
+                // Setting None keeps the dialog open
                 // so the user can correct the errors.
                 DialogResult = DialogResult.None;
             }

@@ -61,6 +61,8 @@ namespace LE
 				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\n\r\n" + this.promptLabel.Text.TrimEnd(':') + ": Field cannot be blank.");
 				this.DialogResult = DialogResult.None;
 			}
+			else
+				this.DialogResult = DialogResult.OK;
 		}
 		#endregion
 
@@ -110,7 +112,6 @@ namespace LE
 			// OKButton
 			// 
 			this.OKButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKButton.Location = new System.Drawing.Point(180, 80);
 			this.OKButton.Name = "OKButton";

@@ -177,7 +177,7 @@ namespace LE
                 {
                     UI.ShowErrorDialog( "Changes cannot be saved due to errors on this form.\r\n\r\n" + errorLog.ToString() );
 
-                    // The OK button's DialogResult is OK from the designer. Setting None here
+                    // Setting None here
                     // keeps the dialog open so the user can correct the values and try again.
                     DialogResult = DialogResult.None;
                 }
@@ -265,7 +265,6 @@ namespace LE
             // 
             // OKButton
             // 
-            this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OKButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.OKButton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.OKButton.Location = new System.Drawing.Point(184, 222);

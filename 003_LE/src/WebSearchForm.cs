@@ -311,6 +311,8 @@ namespace LE
     public WebSearchForm()
     {
       InitializeComponent();
+      // Close decides whether the wizard ends; a result on the button would end it first
+      this.doneButton.DialogResult = DialogResult.None;
       this.isDirty = false;
     }
 
@@ -353,7 +355,7 @@ namespace LE
     }
 
     /// <summary>
-    /// doneButton is also the form's CancelButton and carries DialogResult.Cancel, so Esc lands
+    /// doneButton is also the form's CancelButton (its DialogResult cleared), so Esc lands
     /// here too; the form's own Close method below, not Form.Close, decides whether the wizard
     /// really ends.
     /// </summary>
@@ -913,8 +915,7 @@ namespace LE
           // Only the flag is set here; the worker keeps running until SearchForItems returns,
           // after which SearchForListOfItemsComplete restores the buttons.
           this.webSearch.IsCancelled = true;
-          // doneButton carries DialogResult.Cancel, which Windows Forms assigns to the form before
-          // this Click handler runs; resetting it to None keeps a modally shown form open.
+          // None keeps a modally shown form open.
           this.DialogResult = DialogResult.None;
           return;
         }

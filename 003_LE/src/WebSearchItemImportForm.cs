@@ -59,6 +59,8 @@ namespace LE
 		{
 			if (!Import())
 				this.DialogResult = DialogResult.None;
+			else
+				this.DialogResult = DialogResult.OK;
 		}
 
 		/// <summary>
@@ -109,7 +111,6 @@ namespace LE
 			// importButton
 			// 
 			this.importButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			this.importButton.DialogResult = DialogResult.OK;
 			this.importButton.FlatStyle = FlatStyle.System;
 			this.importButton.Location = new Point(344, 10);
 			this.importButton.Name = "importButton";

@@ -107,6 +107,8 @@ namespace LE
 				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\n\r\n" + errors.Text);
 				this.DialogResult = DialogResult.None;
 			}
+			else
+				this.DialogResult = DialogResult.OK;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -173,7 +175,6 @@ namespace LE
 			// 
 			// OKButton
 			// 
-			this.OKButton.DialogResult = DialogResult.OK;
 			this.OKButton.FlatStyle = FlatStyle.System;
 			this.OKButton.Location = new Point(174, 246);
 			this.OKButton.Name = "OKButton";
