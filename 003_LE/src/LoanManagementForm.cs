@@ -302,7 +302,7 @@ namespace LE
 				return null;
 			}
 
-			if (template.GetFieldAsString("Description").Trim() == string.Empty || template.GetFieldAsString("Layout").Trim() == string.Empty)
+			if (template.GetFieldAsString("Name").Trim() == string.Empty || template.GetFieldAsString("Layout").Trim() == string.Empty)
 			{
 				template.Dispose();
 				errors.Add(Email.ERROR_EMAILTEMPLATEBLANK);
@@ -326,7 +326,7 @@ namespace LE
 		}
 
 		/// <summary>
-		/// E-mails one member the template's subject (its description) and text (its layout), with
+		/// E-mails one member the template's subject (its name) and text (its layout), with
 		/// his letter attached as a PDF document. A member without an e-mail address is reported
 		/// in errors.
 		/// </summary>
@@ -365,7 +365,7 @@ namespace LE
 						return false;
 
 					StringList sendErrors = new StringList();
-					if (new Email().Send(toAddress, template.GetFieldAsString("Description"), template.GetFieldAsString("Layout"), stream, attachmentName, ref sendErrors))
+					if (new Email().Send(toAddress, template.GetFieldAsString("Name"), template.GetFieldAsString("Layout"), stream, attachmentName, ref sendErrors))
 						return true;
 
 					errors.Add(nameOfUser + ": " + sendErrors.Text);

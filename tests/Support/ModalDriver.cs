@@ -4,7 +4,8 @@
  * form to the next answer in the queue (run from the form's message queue, so that a dialog the
  * answer opens is answered in turn). A modal form that no answer is left for is closed with
  * Cancel, so a test never hangs; every modal form seen is described in Seen (the message of a
- * message box, else the caption), and an answer that throws is rethrown by Dispose.
+ * message box or of the program's MessageForm, else the caption), and an answer that throws is
+ * rethrown by Dispose.
  *
  *   using (ModalDriver dialogs = new ModalDriver(f => Fill(f), ModalDriver.Answer(DialogResult.Yes)))
  *       ModalDriver.Click(form, "addButton");
@@ -137,7 +138,8 @@ namespace LE.Tests
 				if (!form.Modal || !form.Visible || !known.Add(form))
 					continue;
 				FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-				Seen.Add(message != null ? (string)message.GetValue(form) : form.Text);
+				PropertyInfo text = form.GetType().GetProperty("Message");
+				Seen.Add(message != null ? (string)message.GetValue(form) : text != null ? (string)text.GetValue(form) : form.Text);
 				// The answer runs from the form's message queue, not inside this tick, so that the
 				// timer keeps ticking for a dialog the answer itself opens.
 				Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : Answer(DialogResult.Cancel);
