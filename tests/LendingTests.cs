@@ -284,5 +284,71 @@ namespace LE.Tests
 				Setting.Global.Refresh();
 			}
 		}
+	
+		[Fact]
+		public void AnItemsLoanHistoryShowsPastLoansReadOnlyAndChecksTheCurrentOneIn()
+		{
+			int itemID = NewItem("Well Read");
+			int memberID = NewMember("Regular");
+			StringList errors = new StringList();
+			int pastID = Loan.NewCheckOut(-1, itemID, memberID, DateTime.Today.AddDays(-40), DateTime.Today.AddDays(-26), "Well Read", ref errors);
+			Loan.NewCheckIn(itemID, DateTime.Today.AddDays(-30), ref errors);
+			Loan.NewCheckOut(-1, itemID, memberID, DateTime.Today.AddDays(-2), DateTime.Today.AddDays(12), "Well Read", ref errors);
+			Assert.Equal("", errors.Text);
+
+			using (CollectionItemLoanList loans = new CollectionItemLoanList(itemID, -1, false))
+			using (CollectionItemLoanListForm form = new CollectionItemLoanListForm(loans, print))
+			{
+				form.Show();
+				Assert.Equal(1, loans.Count);
+				ModalDriver.Find<CheckBox>(form, "onlyShowCurrentLoansCheckBox").Checked = false;
+				Assert.Equal(2, loans.Count);
+
+				Janus.Windows.GridEX.GridEX grid = ModalDriver.Find<Janus.Windows.GridEX.GridEX>(form, "loanItemListGrid");
+				UI.SelectGridRowIndexByID(grid, pastID);
+				using (ModalDriver dialogs = new ModalDriver(f =>
+				{
+					Assert.False(ModalDriver.Find<Button>(f, "OKButton").Enabled);
+					f.DialogResult = DialogResult.Cancel;
+				}))
+				{
+					ModalDriver.Invoke(ModalDriver.Find<LoanListForItemControl>(form, "loanListForItemControl"), "loanItemListGrid_DoubleClick", grid, EventArgs.Empty);
+					Assert.Equal(new[] { "Loan History" }, dialogs.Seen);
+				}
+
+				using (new ModalDriver(f => ModalDriver.Click(f, "OKButton")))
+					ModalDriver.Click(form, "checkInButton");
+			}
+			Assert.False(Loan.IsCollectionItemOnLoan(itemID));
+		}
+
+		[Fact]
+		public void AMembersReservationIsAddedAndRemovedOnTheirReservationsTab()
+		{
+			int itemID = NewItem("Much Wanted");
+			int memberID = NewMember("Hopeful");
+			StringList errors = new StringList();
+			Loan.NewCheckOut(-1, itemID, Security.User.ID, DateTime.Today, DateTime.Today.AddDays(14), "Much Wanted", ref errors);
+
+			using (UserDetailForm form = new UserDetailForm(memberID))
+			{
+				form.Show();
+				ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 3;
+				LoanReservationListControl reservations = ModalDriver.Find<LoanReservationListControl>(form, "loanReservationListControl");
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Type(f, "searchTextBox", "Much Wanted");
+					ModalDriver.Click(f, "searchButton");
+					ModalDriver.Invoke(ModalDriver.Find<CollectionItemList2Control>(f, "collectionListControl"), "grid_RowDoubleClick", null, null);
+				}))
+					ModalDriver.Click(reservations, "addButton");
+				Assert.Equal(memberID, Reservation.GetIDOfUserForNextReservation(itemID));
+
+				using (new ModalDriver(ModalDriver.Answer(DialogResult.Yes)))
+					ModalDriver.Click(reservations, "removeButton");
+				Assert.Equal(-1, Reservation.GetIDOfUserForNextReservation(itemID));
+				ModalDriver.Click(form, "OKButton");
+			}
+		}
 	}
 }
