@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -215,6 +216,61 @@ namespace LE.Tests
 					}
 				}
 				Assert.Equal(50, Convert.ToInt32(Query("SELECT COUNT(ID) FROM CollectionItem").Rows[0][0]));
+			}
+			finally
+			{
+				database.Reset();
+			}
+		}
+	
+		[Fact]
+		public void CategoryCodesAreSortedAsNumbersOnlyWhileEveryCodeIsANumber()
+		{
+			Media print = new Media("PRINT");
+			Func<string, bool> addCategory = code =>
+			{
+				StringList errors = new StringList();
+				using (Category category = new Category(print, -1))
+				{
+					category.SetFieldValue("Code", code);
+					category.SetFieldValue("Description", "Category " + code);
+					if (category.Save(ref errors))
+						return true;
+					category.Remove();
+					return false;
+				}
+			};
+			Func<List<string>> sortAsNumbers = () =>
+			{
+				using (CategoryListForm list = new CategoryListForm())
+				using (ModalDriver dialogs = new ModalDriver(f =>
+				{
+					ModalDriver.Find<RadioButton>(f, "sortAsNumberRadioButton").Checked = true;
+					ModalDriver.Click(f, "OKButton");
+					if (f.Visible)
+						ModalDriver.Click(f, "cancelButton");
+				}, ModalDriver.Answer(DialogResult.OK)))
+				{
+					list.Initialize(print);
+					list.Show();
+					ModalDriver.Invoke(list, "settingslinkLabel_LinkClicked", null, null);
+					return dialogs.Seen;
+				}
+			};
+			try
+			{
+				database.Reset();
+				Assert.True(addCategory("QA76"));
+				Assert.StartsWith("Changes cannot be saved", sortAsNumbers()[1]);
+				using (CategoryScheme scheme = new CategoryScheme(print))
+					Assert.False(scheme.GetFieldAsBool("SortCodesAsNumbers"));
+
+				Query("DELETE FROM Category");
+				Assert.Single(sortAsNumbers());
+				using (CategoryScheme scheme = new CategoryScheme(print))
+					Assert.True(scheme.GetFieldAsBool("SortCodesAsNumbers"));
+				Assert.True(addCategory("510"));
+				Assert.False(addCategory("QA77"));
 			}
 			finally
 			{
