@@ -8,9 +8,17 @@ namespace LE.Tests
 	// Users, accounts and membership (jobs.md area F) and the log-on of start-up (A10): users added
 	// through the user list and its detail form, logging on with them, roles, charges and payments.
 	[Collection(DatabaseCollection.Name)]
-	public class UserTests
+	public class UserTests : IDisposable
 	{
 		public UserTests(DatabaseFixture database)
+		{
+			Security.Initialize(User.GetDefaultUser());
+		}
+
+		/// <summary>
+		/// Signs the default user in again after a test that signed in someone else.
+		/// </summary>
+		public void Dispose()
 		{
 			Security.Initialize(User.GetDefaultUser());
 		}
@@ -279,6 +287,57 @@ namespace LE.Tests
 				Assert.Equal(10m, account.GetFieldAsDecimal(charge, "Cost"));
 				Assert.True(account.GetFieldAsBool(charge, "IsSettled"));
 			}
+		}
+	
+		[Fact]
+		public void AMemberEditingTheirOwnDetailsCannotChangeTheirMembershipOrAccount()
+		{
+			int roleID;
+			using (MembershipRole role = new MembershipRole(-1))
+			{
+				role.SetFieldValue("Name", "Self service");
+				role.SetFieldValue("IsInteractive", false);
+				role.SetFieldValue("LoanSchemeID", 1);
+				role.SetFieldValue("AllowManageAccounts", true);
+				role.SetFieldValue("AllowManageAllAccounts", false);
+				StringList errors = new StringList();
+				Assert.True(role.Save(ref errors), errors.Text);
+				roleID = role.ID;
+			}
+			int memberID = NewMember("Self");
+			using (User member = new User(memberID))
+			{
+				member.SetFieldValue("MembershipRoleID", roleID);
+				StringList errors = new StringList();
+				Assert.True(member.Save(ref errors), errors.Text);
+			}
+			Security.Initialize(new User(memberID));
+
+			// File > My Membership: the user's own record, locked while the form is open.
+			Lock ownLock = User.AddLock(Security.User.ID);
+			try
+			{
+				using (UserDetailForm form = new UserDetailForm(Security.User.ID))
+				{
+					form.Show();
+					ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+					Assert.True(ModalDriver.Find<ComboBoxControl>(form, "roleComboBoxControl").Disabled);
+					Assert.True(ModalDriver.Find<ComboBoxControl>(form, "statusComboBoxControl").Disabled);
+					Assert.False(ModalDriver.Find<Control>(form, "endDateCalendarCombo").Enabled);
+					Assert.False(ModalDriver.Find<Button>(form, "addChargeButton").Enabled);
+					Assert.False(ModalDriver.Find<Button>(form, "addPaymentButton").Enabled);
+					ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 0;
+					ModalDriver.Type(form, "firstNameTextBox", "Sam");
+					ModalDriver.Click(form, "OKButton");
+				}
+			}
+			finally
+			{
+				User.RemoveLock(ownLock);
+			}
+			using (User member = new User(memberID))
+				Assert.Equal("Sam " + roleID, member.GetFieldAsString("FirstName") + " " + member.MembershipRoleID);
+			Assert.False(User.IsLocked(memberID));
 		}
 	}
 }
