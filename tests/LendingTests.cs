@@ -279,8 +279,7 @@ namespace LE.Tests
 			}
 			finally
 			{
-				Setting.Global.Cancel();
-				Run("UPDATE Setting SET UseEmailSettings = 0, EmailSMTPServer = NULL, EmailPort = NULL, EmailAddress = NULL");
+				database.Reset();
 				Setting.Global.Refresh();
 			}
 		}
