@@ -3083,7 +3083,7 @@ GO
 /* Version 1.00.01, not yet initialised (the welcome wizard runs on the first start) and no licence code. */
 INSERT INTO Setting(MajorVersion, MinorVersion, BuildVersion, IsDbInitialized, AutoGenerateFilenames, ItemSeparator,
 					UseShiftWordsForTitle, TitleShiftWords, UseCapitalsForTitle, UseSimpleCapitals, AutoGenerateCodeNumbers)
-VALUES(1, 0, 1, 0, 1, '; ', 1, 'The;A;An', 0, 0, 0)
+VALUES(1, 0, 1, 0, 1, ';', 1, 'The;A;An', 0, 0, 0)
 GO
 
 INSERT INTO Media(Name, CustomName, Description) VALUES('ALL', 'All', 'All types of item.')

@@ -380,8 +380,8 @@ DateTimeFormat=@DATE";
             {
                 string connectionString = TEXT_CONNECTIONSTRING;
                 connectionString = connectionString.Replace("@PATH", path);
-                // The connection always asks for no header row, so the first row of the file is
-                // read into data like every other row.
+                // The connection asks for no header row; the file's section of Schema.ini, which
+                // the driver reads first, says whether there is one.
                 string hasHeader = "No";
                 connectionString = connectionString.Replace("@HEADER", hasHeader);
 
@@ -415,9 +415,10 @@ DateTimeFormat=@DATE";
             // If we have data, get the first row and store the data in the SourceFields list.
             for (int x = 0; x < this.data.Columns.Count; x++)
             {
-                // Each value in the first data row becomes the Source name of the matching mapping
-                // row, with an empty Target until mapping fills it.
-                string columnName = this.data.Rows[0][x].ToString();
+                // The Schema.ini written beside the file decides the header row: with one, the
+                // driver names the columns from it; without, the first row's values stand for
+                // the names. Each becomes the Source of a mapping row, with an empty Target.
+                string columnName = this.hasHeader ? this.data.Columns[x].ColumnName : this.data.Rows[0][x].ToString();
                 DataRow row = this.listOfFieldMappings.NewRow();
                 row["Source"] = columnName;
                 row["Target"] = string.Empty;

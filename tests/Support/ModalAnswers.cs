@@ -13,8 +13,9 @@
  *
  * The answers are given in order, each to the next modal window that shows up while the timer
  * runs (it ticks inside the modal loops). A modal window that no answer expects is closed with
- * Cancel and its text (a message box's message, or a form's title) kept in Unexpected; the texts of
- * the message boxes answered are kept in Messages.
+ * Cancel and its text (a message box's message, or a form's title) kept in Unexpected, as is an
+ * answer that throws (its window is closed too); the texts of the message boxes answered are kept
+ * in Messages.
  */
 using System;
 using System.Collections.Generic;
@@ -83,7 +84,19 @@ namespace LE.Tests
 				// Run from the window's own loop, not inside this tick: the answer may open the
 				// next modal window, and a timer does not tick again while its handler runs.
 				Action<Form> answer = answers.Dequeue().Value;
-				modal.BeginInvoke(answer, modal);
+				modal.BeginInvoke((Action)delegate
+				{
+					try
+					{
+						answer(modal);
+					}
+					catch (Exception exception)
+					{
+						Unexpected.Add(exception.ToString());
+						if (!modal.IsDisposed)
+							modal.DialogResult = DialogResult.Cancel;
+					}
+				});
 				return;
 			}
 			Unexpected.Add(TextOf(modal));

@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LE.Tests
+{
+	// Import from a delimited text file (job H1; issue 17): File > Import > From File opens the import
+	// wizard, which reads the file through the Jet text driver stand-in and saves each row as an item.
+	[Collection(DatabaseCollection.Name)]
+	public class ImportTests : IDisposable
+	{
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "le-import-" + Guid.NewGuid().ToString("N"));
+
+		public ImportTests(DatabaseFixture database)
+		{
+			database.Reset();
+			ProgramState.Ensure();
+			Directory.CreateDirectory(folder);
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(folder, true);
+		}
+
+		[Fact]
+		public void ABooksFileWithAHeaderRowAddsItsBooksAndReportsAValueOfTheWrongType()
+		{
+			// As a spreadsheet saves it: a header row of field names, values with commas quoted.
+			string file = Path.Combine(folder, "books.csv");
+			File.WriteAllText(file,
+				"Title,Code,Artists,No. of pages,Summary\r\n" +
+				"Kindred,OB-1,Octavia E. Butler,264,\"A woman is pulled back in time, again and again.\"\r\n" +
+				",OB-2,Octavia E. Butler,many,No title here\r\n" +
+				"Dawn,OB-3,Octavia E. Butler,248,First of a trilogy\r\n", new UTF8Encoding(true));
+
+			string result = null;
+			using (Form window = new Form())
+			using (CollectionItemList2Control list = new CollectionItemList2Control())
+			{
+				window.Controls.Add(list);
+				window.Show();
+				list.Open(new Media("PRINT"));
+				using (ModalAnswers answers = new ModalAnswers().On<DelimitedFileImportForm>(wizard =>
+				{
+					ReportTests.Find<TextBox>(wizard, "importFileTextBox").Text = file;
+					ReportTests.Find<CheckBox>(wizard, "hasHeaderCheckBox").Checked = true;
+					ReportTests.Find<Button>(wizard, "nextButton").PerformClick();
+					ReportTests.Find<Button>(wizard, "nextButton").PerformClick();
+					result = ReportTests.Find<Label>(wizard, "importProgress1Label").Text + " " + ReportTests.Find<Label>(wizard, "importProgress2Label").Text;
+					ReportTests.Find<Button>(wizard, "doneButton").PerformClick();
+					// Finish closes the wizard; after an error it would stay open and ask to quit.
+					if (wizard.DialogResult == DialogResult.None)
+						wizard.DialogResult = DialogResult.Cancel;
+				}))
+				{
+					list.ImportFromFile();
+					Assert.Empty(answers.Unexpected);
+					Assert.Equal(0, answers.Pending);
+				}
+				Assert.Equal(3, list.CollectionView.CountOfItems);
+			}
+
+			// The row whose page count is no number is reported; its other values are imported, and
+			// with no title it keeps the title the program gives a new item.
+			Assert.Equal("The import is complete. 1 row(s) could not be imported.", result);
+			StringList errors = new StringList();
+			DataTable items = DataObject.OpenQuery("SELECT ID, Title, Code, Artists FROM CollectionItem ORDER BY Code", ref errors);
+			Assert.Equal(new[] { "OB-1", "OB-2", "OB-3" }, items.Rows.Cast<DataRow>().Select(r => (string)r["Code"]));
+			Assert.Equal(new[] { "Kindred", "New print item...", "Dawn" }, items.Rows.Cast<DataRow>().Select(r => (string)r["Title"]));
+			Assert.Equal("Butler, Octavia E.", (string)items.Rows[0]["Artists"]);
+			using (PrintItem kindred = new PrintItem((int)items.Rows[0]["ID"]))
+			{
+				Assert.Equal(264, kindred.GetFieldAsInt("NoOfPages"));
+				Assert.Equal("A woman is pulled back in time, again and again.", kindred.GetFieldAsString("Summary"));
+			}
+			using (PrintItem untitled = new PrintItem((int)items.Rows[1]["ID"]))
+				Assert.Equal("No title here", untitled.GetFieldAsString("Summary"));
+		}
+	}
+}
