@@ -52,7 +52,6 @@ namespace LE.Tests
 								if (form == null)
 									continue;
 								form.Show();
-								Application.DoEvents();
 								form.Close();
 							}
 						}
