@@ -1,0 +1,296 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LE.Tests
+{
+	// Lookups and reference lists (jobs.md area D): each list form as its command opens it, driven
+	// through its own buttons and the detail form it opens, checked through the data classes.
+	[Collection(DatabaseCollection.Name)]
+	public class LookupTests
+	{
+		private readonly Media music = new Media("MUSIC");
+		private readonly Media print = new Media("PRINT");
+
+		private readonly DatabaseFixture database;
+
+		public LookupTests(DatabaseFixture database)
+		{
+			this.database = database;
+			Security.Initialize(User.GetDefaultUser());
+		}
+
+		/// <summary>
+		/// Adds an entry through the list's add command, typing name into the detail form's box, renames
+		/// it through Edit, and removes it with Yes to the query. Returns the entry's ID.
+		/// </summary>
+		private static void AddEditRemove(Form list, Action add, string box, Func<int> selectedID, Func<int, string> nameOf, Func<int, bool> isListed)
+		{
+			list.Show();
+			using (new ModalDriver(f => { ModalDriver.Type(f, box, "Alpha"); ModalDriver.Click(f, "OKButton"); }))
+				add();
+			int id = selectedID();
+			Assert.True(isListed(id));
+			Assert.Equal("Alpha", nameOf(id));
+
+			using (new ModalDriver(f => { ModalDriver.Type(f, box, "Beta"); ModalDriver.Click(f, "OKButton"); }))
+				ModalDriver.Click(list, "editButton");
+			Assert.Equal("Beta", nameOf(id));
+
+			using (new ModalDriver(ModalDriver.Answer(DialogResult.Yes)))
+				ModalDriver.Click(list, "removeButton");
+			Assert.False(isListed(id));
+		}
+
+		[Fact]
+		public void ArtistsAreAddedEditedAndRemovedThroughTheArtistList()
+		{
+			using (ArtistListForm form = new ArtistListForm(-1, music) { CloseOnDoubleClick = false })
+				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "lastNameTextBox", () => form.ID,
+					id => { using (Artist artist = new Artist(id)) return artist.GetFieldAsString("LastName"); },
+					id => new ArtistList(music).FindRow("ID", id) != -1);
+		}
+
+		[Fact]
+		public void CategoriesAreAddedEditedAndRemovedThroughTheCategoryTree()
+		{
+			using (CategoryListForm form = new CategoryListForm { CloseOnDoubleClick = false, AllowMediaTypeChange = true })
+			{
+				form.Initialize(music);
+				AddEditRemove(form, () =>
+				{
+					Button add = ModalDriver.Find<Button>(form, "add2Button");
+					add.PerformClick();
+					add.ContextMenuStrip.Items[0].PerformClick();
+					add.ContextMenuStrip.Close();
+				}, "descriptionTextBox", () => form.ID,
+					id => { using (Category category = new Category(id)) return category.GetFieldAsString("Description"); },
+					id => { CategoryList categories = new CategoryList(music); categories.OpenList(); return Enumerable.Range(0, categories.Count).Any(i => categories.GetFieldAsInt(i, "ID") == id); });
+			}
+		}
+
+		[Fact]
+		public void CharactersAreAddedEditedAndRemovedThroughTheCharacterList()
+		{
+			using (CharacterListForm form = new CharacterListForm(-1, music) { CloseOnDoubleClick = false, AllowMediaTypeChange = true })
+				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "lastNameTextBox", () => form.ID,
+					id => { CharacterList characters = new CharacterList(music); return characters.GetFieldAsString(characters.FindRow("ID", id), "LastName"); },
+					id => new CharacterList(music).FindRow("ID", id) != -1);
+		}
+
+		[Fact]
+		public void CodesAreAddedEditedAndRemovedThroughTheCodeList()
+		{
+			using (CodeListForm form = new CodeListForm(Code.CodeTypes.All, -1, music) { CloseOnDoubleClick = false, AllowMediaTypeChange = true })
+			{
+				ComboBox types = ModalDriver.Find<ComboBox>(form, "typesComboBox");
+				types.SelectedIndex = types.FindStringExact("Format");
+				ModalDriver.Invoke(form, "typesComboBox_SelectionChangeCommitted", types, EventArgs.Empty);
+				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "descriptionTextBox", () => form.SelectedRowID,
+					id => { using (Code code = new Code(id)) return code.GetFieldAsString("Description"); },
+					id => { CodeList codes = new CodeList(Code.CodeTypes.Format, music); codes.Open(); return codes.FindRow("ID", id) != -1; });
+			}
+		}
+
+		[Fact]
+		public void CollectionsAreAddedEditedAndRemovedThroughTheCollectionList()
+		{
+			using (CollectionListForm form = new CollectionListForm(-1) { CloseOnDoubleClick = false })
+				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "nameTextBox", () => form.SelectedRowID,
+					id => { CollectionList collections = new CollectionList(); return collections.GetFieldAsString(collections.FindRow("ID", id), "Name"); },
+					id => new CollectionList().FindRow("ID", id) != -1);
+		}
+
+		[Fact]
+		public void PrintersAreAddedEditedAndRemovedThroughThePrinterList()
+		{
+			using (PrinterListForm form = new PrinterListForm(-1, print))
+				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "nameTextBox", () => form.SelectedRowID,
+					id => { using (Printer printer = new Printer(id)) return printer.GetFieldAsString("Name"); },
+					id => new PrinterList(print).FindRow("ID", id) != -1);
+		}
+
+		[Fact]
+		public void PublishersAreAddedEditedAndRemovedThroughThePublisherList()
+		{
+			using (PublisherListForm form = new PublisherListForm(-1, music) { CloseOnDoubleClick = false, AllowMediaTypeChange = true })
+				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "nameTextBox", () => form.SelectedRowID,
+					id => { using (Publisher publisher = new Publisher(id)) return publisher.GetFieldAsString("Name"); },
+					id => new PublisherList(music).FindRow("ID", id) != -1);
+		}
+
+		[Fact]
+		public void SeriesAreAddedEditedAndRemovedThroughTheSeriesList()
+		{
+			using (SeriesListForm form = new SeriesListForm(-1, music) { AllowMediaTypeChange = true })
+				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "seriesNameTextBox", () => form.SelectedRowID,
+					id => { using (Series series = new Series(id)) return series.GetFieldAsString("Name"); },
+					id => new SeriesList(music).FindRow("ID", id) != -1);
+		}
+
+		[Fact]
+		public void HolidaysAreAddedEditedAndRemovedThroughTheHolidayList()
+		{
+			using (HolidayListForm form = new HolidayListForm())
+			{
+				form.Show();
+				int before = new HolidayList().Count;
+
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Find<RadioButton>(f, "fixedRadioButton").Checked = true;
+					ModalDriver.Find<DateTimePicker>(f, "fixedDateTimePicker").Value = new DateTime(2031, 12, 24);
+					ModalDriver.Click(f, "OKButton");
+				}))
+					ModalDriver.Click(form, "addButton");
+				Assert.Equal(before + 1, new HolidayList().Count);
+				int id = form.SelectedRowID;
+				using (Holiday holiday = new Holiday(id))
+					Assert.Equal("24 12 2031", holiday.GetFieldAsInt("Day") + " " + holiday.GetFieldAsInt("Month") + " " + holiday.GetFieldAsInt("Year"));
+
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Find<RadioButton>(f, "dayRadioButton").Checked = true;
+					ModalDriver.Find<ComboBox>(f, "dayOfWeekComboBox").SelectedIndex = 6;
+					ModalDriver.Click(f, "OKButton");
+				}))
+					ModalDriver.Click(form, "editButton");
+				using (Holiday holiday = new Holiday(id))
+					Assert.Equal(Holiday.HolidayTypes.Day + " 7", Holiday.GetHolidayTypeFromOrdinal(holiday.GetFieldAsInt("Type")) + " " + holiday.GetFieldAsInt("Day"));
+
+				using (new ModalDriver(ModalDriver.Answer(DialogResult.Yes)))
+					ModalDriver.Click(form, "removeButton");
+				Assert.Equal(before, new HolidayList().Count);
+			}
+		}
+	
+		[Fact]
+		public void AFieldRenamedInTheFieldListKeepsItsNewNameAndHint()
+		{
+			DatabaseFieldList fields = new DatabaseFieldList();
+			fields.FillByMediaType(print);
+			int id = Enumerable.Range(0, fields.Count).Select(i => fields[i]).Single(field => field.Name == "Title").ID;
+			try
+			{
+				using (FieldListForm form = new FieldListForm(print))
+				{
+					form.Show();
+					ListBox list = ModalDriver.Find<ListBox>(form, "fieldListBox");
+					list.SelectedIndex = Enumerable.Range(0, list.Items.Count).Single(i => ((DatabaseField)list.Items[i]).ID == id);
+					using (new ModalDriver(f =>
+					{
+						ModalDriver.Type(f, "nameTextBox", "Book title");
+						ModalDriver.Type(f, "hintTextBox", "As printed on the title page.");
+						ModalDriver.Click(f, "OKButton");
+					}))
+						ModalDriver.Click(form, "editButton");
+				}
+				DatabaseField saved = new DatabaseField(id);
+				Assert.Equal("Book title: As printed on the title page.", saved.CustomName + ": " + saved.CustomHint);
+			}
+			finally
+			{
+				database.Reset();
+			}
+		}
+	
+		[Fact]
+		public void AccessionNumbersSwitchedOnForUsersNumberEachNewUserFromTheSeed()
+		{
+			try
+			{
+				using (AccessionNumberForm form = new AccessionNumberForm())
+				{
+					form.Show();
+					ModalDriver.Find<ComboBox>(form, "typeComboBox").SelectedIndex = 4;
+					ModalDriver.Set<CheckBox>(form, "generateNumbersCheckBox", box => box.Checked = true);
+					ModalDriver.Type(form, "defaultLoanPeriodEditBox", "100");
+					ModalDriver.Type(form, "incrementNumericEditBox", "5");
+					ModalDriver.Click(form, "OKButton");
+				}
+				using (User first = new User(-1))
+				using (User second = new User(-1))
+					Assert.Equal("00100 00105", first.GetFieldAsString("Code") + " " + second.GetFieldAsString("Code"));
+			}
+			finally
+			{
+				database.Reset();
+			}
+		}
+
+		/// <summary>
+		/// Opens Tools > Settings as its command does, with the personal folder start-up makes, and
+		/// runs the steps on it; the settings are read back afresh by the caller.
+		/// </summary>
+		private static void InSettings(Action<SettingDetailForm> steps)
+		{
+			if (!Helper.DoesPersonalSettingsFolderExist())
+				Helper.CreatePersonalSettingsFolder();
+			using (SettingDetailForm form = new SettingDetailForm())
+			{
+				form.Show();
+				steps(form);
+			}
+		}
+
+		[Fact]
+		public void TitleArticlesAddedInTheSettingsAreSavedWithThem()
+		{
+			try
+			{
+				InSettings(form =>
+				{
+					ModalDriver.Find<TabControl>(form, "tabControl").SelectedTab = ModalDriver.Find<TabPage>(form, "editingTabPage");
+					using (new ModalDriver(f =>
+					{
+						ModalDriver.Type(f, "wordTextBox", "Der");
+						ModalDriver.Click(f, "addButton");
+						ModalDriver.Click(f, "OKButton");
+					}))
+						ModalDriver.Click(form, "editArticlesButton");
+					Assert.Equal("A;An;Der;The", ModalDriver.Find<TextBox>(form, "articlesTextBox").Text);
+					ModalDriver.Click(form, "OKButton");
+				});
+				Assert.Equal("A;An;Der;The", new AppSetting().TitleShiftWords);
+			}
+			finally
+			{
+				database.Reset();
+				Setting.Global.Refresh();
+			}
+		}
+
+		[Fact]
+		public void TheLibraryAddressIsEnteredFromTheSettings()
+		{
+			try
+			{
+				Setting.Global.IsLendingLibrary = true;
+				Setting.Global.Save();
+				InSettings(form =>
+				{
+					ModalDriver.Find<TabControl>(form, "tabControl").SelectedTab = ModalDriver.Find<TabPage>(form, "libraryTabPage");
+					using (new ModalDriver(f =>
+					{
+						ModalDriver.Type(f, "addressLine1TextBox", "1 High Street");
+						ModalDriver.Type(f, "cityTextBox", "Kingston");
+						ModalDriver.Type(f, "emailTextBox", "desk@library.example");
+						ModalDriver.Click(f, "OKButton");
+					}))
+						ModalDriver.Click(form, "editAddressButton");
+					ModalDriver.Click(form, "cancelButton");
+				});
+				int addressID = Address.GetIDFromParentID(-1, Address.AddressTypes.Library);
+				Assert.NotEqual(-1, addressID);
+				using (Address address = new Address(addressID))
+					Assert.Equal("1 High Street, Kingston, desk@library.example", address.GetFieldAsString("AddressLine1") + ", " + address.GetFieldAsString("City") + ", " + address.GetFieldAsString("Email"));
+			}
+			finally
+			{
+				database.Reset();
+				Setting.Global.Refresh();
+			}
+		}
+	}
+}
