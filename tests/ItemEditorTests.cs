@@ -302,6 +302,34 @@ namespace LE.Tests
 		}
 
 		/// <summary>
+		/// Raises the control's event through its protected On... method, as the user's action
+		/// (a double-click, a drop) does.
+		/// </summary>
+		internal static void Raise(Control control, string method, EventArgs e)
+		{
+			control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+		}
+
+		/// <summary>
+		/// Types the text into the box, as the user does once the box has the focus.
+		/// </summary>
+		internal static void Type(Control box, string text)
+		{
+			box.Focus();
+			box.Text = text;
+		}
+
+		/// <summary>
+		/// Clicks the button, which takes the focus as a mouse click does (so the field left
+		/// behind hands its value to the data it is bound to).
+		/// </summary>
+		internal static void Click(Button button)
+		{
+			button.Focus();
+			button.PerformClick();
+		}
+
+		/// <summary>
 		/// Clicks the link label's link, as the user does.
 		/// </summary>
 		internal static void ClickLink(LinkLabel label)

@@ -33,7 +33,7 @@ namespace LE.Tests
 		private T Pane<T>(CollectionItemList2Control.Panes pane) where T : Control
 		{
 			list.ShowPane(pane);
-			return ItemTests.AllControls(list).OfType<T>().Single();
+			return ItemTests.AllControls(list).OfType<T>().Single(c => c.Parent.Name == "panePanel");
 		}
 
 		[Fact]
@@ -133,6 +133,100 @@ namespace LE.Tests
 
 			Assert.Equal(new[] { emma }, ItemTests.IDs(list));
 			Assert.Equal(emmaOnly.ID, list.CollectionView.CustomFilterID);
+		}
+
+		[Fact]
+		public void C5_ChoosingACollectionShowsOnlyItsItems()
+		{
+			int attic = -1;
+			using (DataObject add = new DataObject())
+			{
+				add.AddParameter("@Name", "Attic");
+				add.AddParameter("@ID", -1, System.Data.ParameterDirection.Output);
+				Assert.True(add.Open("Collection_Add", ref attic));
+			}
+			int inAttic = ItemTests.NewItem(Media.MediaTypes.PRINT, "Kept upstairs", "CollectionID", attic.ToString());
+			list.Refresh();
+			ListBox collections = (ListBox)Pane<CollectionListControl>(CollectionItemList2Control.Panes.Collection).Controls.Find("collectionListBox", true).Single();
+			collections.SelectedIndex = collections.FindStringExact("Attic");
+
+			using (DialogDriver driver = new DialogDriver(DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.Raise(collections, "OnDoubleClick", EventArgs.Empty);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			Assert.Equal(new[] { inAttic }, ItemTests.IDs(list));
+			Assert.Equal(attic, list.CollectionView.CollectionID);
+		}
+
+		[Fact]
+		public void C8_AnItemDraggedOntoANewFavouritesListIsKeptThereAndOpensFromIt()
+		{
+			FavoritesListControl favorites = Pane<FavoritesListControl>(CollectionItemList2Control.Panes.Favorites);
+			ListBox items = (ListBox)favorites.Controls.Find("itemListBox", true).Single();
+			string opened = null;
+
+			using (DialogDriver driver = new DialogDriver(form =>
+			{
+				form.Controls.Find("itemTextBox", true).Single().Text = "Reading group";
+				form.AcceptButton.PerformClick();
+			}))
+			{
+				ItemTests.ClickLink((LinkLabel)favorites.Controls.Find("newLinkLabel", true).Single());
+				ItemTests.AssertAnswered(driver);
+			}
+			System.Windows.Forms.DataObject dragged = new System.Windows.Forms.DataObject(DataFormats.Text, emma.ToString());
+			ItemTests.Raise(items, "OnDragDrop", new DragEventArgs(dragged, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+			items.SelectedIndex = 0;
+			using (DialogDriver driver = new DialogDriver(form =>
+			{
+				opened = ItemTests.Field(form, "Title").Text;
+				ItemTests.ClickCommand(form, "SaveAndClose", false);
+			}))
+			{
+				items.ContextMenuStrip.Items.Find("openMenuItem", false).Single().PerformClick();
+				ItemTests.AssertAnswered(driver);
+			}
+
+			Assert.Equal(new[] { "Reading group" }, ((ComboBox)favorites.Controls.Find("listComboBox", true).Single()).Items.Cast<string>());
+			Assert.Equal(new[] { "Emma" }, items.Items.Cast<string>());
+			Assert.Equal("Emma", opened);
+			using (FavoritesList lists = new FavoritesList())
+			using (FavoritesItemList kept = new FavoritesItemList())
+			{
+				lists.Open();
+				kept.FavoriteListID = lists.GetFieldAsInt(0, "ID");
+				kept.Open();
+				Assert.Equal(emma, kept.GetFieldAsInt(0, "CollectionItemID"));
+			}
+		}
+
+		[Fact]
+		public void C9_AToDoAddedInThePaneIsListedUntilItIsDone()
+		{
+			ToDoListControl toDos = Pane<ToDoListControl>(CollectionItemList2Control.Panes.ToDo);
+			ListView shown = (ListView)toDos.Controls.Find("toDoListView", true).Single();
+
+			using (DialogDriver driver = new DialogDriver(form =>
+			{
+				ItemTests.Type(form.Controls.Find("subjectTextBox", true).Single(), "Return the library books");
+				ItemTests.Click((Button)form.Controls.Find("OKButton", true).Single());
+			}))
+			{
+				ItemTests.ClickLink((LinkLabel)toDos.Controls.Find("addLinkLabel", true).Single());
+				ItemTests.AssertAnswered(driver);
+			}
+			Assert.Equal(new[] { "Return the library books" }, shown.Items.Cast<ListViewItem>().Select(i => i.Text));
+			int id = (int)shown.Items[0].Tag;
+
+			shown.Items[0].Selected = true;
+			ItemTests.Raise(shown, "OnDoubleClick", EventArgs.Empty);
+
+			Assert.Empty(shown.Items);
+			((CheckBox)toDos.Controls.Find("showAllCheckBox", true).Single()).Checked = true;
+			Assert.Equal(id, (int)shown.Items.Cast<ListViewItem>().Single().Tag);
+			Assert.Equal(System.Drawing.SystemColors.GrayText, shown.Items[0].ForeColor);
 		}
 	}
 }
