@@ -185,6 +185,68 @@ namespace LE.Tests
 			Assert.Equal("Roadside Picnic", ItemTests.Title(copyID));
 			Assert.Equal("The Zone.", copiedSummary);
 		}
+
+		[Fact]
+		public void B30_AFileDroppedOnTheDocumentsIsCopiedIntoTheMediaFolderAndLinkedToTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Kind of Blue");
+			string notes = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "liner-notes-" + Guid.NewGuid().ToString("N") + ".txt");
+			System.IO.File.WriteAllText(notes, "Recorded in 1959.");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ItemTests.Drop(form.Controls.Find("documentListGrid", true).Single(), DataFormats.FileDrop, new[] { notes }),
+				copyQuery => ((Button)copyQuery.Controls.Find("OKButton", true).Single()).PerformClick(),
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (DocumentLinkList documents = new DocumentLinkList(id, DocumentLink.DocumentTypes.CollectionItem))
+			{
+				Assert.Equal(1, documents.Count);
+				string stored = documents.GetFieldAsString(0, "DocumentName");
+				Assert.False(System.IO.Path.IsPathRooted(stored));
+				Assert.Equal("Recorded in 1959.", System.IO.File.ReadAllText(Document.GetFullPath(stored).Replace('\\', '/')));
+			}
+			System.IO.File.Delete(notes);
+		}
+
+		[Fact]
+		public void B31_APictureDroppedOnTheEditorBecomesTheItemsMainPicture()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Atlas of Remote Islands");
+			string cover = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cover-" + Guid.NewGuid().ToString("N") + ".png");
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(40, 60))
+				bitmap.Save(cover, System.Drawing.Imaging.ImageFormat.Png);
+			list.Refresh();
+			bool shown = false;
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					PictureDetailControl pictures = (PictureDetailControl)form.Controls.Find("Pictures", true).Single();
+					ItemTests.Drop(pictures, DataFormats.FileDrop, new[] { cover });
+					shown = ItemTests.AllControls(pictures).OfType<PictureBox>().Single().Image != null;
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CollectionItem item = new CollectionItem(id))
+			{
+				string main = item.GetFilenameForDefaultPicture().Replace('\\', '/');
+				Assert.StartsWith(Helper.GetMediaFolder().Replace('\\', '/'), main);
+				Assert.Equal(System.IO.File.ReadAllBytes(cover), System.IO.File.ReadAllBytes(main));
+			}
+			Assert.True(shown);
+			System.IO.File.Delete(cover);
+		}
 	}
 
 	/// <summary>
@@ -327,6 +389,14 @@ namespace LE.Tests
 		{
 			button.Focus();
 			button.PerformClick();
+		}
+
+		/// <summary>
+		/// Drops the data on the control, as the user's drag and drop does.
+		/// </summary>
+		internal static void Drop(Control control, string format, object data)
+		{
+			Raise(control, "OnDragDrop", new DragEventArgs(new System.Windows.Forms.DataObject(format, data), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 		}
 
 		/// <summary>

@@ -176,8 +176,7 @@ namespace LE.Tests
 				ItemTests.ClickLink((LinkLabel)favorites.Controls.Find("newLinkLabel", true).Single());
 				ItemTests.AssertAnswered(driver);
 			}
-			System.Windows.Forms.DataObject dragged = new System.Windows.Forms.DataObject(DataFormats.Text, emma.ToString());
-			ItemTests.Raise(items, "OnDragDrop", new DragEventArgs(dragged, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+			ItemTests.Drop(items, DataFormats.Text, emma.ToString());
 			items.SelectedIndex = 0;
 			using (DialogDriver driver = new DialogDriver(form =>
 			{

@@ -420,7 +420,8 @@ namespace LE
             {
                 // Image.FromFile keeps the file open until the image is disposed.
                 // GetFormattedPicture disposes it, which releases the file.
-                Image pictureFromFile = Image.FromFile(filePathAndName);
+                // GDI+ opens the file itself, so the path takes this system's separator.
+                Image pictureFromFile = Image.FromFile(filePathAndName.Replace('\\', Path.DirectorySeparatorChar));
                 // The framed thumbnail is cached in picture as well as returned, so later calls
                 // skip the disk.
                 return GetFormattedPicture(pictureFromFile);
@@ -591,7 +592,8 @@ namespace LE
             //Get image from file
             try
             {
-                Image pictureFromFile = Image.FromFile(filePathAndName);
+                // GDI+ opens the file itself, so the path takes this system's separator.
+                Image pictureFromFile = Image.FromFile(filePathAndName.Replace('\\', Path.DirectorySeparatorChar));
                 // Unlike GetPicture, this returns the full-size image, does not cache it and skips
                 // the rooted-path check. The caller owns the image, and the file stays open until
                 // that image is disposed.
