@@ -247,6 +247,60 @@ namespace LE.Tests
 			Assert.True(shown);
 			System.IO.File.Delete(cover);
 		}
+
+		[Fact]
+		public void B5_AnItemAddedFromATemplateStartsWithTheTemplatesFields()
+		{
+			int template = ItemTests.NewItem(Media.MediaTypes.PRINT, "Paperback", "Summary", "A standard paperback.", "IsTemplate", "True");
+			string summary = null;
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ItemTests.Pick(form, new Media(Media.MediaTypes.PRINT).CustomName),
+				form => ItemTests.Pick(form, "Paperback"),
+				form =>
+				{
+					summary = ItemTests.Field(form, "Summary").Text;
+					ItemTests.Field(form, "Title").Text = "Brave New World";
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				list.Add(true);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			int id = list.SelectedRowID;
+			Assert.NotEqual(template, id);
+			Assert.Equal("Brave New World", ItemTests.Title(id));
+			Assert.Equal("A standard paperback.", summary);
+			Assert.Equal("Paperback", ItemTests.Title(template));
+		}
+
+		[Fact]
+		public void B16_AStatusTypedIntoItsListIsAddedAsACodeAndSetOnTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Ulysses");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					((ComboBoxControl)form.Controls.Find("Status", true).Single()).Control.Text = "Lent to Anna";
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (PrintItem item = new PrintItem(id))
+			using (Code status = new Code(item.GetFieldAsInt("StatusID")))
+			{
+				Assert.Equal("Lent to Anna", status.GetFieldAsString("Description"));
+				Assert.Equal(Code.CodeTypes.Status.ToString().ToUpper(), status.GetFieldAsString("Type").ToUpper());
+			}
+		}
 	}
 
 	/// <summary>
