@@ -301,6 +301,37 @@ namespace LE.Tests
 				Assert.Equal(Code.CodeTypes.Status.ToString().ToUpper(), status.GetFieldAsString("Type").ToUpper());
 			}
 		}
+
+		[Fact]
+		public void B13_ACopyAddedInTheEditorIsACopyOfTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Playtime");
+			list.Refresh();
+			string copies = null;
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ((Button)ItemTests.ShowField(form, "Copies").Controls.Find("clearButton", true).Single()).PerformClick(),
+				copy => ItemTests.ClickCommand(copy, "SaveAndClose", false),
+				form =>
+				{
+					copies = form.Controls.Find("Copies", true).Single().Controls.Find("textBox", true).Single().Text;
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CollectionItemCopyList list = new CollectionItemCopyList(id))
+			{
+				Assert.Equal(1, list.Count);
+				int copy = list.GetFieldAsInt(0, "ID");
+				Assert.True(CollectionItem.IsCopy(copy));
+				Assert.Equal("Playtime", ItemTests.Title(copy));
+			}
+			Assert.Equal("1", copies);
+		}
 	}
 
 	/// <summary>
@@ -468,6 +499,19 @@ namespace LE.Tests
 		internal static TextBoxControl Field(Form form, string name)
 		{
 			return (TextBoxControl)form.Controls.Find(name, true).Single();
+		}
+
+		/// <summary>
+		/// Brings the tab holding the editor's field to the front, as the user does to reach it,
+		/// and returns the field.
+		/// </summary>
+		internal static Control ShowField(Form form, string name)
+		{
+			Control field = form.Controls.Find(name, true).Single();
+			for (Control parent = field.Parent; parent != null; parent = parent.Parent)
+				if (parent is TabPage)
+					((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+			return field;
 		}
 
 		/// <summary>

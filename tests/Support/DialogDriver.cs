@@ -3,11 +3,10 @@
  * shown with ShowDialog, a message box, a picker). A WinForms timer runs inside the modal loop:
  * each time a modal window comes on top (newly shown, or again once a window it opened has
  * closed) it gets the next answer, in the order given, posted to the window so that an answer
- * may itself open further windows. A window with no answer left is dismissed
- * (its Cancel button, else its last button, as No or OK in a message box), and so is one whose
- * answer throws. Shown lists each answered window as "caption: message" (a
- * message box's text); Unanswered those that were cancelled for want of an answer or whose answer
- * failed.
+ * may itself open further windows. A window with no answer left is dismissed (its Cancel
+ * button, else its last button, as No or OK in a message box), and so is one whose answer
+ * throws or that is still open 10 seconds after its answer. Shown lists each answered window as
+ * "caption: message" (a message box's text); Unanswered those that were dismissed.
  *
  *   using (DialogDriver driver = new DialogDriver(form => Fill(form), DialogDriver.Reply(DialogResult.Yes)))
  *       list.Add();
@@ -26,6 +25,7 @@ namespace LE.Tests
 		private readonly Queue<Action<Form>> answers;
 		private Form top;
 		private bool isTopAnswered;
+		private int ticksSinceAnswer;
 
 		public List<string> Shown { get; private set; }
 		public List<string> Unanswered { get; private set; }
@@ -77,9 +77,21 @@ namespace LE.Tests
 				isTopAnswered = false;
 				return;
 			}
-			if (form == null || isTopAnswered)
+			if (form == null)
 				return;
+			// A window left open long after its answer (one that waits for something the answer
+			// did not do) is dismissed, so that the test goes on and reports it.
+			if (isTopAnswered)
+			{
+				if (++ticksSinceAnswer == 200)
+				{
+					Unanswered.Add(form.Text + ": still open 10 s after its answer");
+					Dismiss(form);
+				}
+				return;
+			}
 			isTopAnswered = true;
+			ticksSinceAnswer = 0;
 			FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 			string shown = form.Text + ": " + (message != null ? message.GetValue(form) : "");
 			Shown.Add(shown);
