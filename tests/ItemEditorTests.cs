@@ -332,6 +332,36 @@ namespace LE.Tests
 			}
 			Assert.Equal("1", copies);
 		}
+
+		[Fact]
+		public void B23_ACategoryTypedIntoTheQuickEntryIsCreatedLinkedAndListedOnTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Giant Steps");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					Control categories = ItemTests.ShowField(form, "Categories");
+					ItemTests.Type(categories.Controls.Find("categoryNameTextBox", true).Single(), "Hard bop");
+					((Button)categories.Controls.Find("insertButton", true).Single()).PerformClick();
+				},
+				DialogDriver.Reply(DialogResult.Yes),
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CategoryLinkList links = new CategoryLinkList(id))
+			{
+				Assert.Equal(1, links.Count);
+				Assert.Equal("Hard bop", links.GetFieldAsString(0, "Description"));
+			}
+			using (MusicItem item = new MusicItem(id))
+				Assert.Equal("Hard bop", item.GetFieldAsString("Categories"));
+		}
 	}
 
 	/// <summary>
