@@ -362,6 +362,35 @@ namespace LE.Tests
 			using (MusicItem item = new MusicItem(id))
 				Assert.Equal("Hard bop", item.GetFieldAsString("Categories"));
 		}
+
+		[Fact]
+		public void B22_AnArtistTypedIntoTheQuickEntryIsCreatedLinkedAndListedOnTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Waves");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					Control artists = ItemTests.ShowField(form, "Artists");
+					ItemTests.Type(artists.Controls.Find("artistNameTextBox", true).Single(), "Virginia Woolf");
+					((Button)artists.Controls.Find("insertButton", true).Single()).PerformClick();
+				},
+				DialogDriver.Reply(DialogResult.Yes),
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+				Assert.Contains("Virginia Woolf", driver.Shown[1]);
+			}
+
+			using (PrintItem item = new PrintItem(id))
+			{
+				Assert.Equal(1, item.ListOfLinkedArtists.Count);
+				Assert.Contains("Woolf", item.GetFieldAsString("Artists"));
+			}
+		}
 	}
 
 	/// <summary>
