@@ -227,5 +227,39 @@ namespace LE.Tests
 			Assert.Equal(id, (int)shown.Items.Cast<ListViewItem>().Single().Tag);
 			Assert.Equal(System.Drawing.SystemColors.GrayText, shown.Items[0].ForeColor);
 		}
+
+		[Fact]
+		public void B3_TheColumnsAndTheAToZGroupSavedOnExitComeBackWhenTheListOpensAgain()
+		{
+			// The list keeps its layout and filters in the personal settings folder: other tests
+			// get those files back as they were.
+			string[] files = { "CollectionGrid.xml", "CollectionView.xml" };
+			string folder = Helper.GetPersonalSettingsFolder().Replace('\\', '/');
+			byte[][] before = files.Select(f => System.IO.File.Exists(folder + "/" + f) ? System.IO.File.ReadAllBytes(folder + "/" + f) : null).ToArray();
+			try
+			{
+				list.CollectionView.Grid.RootTable.Columns["Summary"].Visible = true;
+				((Button)list.Controls.Find("filterCDButton", true).Single()).PerformClick();
+
+				list.Save();
+				using (Form again = new Form())
+				{
+					CollectionItemList2Control reopened = ItemTests.OpenList(again);
+
+					Assert.True(reopened.CollectionView.Grid.RootTable.Columns["Summary"].Visible);
+					Assert.Equal(new[] { dune, duneMessiah }, ItemTests.IDs(reopened).OrderBy(id => id));
+				}
+			}
+			finally
+			{
+				for (int i = 0; i < files.Length; i++)
+				{
+					if (before[i] != null)
+						System.IO.File.WriteAllBytes(folder + "/" + files[i], before[i]);
+					else
+						System.IO.File.Delete(folder + "/" + files[i]);
+				}
+			}
+		}
 	}
 }
