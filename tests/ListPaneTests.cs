@@ -261,5 +261,28 @@ namespace LE.Tests
 				}
 			}
 		}
+
+		[Fact]
+		public void B8_RemoveAllRemovesTheItemsOfTheCurrentViewOnly()
+		{
+			((Button)list.Controls.Find("filterCDButton", true).Single()).PerformClick();
+
+			// Manage > Remove All, as mainForm.RemoveAll_Click opens it for the list's view
+			using (DialogDriver driver = new DialogDriver(
+				form => ((Button)form.Controls.Find("removeButton", true).Single()).PerformClick(),
+				confirm => ((Button)confirm.Controls.Find("OKButton", true).Single()).PerformClick(),
+				DialogDriver.Reply(DialogResult.OK)))
+			using (CollectionItemDeleteForm form = new CollectionItemDeleteForm(list.CollectionView))
+			{
+				Assert.Equal(DialogResult.OK, form.ShowDialog());
+				list.Refresh();
+				ItemTests.AssertAnswered(driver);
+				Assert.Contains("2 item(s) removed, 0 item(s) not removed", driver.Shown[2]);
+			}
+
+			Assert.Empty(ItemTests.IDs(list));
+			list.ClearFilters();
+			Assert.Equal(new[] { emma }, ItemTests.IDs(list));
+		}
 	}
 }
