@@ -284,5 +284,34 @@ namespace LE.Tests
 			list.ClearFilters();
 			Assert.Equal(new[] { emma }, ItemTests.IDs(list));
 		}
+
+		[Fact]
+		public void B9_ReplaceSetsTheFieldOnEveryItemOfTheCurrentView()
+		{
+			((Button)list.Controls.Find("filterCDButton", true).Single()).PerformClick();
+
+			// Manage > Replace, as mainForm.Replace_Click opens it for the list's view
+			using (DialogDriver driver = new DialogDriver(confirm => ((Button)confirm.Controls.Find("OKButton", true).Single()).PerformClick()))
+			using (CollectionItemReplaceFieldValueForm form = new CollectionItemReplaceFieldValueForm(list.CollectionView))
+			{
+				form.Show();
+				ComboBox field = (ComboBox)form.Controls.Find("fieldComboBox", true).Single();
+				field.SelectedIndex = field.FindStringExact("Summary");
+				((RadioButton)form.Controls.Find("setTextReplaceValueRadioButton", true).Single()).Checked = true;
+				((TextBoxControl)form.Controls.Find("textBoxControl", true).Single()).Text = "Arrakis";
+				Button next = (Button)form.Controls.Find("nextButton", true).Single();
+				next.PerformClick();
+				next.PerformClick();
+				((Button)form.Controls.Find("doneButton", true).Single()).PerformClick();
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (PrintItem item = new PrintItem(dune))
+				Assert.Equal("Arrakis", item.GetFieldAsString("Summary"));
+			using (MovieItem item = new MovieItem(duneMessiah))
+				Assert.Equal("Arrakis", item.GetFieldAsString("Summary"));
+			using (MusicItem item = new MusicItem(emma))
+				Assert.Equal("", item.GetFieldAsString("Summary"));
+		}
 	}
 }
