@@ -2546,7 +2546,9 @@ namespace LE
 			}
 			catch
 			{
-				return false;
+				// Mono's shell execute hands no document or address to the desktop's opener: xdg-open
+				// gets it, with the path separators that MONO_IOMAP maps for this program alone.
+				return Environment.OSVersion.Platform == PlatformID.Unix && OpenFileWithArgs("xdg-open", "\"" + fileName.Replace('\\', '/') + "\"");
 			}
 		}
 
@@ -2615,6 +2617,10 @@ namespace LE
 		{
 			try
 			{
+				// Mono's Help.ShowHelp opens no topic; the help viewer xchm opens it by its own address.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					return GetHelpFilepath() != string.Empty && OpenFileWithArgs("xchm", "\"file:" + GetHelpFilepath() + "#xchm:/" + topic + "\"");
+
 				//topic = the .htm topic inside the help file
 				Help.ShowHelp(
 					control,
