@@ -8,6 +8,7 @@
 #   ~/.le/webhost, trusts its certificate authority, and makes it LE's HTTP proxy;
 # - runs LE from its output folder (MONO_IOMAP=all, TEMP set), in Xvfb when there is no display, and waits for the
 #   program, also when it restarts itself (after the connection dialog or a database update);
+# - adds the printer stand-in, the CUPS print queue LE-Printer (stubs/Printer/start.sh, as root the first time);
 # - stops both stand-ins when LE has ended.
 # On the first start LE asks for its database server: choose the other server, Server 127.0.0.1,14330, SQL Server
 # authentication, user sa and the password this script prints (kept in ~/.le/sa-password).
@@ -84,6 +85,9 @@ if [ -f stubs/WebHost/bin/Debug/net10.0/WebHost.dll ]; then
   cert-sync --quiet --user "$home/webhost/webhost-ca.crt" > /dev/null 2>&1
   export http_proxy=http://127.0.0.1:$web_port https_proxy=http://127.0.0.1:$web_port
 fi
+
+# The printer stand-in: the print queue LE-Printer (CUPS).
+bash stubs/Printer/start.sh || echo "No printer: LE's print commands ask for one (see stubs/Printer/start.sh)." >&2
 
 # LE, in a process group of its own: the program restarts itself by starting a new process, so the script waits
 # until no process of the group is left.
