@@ -8,9 +8,17 @@ namespace LE.Tests
 	// Users, accounts and membership (jobs.md area F) and the log-on of start-up (A10): users added
 	// through the user list and its detail form, logging on with them, roles, charges and payments.
 	[Collection(DatabaseCollection.Name)]
-	public class UserTests
+	public class UserTests : IDisposable
 	{
 		public UserTests(DatabaseFixture database)
+		{
+			Security.Initialize(User.GetDefaultUser());
+		}
+
+		/// <summary>
+		/// Signs the default user in again after a test that signed in someone else.
+		/// </summary>
+		public void Dispose()
 		{
 			Security.Initialize(User.GetDefaultUser());
 		}
@@ -133,6 +141,203 @@ namespace LE.Tests
 				Assert.Equal("PYMT 5.00 settled", account.GetFieldAsString(payment, "Type") + " " + account.GetFieldAsDecimal(payment, "Cost").ToString("0.00") + (account.GetFieldAsBool(payment, "IsSettled") ? " settled" : ""));
 				Assert.Equal(0m, account.CalculateBalance());
 			}
+		}
+	
+		[Fact]
+		public void ARoleAddedFromAUsersRolePickerGrantsThePermissionsTickedInIt()
+		{
+			int userID, roleID = -1;
+			using (UserDetailForm form = new UserDetailForm(-1))
+			{
+				form.Show();
+				ModalDriver.Type(form, "lastNameTextBox", "Volunteer");
+				ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+				ComboBoxControl role = ModalDriver.Find<ComboBoxControl>(form, "roleComboBoxControl");
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Click(f, "addButton");
+					roleID = ((MembershipRoleListForm)f).SelectedRowID;
+					ModalDriver.Invoke(f, "membershipRoleListBox_DoubleClick", null, null);
+				}, f =>
+				{
+					ModalDriver.Type(f, "nameTextBox", "Shelver");
+					ModalDriver.Find<RadioButton>(f, "nonInteractiveRoleRadioButton").Checked = true;
+					TabControl tabs = ModalDriver.Find<TabControl>(f, "membershipRoleTab");
+					tabs.SelectedTab = ModalDriver.Find<TabPage>(f, "permissionsTabPage");
+					ModalDriver.Set<CheckBox>(f, "browseCheckBox", box => box.Checked = true);
+					ModalDriver.Set<CheckBox>(f, "editCheckBox", box => box.Checked = true);
+					ModalDriver.Set<CheckBox>(f, "addNewCheckBox", box => box.Checked = false);
+					ModalDriver.Set<CheckBox>(f, "editSystemCheckBox", box => box.Checked = false);
+					tabs.SelectedTab = ModalDriver.Find<TabPage>(f, "loansTabPage");
+					ModalDriver.Choose(f, "loanSchemeComboBoxControl", "Standard");
+					ModalDriver.Click(f, "OKButton");
+				}))
+					ModalDriver.Click(role, "editButton");
+				ModalDriver.Click(form, "OKButton");
+				userID = form.ID;
+			}
+
+			using (User user = new User(userID))
+			{
+				Assert.Equal(roleID, user.MembershipRoleID);
+				Security.Initialize(user);
+			}
+			Assert.True(Security.CanBrowse() && Security.CanEdit());
+			Assert.False(Security.CanAdd());
+			Assert.False(Security.MembershipRole.GetFieldAsBool("AllowEditSettings"));
+			Assert.Equal(1, Security.MembershipRole.GetFieldAsInt("LoanSchemeID"));
+		}
+	
+		private static int NewMember(string lastName)
+		{
+			using (User member = new User(-1))
+			{
+				member.SetFieldValue("LastName", lastName);
+				member.SetFieldValue("MembershipRoleID", 2);
+				StringList errors = new StringList();
+				Assert.True(member.Save(ref errors), errors.Text);
+				return member.ID;
+			}
+		}
+
+		private static void AddToAccount(int userID, string type, decimal amount)
+		{
+			StringList errors = new StringList();
+			DataObject.OpenQuery("INSERT INTO UserTransaction (Type, UserID, Description, StartDate, Cost, IsSettled) VALUES ('" + type + "', " + userID + ", 'Test', '20300101', " + amount + ", 0)", ref errors);
+			Assert.Equal("", errors.Text);
+		}
+
+		[Fact]
+		public void TheManageUsersWindowShowsWhoOwesTheLibraryAndEditsAMember()
+		{
+			int owingID = NewMember("Owing");
+			AddToAccount(owingID, "CHRG", 5);
+			AddToAccount(owingID, "PYMT", 2);
+			int inCreditID = NewMember("InCredit");
+			AddToAccount(inCreditID, "PYMT", 4);
+
+			using (UserManagementForm form = new UserManagementForm(new Media("ALL")))
+			{
+				form.Show();
+				ListView users = ModalDriver.Find<ListView>(form, "userListView");
+				Func<int, ListViewItem> row = id => users.Items.Cast<ListViewItem>().SingleOrDefault(item => (int)item.Tag == id);
+				Assert.Equal(System.Drawing.Color.Red, row(owingID).ForeColor);
+				Assert.NotEqual(System.Drawing.Color.Red, row(inCreditID).ForeColor);
+
+				ModalDriver.Find<CheckBox>(form, "owingOnlyCheckBox").Checked = true;
+				Assert.NotNull(row(owingID));
+				Assert.Null(row(inCreditID));
+
+				row(owingID).Selected = true;
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Type(f, "firstNameTextBox", "Still");
+					ModalDriver.Click(f, "OKButton");
+				}))
+					ModalDriver.Click(form, "editButton");
+				Assert.Contains("Still", row(owingID).Text);
+			}
+			Assert.False(User.IsLocked(owingID));
+		}
+	
+		[Fact]
+		public void AMembershipRenewedWithItsFeeSettledRollsTheEndDateForward()
+		{
+			int roleID;
+			using (MembershipRole role = new MembershipRole(-1))
+			{
+				role.SetFieldValue("Name", "Annual member");
+				role.SetFieldValue("IsInteractive", false);
+				role.SetFieldValue("LoanSchemeID", 1);
+				role.SetFieldValue("IsRenewalRequired", true);
+				role.SetFieldValue("RenewalPeriod", 12);
+				role.SetFieldValue("IsRenewalFeePayable", true);
+				role.SetFieldValue("RenewalFee", 10m);
+				StringList errors = new StringList();
+				Assert.True(role.Save(ref errors), errors.Text);
+				roleID = role.ID;
+			}
+			int memberID = NewMember("Renewing");
+			using (User member = new User(memberID))
+			{
+				member.SetFieldValue("MembershipRoleID", roleID);
+				member.SetFieldValue("EndDate", new System.Data.SqlTypes.SqlDateTime(new DateTime(2031, 1, 31)));
+				StringList errors = new StringList();
+				Assert.True(member.Save(ref errors), errors.Text);
+			}
+
+			using (UserDetailForm form = new UserDetailForm(memberID))
+			{
+				form.Show();
+				ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+				using (ModalDriver dialogs = new ModalDriver(f => ModalDriver.Click(f, "OKButton"),
+					ModalDriver.Answer(DialogResult.Yes), f => ModalDriver.Click(f, "OKButton"), ModalDriver.Answer(DialogResult.OK)))
+				{
+					ModalDriver.Invoke(form, "renewLinkLabel_LinkClicked", null, null);
+					Assert.Equal(string.Format(User.TEXT_MEMBSERHIPRENEWED, new DateTime(2032, 1, 31).ToShortDateString()), dialogs.Seen.Last());
+				}
+				ModalDriver.Click(form, "OKButton");
+			}
+
+			using (User member = new User(memberID))
+				Assert.Equal(new DateTime(2032, 1, 31), member.GetFieldAsDateTime("EndDate").Value);
+			using (ChargeList account = new ChargeList(memberID, true, true))
+			{
+				int charge = Enumerable.Range(0, account.Count).Single(i => account.GetFieldAsString(i, "Type") == "CHRG");
+				Assert.Equal(10m, account.GetFieldAsDecimal(charge, "Cost"));
+				Assert.True(account.GetFieldAsBool(charge, "IsSettled"));
+			}
+		}
+	
+		[Fact]
+		public void AMemberEditingTheirOwnDetailsCannotChangeTheirMembershipOrAccount()
+		{
+			int roleID;
+			using (MembershipRole role = new MembershipRole(-1))
+			{
+				role.SetFieldValue("Name", "Self service");
+				role.SetFieldValue("IsInteractive", false);
+				role.SetFieldValue("LoanSchemeID", 1);
+				role.SetFieldValue("AllowManageAccounts", true);
+				role.SetFieldValue("AllowManageAllAccounts", false);
+				StringList errors = new StringList();
+				Assert.True(role.Save(ref errors), errors.Text);
+				roleID = role.ID;
+			}
+			int memberID = NewMember("Self");
+			using (User member = new User(memberID))
+			{
+				member.SetFieldValue("MembershipRoleID", roleID);
+				StringList errors = new StringList();
+				Assert.True(member.Save(ref errors), errors.Text);
+			}
+			Security.Initialize(new User(memberID));
+
+			// File > My Membership: the user's own record, locked while the form is open.
+			Lock ownLock = User.AddLock(Security.User.ID);
+			try
+			{
+				using (UserDetailForm form = new UserDetailForm(Security.User.ID))
+				{
+					form.Show();
+					ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+					Assert.True(ModalDriver.Find<ComboBoxControl>(form, "roleComboBoxControl").Disabled);
+					Assert.True(ModalDriver.Find<ComboBoxControl>(form, "statusComboBoxControl").Disabled);
+					Assert.False(ModalDriver.Find<Control>(form, "endDateCalendarCombo").Enabled);
+					Assert.False(ModalDriver.Find<Button>(form, "addChargeButton").Enabled);
+					Assert.False(ModalDriver.Find<Button>(form, "addPaymentButton").Enabled);
+					ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 0;
+					ModalDriver.Type(form, "firstNameTextBox", "Sam");
+					ModalDriver.Click(form, "OKButton");
+				}
+			}
+			finally
+			{
+				User.RemoveLock(ownLock);
+			}
+			using (User member = new User(memberID))
+				Assert.Equal("Sam " + roleID, member.GetFieldAsString("FirstName") + " " + member.MembershipRoleID);
+			Assert.False(User.IsLocked(memberID));
 		}
 	}
 }
