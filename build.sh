@@ -40,6 +40,8 @@ if [ "${1:-}" = "test" ]; then
   log=$(mktemp)
   # the tests get a home and a Mono registry of their own, so nothing of the user's is read or changed
   export HOME=$(mktemp -d) MONO_REGISTRY_PATH=$(mktemp -d)
+  # the printer stand-in (a CUPS queue); the tests of printing need it, the rest run without it
+  bash stubs/Printer/start.sh >/dev/null 2>&1 || echo "printer stand-in not started: the print tests will fail"
   xvfb-run -a mono "$runner" tests/bin/Debug/LE.Tests.dll -noshadow -parallel none 2>&1 | tee "$log"
   total=$(grep -oE "Total: [0-9]+" "$log" | awk '{s+=$2} END {print s+0}')
   failed=$(grep -oE "(Failed|Errors): [0-9]+" "$log" | awk '{s+=$2} END {print s+0}')

@@ -588,7 +588,7 @@ namespace LE
                 string fileName = Helper.GetHelpFilepath();
                 // Uses this form as the owner of the help window and navigates by topic name
                 // within the help file.
-                System.Windows.Forms.Help.ShowHelp(this, fileName, HelpNavigator.Topic, "Overview10.html");
+                Helper.OpenHelpTopic(this, "Overview10.html");
             }
             catch
             {

@@ -170,7 +170,7 @@ namespace LE
             try
             {
                 string helpFile = Helper.GetHelpFilepath();
-                System.Windows.Forms.Help.ShowHelp(this, helpFile, HelpNavigator.Topic, "Overview10.html");
+                Helper.OpenHelpTopic(this, "Overview10.html");
             }
             catch
             {

@@ -139,7 +139,7 @@ namespace LE
             try
             {
                 string helpPath = Helper.GetHelpFilepath();
-                System.Windows.Forms.Help.ShowHelp(this, helpPath, HelpNavigator.Topic, "Overview10.html");
+                Helper.OpenHelpTopic(this, "Overview10.html");
             }
             catch
             {

@@ -512,7 +512,7 @@ namespace LE
 				string filepath = Helper.GetHelpFilepath();
 				// Opens the "Overview10.html" topic in the help file. Any exception, such as a
 				// missing file, shows an error dialog instead.
-				Help.ShowHelp(this, filepath, HelpNavigator.Topic, "Overview10.html");
+				Helper.OpenHelpTopic(this, "Overview10.html");
 			}
 			catch
 			{
