@@ -185,6 +185,212 @@ namespace LE.Tests
 			Assert.Equal("Roadside Picnic", ItemTests.Title(copyID));
 			Assert.Equal("The Zone.", copiedSummary);
 		}
+
+		[Fact]
+		public void B30_AFileDroppedOnTheDocumentsIsCopiedIntoTheMediaFolderAndLinkedToTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Kind of Blue");
+			string notes = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "liner-notes-" + Guid.NewGuid().ToString("N") + ".txt");
+			System.IO.File.WriteAllText(notes, "Recorded in 1959.");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ItemTests.Drop(form.Controls.Find("documentListGrid", true).Single(), DataFormats.FileDrop, new[] { notes }),
+				copyQuery => ((Button)copyQuery.Controls.Find("OKButton", true).Single()).PerformClick(),
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (DocumentLinkList documents = new DocumentLinkList(id, DocumentLink.DocumentTypes.CollectionItem))
+			{
+				Assert.Equal(1, documents.Count);
+				string stored = documents.GetFieldAsString(0, "DocumentName");
+				Assert.False(System.IO.Path.IsPathRooted(stored));
+				Assert.Equal("Recorded in 1959.", System.IO.File.ReadAllText(Document.GetFullPath(stored).Replace('\\', '/')));
+			}
+			System.IO.File.Delete(notes);
+		}
+
+		[Fact]
+		public void B31_APictureDroppedOnTheEditorBecomesTheItemsMainPicture()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Atlas of Remote Islands");
+			string cover = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cover-" + Guid.NewGuid().ToString("N") + ".png");
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(40, 60))
+				bitmap.Save(cover, System.Drawing.Imaging.ImageFormat.Png);
+			list.Refresh();
+			bool shown = false;
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					PictureDetailControl pictures = (PictureDetailControl)form.Controls.Find("Pictures", true).Single();
+					ItemTests.Drop(pictures, DataFormats.FileDrop, new[] { cover });
+					shown = ItemTests.AllControls(pictures).OfType<PictureBox>().Single().Image != null;
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CollectionItem item = new CollectionItem(id))
+			{
+				string main = item.GetFilenameForDefaultPicture().Replace('\\', '/');
+				Assert.StartsWith(Helper.GetMediaFolder().Replace('\\', '/'), main);
+				Assert.Equal(System.IO.File.ReadAllBytes(cover), System.IO.File.ReadAllBytes(main));
+			}
+			Assert.True(shown);
+			System.IO.File.Delete(cover);
+		}
+
+		[Fact]
+		public void B5_AnItemAddedFromATemplateStartsWithTheTemplatesFields()
+		{
+			int template = ItemTests.NewItem(Media.MediaTypes.PRINT, "Paperback", "Summary", "A standard paperback.", "IsTemplate", "True");
+			string summary = null;
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ItemTests.Pick(form, new Media(Media.MediaTypes.PRINT).CustomName),
+				form => ItemTests.Pick(form, "Paperback"),
+				form =>
+				{
+					summary = ItemTests.Field(form, "Summary").Text;
+					ItemTests.Field(form, "Title").Text = "Brave New World";
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				list.Add(true);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			int id = list.SelectedRowID;
+			Assert.NotEqual(template, id);
+			Assert.Equal("Brave New World", ItemTests.Title(id));
+			Assert.Equal("A standard paperback.", summary);
+			Assert.Equal("Paperback", ItemTests.Title(template));
+		}
+
+		[Fact]
+		public void B16_AStatusTypedIntoItsListIsAddedAsACodeAndSetOnTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Ulysses");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					((ComboBoxControl)form.Controls.Find("Status", true).Single()).Control.Text = "Lent to Anna";
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (PrintItem item = new PrintItem(id))
+			using (Code status = new Code(item.GetFieldAsInt("StatusID")))
+			{
+				Assert.Equal("Lent to Anna", status.GetFieldAsString("Description"));
+				Assert.Equal(Code.CodeTypes.Status.ToString().ToUpper(), status.GetFieldAsString("Type").ToUpper());
+			}
+		}
+
+		[Fact]
+		public void B13_ACopyAddedInTheEditorIsACopyOfTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Playtime");
+			list.Refresh();
+			string copies = null;
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ((Button)ItemTests.ShowField(form, "Copies").Controls.Find("clearButton", true).Single()).PerformClick(),
+				copy => ItemTests.ClickCommand(copy, "SaveAndClose", false),
+				form =>
+				{
+					copies = form.Controls.Find("Copies", true).Single().Controls.Find("textBox", true).Single().Text;
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CollectionItemCopyList list = new CollectionItemCopyList(id))
+			{
+				Assert.Equal(1, list.Count);
+				int copy = list.GetFieldAsInt(0, "ID");
+				Assert.True(CollectionItem.IsCopy(copy));
+				Assert.Equal("Playtime", ItemTests.Title(copy));
+			}
+			Assert.Equal("1", copies);
+		}
+
+		[Fact]
+		public void B23_ACategoryTypedIntoTheQuickEntryIsCreatedLinkedAndListedOnTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Giant Steps");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					Control categories = ItemTests.ShowField(form, "Categories");
+					ItemTests.Type(categories.Controls.Find("categoryNameTextBox", true).Single(), "Hard bop");
+					((Button)categories.Controls.Find("insertButton", true).Single()).PerformClick();
+				},
+				DialogDriver.Reply(DialogResult.Yes),
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CategoryLinkList links = new CategoryLinkList(id))
+			{
+				Assert.Equal(1, links.Count);
+				Assert.Equal("Hard bop", links.GetFieldAsString(0, "Description"));
+			}
+			using (MusicItem item = new MusicItem(id))
+				Assert.Equal("Hard bop", item.GetFieldAsString("Categories"));
+		}
+
+		[Fact]
+		public void B22_AnArtistTypedIntoTheQuickEntryIsCreatedLinkedAndListedOnTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Waves");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					Control artists = ItemTests.ShowField(form, "Artists");
+					ItemTests.Type(artists.Controls.Find("artistNameTextBox", true).Single(), "Virginia Woolf");
+					((Button)artists.Controls.Find("insertButton", true).Single()).PerformClick();
+				},
+				DialogDriver.Reply(DialogResult.Yes),
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+				Assert.Contains("Virginia Woolf", driver.Shown[1]);
+			}
+
+			using (PrintItem item = new PrintItem(id))
+			{
+				Assert.Equal(1, item.ListOfLinkedArtists.Count);
+				Assert.Contains("Woolf", item.GetFieldAsString("Artists"));
+			}
+		}
 	}
 
 	/// <summary>
@@ -210,15 +416,19 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// The catalogue list in a shown window, opened as the main window opens it.
+		/// The catalogue list in a shown window of the main window's size, opened as the main
+		/// window opens it (with the main window's answer to the view's request to clear all
+		/// filters).
 		/// </summary>
 		internal static CollectionItemList2Control OpenList(Form window)
 		{
 			CollectionItemList2Control list = new CollectionItemList2Control();
+			window.ClientSize = new System.Drawing.Size(792, 566);
 			window.Controls.Add(list);
 			list.Dock = DockStyle.Fill;
 			list.Open();
 			list.ParentForm = window;
+			list.CollectionView.OnClearFilterEvent += list.ClearFilters;
 			window.Show();
 			return list;
 		}
@@ -298,11 +508,69 @@ namespace LE.Tests
 		}
 
 		/// <summary>
+		/// Raises the control's event through its protected On... method, as the user's action
+		/// (a double-click, a drop) does.
+		/// </summary>
+		internal static void Raise(Control control, string method, EventArgs e)
+		{
+			control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+		}
+
+		/// <summary>
+		/// Types the text into the box, as the user does once the box has the focus.
+		/// </summary>
+		internal static void Type(Control box, string text)
+		{
+			box.Focus();
+			box.Text = text;
+		}
+
+		/// <summary>
+		/// Clicks the button, which takes the focus as a mouse click does (so the field left
+		/// behind hands its value to the data it is bound to).
+		/// </summary>
+		internal static void Click(Button button)
+		{
+			button.Focus();
+			button.PerformClick();
+		}
+
+		/// <summary>
+		/// Drops the data on the control, as the user's drag and drop does.
+		/// </summary>
+		internal static void Drop(Control control, string format, object data)
+		{
+			Raise(control, "OnDragDrop", new DragEventArgs(new System.Windows.Forms.DataObject(format, data), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+		}
+
+		/// <summary>
+		/// Clicks the link label's link, as the user does.
+		/// </summary>
+		internal static void ClickLink(LinkLabel label)
+		{
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
+		}
+
+		/// <summary>
 		/// The text box of an editor's field (a TextBoxControl named as the field).
 		/// </summary>
 		internal static TextBoxControl Field(Form form, string name)
 		{
 			return (TextBoxControl)form.Controls.Find(name, true).Single();
+		}
+
+		/// <summary>
+		/// Brings the tab holding the editor's field to the front, as the user does to reach it,
+		/// and returns the field.
+		/// </summary>
+		internal static Control ShowField(Form form, string name)
+		{
+			Control field = form.Controls.Find(name, true).Single();
+			for (Control parent = field.Parent; parent != null; parent = parent.Parent)
+				if (parent is TabPage)
+					((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+			return field;
 		}
 
 		/// <summary>
