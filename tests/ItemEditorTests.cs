@@ -190,7 +190,8 @@ namespace LE.Tests
 		public void B30_AFileDroppedOnTheDocumentsIsCopiedIntoTheMediaFolderAndLinkedToTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Kind of Blue");
-			string notes = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "liner-notes-" + Guid.NewGuid().ToString("N") + ".txt");
+			// a file of the user's own (one in the TEMP folder would be refused)
+			string notes = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "liner-notes.txt");
 			System.IO.File.WriteAllText(notes, "Recorded in 1959.");
 			list.Refresh();
 
@@ -218,7 +219,7 @@ namespace LE.Tests
 		public void B31_APictureDroppedOnTheEditorBecomesTheItemsMainPicture()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Atlas of Remote Islands");
-			string cover = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cover-" + Guid.NewGuid().ToString("N") + ".png");
+			string cover = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "cover.png");
 			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(40, 60))
 				bitmap.Save(cover, System.Drawing.Imaging.ImageFormat.Png);
 			list.Refresh();
@@ -399,13 +400,12 @@ namespace LE.Tests
 	internal static class ItemTests
 	{
 		/// <summary>
-		/// What the program's start does before its main window opens: the settings folders, the
-		/// shared Media folder and the default user's role.
+		/// What the program's start does before its main window opens (ProgramState), with the
+		/// shared folder and its Media folder, and the default user signed in again.
 		/// </summary>
 		internal static void Start()
 		{
-			if (!Helper.DoesPersonalSettingsFolderExist())
-				Helper.CreatePersonalSettingsFolder();
+			ProgramState.Ensure();
 			if (!Helper.DoesCommonSettingsFolderExist())
 				Helper.CreateCommonSettingsFolder();
 			if (!Helper.DoesFolderExist(Setting.User.PathOfSharedFolder))
