@@ -392,6 +392,66 @@ namespace LE.Tests
 				Assert.Contains("Woolf", item.GetFieldAsString("Artists"));
 			}
 		}
+
+		[Fact]
+		public void B39_AnISBN10TypedInTheEditorIsSavedWithItsISBN13()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Gödel, Escher, Bach");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					ISBNControl isbn = (ISBNControl)form.Controls.Find("ISBN", true).Single();
+					ItemTests.Type(isbn.ISBN10Control, "0-465-02656-7");
+					ItemTests.Field(form, "Title").Control.Focus();
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (PrintItem item = new PrintItem(id))
+			{
+				Assert.Equal("0465026567", Helper.StripDashesFromISBN(item.GetFieldAsString("ISBN")));
+				Assert.Equal("9780465026562", Helper.StripDashesFromISBN(item.GetFieldAsString("ISBN13")));
+			}
+		}
+
+		[Fact]
+		public void B14_B1_ASubItemAddedInTheEditorIsListedUnderItsItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "The Complete Sessions");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ((Button)ItemTests.ShowField(form, "SubItems").Controls.Find("addButton", true).Single()).PerformClick(),
+				subItem =>
+				{
+					ItemTests.Field(subItem, "Title").Text = "Disc 1";
+					ItemTests.ClickCommand(subItem, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes),
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CollectionSubItemList subItems = new CollectionSubItemList(id))
+			{
+				Assert.Equal(1, subItems.Count);
+				int subItem = subItems.GetFieldAsInt(0, "ID");
+				Assert.Equal("Disc 1", ItemTests.Title(subItem));
+				Assert.True(CollectionItem.IsSubItem(subItem));
+				Assert.Equal(id, CollectionItem.GetParentID(subItem));
+				Assert.Equal(new[] { id }, ItemTests.IDs(list));
+				Assert.Equal(new[] { subItem }, ItemTests.Grid(list).GetRow(0).GetChildRows().Select(r => (int)((System.Data.DataRowView)r.DataRow)["ID"]));
+			}
+		}
 	}
 
 	/// <summary>
