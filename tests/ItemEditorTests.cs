@@ -452,6 +452,33 @@ namespace LE.Tests
 				Assert.Equal(new[] { subItem }, ItemTests.Grid(list).GetRow(0).GetChildRows().Select(r => (int)((System.Data.DataRowView)r.DataRow)["ID"]));
 			}
 		}
+
+		[Fact]
+		public void B25_ATrackAddedToTheContentsIsSavedWithTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "A Love Supreme");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ((Button)ItemTests.ShowField(form, "Contents").Controls.Find("addButton", true).Single()).PerformClick(),
+				track =>
+				{
+					ItemTests.Type(track.Controls.Find("titleTextBox", true).Single(), "Acknowledgement");
+					ItemTests.Click((Button)track.Controls.Find("OKButton", true).Single());
+				},
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CollectionItemContentList tracks = new CollectionItemContentList(id, new Media(Media.MediaTypes.MUSIC)))
+			{
+				Assert.Equal(1, tracks.Count);
+				Assert.Equal("Acknowledgement", tracks.GetFieldAsString(0, "Title"));
+			}
+		}
 	}
 
 	/// <summary>
