@@ -313,5 +313,24 @@ namespace LE.Tests
 			using (MusicItem item = new MusicItem(emma))
 				Assert.Equal("", item.GetFieldAsString("Summary"));
 		}
+
+		[Fact]
+		public void C11_TheTasksPaneGivesAnOverviewOfTheSelectedItem()
+		{
+			CollectionItemTaskControl tasks = Pane<CollectionItemTaskControl>(CollectionItemList2Control.Panes.Tasks);
+			Control overview = tasks.Controls.Find("overviewPanel", true).Single();
+
+			ItemTests.Select(list, emma);
+			// the overview loads in the background
+			DateTime giveUp = DateTime.Now.AddSeconds(10);
+			while (!overview.Visible && DateTime.Now < giveUp)
+				Application.DoEvents();
+
+			Assert.True(overview.Visible);
+			Assert.StartsWith(string.Format("{0:d}", DateTime.Today), tasks.Controls.Find("overviewItemAddDate2Label", true).Single().Text);
+			string creator = User.GetDefaultUser().FullName;
+			Assert.NotEqual("", creator);
+			Assert.Equal(creator, tasks.Controls.Find("overviewCreatorName2Label", true).Single().Text);
+		}
 	}
 }
