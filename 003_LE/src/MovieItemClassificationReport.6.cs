@@ -170,7 +170,7 @@ namespace LE
 					{
 						DataDynamics.ActiveReports.Picture picture = (DataDynamics.ActiveReports.Picture) this.Sections[1].Controls["Picture"];
 						if (picture != null)
-							picture.Image = (Bitmap.FromFile(filename));
+							picture.Image = (Bitmap.FromFile(filename.Replace('\\', System.IO.Path.DirectorySeparatorChar)));
 						return;
 					}
 				}

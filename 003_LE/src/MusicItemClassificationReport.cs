@@ -337,7 +337,7 @@ namespace LE
 				picture = (DataDynamics.ActiveReports.Picture)this.Sections[1].Controls["Picture"];
 				if(picture == null) return;
 				// Image.FromFile keeps the file open for as long as the Image object lives.
-				picture.Image = System.Drawing.Image.FromFile(coverPath);
+				picture.Image = System.Drawing.Image.FromFile(coverPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 			}
 			catch
 			{
