@@ -43,7 +43,7 @@ namespace LE.Tests
             oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", temp);
 
-            applicationFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Library Express");
+            applicationFolder = new InstallInstancePage().GetApplicationFolder().Replace('\\', '/');
             hadApplicationFolder = Directory.Exists(applicationFolder);
             foreach (string file in applicationFiles)
                 if (File.Exists(Path.Combine(applicationFolder, file)))

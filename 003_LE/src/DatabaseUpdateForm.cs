@@ -15,7 +15,7 @@ namespace LE
 {
 	public class DatabaseUpdateForm : System.Windows.Forms.Form
 	{
-		private const string TEXT_UPDATEREQUIRED = "The Library Express database must be updated from version {0} to version {1} before the program can start.\r\n\r\nIt is recommended that you make a backup of your database before you update it.";
+		private const string TEXT_UPDATEREQUIRED = "The " + Constants.APP_PRODUCTNAME + " database must be updated from version {0} to version {1} before the program can start.\r\n\r\nIt is recommended that you make a backup of your database before you update it.";
 		private const string TEXT_UPDATING = "Updating the database, please wait...";
 		private const string TEXT_STEP = "Step {0} of {1}: {2}";
 		private const string ERROR_UPDATEFAILED = "The database could not be updated.";

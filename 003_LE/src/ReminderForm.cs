@@ -10,7 +10,7 @@ namespace LE
 {
 	public class ReminderForm : System.Windows.Forms.Form
 	{
-		private const string TEXT_REMINDER = "You are using the trial edition of Library Express.\r\n\r\nThe trial edition can hold up to {0} items in your catalogue; your catalogue holds {1}.\r\n\r\nTo remove this limit, purchase a licence for Library Express.";
+		private const string TEXT_REMINDER = "You are using the trial edition of " + Constants.APP_PRODUCTNAME + ".\r\n\r\nThe trial edition can hold up to {0} items in your catalogue; your catalogue holds {1}.\r\n\r\nTo remove this limit, purchase a licence for " + Constants.APP_PRODUCTNAME + ".";
 		private const string QUERY_COUNTOFITEMS = "SELECT Count(ID) AS NUM FROM CollectionItem";
 
 		private System.Windows.Forms.Label headerLabel;

@@ -126,7 +126,7 @@ namespace LE
 			this.headerLabel.Name = "headerLabel";
 			this.headerLabel.Size = new System.Drawing.Size(280, 24);
 			this.headerLabel.TabIndex = 0;
-			this.headerLabel.Text = "Library Express";
+			this.headerLabel.Text = Constants.APP_PRODUCTNAME;
 			// 
 			// header2Label
 			// 
