@@ -379,6 +379,8 @@ namespace LE
 			this.uiCommandBar1,
 			this.toolBar});
 			this.TopRebar1.CommandManager = this.uiCommandManager;
+			this.TopRebar1.Controls.Add(this.uiCommandBar1);
+			this.TopRebar1.Controls.Add(this.toolBar);
 			this.TopRebar1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.TopRebar1.Location = new System.Drawing.Point(0, 0);
 			this.TopRebar1.Name = "TopRebar1";

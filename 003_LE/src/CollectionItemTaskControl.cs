@@ -238,8 +238,8 @@ namespace LE
 		/// <summary>
 		/// Overrides Control.Refresh, so any Refresh call reloads data instead of only repainting.
 		/// Hiding overviewPanel shows the busy picture behind it until UpdateOverview makes the
-		/// panel visible again. A load still running is left to finish: under Mono a control is also
-		/// refreshed when its Enabled changes, as when a dialog over the form opens or closes.
+		/// panel visible again. A call while a load is still running (Mono's WinForms refreshes a
+		/// control whenever its form is enabled again) leaves that load to finish.
 		/// </summary>
 		public override void Refresh()
 		{
@@ -512,7 +512,7 @@ namespace LE
 				string filepath = Helper.GetHelpFilepath();
 				// Opens the "Overview10.html" topic in the help file. Any exception, such as a
 				// missing file, shows an error dialog instead.
-				Help.ShowHelp(this, filepath, HelpNavigator.Topic, "Overview10.html");
+				Helper.OpenHelpTopic(this, "Overview10.html");
 			}
 			catch
 			{

@@ -1,12 +1,14 @@
 /*
  * Answers the modal dialogs that the code under test opens (detail forms, message boxes) while it
  * waits in ShowDialog: a WinForms timer, ticking inside every message loop, hands each new modal
- * form to the next answer in the queue. A modal form that no answer is left for is closed with
+ * form to the next answer in the queue (run from the form's message queue, so that a dialog the
+ * answer opens is answered in turn). A modal form that no answer is left for is closed with
  * Cancel, so a test never hangs; every modal form seen is described in Seen (the message of a
- * message box, else the caption), and an answer that throws is rethrown by Dispose.
+ * message box or of the program's MessageForm, else the caption), and an answer that throws is
+ * rethrown by Dispose.
  *
  *   using (ModalDriver dialogs = new ModalDriver(f => Fill(f), ModalDriver.Answer(DialogResult.Yes)))
- *       Button(form, "addButton").PerformClick();
+ *       ModalDriver.Click(form, "addButton");
  */
 using System;
 using System.Collections.Generic;
@@ -64,13 +66,58 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// Types text into the named box as a user does: the text, then its data bindings take it
-		/// as they do when the box loses focus.
+		/// Types text into the named box (or the program's box control) as a user does: the text,
+		/// then the data bindings of the box and its inner controls take it as on leaving the box.
 		/// </summary>
 		public static void Type(Control form, string name, string text)
 		{
 			Control box = Find<Control>(form, name);
-			box.Text = text;
+			TextBoxBase inner = box as TextBoxBase ?? Inner(box);
+			(inner ?? box).Text = text;
+			WriteBindings(box);
+		}
+
+		private static TextBoxBase Inner(Control control)
+		{
+			foreach (Control child in control.Controls)
+			{
+				TextBoxBase box = child as TextBoxBase ?? Inner(child);
+				if (box != null)
+					return box;
+			}
+			return null;
+		}
+
+		private static void WriteBindings(Control control)
+		{
+			foreach (Binding binding in control.DataBindings)
+				binding.WriteValue();
+			foreach (Control child in control.Controls)
+				WriteBindings(child);
+		}
+
+		/// <summary>
+		/// Changes the named control as a user does (ticks a box, sets a number), then lets its data
+		/// bindings take the change.
+		/// </summary>
+		public static void Set<T>(Control form, string name, Action<T> change) where T : Control
+		{
+			T control = Find<T>(form, name);
+			change(control);
+			WriteBindings(control);
+		}
+
+		/// <summary>
+		/// Chooses an entry of the named combo box (or the program's ComboBoxControl) by its text,
+		/// as a user does, and lets its data bindings take the choice.
+		/// </summary>
+		public static void Choose(Control form, string name, string item)
+		{
+			Control control = Find<Control>(form, name);
+			ComboBox box = control is ComboBoxControl ? ((ComboBoxControl)control).Control : (ComboBox)control;
+			box.SelectedIndex = box.FindStringExact(item);
+			if (box.SelectedIndex == -1)
+				throw new InvalidOperationException(name + " has no entry " + item);
 			foreach (Binding binding in box.DataBindings)
 				binding.WriteValue();
 		}
@@ -91,20 +138,24 @@ namespace LE.Tests
 				if (!form.Modal || !form.Visible || !known.Add(form))
 					continue;
 				FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-				Seen.Add(message != null ? (string)message.GetValue(form) : form.Text);
-				try
+				PropertyInfo text = form.GetType().GetProperty("Message");
+				Seen.Add(message != null ? (string)message.GetValue(form) : text != null ? (string)text.GetValue(form) : form.Text);
+				// The answer runs from the form's message queue, not inside this tick, so that the
+				// timer keeps ticking for a dialog the answer itself opens.
+				Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : Answer(DialogResult.Cancel);
+				form.BeginInvoke((Action)(() =>
 				{
-					if (answers.Count > 0)
-						answers.Dequeue()(form);
-					else
-						form.DialogResult = DialogResult.Cancel;
-				}
-				catch (Exception ex)
-				{
-					failure = failure ?? ex;
-					if (!form.IsDisposed)
-						form.DialogResult = DialogResult.Cancel;
-				}
+					try
+					{
+						answer(form);
+					}
+					catch (Exception ex)
+					{
+						failure = failure ?? ex;
+						if (!form.IsDisposed)
+							form.DialogResult = DialogResult.Cancel;
+					}
+				}));
 			}
 		}
 
@@ -112,7 +163,7 @@ namespace LE.Tests
 		{
 			timer.Dispose();
 			if (failure != null)
-				throw new InvalidOperationException("A dialog answer failed: " + failure.Message, failure);
+				throw new InvalidOperationException("A dialog answer failed: " + failure.Message + " (dialogs seen: " + string.Join(" | ", Seen) + ")", failure);
 		}
 	}
 }

@@ -1,0 +1,710 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using Janus.Windows.UI.CommandBars;
+using Xunit;
+
+namespace LE.Tests
+{
+	// Area B of jobs.md: the main window's catalogue list (CollectionItemList2Control, hosted and
+	// opened as mainForm.Initialize does) and the three item editors it opens, driven through the
+	// list's commands, its grid and the editors' own command bars.
+	[Collection(DatabaseCollection.Name)]
+	public class ItemEditorTests : IDisposable
+	{
+		private readonly Form window;
+		private readonly CollectionItemList2Control list;
+
+		public ItemEditorTests(DatabaseFixture database)
+		{
+			database.Reset();
+			ItemTests.Start();
+			window = new Form();
+			list = ItemTests.OpenList(window);
+		}
+
+		public void Dispose()
+		{
+			window.Dispose();
+		}
+
+		[Theory]
+		[InlineData(Media.MediaTypes.PRINT, "The Dispossessed", "Dispossessed, The")]
+		[InlineData(Media.MediaTypes.MUSIC, "Blue Train", "Blue Train")]
+		[InlineData(Media.MediaTypes.MOVIE, "The Third Man", "Third Man, The")]
+		public void B4_AnItemAddedThroughItsEditorIsSavedAndSelectedInTheList(string media, string title, string savedTitle)
+		{
+			ItemTests.NewItem(Media.MediaTypes.PRINT, "Earlier item");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ItemTests.Pick(form, new Media(media).CustomName),
+				form => { ItemTests.Field(form, "Title").Text = title; ItemTests.ClickCommand(form, "SaveAndClose", false); },
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				list.Add();
+				ItemTests.AssertAnswered(driver);
+			}
+
+			int id = list.SelectedRowID;
+			Assert.Equal(savedTitle, ItemTests.Title(id));
+			Assert.Equal(media, ItemTests.MediaOf(id));
+			Assert.Equal(2, ItemTests.Grid(list).RowCount);
+		}
+
+		[Theory]
+		[InlineData(Media.MediaTypes.PRINT)]
+		[InlineData(Media.MediaTypes.MUSIC)]
+		[InlineData(Media.MediaTypes.MOVIE)]
+		public void B6_DoubleClickingARowOpensTheItemInItsEditorWithItsFieldsFilled(string media)
+		{
+			int id = ItemTests.NewItem(media, "Solaris", "Summary", "A station above an ocean.");
+			list.Refresh();
+			string title = null, summary = null, caption = null;
+
+			using (DialogDriver driver = new DialogDriver(form =>
+			{
+				caption = form.Text;
+				title = ItemTests.Field(form, "Title").Text;
+				summary = ItemTests.Field(form, "Summary").Text;
+				ItemTests.ClickCommand(form, "SaveAndClose", false);
+			}))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			Assert.Equal("Solaris", title);
+			Assert.Equal("A station above an ocean.", summary);
+			Assert.Contains("Solaris", caption);
+			Assert.False(CollectionItem.IsLocked(id));
+		}
+
+		[Fact]
+		public void B7_RemoveDeletesTheSelectedItemAfterAsking()
+		{
+			int kept = ItemTests.NewItem(Media.MediaTypes.PRINT, "Kept");
+			int removed = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Removed");
+			list.Refresh();
+			ItemTests.Tick(list, removed);
+
+			using (DialogDriver driver = new DialogDriver(DialogDriver.Reply(DialogResult.Yes)))
+			{
+				list.Remove();
+				ItemTests.AssertAnswered(driver);
+				Assert.Contains("remove the 1 selected item", driver.Shown[0]);
+			}
+
+			Assert.Equal(new[] { kept }, ItemTests.IDs(list));
+			Assert.Equal("", ItemTests.MediaOf(removed));
+		}
+
+		[Fact]
+		public void B2_RefreshShowsItemsAddedSinceTheListWasOpened()
+		{
+			Assert.Empty(ItemTests.IDs(list));
+			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Stalker");
+
+			list.Refresh();
+
+			Assert.Equal(new[] { id }, ItemTests.IDs(list));
+		}
+
+		[Fact]
+		public void B10_ForwardOnTheToolbarAndBackInTheMenuStepThroughTheListInItsEditor()
+		{
+			int first = ItemTests.NewItem(Media.MediaTypes.PRINT, "Alpha");
+			int second = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Beta");
+			list.Refresh();
+			List<string> opened = new List<string>();
+			Action<Form, string, bool> step = (form, key, inMenu) =>
+			{
+				opened.Add(ItemTests.Field(form, "Title").Text);
+				ItemTests.ClickCommand(form, key, inMenu);
+			};
+
+			using (DialogDriver driver = new DialogDriver(
+				form => step(form, "Forward", false),
+				form => step(form, "Back", true),
+				form => step(form, "SaveAndClose", false)))
+			{
+				ItemTests.DoubleClickRow(list, first);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			Assert.Equal(new[] { "Alpha", "Beta", "Alpha" }, opened);
+			Assert.Equal(first, list.SelectedRowID);
+			Assert.Equal(new[] { first, second }, ItemTests.IDs(list));
+		}
+
+		[Fact]
+		public void B11_RemoveInTheEditorDeletesTheItemOnceConfirmed()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Mirror");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ItemTests.ClickCommand(form, "Remove", true),
+				DialogDriver.Reply(DialogResult.Yes),
+				// Mono enables the editor again as the question closes and so refreshes its lists,
+				// which then count as changes to save.
+				DialogDriver.Reply(DialogResult.No)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			Assert.Empty(ItemTests.IDs(list));
+			Assert.Equal("", ItemTests.MediaOf(id));
+		}
+
+		[Fact]
+		public void B12_CopyInTheEditorMakesANewItemFromThisOne()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Roadside Picnic", "Summary", "The Zone.");
+			list.Refresh();
+			string copiedSummary = null;
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ItemTests.ClickCommand(form, "Copy", true),
+				DialogDriver.Reply(DialogResult.Yes),
+				copy => { copiedSummary = ItemTests.Field(copy, "Summary").Text; ItemTests.ClickCommand(copy, "SaveAndClose", false); },
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			int[] ids = ItemTests.IDs(list);
+			Assert.Equal(2, ids.Length);
+			int copyID = ids.Single(i => i != id);
+			Assert.Equal("Roadside Picnic", ItemTests.Title(copyID));
+			Assert.Equal("The Zone.", copiedSummary);
+		}
+
+		[Fact]
+		public void B30_AFileDroppedOnTheDocumentsIsCopiedIntoTheMediaFolderAndLinkedToTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Kind of Blue");
+			// a file of the user's own (one in the TEMP folder would be refused)
+			string notes = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "liner-notes.txt");
+			System.IO.File.WriteAllText(notes, "Recorded in 1959.");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ItemTests.Drop(form.Controls.Find("documentListGrid", true).Single(), DataFormats.FileDrop, new[] { notes }),
+				copyQuery => ((Button)copyQuery.Controls.Find("OKButton", true).Single()).PerformClick(),
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (DocumentLinkList documents = new DocumentLinkList(id, DocumentLink.DocumentTypes.CollectionItem))
+			{
+				Assert.Equal(1, documents.Count);
+				string stored = documents.GetFieldAsString(0, "DocumentName");
+				Assert.False(System.IO.Path.IsPathRooted(stored));
+				Assert.Equal("Recorded in 1959.", System.IO.File.ReadAllText(Document.GetFullPath(stored).Replace('\\', '/')));
+			}
+			System.IO.File.Delete(notes);
+		}
+
+		[Fact]
+		public void B31_APictureDroppedOnTheEditorBecomesTheItemsMainPicture()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Atlas of Remote Islands");
+			string cover = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "cover.png");
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(40, 60))
+				bitmap.Save(cover, System.Drawing.Imaging.ImageFormat.Png);
+			list.Refresh();
+			bool shown = false;
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					PictureDetailControl pictures = (PictureDetailControl)form.Controls.Find("Pictures", true).Single();
+					ItemTests.Drop(pictures, DataFormats.FileDrop, new[] { cover });
+					shown = ItemTests.AllControls(pictures).OfType<PictureBox>().Single().Image != null;
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CollectionItem item = new CollectionItem(id))
+			{
+				string main = item.GetFilenameForDefaultPicture().Replace('\\', '/');
+				Assert.StartsWith(Helper.GetMediaFolder().Replace('\\', '/'), main);
+				Assert.Equal(System.IO.File.ReadAllBytes(cover), System.IO.File.ReadAllBytes(main));
+			}
+			Assert.True(shown);
+			System.IO.File.Delete(cover);
+		}
+
+		[Fact]
+		public void B5_AnItemAddedFromATemplateStartsWithTheTemplatesFields()
+		{
+			int template = ItemTests.NewItem(Media.MediaTypes.PRINT, "Paperback", "Summary", "A standard paperback.", "IsTemplate", "True");
+			string summary = null;
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ItemTests.Pick(form, new Media(Media.MediaTypes.PRINT).CustomName),
+				form => ItemTests.Pick(form, "Paperback"),
+				form =>
+				{
+					summary = ItemTests.Field(form, "Summary").Text;
+					ItemTests.Field(form, "Title").Text = "Brave New World";
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				list.Add(true);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			int id = list.SelectedRowID;
+			Assert.NotEqual(template, id);
+			Assert.Equal("Brave New World", ItemTests.Title(id));
+			Assert.Equal("A standard paperback.", summary);
+			Assert.Equal("Paperback", ItemTests.Title(template));
+		}
+
+		[Fact]
+		public void B16_AStatusTypedIntoItsListIsAddedAsACodeAndSetOnTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Ulysses");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					((ComboBoxControl)form.Controls.Find("Status", true).Single()).Control.Text = "Lent to Anna";
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (PrintItem item = new PrintItem(id))
+			using (Code status = new Code(item.GetFieldAsInt("StatusID")))
+			{
+				Assert.Equal("Lent to Anna", status.GetFieldAsString("Description"));
+				Assert.Equal(Code.CodeTypes.Status.ToString().ToUpper(), status.GetFieldAsString("Type").ToUpper());
+			}
+		}
+
+		[Fact]
+		public void B13_ACopyAddedInTheEditorIsACopyOfTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Playtime");
+			list.Refresh();
+			string copies = null;
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ((Button)ItemTests.ShowField(form, "Copies").Controls.Find("clearButton", true).Single()).PerformClick(),
+				copy => ItemTests.ClickCommand(copy, "SaveAndClose", false),
+				form =>
+				{
+					copies = form.Controls.Find("Copies", true).Single().Controls.Find("textBox", true).Single().Text;
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CollectionItemCopyList list = new CollectionItemCopyList(id))
+			{
+				Assert.Equal(1, list.Count);
+				int copy = list.GetFieldAsInt(0, "ID");
+				Assert.True(CollectionItem.IsCopy(copy));
+				Assert.Equal("Playtime", ItemTests.Title(copy));
+			}
+			Assert.Equal("1", copies);
+		}
+
+		[Fact]
+		public void B23_ACategoryTypedIntoTheQuickEntryIsCreatedLinkedAndListedOnTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Giant Steps");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					Control categories = ItemTests.ShowField(form, "Categories");
+					ItemTests.Type(categories.Controls.Find("categoryNameTextBox", true).Single(), "Hard bop");
+					((Button)categories.Controls.Find("insertButton", true).Single()).PerformClick();
+				},
+				DialogDriver.Reply(DialogResult.Yes),
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CategoryLinkList links = new CategoryLinkList(id))
+			{
+				Assert.Equal(1, links.Count);
+				Assert.Equal("Hard bop", links.GetFieldAsString(0, "Description"));
+			}
+			using (MusicItem item = new MusicItem(id))
+				Assert.Equal("Hard bop", item.GetFieldAsString("Categories"));
+		}
+
+		[Fact]
+		public void B22_AnArtistTypedIntoTheQuickEntryIsCreatedLinkedAndListedOnTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Waves");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					Control artists = ItemTests.ShowField(form, "Artists");
+					ItemTests.Type(artists.Controls.Find("artistNameTextBox", true).Single(), "Virginia Woolf");
+					((Button)artists.Controls.Find("insertButton", true).Single()).PerformClick();
+				},
+				DialogDriver.Reply(DialogResult.Yes),
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+				Assert.Contains("Virginia Woolf", driver.Shown[1]);
+			}
+
+			using (PrintItem item = new PrintItem(id))
+			{
+				Assert.Equal(1, item.ListOfLinkedArtists.Count);
+				Assert.Contains("Woolf", item.GetFieldAsString("Artists"));
+			}
+		}
+
+		[Fact]
+		public void B39_AnISBN10TypedInTheEditorIsSavedWithItsISBN13()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Gödel, Escher, Bach");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form =>
+				{
+					ISBNControl isbn = (ISBNControl)form.Controls.Find("ISBN", true).Single();
+					ItemTests.Type(isbn.ISBN10Control, "0-465-02656-7");
+					ItemTests.Field(form, "Title").Control.Focus();
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (PrintItem item = new PrintItem(id))
+			{
+				Assert.Equal("0465026567", Helper.StripDashesFromISBN(item.GetFieldAsString("ISBN")));
+				Assert.Equal("9780465026562", Helper.StripDashesFromISBN(item.GetFieldAsString("ISBN13")));
+			}
+		}
+
+		[Fact]
+		public void B14_B1_ASubItemAddedInTheEditorIsListedUnderItsItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "The Complete Sessions");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ((Button)ItemTests.ShowField(form, "SubItems").Controls.Find("addButton", true).Single()).PerformClick(),
+				subItem =>
+				{
+					ItemTests.Field(subItem, "Title").Text = "Disc 1";
+					ItemTests.ClickCommand(subItem, "SaveAndClose", false);
+				},
+				DialogDriver.Reply(DialogResult.Yes),
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CollectionSubItemList subItems = new CollectionSubItemList(id))
+			{
+				Assert.Equal(1, subItems.Count);
+				int subItem = subItems.GetFieldAsInt(0, "ID");
+				Assert.Equal("Disc 1", ItemTests.Title(subItem));
+				Assert.True(CollectionItem.IsSubItem(subItem));
+				Assert.Equal(id, CollectionItem.GetParentID(subItem));
+				Assert.Equal(new[] { id }, ItemTests.IDs(list));
+				Assert.Equal(new[] { subItem }, ItemTests.Grid(list).GetRow(0).GetChildRows().Select(r => (int)((System.Data.DataRowView)r.DataRow)["ID"]));
+			}
+		}
+
+		[Fact]
+		public void B25_ATrackAddedToTheContentsIsSavedWithTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "A Love Supreme");
+			list.Refresh();
+
+			using (DialogDriver driver = new DialogDriver(
+				form => ((Button)ItemTests.ShowField(form, "Contents").Controls.Find("addButton", true).Single()).PerformClick(),
+				track =>
+				{
+					ItemTests.Type(track.Controls.Find("titleTextBox", true).Single(), "Acknowledgement");
+					ItemTests.Click((Button)track.Controls.Find("OKButton", true).Single());
+				},
+				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
+				DialogDriver.Reply(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				ItemTests.AssertAnswered(driver);
+			}
+
+			using (CollectionItemContentList tracks = new CollectionItemContentList(id, new Media(Media.MediaTypes.MUSIC)))
+			{
+				Assert.Equal(1, tracks.Count);
+				Assert.Equal("Acknowledgement", tracks.GetFieldAsString(0, "Title"));
+			}
+		}
+	}
+
+	/// <summary>
+	/// The program's state and the user's actions that the item and list-pane tests share.
+	/// </summary>
+	internal static class ItemTests
+	{
+		/// <summary>
+		/// What the program's start does before its main window opens (ProgramState), with the
+		/// shared folder and its Media folder, and the default user signed in again.
+		/// </summary>
+		internal static void Start()
+		{
+			ProgramState.Ensure();
+			if (!Helper.DoesCommonSettingsFolderExist())
+				Helper.CreateCommonSettingsFolder();
+			if (!Helper.DoesFolderExist(Setting.User.PathOfSharedFolder))
+				Setting.User.PathOfSharedFolder = Helper.GetCommonSettingsFolder();
+			if (!Helper.DoesFolderExist(Setting.User.PathOfSharedFolder + "\\Media"))
+				Helper.CreateFolder(Setting.User.PathOfSharedFolder + "\\Media");
+			Security.Initialize(User.GetDefaultUser());
+		}
+
+		/// <summary>
+		/// The catalogue list in a shown window of the main window's size, opened as the main
+		/// window opens it (with the main window's answer to the view's request to clear all
+		/// filters).
+		/// </summary>
+		internal static CollectionItemList2Control OpenList(Form window)
+		{
+			CollectionItemList2Control list = new CollectionItemList2Control();
+			window.ClientSize = new System.Drawing.Size(792, 566);
+			window.Controls.Add(list);
+			list.Dock = DockStyle.Fill;
+			list.Open();
+			list.ParentForm = window;
+			list.CollectionView.OnClearFilterEvent += list.ClearFilters;
+			window.Show();
+			return list;
+		}
+
+		/// <summary>
+		/// A new item of the media type, made and saved by its data class as its editor does,
+		/// with its title and any further field/value pairs.
+		/// </summary>
+		internal static int NewItem(string media, string title, params string[] fields)
+		{
+			CollectionItem item = media == Media.MediaTypes.PRINT ? new PrintItem(-1, -1, false, -1, null, false)
+				: media == Media.MediaTypes.MUSIC ? (CollectionItem)new MusicItem(-1, -1, false, null, false)
+				: new MovieItem(-1, -1, false, null, false);
+			using (item)
+			{
+				item.SetFieldValue("Title", title);
+				for (int i = 0; i < fields.Length; i += 2)
+					item.SetFieldValue(fields[i], fields[i + 1]);
+				StringList errors = new StringList();
+				Assert.True(item.Save(ref errors), errors.Text);
+				return item.GetIDOfItem();
+			}
+		}
+
+		/// <summary>
+		/// The stored title of an item.
+		/// </summary>
+		internal static string Title(int id)
+		{
+			return CollectionItem.GetTitle(id);
+		}
+
+		/// <summary>
+		/// The media type name of an item; empty when there is no such item.
+		/// </summary>
+		internal static string MediaOf(int id)
+		{
+			using (CollectionItem item = new CollectionItem(id))
+				return item.GetMediaTypeName();
+		}
+
+		internal static GridEX Grid(CollectionItemList2Control list)
+		{
+			return (GridEX)list.Controls.Find("grid", true).Single();
+		}
+
+		/// <summary>
+		/// The item IDs in the rows the list shows, in order.
+		/// </summary>
+		internal static int[] IDs(CollectionItemList2Control list)
+		{
+			return Grid(list).GetRows().Select(r => (int)((System.Data.DataRowView)r.DataRow)["ID"]).ToArray();
+		}
+
+		internal static void Select(CollectionItemList2Control list, int id)
+		{
+			Grid(list).Row = Array.IndexOf(IDs(list), id);
+		}
+
+		/// <summary>
+		/// Ticks the check box of the item's row.
+		/// </summary>
+		internal static void Tick(CollectionItemList2Control list, int id)
+		{
+			Grid(list).GetRow(Array.IndexOf(IDs(list), id)).IsChecked = true;
+		}
+
+		/// <summary>
+		/// Double-clicks the item's row, as the user does.
+		/// </summary>
+		internal static void DoubleClickRow(CollectionItemList2Control list, int id)
+		{
+			GridEX grid = Grid(list);
+			Select(list, id);
+			typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCellAddress.X, grid.CurrentCellAddress.Y) });
+		}
+
+		/// <summary>
+		/// Raises the control's event through its protected On... method, as the user's action
+		/// (a double-click, a drop) does.
+		/// </summary>
+		internal static void Raise(Control control, string method, EventArgs e)
+		{
+			control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+		}
+
+		/// <summary>
+		/// Types the text into the box, as the user does once the box has the focus.
+		/// </summary>
+		internal static void Type(Control box, string text)
+		{
+			box.Focus();
+			box.Text = text;
+		}
+
+		/// <summary>
+		/// Clicks the button, which takes the focus as a mouse click does (so the field left
+		/// behind hands its value to the data it is bound to).
+		/// </summary>
+		internal static void Click(Button button)
+		{
+			button.Focus();
+			button.PerformClick();
+		}
+
+		/// <summary>
+		/// Drops the data on the control, as the user's drag and drop does.
+		/// </summary>
+		internal static void Drop(Control control, string format, object data)
+		{
+			Raise(control, "OnDragDrop", new DragEventArgs(new System.Windows.Forms.DataObject(format, data), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+		}
+
+		/// <summary>
+		/// Clicks the link label's link, as the user does.
+		/// </summary>
+		internal static void ClickLink(LinkLabel label)
+		{
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
+		}
+
+		/// <summary>
+		/// The text box of an editor's field (a TextBoxControl named as the field).
+		/// </summary>
+		internal static TextBoxControl Field(Form form, string name)
+		{
+			return (TextBoxControl)form.Controls.Find(name, true).Single();
+		}
+
+		/// <summary>
+		/// Brings the tab holding the editor's field to the front, as the user does to reach it,
+		/// and returns the field.
+		/// </summary>
+		internal static Control ShowField(Form form, string name)
+		{
+			Control field = form.Controls.Find(name, true).Single();
+			for (Control parent = field.Parent; parent != null; parent = parent.Parent)
+				if (parent is TabPage)
+					((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+			return field;
+		}
+
+		/// <summary>
+		/// Picks the text in the list of a picker window and accepts it.
+		/// </summary>
+		internal static void Pick(Form form, string text)
+		{
+			ListBox listBox = AllControls(form).OfType<ListBox>().Single();
+			listBox.SelectedIndex = listBox.Items.IndexOf(text);
+			form.AcceptButton.PerformClick();
+		}
+
+		/// <summary>
+		/// Clicks the command's instance in the form's menu or on its toolbar, as the user does.
+		/// </summary>
+		internal static void ClickCommand(Control form, string key, bool inMenu)
+		{
+			AllControls(form).OfType<ToolStrip>().SelectMany(Items)
+				.First(i => i.Tag is UICommand && ((UICommand)i.Tag).Key == key && (i is ToolStripMenuItem) == inMenu)
+				.PerformClick();
+		}
+
+		internal static void AssertAnswered(DialogDriver driver)
+		{
+			Assert.True(driver.Unanswered.Count == 0, string.Join(" | ", driver.Unanswered));
+			Assert.True(driver.IsDone, "Windows shown: " + string.Join(" | ", driver.Shown));
+		}
+
+		internal static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				yield return control;
+				foreach (Control child in AllControls(control))
+					yield return child;
+			}
+		}
+
+		private static IEnumerable<ToolStripItem> Items(ToolStrip strip)
+		{
+			foreach (ToolStripItem item in strip.Items)
+			{
+				yield return item;
+				if (item is ToolStripDropDownItem)
+					foreach (ToolStripItem child in Items(((ToolStripDropDownItem)item).DropDown))
+						yield return child;
+			}
+		}
+	}
+}

@@ -1,0 +1,353 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.CalendarCombo;
+using Xunit;
+
+namespace LE.Tests
+{
+	// Lending (jobs.md area E): the loan dialog as the main window's Check Out and Check In open it
+	// for the selected item, the reservation queue, loan schemes and the loan management window.
+	[Collection(DatabaseCollection.Name)]
+	public class LendingTests : IClassFixture<WebHostFixture>
+	{
+		private readonly DatabaseFixture database;
+		private readonly Media print = new Media("PRINT");
+
+		public LendingTests(DatabaseFixture database)
+		{
+			this.database = database;
+			Security.Initialize(User.GetDefaultUser());
+		}
+
+		private static int NewItem(string title)
+		{
+			using (PrintItem item = new PrintItem(-1, -1, false, -1, null, false))
+			{
+				item.SetFieldValue("Title", title);
+				StringList errors = new StringList();
+				Assert.True(item.Save(ref errors), errors.Text);
+				return item.ID;
+			}
+		}
+
+		/// <summary>
+		/// A member who borrows (role Member, active), made through the User data class.
+		/// </summary>
+		private static int NewMember(string lastName)
+		{
+			using (User user = new User(-1))
+			{
+				user.SetFieldValue("LastName", lastName);
+				user.SetFieldValue("MembershipRoleID", 2);
+				StringList errors = new StringList();
+				Assert.True(user.Save(ref errors), errors.Text);
+				return user.ID;
+			}
+		}
+
+		private static void Run(string sql)
+		{
+			StringList errors = new StringList();
+			DataObject.OpenQuery(sql, ref errors);
+			Assert.Equal("", errors.Text);
+		}
+
+		/// <summary>
+		/// Picks a user in the user list the loan dialog opens, as a double-click on the row does.
+		/// </summary>
+		private static void PickUser(Form list, int userID)
+		{
+			ListBox users = ModalDriver.Find<ListBox>(list, "userListBox");
+			users.SelectedIndex = Enumerable.Range(0, users.Items.Count).Single(i => (int)((DataRowView)users.Items[i])["ID"] == userID);
+			ModalDriver.Invoke(list, "userListBox_DoubleClick", users, EventArgs.Empty);
+		}
+
+		[Fact]
+		public void AnItemIsCheckedOutUntilItsSchemesDueDateAndCheckedInLateWithAFine()
+		{
+			database.Reset();
+			Run("UPDATE LoanScheme SET ApplyOverdueFees = 1, DailyOverdueFee = 0.5 WHERE ID = 1");
+			try
+			{
+				CheckOutAndInLate();
+			}
+			finally
+			{
+				Run("UPDATE LoanScheme SET ApplyOverdueFees = 0, DailyOverdueFee = 0 WHERE ID = 1");
+			}
+		}
+
+		private void CheckOutAndInLate()
+		{
+			int itemID = NewItem("Atlas");
+			int userID = Security.User.ID;
+
+			using (LoanDetailForm form = new LoanDetailForm(itemID, print, false))
+			{
+				form.Show();
+				using (new ModalDriver(f => PickUser(f, userID)))
+					ModalDriver.Click(form, "editUserButton");
+				CalendarCombo start = ModalDriver.Find<CalendarCombo>(form, "startDateTimePicker");
+				CalendarCombo due = ModalDriver.Find<CalendarCombo>(form, "dueDateTimePicker");
+				Assert.Equal(DateTime.Today.AddDays(14).AddHours(17), due.Value);
+
+				start.Value = DateTime.Today.AddDays(-20);
+				ModalDriver.Invoke(form, "startDateTimePicker_Leave", start, EventArgs.Empty);
+				Assert.Equal(DateTime.Today.AddDays(-6).AddHours(17), due.Value);
+				ModalDriver.Click(form, "OKButton");
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+			Assert.True(Loan.IsCollectionItemOnLoan(itemID));
+			Assert.Equal(userID, Loan.GetUserIDForLoan(itemID));
+
+			using (LoanDetailForm form = new LoanDetailForm(itemID, print, false))
+			{
+				form.Show();
+				using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.No)))
+				{
+					ModalDriver.Click(form, "OKButton");
+					Assert.Single(dialogs.Seen);
+				}
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+			Assert.False(Loan.IsCollectionItemOnLoan(itemID));
+			using (ChargeList charges = new ChargeList(userID, true, true))
+			{
+				Assert.Equal(1, charges.Count);
+				Assert.Equal(3.00m, charges.GetFieldAsDecimal(0, "Cost"));
+			}
+		}
+	
+		[Fact]
+		public void AReservationQueuedFromTheLoanDialogHandsTheItemToTheReservingMember()
+		{
+			int itemID = NewItem("Reserved");
+			int memberID = NewMember("Waiting");
+			int adminID = Security.User.ID;
+			StringList errors = new StringList();
+			Assert.NotEqual(-1, Loan.NewCheckOut(-1, itemID, adminID, DateTime.Today, DateTime.Today.AddDays(14), "Reserved", ref errors));
+
+			using (LoanDetailForm form = new LoanDetailForm(itemID, print, false))
+			{
+				form.Show();
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Click(f, "addButton");
+					ModalDriver.Click(f, "doneButton");
+				}, f => PickUser(f, memberID)))
+					ModalDriver.Invoke(form, "reservationsLinkLabel_LinkClicked", null, null);
+				Assert.Equal(memberID, Reservation.GetIDOfUserForNextReservation(itemID));
+				ModalDriver.Click(form, "OKButton");
+			}
+			Assert.False(Loan.IsCollectionItemOnLoan(itemID));
+
+			// Lending it to someone else is queried: Discard hands the loan to the member in turn.
+			using (LoanDetailForm form = new LoanDetailForm(itemID, print, false))
+			{
+				form.Show();
+				using (new ModalDriver(f => PickUser(f, adminID)))
+					ModalDriver.Click(form, "editUserButton");
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Find<RadioButton>(f, "discardRadioButton").Checked = true;
+					ModalDriver.Click(f, "proceedButton");
+				}))
+					ModalDriver.Click(form, "OKButton");
+				Assert.Equal(DialogResult.None, form.DialogResult);
+				ModalDriver.Click(form, "OKButton");
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+			Assert.Equal(memberID, Loan.GetUserIDForLoan(itemID));
+			Assert.Equal(-1, Reservation.GetIDOfUserForNextReservation(itemID));
+		}
+	
+		[Fact]
+		public void ALoanSchemeAddedThroughTheSchemeListSetsTheDueDateOfItsItems()
+		{
+			int schemeID;
+			using (LoanSchemeListForm form = new LoanSchemeListForm(-1) { CloseOnDoubleClick = false })
+			{
+				form.Show();
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Type(f, "nameTextBox", "Short loan");
+					ModalDriver.Set<CheckBox>(f, "allowLoansCheckBox", box => box.Checked = true);
+					ModalDriver.Find<TabControl>(f, "membershipRoleTab").SelectedTab = ModalDriver.Find<TabPage>(f, "settingsTabPage");
+					ModalDriver.Type(f, "defaultLoanPeriodEditBox", "7");
+					ModalDriver.Set<CalendarCombo>(f, "defaultReturnTimeDateTimePicker", box => { box.IsNullDate = false; box.Value = new DateTime(1900, 1, 1, 12, 30, 0); });
+					ModalDriver.Click(f, "OKButton");
+				}))
+					ModalDriver.Click(form, "addButton");
+				schemeID = form.SelectedRowID;
+			}
+			using (LoanSchemeList schemes = new LoanSchemeList())
+			{
+				int row = Enumerable.Range(0, schemes.Count).Single(i => schemes.GetFieldAsInt(i, "ID") == schemeID);
+				Assert.Equal("Short loan", schemes.GetFieldAsString(row, "Name"));
+			}
+
+			int itemID = NewItem("Pamphlet");
+			using (PrintItem item = new PrintItem(itemID))
+			{
+				item.SetFieldValue("LoanSchemeID", schemeID);
+				StringList errors = new StringList();
+				Assert.True(item.Save(ref errors), errors.Text);
+			}
+			StringList details = new StringList();
+			DateTime start = new DateTime(2030, 3, 1);
+			Assert.Equal(start.AddDays(7).AddHours(12).AddMinutes(30), Loan.GetDueDateForNewLoan(start, Security.User.ID, itemID, ref details).Value);
+			Assert.True(Loan.CanCollectionItemBeLoaned(itemID, ref details));
+		}
+	
+		[Fact]
+		public void TheManageLoansWindowShowsTheOverdueLoansAndChecksOneIn()
+		{
+			int onTimeID = NewItem("On time");
+			int lateID = NewItem("Late");
+			int memberID = NewMember("Borrower");
+			StringList errors = new StringList();
+			Loan.NewCheckOut(-1, onTimeID, memberID, DateTime.Today, DateTime.Today.AddDays(14), "On time", ref errors);
+			Loan.NewCheckOut(-1, lateID, memberID, DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-6), "Late", ref errors);
+			Assert.Equal("", errors.Text);
+
+			using (LoanManagementForm form = new LoanManagementForm(print))
+			{
+				form.Show();
+				ListView loans = ModalDriver.Find<ListView>(form, "loanListView");
+				Func<string, ListViewItem> row = title => loans.Items.Cast<ListViewItem>().SingleOrDefault(item => item.Text == title);
+				Assert.NotNull(row("On time"));
+				Assert.Equal(System.Drawing.Color.Red, row("Late").ForeColor);
+
+				ModalDriver.Find<CheckBox>(form, "overdueOnlyCheckBox").Checked = true;
+				Assert.Null(row("On time"));
+				Assert.All(loans.Items.Cast<ListViewItem>(), item => Assert.Equal(System.Drawing.Color.Red, item.ForeColor));
+
+				row("Late").Selected = true;
+				using (new ModalDriver(f => ModalDriver.Click(f, "OKButton")))
+					ModalDriver.Click(form, "checkInButton");
+				Assert.Null(row("Late"));
+			}
+			Assert.False(Loan.IsCollectionItemOnLoan(lateID));
+			Assert.True(Loan.IsCollectionItemOnLoan(onTimeID));
+		}
+	
+		[Fact]
+		public void AnOverdueLoanReminderIsEMailedToTheBorrowerWithItsLetterAttached()
+		{
+			WebHostFixture hosts = new WebHostFixture();
+			int itemID = NewItem("Long Overdue");
+			int memberID = NewMember("Forgetful");
+			using (UserDetailForm form = new UserDetailForm(memberID))
+			{
+				form.Show();
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Type(f, "emailTextBox", "forgetful@members.example");
+					ModalDriver.Click(f, "OKButton");
+				}))
+					ModalDriver.Click(form, "addressButton");
+				ModalDriver.Click(form, "OKButton");
+			}
+			StringList loanErrors = new StringList();
+			Loan.NewCheckOut(-1, itemID, memberID, DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-16), "Long Overdue", ref loanErrors);
+			try
+			{
+				Setting.Global.UseEmailSettings = true;
+				Setting.Global.EmailSMTPServer = "127.0.0.1";
+				Setting.Global.EmailPort = hosts.SmtpPort;
+				Setting.Global.EmailAddress = "desk@library.example";
+				Setting.Global.Save();
+
+				using (LoanManagementForm form = new LoanManagementForm(print))
+				{
+					form.Show();
+					ListView loans = ModalDriver.Find<ListView>(form, "loanListView");
+					loans.Items.Cast<ListViewItem>().Single(item => item.Text == "Long Overdue").Selected = true;
+					using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.OK)))
+					{
+						ModalDriver.Click(form, "emailButton");
+						Assert.Equal("1 e-mail(s) sent.", dialogs.Seen.Single().Trim());
+					}
+				}
+				string message = Directory.GetFiles(Path.Combine(hosts.Data, "mail"), "message.eml", SearchOption.AllDirectories)
+					.Select(File.ReadAllText).Single(text => text.Contains("forgetful@members.example"));
+				Assert.Contains("Subject: Reminder of outstanding library loans", message);
+				Assert.Contains("Reminder.pdf", message);
+			}
+			finally
+			{
+				database.Reset();
+				Setting.Global.Refresh();
+			}
+		}
+	
+		[Fact]
+		public void AnItemsLoanHistoryShowsPastLoansReadOnlyAndChecksTheCurrentOneIn()
+		{
+			int itemID = NewItem("Well Read");
+			int memberID = NewMember("Regular");
+			StringList errors = new StringList();
+			int pastID = Loan.NewCheckOut(-1, itemID, memberID, DateTime.Today.AddDays(-40), DateTime.Today.AddDays(-26), "Well Read", ref errors);
+			Loan.NewCheckIn(itemID, DateTime.Today.AddDays(-30), ref errors);
+			Loan.NewCheckOut(-1, itemID, memberID, DateTime.Today.AddDays(-2), DateTime.Today.AddDays(12), "Well Read", ref errors);
+			Assert.Equal("", errors.Text);
+
+			using (CollectionItemLoanList loans = new CollectionItemLoanList(itemID, -1, false))
+			using (CollectionItemLoanListForm form = new CollectionItemLoanListForm(loans, print))
+			{
+				form.Show();
+				Assert.Equal(1, loans.Count);
+				ModalDriver.Find<CheckBox>(form, "onlyShowCurrentLoansCheckBox").Checked = false;
+				Assert.Equal(2, loans.Count);
+
+				Janus.Windows.GridEX.GridEX grid = ModalDriver.Find<Janus.Windows.GridEX.GridEX>(form, "loanItemListGrid");
+				UI.SelectGridRowIndexByID(grid, pastID);
+				using (ModalDriver dialogs = new ModalDriver(f =>
+				{
+					Assert.False(ModalDriver.Find<Button>(f, "OKButton").Enabled);
+					f.DialogResult = DialogResult.Cancel;
+				}))
+				{
+					ModalDriver.Invoke(ModalDriver.Find<LoanListForItemControl>(form, "loanListForItemControl"), "loanItemListGrid_DoubleClick", grid, EventArgs.Empty);
+					Assert.Equal(new[] { "Loan History" }, dialogs.Seen);
+				}
+
+				using (new ModalDriver(f => ModalDriver.Click(f, "OKButton")))
+					ModalDriver.Click(form, "checkInButton");
+			}
+			Assert.False(Loan.IsCollectionItemOnLoan(itemID));
+		}
+
+		[Fact]
+		public void AMembersReservationIsAddedAndRemovedOnTheirReservationsTab()
+		{
+			int itemID = NewItem("Much Wanted");
+			int memberID = NewMember("Hopeful");
+			StringList errors = new StringList();
+			Loan.NewCheckOut(-1, itemID, Security.User.ID, DateTime.Today, DateTime.Today.AddDays(14), "Much Wanted", ref errors);
+
+			using (UserDetailForm form = new UserDetailForm(memberID))
+			{
+				form.Show();
+				ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 3;
+				LoanReservationListControl reservations = ModalDriver.Find<LoanReservationListControl>(form, "loanReservationListControl");
+				using (new ModalDriver(f =>
+				{
+					ModalDriver.Type(f, "searchTextBox", "Much Wanted");
+					ModalDriver.Click(f, "searchButton");
+					ModalDriver.Invoke(ModalDriver.Find<CollectionItemList2Control>(f, "collectionListControl"), "grid_RowDoubleClick", null, null);
+				}))
+					ModalDriver.Click(reservations, "addButton");
+				Assert.Equal(memberID, Reservation.GetIDOfUserForNextReservation(itemID));
+
+				using (new ModalDriver(ModalDriver.Answer(DialogResult.Yes)))
+					ModalDriver.Click(reservations, "removeButton");
+				Assert.Equal(-1, Reservation.GetIDOfUserForNextReservation(itemID));
+				ModalDriver.Click(form, "OKButton");
+			}
+		}
+	}
+}
