@@ -19,7 +19,6 @@ namespace LE.Tests
 		{
 			this.web = web;
 			database.Reset();
-			Security.Initialize(User.GetDefaultUser());
 			// The e-mail settings of Tools > Settings, pointed at the SMTP stand-in.
 			Setting.Global.EmailSMTPServer = "127.0.0.1";
 			Setting.Global.EmailPort = web.SmtpPort;

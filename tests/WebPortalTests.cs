@@ -20,7 +20,6 @@ namespace LE.Tests
 		{
 			this.web = web;
 			database.Reset();
-			Security.Initialize(User.GetDefaultUser());
 		}
 
 		[Fact]

@@ -19,7 +19,6 @@ namespace LE.Tests
 		{
 			this.web = web;
 			database.Reset();
-			Security.Initialize(User.GetDefaultUser());
 		}
 
 		[Fact]

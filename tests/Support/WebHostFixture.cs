@@ -7,10 +7,9 @@
  * run, with the first class that asks for them, and stop when the run ends. Starting them also makes
  * this process reach them as the program would on a machine whose proxy is the web host:
  * WebRequest.DefaultWebProxy is the web host (the code's host names stay as written), and Mono trusts
- * the web host's certificate authority (cert-sync --user, under the test run's HOME). As start.sh does, TEMP
- * names a temporary folder when it is not set (the program keeps its temporary files there), and, as the
- * program's start-up does, its personal folder and a shared folder with a Media folder are made (the shared
- * folder in the fixture's own folder).
+ * the web host's certificate authority (cert-sync --user, under the test run's HOME). Beside what
+ * ProgramState gives, the program's shared folder with its Media folder is made, as its start-up does (here
+ * in the fixture's own folder): imported pictures are kept there.
  *   Data          the web host's data folder (mail/, portal/, feedback.txt, version.txt, discs/)
  *   SmtpPort      the web host's SMTP port
  *   ZtestPort     yaz-ztest's port (database "Default")
@@ -80,9 +79,7 @@ namespace LE.Tests
 					certSync.WaitForExit();
 				}
 				WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
-				if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("TEMP")))
-					Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath().TrimEnd('/'));
-				Helper.CreatePersonalSettingsFolder();
+				ProgramState.Ensure();
 				Setting.User.PathOfSharedFolder = Path.Combine(folder, "shared");
 				Helper.CreateSharedSettingsFolder(Setting.User.PathOfSharedFolder);
 			}
