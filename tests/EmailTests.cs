@@ -11,7 +11,7 @@ namespace LE.Tests
 	// Users (UserManagementForm) an account statement, each with its letter attached as a PDF, through the
 	// web host stand-in's SMTP server.
 	[Collection(DatabaseCollection.Name)]
-	public class EmailTests : IClassFixture<WebHostFixture>
+	public class EmailTests : IClassFixture<WebHostFixture>, IDisposable
 	{
 		private readonly WebHostFixture web;
 
@@ -24,6 +24,11 @@ namespace LE.Tests
 			Setting.Global.EmailPort = web.SmtpPort;
 			Setting.Global.EmailAddress = "library@example.org";
 			Setting.Global.UseEmailSSL = false;
+		}
+
+		public void Dispose()
+		{
+			Setting.Global.Refresh();
 		}
 
 		[Fact]

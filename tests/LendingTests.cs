@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.CalendarCombo;
@@ -11,7 +10,7 @@ namespace LE.Tests
 	// Lending (jobs.md area E): the loan dialog as the main window's Check Out and Check In open it
 	// for the selected item, the reservation queue, loan schemes and the loan management window.
 	[Collection(DatabaseCollection.Name)]
-	public class LendingTests : IClassFixture<WebHostFixture>
+	public class LendingTests
 	{
 		private readonly DatabaseFixture database;
 		private readonly Media print = new Media("PRINT");
@@ -232,56 +231,6 @@ namespace LE.Tests
 			}
 			Assert.False(Loan.IsCollectionItemOnLoan(lateID));
 			Assert.True(Loan.IsCollectionItemOnLoan(onTimeID));
-		}
-	
-		[Fact]
-		public void AnOverdueLoanReminderIsEMailedToTheBorrowerWithItsLetterAttached()
-		{
-			WebHostFixture hosts = new WebHostFixture();
-			int itemID = NewItem("Long Overdue");
-			int memberID = NewMember("Forgetful");
-			using (UserDetailForm form = new UserDetailForm(memberID))
-			{
-				form.Show();
-				using (new ModalDriver(f =>
-				{
-					ModalDriver.Type(f, "emailTextBox", "forgetful@members.example");
-					ModalDriver.Click(f, "OKButton");
-				}))
-					ModalDriver.Click(form, "addressButton");
-				ModalDriver.Click(form, "OKButton");
-			}
-			StringList loanErrors = new StringList();
-			Loan.NewCheckOut(-1, itemID, memberID, DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-16), "Long Overdue", ref loanErrors);
-			try
-			{
-				Setting.Global.UseEmailSettings = true;
-				Setting.Global.EmailSMTPServer = "127.0.0.1";
-				Setting.Global.EmailPort = hosts.SmtpPort;
-				Setting.Global.EmailAddress = "desk@library.example";
-				Setting.Global.Save();
-
-				using (LoanManagementForm form = new LoanManagementForm(print))
-				{
-					form.Show();
-					ListView loans = ModalDriver.Find<ListView>(form, "loanListView");
-					loans.Items.Cast<ListViewItem>().Single(item => item.Text == "Long Overdue").Selected = true;
-					using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.OK)))
-					{
-						ModalDriver.Click(form, "emailButton");
-						Assert.Equal("1 e-mail(s) sent.", dialogs.Seen.Single().Trim());
-					}
-				}
-				string message = Directory.GetFiles(Path.Combine(hosts.Data, "mail"), "message.eml", SearchOption.AllDirectories)
-					.Select(File.ReadAllText).Single(text => text.Contains("forgetful@members.example"));
-				Assert.Contains("Subject: Reminder of outstanding library loans", message);
-				Assert.Contains("Reminder.pdf", message);
-			}
-			finally
-			{
-				database.Reset();
-				Setting.Global.Refresh();
-			}
 		}
 	
 		[Fact]

@@ -71,7 +71,7 @@ namespace LE
 			this.VenueTextBox.Border.TopColor = global::System.Drawing.Color.Black;
 			this.VenueTextBox.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None; 
 			this.VenueTextBox.ClassName = "Detail";
-			this.VenueTextBox.DataField = "Vemue";
+			this.VenueTextBox.DataField = "Venue";
 			this.VenueTextBox.Height = 0.1875F;
 			this.VenueTextBox.Left = 1.75F;
 			this.VenueTextBox.Name = "VenueTextBox";

@@ -1344,6 +1344,11 @@ namespace LE
             // emailPortNumericUpDown
             // 
             this.emailPortNumericUpDown.Location = new System.Drawing.Point(60, 252);
+            this.emailPortNumericUpDown.Maximum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
             this.emailPortNumericUpDown.Name = "emailPortNumericUpDown";
             this.emailPortNumericUpDown.Size = new System.Drawing.Size(51, 21);
             this.emailPortNumericUpDown.TabIndex = 5;
