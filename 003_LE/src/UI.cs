@@ -836,6 +836,16 @@ namespace LE
                 // As in SuspendBinding, an invisible control is skipped, so its pending value is
                 // not committed.
                 if (!control.Visible) return;
+                // Mono's EndCurrentEdit does not pull the control's value into the data source as
+                // .NET's does: Mono pulls it only when the focus leaves the control, and a toolbar
+                // or menu click takes no focus. So the bindings of the control that holds the
+                // focus, and of its inner control, are written first.
+                if (Type.GetType("Mono.Runtime") != null && control.ContainsFocus)
+                {
+                    WriteBoundValues(control);
+                    foreach (Control inner in control.Controls)
+                        WriteBoundValues(inner);
+                }
                 if (control.GetType() == typeof(ComboBox))
                 {
                     // Only the combo branches return quietly when there is no binding or no
@@ -879,6 +889,19 @@ namespace LE
             finally
             {
 
+            }
+        }
+
+        /// <summary>
+        /// Writes the values of the control's bindings to their data source. As in .NET's pull, a
+        /// value that does not parse leaves the source as it was and the control shows it again.
+        /// </summary>
+        private static void WriteBoundValues(Control control)
+        {
+            foreach (Binding binding in control.DataBindings)
+            {
+                try { binding.WriteValue(); }
+                catch (Exception) { binding.ReadValue(); }
             }
         }
 
