@@ -39,6 +39,65 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void UpdatingABookFromTheWebOverwritesItsFieldsFromTheStore()
+		{
+			// I2: the editor's Update From Web opens the wizard on the book's ISBN, in update mode.
+			EnableSources("Amazon(US)");
+			int id;
+			using (CollectionItemImportObject import = new CollectionItemImportObject())
+			{
+				import.Add("TITLE", "Emma (draft)");
+				import.Add("ISBN", "0140043020");
+				StringList errors = new StringList();
+				using (PrintItem item = new PrintItem(import, ref errors))
+				{
+					Assert.True(item.Save(ref errors), errors.Text);
+					id = item.ID;
+				}
+			}
+
+			// The wizard opens modally on the code page: step through to the results, import the one found
+			// (from the window's loop, as a double-click comes) and finish.
+			int step = 0;
+			Func<Form, DialogResult?> answer = dialog =>
+			{
+				if (dialog is WebSearchItemImportForm)
+					return Click(dialog, "importButton");
+				WebSearchForm wizard = (WebSearchForm)dialog;
+				if (step == 0)
+				{
+					step = 1;
+					for (int page = 0; page < 3; page++)
+						FormDriver.Click(wizard, "nextButton");
+				}
+				else if (step == 1 && !wizard.IsSearching)
+				{
+					step = 2;
+					wizard.BeginInvoke((Action)(() => FormDriver.Raise(wizard, "searchItemDetailGrid_DoubleClick")));
+				}
+				else if (step == 2 && FormDriver.Get<WebSearch>(wizard, "webSearch").GetCountOfUnimportedItems() == 0)
+					return Click(wizard, "doneButton");
+				return null;
+			};
+			using (FormDriver driver = new FormDriver(answer))
+			using (CollectionItemForm form = new CollectionItemFactory().GetFormForItem(id))
+			{
+				form.Show();
+				ItemTests.ClickCommand(form, "UpdateFromWeb", false);
+
+				Assert.Equal(new[] { "Import Item", "Import items from the web" }, driver.Seen);
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+
+			Assert.Equal(new[] { id }, ItemIDs());
+			using (PrintItem item = new PrintItem(id))
+			{
+				Assert.Equal("Emma", item.GetFieldAsString("Title"));
+				Assert.Equal(512, item.GetFieldAsInt("NoOfPages"));
+			}
+		}
+
+		[Fact]
 		public void AStoreTitleSearchListsItsMatchesAndImportsTheOneTicked()
 		{
 			EnableSources("Amazon(US)");
