@@ -10,8 +10,8 @@
 #   program, also when it restarts itself (after the connection dialog or a database update);
 # - adds the printer stand-in, the CUPS print queue LE-Printer (stubs/Printer/start.sh, as root the first time);
 # - stops both stand-ins when LE has ended.
-# On the first start LE asks for its database server: choose the other server, Server 127.0.0.1,14330, SQL Server
-# authentication, user sa and the password this script prints (kept in ~/.le/sa-password).
+# On the first start LE asks for its database server: choose the other server, Server 127.0.0.1,14330, "Use SQL
+# authentication", user sa and the password this script prints (kept in ~/.le/sa-password).
 set -u
 cd "$(dirname "$0")"
 root=$(pwd)
@@ -73,7 +73,7 @@ END
     exit 1
   fi
   echo "The LE database is set up on the SQL Server stand-in. When LE asks for its database server, enter:"
-  echo "  Server 127.0.0.1,$sql_port, SQL Server authentication, user sa, password $sa_password"
+  echo "  Server 127.0.0.1,$sql_port, Use SQL authentication, user sa, password $sa_password"
 fi
 
 # The web host stand-in, the program's HTTP proxy.

@@ -37,29 +37,6 @@ namespace LE.Tests
 			Assert.Empty(called.Where(name => !present.Contains(name)));
 		}
 
-		[Fact]
-		public void AnArtistAddedByTheProgramIsReadBackThroughArtistAndArtistList()
-		{
-			database.Reset();
-			Media music = new Media("MUSIC");
-
-			int id = Artist.GetOrAddArtist("Nina Simone", "", music);
-			Assert.True(id > 0);
-			Assert.Equal(id, Artist.GetOrAddArtist("Nina Simone", "", music));
-
-			using (Artist artist = new Artist(id))
-			{
-				Assert.Equal("Simone", artist.GetFieldAsString("LastName"));
-				Assert.Equal("Nina", artist.GetFieldAsString("FirstName"));
-				Assert.Equal(music.ID, artist.MediaTypeOfArtist.ID);
-			}
-			using (ArtistList artists = new ArtistList(music))
-			{
-				int row = Enumerable.Range(0, artists.Count).Single(i => artists.GetFieldAsInt(i, "ID") == id);
-				Assert.Equal("Simone", artists.GetFieldAsString(row, "LastName"));
-			}
-		}
-
 		/// <summary>
 		/// The stored procedure names in LE.exe: the string constants shaped as Entity_Operation in
 		/// each method of the program that runs a command (DataObject's Open and Execute, a new

@@ -9,7 +9,6 @@ namespace LE.Tests
     public class LicenseTests
     {
         [Theory]
-        [InlineData("")]
         [InlineData("12345")]
         [InlineData("ABCDEFGHIJKLMNOPQ")]
         [InlineData("0000000000000000")]

@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using SQLSetup;
 using Xunit;
 
@@ -117,7 +118,21 @@ namespace LE.Tests
                     string folder = Path.Combine(temp, "database");
                     Directory.CreateDirectory(folder);
                     string summary = string.Empty;
-                    DatabaseConnection connection = new DatabaseConnection("127.0.0.1," + port, false, "sa", "not the sa password");
+                    DatabaseConnection connection;
+                    // The /Custom start asks for the server, the login and the folder in its connection form.
+                    using (SQLSetup.DatabaseConnectionForm form = new SQLSetup.DatabaseConnectionForm())
+                    {
+                        form.Show();
+                        Find<TextBox>(form, "serverTextBox").Text = "127.0.0.1," + port;
+                        Find<RadioButton>(form, "SQLAuthenticationRadioButton").Checked = true;
+                        Find<TextBox>(form, "usernameTextBox").Text = "sa";
+                        Find<TextBox>(form, "passwordTextBox").Text = "not the sa password";
+                        Find<TextBox>(form, "destinationOfFilesTextBox").Text = folder;
+                        Find<Button>(form, "OKButton").PerformClick();
+                        Assert.Equal(DialogResult.OK, form.DialogResult);
+                        connection = form.DatabaseConnection;
+                        Assert.Equal(folder, form.PathOfDestinationFolder);
+                    }
 
                     Assert.False(Program.SetupCustom(new InstallInstancePage(), connection, folder, ref summary));
                     // Mono's SqlException repeats the server's message after a line break, inside the quotes.
@@ -130,6 +145,11 @@ namespace LE.Tests
                     server.WaitForExit();
                 }
             }
+        }
+
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
         }
     }
 }
