@@ -1,0 +1,240 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LE.Tests
+{
+	// Area B of jobs.md: the item editors' lookup fields and tabs (series, characters, keywords, awards,
+	// reviews, extras, audio tracks, subtitles, usage history, subscriptions), each driven as the user
+	// does in the editor that the list's double-click opens (CollectionItemFactory.GetFormForItem), its
+	// dialogs answered through FormDriver, and the result read back through the program's data classes.
+	[Collection(DatabaseCollection.Name)]
+	public class ItemTabTests
+	{
+		public ItemTabTests(DatabaseFixture database)
+		{
+			database.Reset();
+			ItemTests.Start();
+		}
+
+		[Fact]
+		public void B17_ASeriesAddedThroughTheSeriesFieldsListIsSetOnTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "A Wizard of Earthsea");
+
+			Edit(id, dialog =>
+			{
+				if (dialog is SeriesListForm)
+					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Raise(dialog, "seriesListBox_DoubleClick"); });
+				if (dialog is SeriesDetailForm)
+					return Later(dialog, () => { ItemTests.Type(Find(dialog, "seriesNameTextBox"), "Earthsea Cycle"); ItemTests.Click((Button)Find(dialog, "OKButton")); });
+				return null;
+			}, form => FormDriver.Click(ItemTests.ShowField(form, "NameOfSeries"), "editButton"));
+
+			using (PrintItem item = new PrintItem(id))
+			using (Series series = new Series(item.GetFieldAsInt("SeriesID")))
+				Assert.Equal("Earthsea Cycle", series.GetFieldAsString("Name"));
+		}
+
+		[Fact]
+		public void B24_ACharacterAddedInTheCharactersTabIsLinkedToTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Tombs of Atuan");
+
+			Edit(id, dialog =>
+			{
+				if (dialog is CharacterListForm)
+					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Raise(dialog, "characterListBox_DoubleClick"); });
+				if (dialog is CharacterDetailForm)
+					return Later(dialog, () => { ItemTests.Type(Find(dialog, "lastNameTextBox"), "Tenar"); ItemTests.Click((Button)Find(dialog, "OKButton")); });
+				return null;
+			}, form => FormDriver.Click(ItemTests.ShowField(form, "Characters"), "addButton"));
+
+			using (CharacterLinkList characters = new CharacterLinkList(id, CharacterLink.CharacterTypes.CollectionItem))
+				Assert.Equal("Tenar", characters.GetFieldAsString(0, "LastName"));
+		}
+
+		[Fact]
+		public void B26_AKeywordAddedInTheKeywordListIsLinkedAndWrittenIntoTheKeywordsField()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Farthest Shore");
+
+			Edit(id, dialog => dialog is KeywordListForm ? Later(dialog, () =>
+			{
+				ItemTests.Type(Find(dialog, "newWordTextBox"), "dragons");
+				FormDriver.Click(dialog, "addButton");
+				FormDriver.Click(dialog, "doneButton");
+			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Keywords"), "browseButton"));
+
+			using (KeywordLinkList keywords = new KeywordLinkList(id, KeywordLink.Types.CollectionItem))
+				Assert.Equal(1, keywords.Count);
+			using (PrintItem item = new PrintItem(id))
+				Assert.Equal("dragons", item.GetFieldAsString("Keywords"));
+		}
+
+		[Fact]
+		public void B27_AnAwardAddedInTheAwardsTabIsSavedForTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Left Hand of Darkness");
+
+			Edit(id, dialog => dialog is AwardDetailForm ? Later(dialog, () =>
+			{
+				((ComboBoxControl)Find(dialog, "awardComboBoxControl")).Control.Text = "Hugo Award";
+				ItemTests.Click((Button)Find(dialog, "OKButton"));
+			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Awards"), "addButton"));
+
+			using (AwardList awards = new AwardList(id, Award.AwardTypes.CollectionItem))
+				Assert.Equal("Hugo Award", awards.GetFieldAsString(0, "NameOfAward"));
+		}
+
+		[Fact]
+		public void B28_AReviewWrittenInTheReviewsTabIsSavedForTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Ascension");
+
+			Edit(id, dialog => dialog is ReviewDetailForm ? Later(dialog, () =>
+			{
+				ItemTests.Type(Find(dialog, "detailsTextBox"), "Forty minutes of collective improvisation.");
+				ItemTests.Click((Button)Find(dialog, "OKButton"));
+			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Reviews"), "addButton"));
+
+			using (ReviewList reviews = new ReviewList(id))
+				Assert.Equal("Forty minutes of collective improvisation.", reviews.GetFieldAsString(0, "Details"));
+		}
+
+		[Fact]
+		public void B29_AnExtraAddedInTheExtrasTabIsLinkedToTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Alphaville");
+
+			Edit(id, dialog => dialog is ExtraItemLinkDetailForm ? Later(dialog, () =>
+			{
+				((ComboBoxControl)Find(dialog, "extraItemComboBoxControl")).Control.Text = "Trailer";
+				ItemTests.Type(Find(dialog, "descriptionTextBox"), "Original 1965 trailer");
+				ItemTests.Click((Button)Find(dialog, "OKButton"));
+			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Extras"), "addButton"));
+
+			using (ExtraItemLinkList extras = new ExtraItemLinkList(id))
+			{
+				Assert.Equal("Trailer", extras.GetFieldAsString(0, "Item"));
+				Assert.Equal("Original 1965 trailer", extras.GetFieldAsString(0, "Description"));
+			}
+		}
+
+		[Fact]
+		public void B32_AnAudioTrackAndASubtitleLanguageAddedToAMovieAreLinkedToIt()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Le Samourai");
+			string code = "Dolby Digital 5.1";
+
+			Edit(id, dialog =>
+			{
+				if (dialog is CodeListForm)
+					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Raise(dialog, "codeListBox_DoubleClick"); });
+				if (dialog is CodeDetailForm)
+					return Later(dialog, () => { ItemTests.Type(Find(dialog, "descriptionTextBox"), code); ItemTests.Click((Button)Find(dialog, "OKButton")); });
+				return null;
+			}, form =>
+			{
+				FormDriver.Click(ItemTests.ShowField(form, "AudioTracks"), "addButton");
+				code = "French";
+				FormDriver.Click(ItemTests.ShowField(form, "SubTitles"), "addButton");
+			});
+
+			using (AudioTrackLinkList tracks = new AudioTrackLinkList(id))
+				Assert.Equal("Dolby Digital 5.1", tracks.GetFieldAsString(0, "Format"));
+			using (SubTitleLanguageLinkList languages = new SubTitleLanguageLinkList(id))
+				Assert.Equal("French", languages.GetFieldAsString(0, "Language"));
+		}
+
+		[Fact]
+		public void B33_AViewingAddedToTheUsageHistoryIsSavedForTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Pierrot le Fou");
+
+			Edit(id, dialog =>
+			{
+				if (dialog is CollectionItemUsageListForm)
+					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Click(dialog, "doneButton"); });
+				if (dialog is CollectionItemUsageDetailForm)
+					return Later(dialog, () =>
+					{
+						Choose(FormDriver.Get<DateTimePicker>(Find(dialog, "datePickerControl"), "calendarCombo"), new DateTime(2025, 11, 7));
+						ItemTests.Type(Find(dialog, "commentTextBox"), "Seen at the cinematheque");
+						ItemTests.Click((Button)Find(dialog, "OKButton"));
+					});
+				return null;
+			}, form => FormDriver.Click(ItemTests.ShowField(form, "LastReadDate"), "browseButton"));
+
+			using (UsageHistoryList usage = new UsageHistoryList(id))
+			{
+				Assert.Equal("Seen at the cinematheque", usage.GetFieldAsString(0, "Comment"));
+				Assert.StartsWith("20251107", usage.GetFieldAsString(0, "Date"));
+			}
+		}
+
+		[Fact]
+		public void B34_ASubscriptionAddedInTheSerialsTabIsSavedForThePeriodical()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Paris Review", "IsSerial", "True");
+
+			Edit(id, dialog => dialog is SubscriptionDetailForm ? Later(dialog, () =>
+			{
+				Choose((DateTimePicker)Find(dialog, "startDateCalendarCombo"), new DateTime(2026, 1, 1));
+				ComboBox frequency = ((ComboBoxControl)Find(dialog, "publicationFrequencyComboBoxControl")).Control;
+				frequency.Focus();
+				frequency.SelectedIndex = 0;
+				((RadioButton)Find(dialog, "subscribedByIssuesRadioButton")).Checked = true;
+				((NumericTextBoxControl)Find(dialog, "issueNumericTextBoxControl")).Text = "4";
+				ItemTests.Click((Button)Find(dialog, "OKButton"));
+			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Serials"), "addSubscriptionButton"));
+
+			using (SubscriptionList subscriptions = new SubscriptionList(id))
+				Assert.Equal(4, subscriptions.GetFieldAsInt(0, "Issues"));
+		}
+
+		/// <summary>
+		/// Opens the item in its editor as a double-click on its row does, lets the user act on it, and
+		/// saves and closes it; the dialogs that open are answered by the function given, and the
+		/// program's questions (those it leaves to FormDriver's default, null) with Yes.
+		/// </summary>
+		private static void Edit(int id, Func<Form, DialogResult?> answer, Action<CollectionItemForm> act)
+		{
+			using (FormDriver driver = new FormDriver(dialog => answer(dialog) ?? DialogResult.Yes))
+			using (CollectionItemForm form = new CollectionItemFactory().GetFormForItem(id))
+			{
+				form.Show();
+				act(form);
+				ItemTests.ClickCommand(form, "SaveAndClose", false);
+				driver.Pump(() => !form.Visible);
+			}
+		}
+
+		/// <summary>
+		/// Runs the user's steps in a dialog from its own message loop, so that the dialogs they open
+		/// are answered in turn.
+		/// </summary>
+		private static DialogResult? Later(Form dialog, Action steps)
+		{
+			dialog.BeginInvoke(steps);
+			return DialogResult.None;
+		}
+
+		/// <summary>
+		/// Ticks the calendar (where it may be left empty) and picks the date, as the user does once the
+		/// calendar has the focus.
+		/// </summary>
+		private static void Choose(DateTimePicker calendar, DateTime date)
+		{
+			calendar.Focus();
+			calendar.Checked = true;
+			calendar.Value = date;
+		}
+
+		private static Control Find(Control parent, string name)
+		{
+			return parent.Controls.Find(name, true).Single();
+		}
+	}
+}
