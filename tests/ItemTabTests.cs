@@ -194,6 +194,62 @@ namespace LE.Tests
 				Assert.Equal(4, subscriptions.GetFieldAsInt(0, "Issues"));
 		}
 
+		[Fact]
+		public void B36_AFieldMovedWhileDesigningTheEditorIsSavedInItsTemplate()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Tehanu");
+			string template = (Helper.GetTemplatesFolder() + "\\" + Helper.GetTemplateFileNameForMediaType(Media.MediaTypes.PRINT) + ".xml").Replace('\\', '/');
+			// the template is written on the first save of a layout; until then the editor builds it from its form
+			string original = System.IO.File.Exists(template) ? System.IO.File.ReadAllText(template) : null;
+			System.Drawing.Point moved = System.Drawing.Point.Empty;
+			try
+			{
+				Edit(id, dialog => null, form =>
+				{
+					ItemTests.ClickCommand(form, "Design", false);
+					Control summary = ItemTests.ShowField(form, "Summary");
+					moved = new System.Drawing.Point(summary.Left + 40, summary.Top + 16);
+					System.Drawing.Point drop = summary.Parent.PointToScreen(moved);
+					ItemTests.Raise(summary.Parent, "OnDragDrop", new DragEventArgs(new System.Windows.Forms.DataObject(DataFormats.Text, "Summary"),
+						0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+					ItemTests.ClickCommand(form, "Design", false);
+				});
+
+				using (EditorFieldList fields = new EditorFieldList(Media.MediaTypes.PRINT))
+				{
+					Assert.True(fields.Open());
+					int summary = fields.GetFieldListIndexFromControlName("Summary");
+					Assert.Equal(moved, new System.Drawing.Point(fields.GetFieldAsInt(summary, "Left"), fields.GetFieldAsInt(summary, "Top")));
+				}
+			}
+			finally
+			{
+				if (original == null)
+					System.IO.File.Delete(template);
+				else
+					System.IO.File.WriteAllText(template, original);
+			}
+		}
+
+		[Fact]
+		public void B38_TheDiscIDsTypedIntoTheFreeDbFieldAreSavedWithTheMusicItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Olé Coltrane");
+
+			Edit(id, dialog => null, form =>
+			{
+				FreeDbControl ids = (FreeDbControl)ItemTests.ShowField(form, "FreeDbID");
+				ItemTests.Type(ids.FreeDbIDControl, "7c0a6f09");
+				ItemTests.Type(ids.MusicBrainzControl, "5c2f1e8a-3d4b-4f6a-9e0d-2b7c8a1f4e35");
+			});
+
+			using (MusicItem item = new MusicItem(id))
+			{
+				Assert.Equal("7c0a6f09", item.GetFieldAsString("FreeDbID"));
+				Assert.Equal("5c2f1e8a-3d4b-4f6a-9e0d-2b7c8a1f4e35", item.GetFieldAsString("MusicBrainzID"));
+			}
+		}
+
 		/// <summary>
 		/// Opens the item in its editor as a double-click on its row does, lets the user act on it, and
 		/// saves and closes it; the dialogs that open are answered by the function given, and the
