@@ -38,8 +38,9 @@ done
 if [ "${1:-}" = "test" ]; then
   runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
   log=$(mktemp)
-  # the tests get a home and a Mono registry of their own, so nothing of the user's is read or changed
-  export HOME=$(mktemp -d) MONO_REGISTRY_PATH=$(mktemp -d)
+  # the tests get a home, a Mono registry and a temporary folder of their own, so nothing of the user's or of
+  # another run is read or changed
+  export HOME=$(mktemp -d) MONO_REGISTRY_PATH=$(mktemp -d) TMPDIR=$(mktemp -d)
   # the printer stand-in (a CUPS queue); the tests of printing need it, the rest run without it
   bash stubs/Printer/start.sh >/dev/null 2>&1 || echo "printer stand-in not started: the print tests will fail"
   xvfb-run -a mono "$runner" tests/bin/Debug/LE.Tests.dll -noshadow -parallel none 2>&1 | tee "$log"
