@@ -1,71 +1,251 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using Janus.Windows.UI.StatusBar;
 using Xunit;
 
 namespace LE.Tests
 {
-	// The program's start (issue 16): mainForm's own constructor on a fresh database, from the connection file
-	// through the connection test, the trial reminder, the login and the machine registration to the main window.
+	// The program's start (issue 16) and its main window (jobs.md area A): mainForm's own constructor on a
+	// fresh database, from the connection file through the connection test, the trial reminder, the login and
+	// the machine registration to the main window, then the main window's commands, status bar and summary view.
 	[Collection(DatabaseCollection.Name)]
-	public class StartTests
+	public class StartTests : IClassFixture<WebHostFixture>, IDisposable
 	{
-		public StartTests(DatabaseFixture database)
+		// The connection file is machine-wide (the common application data folder): it is put back as it was.
+		private readonly string connectionFile = Helper.GetCommonSettingsFolder() + "\\DatabaseConfig.xml";
+		private readonly byte[] oldConnectionFile;
+		private readonly List<string> dialogs = new List<string>();
+
+		public StartTests(DatabaseFixture database, WebHostFixture web)
 		{
 			database.Reset();
+			File.Delete(Path.Combine(web.Data, "version.txt"));
+			oldConnectionFile = File.Exists(connectionFile) ? File.ReadAllBytes(connectionFile) : null;
+			Setting.Database.Save();
+			Setting.Global.SetDbInitialized();
+		}
+
+		public void Dispose()
+		{
+			if (oldConnectionFile != null)
+				File.WriteAllBytes(connectionFile, oldConnectionFile);
+			else
+				File.Delete(connectionFile);
+			Security.Initialize(User.GetDefaultUser());
+		}
+
+		/// <summary>
+		/// Answers the trial reminder of every start with OK and the other dialogs with the test's answer;
+		/// dialogs lists the types of the dialogs answered.
+		/// </summary>
+		private FormDriver Answering(Func<Form, DialogResult?> answer)
+		{
+			return new FormDriver(dialog =>
+			{
+				dialogs.Add(dialog.GetType().Name);
+				return dialog is ReminderForm ? DialogResult.OK : answer(dialog);
+			});
+		}
+
+		/// <summary>
+		/// Starts the program as Main does and shows its main window.
+		/// </summary>
+		private static mainForm Start()
+		{
+			mainForm main = new mainForm();
+			main.Show();
+			Application.DoEvents();
+			return main;
+		}
+
+		private static CollectionItemList2Control List(mainForm main)
+		{
+			return FormDriver.Get<CollectionItemList2Control>(main, "collectionItemList2Control");
 		}
 
 		[Fact]
-		public void TheStartOnAFreshDatabaseShowsTheTrialReminderAndOpensTheMainWindowWithAnEmptyCatalogue()
+		public void A12_A14_TheMainWindowOpensOnAFreshDatabaseAndAnItemAddedThroughNewIsListedAfterARestart()
 		{
-			// The connection file is machine-wide (the common application data folder): it is put back as it was.
-			string connectionFile = Helper.GetCommonSettingsFolder() + "\\DatabaseConfig.xml";
-			byte[] oldConnectionFile = File.Exists(connectionFile) ? File.ReadAllBytes(connectionFile) : null;
-
-			// The dialogs of the start are answered as a user would, each with OK.
-			List<string> dialogs = new List<string>();
-			Timer answer = new Timer();
-			answer.Interval = 200;
-			answer.Tick += delegate
+			// File > New: the media type is picked, the editor gets a title and is saved and closed.
+			Func<Form, DialogResult?> answer = dialog =>
 			{
-				foreach (Form form in Application.OpenForms)
-					if (form.Modal)
-					{
-						dialogs.Add(form.GetType().Name);
-						form.DialogResult = DialogResult.OK;
-						break;
-					}
-			};
-
-			try
-			{
-				Setting.Database.Save();
-				Setting.Global.SetDbInitialized();
-				answer.Start();
-				using (mainForm main = new mainForm())
+				if (dialog is CollectionItemForm)
 				{
-					answer.Stop();
-					main.Show();
-					Application.DoEvents();
-
+					ItemTests.Field(dialog, "Title").Text = "Dune";
+					dialog.BeginInvoke((Action)(() => ItemTests.ClickCommand(dialog, "SaveAndClose", false)));
+					return DialogResult.None;
+				}
+				if (ItemTests.AllControls(dialog).OfType<ListBox>().Any())
+				{
+					ItemTests.Pick(dialog, new Media(Media.MediaTypes.PRINT).CustomName);
+					return DialogResult.None;
+				}
+				return DialogResult.Yes;
+			};
+			int id;
+			using (Answering(answer))
+			{
+				using (mainForm main = Start())
+				{
 					Assert.Equal(new[] { "ReminderForm" }, dialogs);
 					Assert.True(License.IsRegistered());
-					CollectionItemList2Control list = (CollectionItemList2Control)main.Controls.Find("collectionItemList2Control", true)[0];
-					Assert.True(list.Visible);
-					Assert.NotNull(list.CollectionView.Data);
-					Assert.Equal(0, list.CollectionView.CountOfItems);
+					Assert.True(List(main).Visible);
+					Assert.Empty(ItemTests.IDs(List(main)));
 
+					ItemTests.ClickCommand(main, "New", true);
+					id = List(main).SelectedRowID;
+					Assert.Equal(new[] { id }, ItemTests.IDs(List(main)));
+
+					ItemTests.ClickCommand(main, "Exit", true);
+					Assert.True(main.IsDisposed);
+				}
+				dialogs.Clear();
+				using (mainForm main = Start())
+				{
+					Assert.Equal(new[] { "ReminderForm" }, dialogs);
+					Assert.Equal(new[] { id }, ItemTests.IDs(List(main)));
+					main.Close();
+				}
+			}
+			Assert.Equal("Dune", ItemTests.Title(id));
+		}
+
+		[Fact]
+		public void A15_WhileTheAToZBarFiltersTheListTheStatusBarSaysSoAndItsClickShowsTheFilters()
+		{
+			ItemTests.NewItem(Media.MediaTypes.PRINT, "Dune");
+			ItemTests.NewItem(Media.MediaTypes.MUSIC, "Emma");
+			using (FormDriver driver = Answering(dialog => DialogResult.OK))
+			using (mainForm main = Start())
+			{
+				UIStatusBar statusBar = FormDriver.Get<UIStatusBar>(main, "statusBar");
+				Assert.Equal("2 Item(s).", statusBar.Panels[0].Text);
+				Assert.Equal("", statusBar.Panels[1].Text);
+
+				FormDriver.Click(List(main), "filterCDButton");
+				Assert.Equal("1 Item(s).", statusBar.Panels[0].Text);
+				Assert.Equal("This list is filtered.", statusBar.Panels[1].Text);
+
+				statusBar.Items[1].PerformClick();
+				Assert.Equal(new[] { "ReminderForm", "MessageForm" }, dialogs);
+				Assert.Equal(List(main).CollectionView.SummaryOfFilters, driver.Seen.Last());
+				Assert.NotEqual("", driver.Seen.Last());
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void A16_A17_A18_TheSummaryViewCountsTheCatalogueAndItsToDoLinkOpensTheListWithTheToDoPane()
+		{
+			int dune = ItemTests.NewItem(Media.MediaTypes.PRINT, "Dune");
+			new KeywordLink(dune, KeywordLink.Types.CollectionItem, "desert").Dispose();
+			using (FormDriver driver = Answering(dialog => DialogResult.OK))
+			using (mainForm main = Start())
+			{
+				ItemTests.ClickCommand(main, "Summary", true);
+				CollectionSummaryControl summary = FormDriver.Get<CollectionSummaryControl>(main, "collectionSummaryControl");
+				Assert.True(summary.Visible);
+				Assert.False(List(main).Visible);
+				Label items = (Label)summary.Controls.Find("itemCountLabel", true).Single();
+				Label users = (Label)summary.Controls.Find("activeUsersLabel", true).Single();
+				Label topTag = (Label)summary.Controls.Find("weight1Label", true).Single();
+				driver.Pump(() => items.Text == "1 Collection Item(s)." && topTag.Text == "desert");
+				Assert.Equal("1 active user(s).", users.Text);
+
+				ItemTests.ClickLink((LinkLabel)summary.Controls.Find("toDosLinkLabel", true).Single());
+				Assert.False(summary.Visible);
+				Assert.True(List(main).Visible);
+				Assert.True(FormDriver.Get<ToDoListControl>(List(main), "toDoListControl").Visible);
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void A10_AMemberWhoLogsOnAtTheStartIsRefusedTheNewCommandTheirRoleLacks()
+		{
+			int roleID, userID;
+			StringList errors = new StringList();
+			using (MembershipRole role = new MembershipRole(-1))
+			{
+				role.SetFieldValue("Name", "Reader");
+				role.SetFieldValue("IsInteractive", true);
+				role.SetFieldValue("LoanSchemeID", 1);
+				role.SetFieldValue("AllowBrowse", true);
+				Assert.True(role.Save(ref errors), errors.Text);
+				roleID = role.ID;
+			}
+			using (User reader = new User(-1))
+			{
+				reader.SetFieldValue("LastName", "Reader");
+				reader.SetFieldValue("MembershipRoleID", roleID);
+				reader.SetFieldValue("LoginName", "reader");
+				reader.SetFieldValue("Password", "secret");
+				Assert.True(reader.Save(ref errors), errors.Text);
+				userID = reader.ID;
+			}
+			Func<Form, DialogResult?> answer = dialog =>
+			{
+				if (dialog is UserLogOnForm)
+				{
+					FormDriver.Get<TextBox>(dialog, "userNameTextBox").Text = "reader";
+					FormDriver.Get<TextBox>(dialog, "passwordTextBox").Text = "secret";
+					FormDriver.Click(dialog, "OKButton");
+					return DialogResult.None;
+				}
+				return DialogResult.OK;
+			};
+			using (FormDriver driver = Answering(answer))
+			using (mainForm main = Start())
+			{
+				Assert.Equal(new[] { "ReminderForm", "UserLogOnForm" }, dialogs);
+				Assert.Equal(userID, Security.User.ID);
+				Assert.Equal("reader", Setting.User.UserName);
+
+				ItemTests.ClickCommand(main, "New", true);
+				Assert.Equal(Security.ERROR_NOPERMISSION, driver.Seen.Last());
+				Assert.Equal(3, dialogs.Count);
+				Assert.Empty(ItemTests.IDs(List(main)));
+				main.Close();
+			}
+		}
+
+		[Fact]
+		public void A5_A13_AProgramOlderThanItsDatabaseOffersTheUpdateAtTheStartAndTheWeeklyCheckShowsTheUpdateBanner()
+		{
+			// The database says it was last brought up to date by the next version of the program.
+			StringList errors = new StringList();
+			DataObject.OpenQuery("UPDATE Setting SET BuildVersion = BuildVersion + 1", ref errors);
+			Assert.Equal("", errors.Text);
+			Setting.User.LastVersionCheck = DateTime.Today.AddDays(-8);
+			string update = null;
+			Func<Form, DialogResult?> answer = dialog =>
+			{
+				if (!(dialog is AppUpdateForm))
+					return DialogResult.Yes;
+				update = FormDriver.Get<Label>(dialog, "messageLabel").Text;
+				return update == "Checking for updates..." ? (DialogResult?)null : DialogResult.Cancel;
+			};
+			try
+			{
+				using (FormDriver driver = Answering(answer))
+				using (mainForm main = Start())
+				{
+					Assert.StartsWith("You are using a version of the software which does not match", driver.Seen[0]);
+					Assert.StartsWith("Version 1.00.31 of ", update);
+					Assert.Equal(new[] { "MessageBoxForm", "AppUpdateForm", "ReminderForm" }, dialogs.Distinct());
+
+					driver.Pump(() => List(main).IsUpdateAvailable);
+					Assert.True(FormDriver.Get<Panel>(List(main), "updatePanel").Visible);
+					Assert.Equal(DateTime.Today, Setting.User.LastVersionCheck);
 					main.Close();
 				}
 			}
 			finally
 			{
-				answer.Dispose();
-				if (oldConnectionFile != null)
-					File.WriteAllBytes(connectionFile, oldConnectionFile);
-				else
-					File.Delete(connectionFile);
+				DataObject.OpenQuery("UPDATE Setting SET BuildVersion = BuildVersion - 1", ref errors);
 			}
 		}
 	}
