@@ -65,7 +65,7 @@ namespace LE
 
 		/// <summary>
 		/// Checks the fields and saves the result; false when a field is incomplete or the media type
-		/// has no import. The result is marked as imported once saved.
+		/// has no import. The result is marked as imported (and stays importing) once saved.
 		/// </summary>
 		public bool Import()
 		{
@@ -94,7 +94,8 @@ namespace LE
 			}
 			finally
 			{
-				this.item.IsImporting = false;
+				// An imported result stays taken, so the wizard's automatic import moves on to the next.
+				this.item.IsImporting = this.item.HasBeenImported;
 				UI.ShowBusy(false);
 			}
 			return true;
