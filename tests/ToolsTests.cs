@@ -33,7 +33,8 @@ namespace LE.Tests
 		public void AnImportThatEmptiesTheCatalogueFirstLeavesOnlyTheFilesItems()
 		{
 			ItemTests.NewItem("PRINT", "Kindred", "Code", "OB-1");
-			string file = Path.Combine(folder, "books.csv");
+			// Named apart from the import test's file: the wizard keeps the last file's field pairing by its name.
+			string file = Path.Combine(folder, "shelf.csv");
 			File.WriteAllText(file, "Title,Code\r\nDawn,OB-3\r\nImago,OB-5\r\n", new UTF8Encoding(true));
 
 			Func<Form, DialogResult?> answer = dialog =>
