@@ -41,18 +41,18 @@ namespace LE.Tests
 				using (SettingDetailForm form = new SettingDetailForm())
 				{
 					form.Show();
-					ModalDriver.Type(form, "nameTextBox", "Town Library");
-					ModalDriver.Find<RadioButton>(form, "publicLibraryRadioButton").Checked = true;
-					ModalDriver.Find<TabControl>(form, "tabControl").SelectedTab = ModalDriver.Find<TabPage>(form, "internetTabPage");
-					ModalDriver.Set<CheckBox>(form, "userProxyServerCheckBox", box => box.Checked = true);
-					ModalDriver.Type(form, "proxyServerTextBox", "proxy.example");
-					ModalDriver.Set<NumericUpDown>(form, "proxyPortNumericUpDown", box => box.Value = 8080);
-					ModalDriver.Find<RadioButton>(form, "useCustomProxyCredentialsRadioButton").Checked = true;
-					ModalDriver.Type(form, "proxyUsernameTextBox", "librarian");
-					ModalDriver.Type(form, "proxyPasswordTextBox", "pass word");
-					ModalDriver.Find<TabControl>(form, "tabControl").SelectedTab = ModalDriver.Find<TabPage>(form, "devicesTabPage");
-					ModalDriver.Type(form, "CDDriveLetterTextBox", "E");
-					ModalDriver.Click(form, "OKButton");
+					FormDriver.Type(form, "nameTextBox", "Town Library");
+					FormDriver.Find<RadioButton>(form, "publicLibraryRadioButton").Checked = true;
+					FormDriver.Find<TabControl>(form, "tabControl").SelectedTab = FormDriver.Find<TabPage>(form, "internetTabPage");
+					FormDriver.Set<CheckBox>(form, "userProxyServerCheckBox", box => box.Checked = true);
+					FormDriver.Type(form, "proxyServerTextBox", "proxy.example");
+					FormDriver.Set<NumericUpDown>(form, "proxyPortNumericUpDown", box => box.Value = 8080);
+					FormDriver.Find<RadioButton>(form, "useCustomProxyCredentialsRadioButton").Checked = true;
+					FormDriver.Type(form, "proxyUsernameTextBox", "librarian");
+					FormDriver.Type(form, "proxyPasswordTextBox", "pass word");
+					FormDriver.Find<TabControl>(form, "tabControl").SelectedTab = FormDriver.Find<TabPage>(form, "devicesTabPage");
+					FormDriver.Type(form, "CDDriveLetterTextBox", "E");
+					FormDriver.Click(form, "OKButton");
 				}
 
 				AppSetting saved = new AppSetting();
@@ -89,10 +89,10 @@ namespace LE.Tests
 				using (BackupForm form = new BackupForm(BackupForm.BackupType.Backup))
 				{
 					form.Show();
-					ModalDriver.Type(form, "folderTextBox", folder);
-					using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.OK)))
+					FormDriver.Type(form, "folderTextBox", folder);
+					using (FormDriver dialogs = new FormDriver(FormDriver.Answer(DialogResult.OK)))
 					{
-						ModalDriver.Click(form, "OKButton");
+						FormDriver.Click(form, "OKButton");
 						Assert.Equal(new[] { "Backup Confirmation" }, dialogs.Seen);
 					}
 					Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -109,10 +109,10 @@ namespace LE.Tests
 				using (BackupForm form = new BackupForm(BackupForm.BackupType.Restore))
 				{
 					form.Show();
-					ModalDriver.Type(form, "folderTextBox", shared);
-					using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.OK)))
+					FormDriver.Type(form, "folderTextBox", shared);
+					using (FormDriver dialogs = new FormDriver(FormDriver.Answer(DialogResult.OK)))
 					{
-						ModalDriver.Click(form, "OKButton");
+						FormDriver.Click(form, "OKButton");
 						Assert.Contains("The folder does not hold a database backup", dialogs.Seen.Single());
 					}
 					Assert.Equal(DialogResult.None, form.DialogResult);
@@ -154,17 +154,17 @@ namespace LE.Tests
 			{
 				form.Show();
 				string[] lockRow = null;
-				using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.Yes), f =>
+				using (FormDriver dialogs = new FormDriver(FormDriver.Answer(DialogResult.Yes), f =>
 				{
-					ListView locks = ModalDriver.Find<ListView>(f, "lockListView");
+					ListView locks = FormDriver.Find<ListView>(f, "lockListView");
 					ListViewItem row = locks.Items.Cast<ListViewItem>().Single(item => (int)item.Tag == lockID);
 					lockRow = row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text).ToArray();
 					row.Selected = true;
-					ModalDriver.Click(f, "removeButton");
-					ModalDriver.Click(f, "doneButton");
-				}, ModalDriver.Answer(DialogResult.Yes), f => ModalDriver.Click(f, "cancelButton")))
+					FormDriver.Click(f, "removeButton");
+					FormDriver.Click(f, "doneButton");
+				}, FormDriver.Answer(DialogResult.Yes), f => FormDriver.Click(f, "cancelButton")))
 				{
-					ModalDriver.Click(form, "editButton");
+					FormDriver.Click(form, "editButton");
 					Assert.Equal(4, dialogs.Seen.Count);
 					Assert.StartsWith("User Details", dialogs.Seen[3]);
 				}
@@ -179,14 +179,14 @@ namespace LE.Tests
 			using (SQLForm form = new SQLForm())
 			{
 				form.Show();
-				ModalDriver.Type(form, "queryTextBox", "SELECT Code, Name FROM MembershipRole ORDER BY ID");
-				ModalDriver.Click(form, "runButton");
-				DataTable rows = (DataTable)ModalDriver.Find<DataGridView>(form, "resultsGrid").DataSource;
+				FormDriver.Type(form, "queryTextBox", "SELECT Code, Name FROM MembershipRole ORDER BY ID");
+				FormDriver.Click(form, "runButton");
+				DataTable rows = (DataTable)FormDriver.Find<DataGridView>(form, "resultsGrid").DataSource;
 				Assert.Equal(new[] { "ADMIN", "MEMBER" }, rows.Rows.Cast<DataRow>().Select(row => (string)row["Code"]).Take(2));
 
-				ModalDriver.Type(form, "queryTextBox", "SELECT Nothing FROM NoSuchTable");
-				ModalDriver.Click(form, "runButton");
-				Assert.Null(ModalDriver.Find<DataGridView>(form, "resultsGrid").DataSource);
+				FormDriver.Type(form, "queryTextBox", "SELECT Nothing FROM NoSuchTable");
+				FormDriver.Click(form, "runButton");
+				Assert.Null(FormDriver.Find<DataGridView>(form, "resultsGrid").DataSource);
 				Assert.Contains("NoSuchTable", form.Controls.Cast<Control>().Single(c => c.Name == "statusLabel").Text);
 			}
 		}
@@ -209,7 +209,7 @@ namespace LE.Tests
 					window.Controls.Add(list);
 					window.Show();
 					list.Open(new Media("PRINT"));
-					using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.OK)))
+					using (FormDriver dialogs = new FormDriver(FormDriver.Answer(DialogResult.OK)))
 					{
 						list.Add();
 						Assert.Equal(new[] { License.ERROR_FEATUREMAXIMUMVALUE }, dialogs.Seen);
@@ -243,17 +243,17 @@ namespace LE.Tests
 			Func<List<string>> sortAsNumbers = () =>
 			{
 				using (CategoryListForm list = new CategoryListForm())
-				using (ModalDriver dialogs = new ModalDriver(f =>
+				using (FormDriver dialogs = new FormDriver(f =>
 				{
-					ModalDriver.Find<RadioButton>(f, "sortAsNumberRadioButton").Checked = true;
-					ModalDriver.Click(f, "OKButton");
+					FormDriver.Find<RadioButton>(f, "sortAsNumberRadioButton").Checked = true;
+					FormDriver.Click(f, "OKButton");
 					if (f.Visible)
-						ModalDriver.Click(f, "cancelButton");
-				}, ModalDriver.Answer(DialogResult.OK)))
+						FormDriver.Click(f, "cancelButton");
+				}, FormDriver.Answer(DialogResult.OK)))
 				{
 					list.Initialize(print);
 					list.Show();
-					ModalDriver.Invoke(list, "settingslinkLabel_LinkClicked", null, null);
+					FormDriver.Invoke(list, "settingslinkLabel_LinkClicked", null, null);
 					return dialogs.Seen;
 				}
 			};

@@ -59,9 +59,9 @@ namespace LE.Tests
 		/// </summary>
 		private static void PickUser(Form list, int userID)
 		{
-			ListBox users = ModalDriver.Find<ListBox>(list, "userListBox");
+			ListBox users = FormDriver.Find<ListBox>(list, "userListBox");
 			users.SelectedIndex = Enumerable.Range(0, users.Items.Count).Single(i => (int)((DataRowView)users.Items[i])["ID"] == userID);
-			ModalDriver.Invoke(list, "userListBox_DoubleClick", users, EventArgs.Empty);
+			FormDriver.Invoke(list, "userListBox_DoubleClick", users, EventArgs.Empty);
 		}
 
 		[Fact]
@@ -87,16 +87,16 @@ namespace LE.Tests
 			using (LoanDetailForm form = new LoanDetailForm(itemID, print, false))
 			{
 				form.Show();
-				using (new ModalDriver(f => PickUser(f, userID)))
-					ModalDriver.Click(form, "editUserButton");
-				CalendarCombo start = ModalDriver.Find<CalendarCombo>(form, "startDateTimePicker");
-				CalendarCombo due = ModalDriver.Find<CalendarCombo>(form, "dueDateTimePicker");
+				using (new FormDriver(f => PickUser(f, userID)))
+					FormDriver.Click(form, "editUserButton");
+				CalendarCombo start = FormDriver.Find<CalendarCombo>(form, "startDateTimePicker");
+				CalendarCombo due = FormDriver.Find<CalendarCombo>(form, "dueDateTimePicker");
 				Assert.Equal(DateTime.Today.AddDays(14).AddHours(17), due.Value);
 
 				start.Value = DateTime.Today.AddDays(-20);
-				ModalDriver.Invoke(form, "startDateTimePicker_Leave", start, EventArgs.Empty);
+				FormDriver.Invoke(form, "startDateTimePicker_Leave", start, EventArgs.Empty);
 				Assert.Equal(DateTime.Today.AddDays(-6).AddHours(17), due.Value);
-				ModalDriver.Click(form, "OKButton");
+				FormDriver.Click(form, "OKButton");
 				Assert.Equal(DialogResult.OK, form.DialogResult);
 			}
 			Assert.True(Loan.IsCollectionItemOnLoan(itemID));
@@ -105,9 +105,9 @@ namespace LE.Tests
 			using (LoanDetailForm form = new LoanDetailForm(itemID, print, false))
 			{
 				form.Show();
-				using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.No)))
+				using (FormDriver dialogs = new FormDriver(FormDriver.Answer(DialogResult.No)))
 				{
-					ModalDriver.Click(form, "OKButton");
+					FormDriver.Click(form, "OKButton");
 					Assert.Single(dialogs.Seen);
 				}
 				Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -132,14 +132,14 @@ namespace LE.Tests
 			using (LoanDetailForm form = new LoanDetailForm(itemID, print, false))
 			{
 				form.Show();
-				using (new ModalDriver(f =>
+				using (new FormDriver(f =>
 				{
-					ModalDriver.Click(f, "addButton");
-					ModalDriver.Click(f, "doneButton");
+					FormDriver.Click(f, "addButton");
+					FormDriver.Click(f, "doneButton");
 				}, f => PickUser(f, memberID)))
-					ModalDriver.Invoke(form, "reservationsLinkLabel_LinkClicked", null, null);
+					FormDriver.Invoke(form, "reservationsLinkLabel_LinkClicked", null, null);
 				Assert.Equal(memberID, Reservation.GetIDOfUserForNextReservation(itemID));
-				ModalDriver.Click(form, "OKButton");
+				FormDriver.Click(form, "OKButton");
 			}
 			Assert.False(Loan.IsCollectionItemOnLoan(itemID));
 
@@ -147,16 +147,16 @@ namespace LE.Tests
 			using (LoanDetailForm form = new LoanDetailForm(itemID, print, false))
 			{
 				form.Show();
-				using (new ModalDriver(f => PickUser(f, adminID)))
-					ModalDriver.Click(form, "editUserButton");
-				using (new ModalDriver(f =>
+				using (new FormDriver(f => PickUser(f, adminID)))
+					FormDriver.Click(form, "editUserButton");
+				using (new FormDriver(f =>
 				{
-					ModalDriver.Find<RadioButton>(f, "discardRadioButton").Checked = true;
-					ModalDriver.Click(f, "proceedButton");
+					FormDriver.Find<RadioButton>(f, "discardRadioButton").Checked = true;
+					FormDriver.Click(f, "proceedButton");
 				}))
-					ModalDriver.Click(form, "OKButton");
+					FormDriver.Click(form, "OKButton");
 				Assert.Equal(DialogResult.None, form.DialogResult);
-				ModalDriver.Click(form, "OKButton");
+				FormDriver.Click(form, "OKButton");
 				Assert.Equal(DialogResult.OK, form.DialogResult);
 			}
 			Assert.Equal(memberID, Loan.GetUserIDForLoan(itemID));
@@ -170,16 +170,16 @@ namespace LE.Tests
 			using (LoanSchemeListForm form = new LoanSchemeListForm(-1) { CloseOnDoubleClick = false })
 			{
 				form.Show();
-				using (new ModalDriver(f =>
+				using (new FormDriver(f =>
 				{
-					ModalDriver.Type(f, "nameTextBox", "Short loan");
-					ModalDriver.Set<CheckBox>(f, "allowLoansCheckBox", box => box.Checked = true);
-					ModalDriver.Find<TabControl>(f, "membershipRoleTab").SelectedTab = ModalDriver.Find<TabPage>(f, "settingsTabPage");
-					ModalDriver.Type(f, "defaultLoanPeriodEditBox", "7");
-					ModalDriver.Set<CalendarCombo>(f, "defaultReturnTimeDateTimePicker", box => { box.IsNullDate = false; box.Value = new DateTime(1900, 1, 1, 12, 30, 0); });
-					ModalDriver.Click(f, "OKButton");
+					FormDriver.Type(f, "nameTextBox", "Short loan");
+					FormDriver.Set<CheckBox>(f, "allowLoansCheckBox", box => box.Checked = true);
+					FormDriver.Find<TabControl>(f, "membershipRoleTab").SelectedTab = FormDriver.Find<TabPage>(f, "settingsTabPage");
+					FormDriver.Type(f, "defaultLoanPeriodEditBox", "7");
+					FormDriver.Set<CalendarCombo>(f, "defaultReturnTimeDateTimePicker", box => { box.IsNullDate = false; box.Value = new DateTime(1900, 1, 1, 12, 30, 0); });
+					FormDriver.Click(f, "OKButton");
 				}))
-					ModalDriver.Click(form, "addButton");
+					FormDriver.Click(form, "addButton");
 				schemeID = form.SelectedRowID;
 			}
 			using (LoanSchemeList schemes = new LoanSchemeList())
@@ -215,18 +215,18 @@ namespace LE.Tests
 			using (LoanManagementForm form = new LoanManagementForm(print))
 			{
 				form.Show();
-				ListView loans = ModalDriver.Find<ListView>(form, "loanListView");
+				ListView loans = FormDriver.Find<ListView>(form, "loanListView");
 				Func<string, ListViewItem> row = title => loans.Items.Cast<ListViewItem>().SingleOrDefault(item => item.Text == title);
 				Assert.NotNull(row("On time"));
 				Assert.Equal(System.Drawing.Color.Red, row("Late").ForeColor);
 
-				ModalDriver.Find<CheckBox>(form, "overdueOnlyCheckBox").Checked = true;
+				FormDriver.Find<CheckBox>(form, "overdueOnlyCheckBox").Checked = true;
 				Assert.Null(row("On time"));
 				Assert.All(loans.Items.Cast<ListViewItem>(), item => Assert.Equal(System.Drawing.Color.Red, item.ForeColor));
 
 				row("Late").Selected = true;
-				using (new ModalDriver(f => ModalDriver.Click(f, "OKButton")))
-					ModalDriver.Click(form, "checkInButton");
+				using (new FormDriver(f => FormDriver.Click(f, "OKButton")))
+					FormDriver.Click(form, "checkInButton");
 				Assert.Null(row("Late"));
 			}
 			Assert.False(Loan.IsCollectionItemOnLoan(lateID));
@@ -249,23 +249,23 @@ namespace LE.Tests
 			{
 				form.Show();
 				Assert.Equal(1, loans.Count);
-				ModalDriver.Find<CheckBox>(form, "onlyShowCurrentLoansCheckBox").Checked = false;
+				FormDriver.Find<CheckBox>(form, "onlyShowCurrentLoansCheckBox").Checked = false;
 				Assert.Equal(2, loans.Count);
 
-				Janus.Windows.GridEX.GridEX grid = ModalDriver.Find<Janus.Windows.GridEX.GridEX>(form, "loanItemListGrid");
+				Janus.Windows.GridEX.GridEX grid = FormDriver.Find<Janus.Windows.GridEX.GridEX>(form, "loanItemListGrid");
 				UI.SelectGridRowIndexByID(grid, pastID);
-				using (ModalDriver dialogs = new ModalDriver(f =>
+				using (FormDriver dialogs = new FormDriver(f =>
 				{
-					Assert.False(ModalDriver.Find<Button>(f, "OKButton").Enabled);
+					Assert.False(FormDriver.Find<Button>(f, "OKButton").Enabled);
 					f.DialogResult = DialogResult.Cancel;
 				}))
 				{
-					ModalDriver.Invoke(ModalDriver.Find<LoanListForItemControl>(form, "loanListForItemControl"), "loanItemListGrid_DoubleClick", grid, EventArgs.Empty);
+					FormDriver.Invoke(FormDriver.Find<LoanListForItemControl>(form, "loanListForItemControl"), "loanItemListGrid_DoubleClick", grid, EventArgs.Empty);
 					Assert.Equal(new[] { "Loan History" }, dialogs.Seen);
 				}
 
-				using (new ModalDriver(f => ModalDriver.Click(f, "OKButton")))
-					ModalDriver.Click(form, "checkInButton");
+				using (new FormDriver(f => FormDriver.Click(f, "OKButton")))
+					FormDriver.Click(form, "checkInButton");
 			}
 			Assert.False(Loan.IsCollectionItemOnLoan(itemID));
 		}
@@ -281,21 +281,21 @@ namespace LE.Tests
 			using (UserDetailForm form = new UserDetailForm(memberID))
 			{
 				form.Show();
-				ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 3;
-				LoanReservationListControl reservations = ModalDriver.Find<LoanReservationListControl>(form, "loanReservationListControl");
-				using (new ModalDriver(f =>
+				FormDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 3;
+				LoanReservationListControl reservations = FormDriver.Find<LoanReservationListControl>(form, "loanReservationListControl");
+				using (new FormDriver(f =>
 				{
-					ModalDriver.Type(f, "searchTextBox", "Much Wanted");
-					ModalDriver.Click(f, "searchButton");
-					ModalDriver.Invoke(ModalDriver.Find<CollectionItemList2Control>(f, "collectionListControl"), "grid_RowDoubleClick", null, null);
+					FormDriver.Type(f, "searchTextBox", "Much Wanted");
+					FormDriver.Click(f, "searchButton");
+					FormDriver.Invoke(FormDriver.Find<CollectionItemList2Control>(f, "collectionListControl"), "grid_RowDoubleClick", null, null);
 				}))
-					ModalDriver.Click(reservations, "addButton");
+					FormDriver.Click(reservations, "addButton");
 				Assert.Equal(memberID, Reservation.GetIDOfUserForNextReservation(itemID));
 
-				using (new ModalDriver(ModalDriver.Answer(DialogResult.Yes)))
-					ModalDriver.Click(reservations, "removeButton");
+				using (new FormDriver(FormDriver.Answer(DialogResult.Yes)))
+					FormDriver.Click(reservations, "removeButton");
 				Assert.Equal(-1, Reservation.GetIDOfUserForNextReservation(itemID));
-				ModalDriver.Click(form, "OKButton");
+				FormDriver.Click(form, "OKButton");
 			}
 		}
 	}

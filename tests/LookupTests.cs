@@ -28,18 +28,18 @@ namespace LE.Tests
 		private static void AddEditRemove(Form list, Action add, string box, Func<int> selectedID, Func<int, string> nameOf, Func<int, bool> isListed)
 		{
 			list.Show();
-			using (new ModalDriver(f => { ModalDriver.Type(f, box, "Alpha"); ModalDriver.Click(f, "OKButton"); }))
+			using (new FormDriver(f => { FormDriver.Type(f, box, "Alpha"); FormDriver.Click(f, "OKButton"); }))
 				add();
 			int id = selectedID();
 			Assert.True(isListed(id));
 			Assert.Equal("Alpha", nameOf(id));
 
-			using (new ModalDriver(f => { ModalDriver.Type(f, box, "Beta"); ModalDriver.Click(f, "OKButton"); }))
-				ModalDriver.Click(list, "editButton");
+			using (new FormDriver(f => { FormDriver.Type(f, box, "Beta"); FormDriver.Click(f, "OKButton"); }))
+				FormDriver.Click(list, "editButton");
 			Assert.Equal("Beta", nameOf(id));
 
-			using (new ModalDriver(ModalDriver.Answer(DialogResult.Yes)))
-				ModalDriver.Click(list, "removeButton");
+			using (new FormDriver(FormDriver.Answer(DialogResult.Yes)))
+				FormDriver.Click(list, "removeButton");
 			Assert.False(isListed(id));
 		}
 
@@ -47,7 +47,7 @@ namespace LE.Tests
 		public void ArtistsAreAddedEditedAndRemovedThroughTheArtistList()
 		{
 			using (ArtistListForm form = new ArtistListForm(-1, music) { CloseOnDoubleClick = false })
-				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "lastNameTextBox", () => form.ID,
+				AddEditRemove(form, () => FormDriver.Click(form, "addButton"), "lastNameTextBox", () => form.ID,
 					id => { using (Artist artist = new Artist(id)) return artist.GetFieldAsString("LastName"); },
 					id => new ArtistList(music).FindRow("ID", id) != -1);
 		}
@@ -60,7 +60,7 @@ namespace LE.Tests
 				form.Initialize(music);
 				AddEditRemove(form, () =>
 				{
-					Button add = ModalDriver.Find<Button>(form, "add2Button");
+					Button add = FormDriver.Find<Button>(form, "add2Button");
 					add.PerformClick();
 					add.ContextMenuStrip.Items[0].PerformClick();
 					add.ContextMenuStrip.Close();
@@ -74,7 +74,7 @@ namespace LE.Tests
 		public void CharactersAreAddedEditedAndRemovedThroughTheCharacterList()
 		{
 			using (CharacterListForm form = new CharacterListForm(-1, music) { CloseOnDoubleClick = false, AllowMediaTypeChange = true })
-				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "lastNameTextBox", () => form.ID,
+				AddEditRemove(form, () => FormDriver.Click(form, "addButton"), "lastNameTextBox", () => form.ID,
 					id => { CharacterList characters = new CharacterList(music); return characters.GetFieldAsString(characters.FindRow("ID", id), "LastName"); },
 					id => new CharacterList(music).FindRow("ID", id) != -1);
 		}
@@ -84,10 +84,10 @@ namespace LE.Tests
 		{
 			using (CodeListForm form = new CodeListForm(Code.CodeTypes.All, -1, music) { CloseOnDoubleClick = false, AllowMediaTypeChange = true })
 			{
-				ComboBox types = ModalDriver.Find<ComboBox>(form, "typesComboBox");
+				ComboBox types = FormDriver.Find<ComboBox>(form, "typesComboBox");
 				types.SelectedIndex = types.FindStringExact("Format");
-				ModalDriver.Invoke(form, "typesComboBox_SelectionChangeCommitted", types, EventArgs.Empty);
-				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "descriptionTextBox", () => form.SelectedRowID,
+				FormDriver.Invoke(form, "typesComboBox_SelectionChangeCommitted", types, EventArgs.Empty);
+				AddEditRemove(form, () => FormDriver.Click(form, "addButton"), "descriptionTextBox", () => form.SelectedRowID,
 					id => { using (Code code = new Code(id)) return code.GetFieldAsString("Description"); },
 					id => { CodeList codes = new CodeList(Code.CodeTypes.Format, music); codes.Open(); return codes.FindRow("ID", id) != -1; });
 			}
@@ -97,7 +97,7 @@ namespace LE.Tests
 		public void CollectionsAreAddedEditedAndRemovedThroughTheCollectionList()
 		{
 			using (CollectionListForm form = new CollectionListForm(-1) { CloseOnDoubleClick = false })
-				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "nameTextBox", () => form.SelectedRowID,
+				AddEditRemove(form, () => FormDriver.Click(form, "addButton"), "nameTextBox", () => form.SelectedRowID,
 					id => { CollectionList collections = new CollectionList(); return collections.GetFieldAsString(collections.FindRow("ID", id), "Name"); },
 					id => new CollectionList().FindRow("ID", id) != -1);
 		}
@@ -106,7 +106,7 @@ namespace LE.Tests
 		public void PrintersAreAddedEditedAndRemovedThroughThePrinterList()
 		{
 			using (PrinterListForm form = new PrinterListForm(-1, print))
-				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "nameTextBox", () => form.SelectedRowID,
+				AddEditRemove(form, () => FormDriver.Click(form, "addButton"), "nameTextBox", () => form.SelectedRowID,
 					id => { using (Printer printer = new Printer(id)) return printer.GetFieldAsString("Name"); },
 					id => new PrinterList(print).FindRow("ID", id) != -1);
 		}
@@ -115,7 +115,7 @@ namespace LE.Tests
 		public void PublishersAreAddedEditedAndRemovedThroughThePublisherList()
 		{
 			using (PublisherListForm form = new PublisherListForm(-1, music) { CloseOnDoubleClick = false, AllowMediaTypeChange = true })
-				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "nameTextBox", () => form.SelectedRowID,
+				AddEditRemove(form, () => FormDriver.Click(form, "addButton"), "nameTextBox", () => form.SelectedRowID,
 					id => { using (Publisher publisher = new Publisher(id)) return publisher.GetFieldAsString("Name"); },
 					id => new PublisherList(music).FindRow("ID", id) != -1);
 		}
@@ -124,7 +124,7 @@ namespace LE.Tests
 		public void SeriesAreAddedEditedAndRemovedThroughTheSeriesList()
 		{
 			using (SeriesListForm form = new SeriesListForm(-1, music) { AllowMediaTypeChange = true })
-				AddEditRemove(form, () => ModalDriver.Click(form, "addButton"), "seriesNameTextBox", () => form.SelectedRowID,
+				AddEditRemove(form, () => FormDriver.Click(form, "addButton"), "seriesNameTextBox", () => form.SelectedRowID,
 					id => { using (Series series = new Series(id)) return series.GetFieldAsString("Name"); },
 					id => new SeriesList(music).FindRow("ID", id) != -1);
 		}
@@ -137,30 +137,30 @@ namespace LE.Tests
 				form.Show();
 				int before = new HolidayList().Count;
 
-				using (new ModalDriver(f =>
+				using (new FormDriver(f =>
 				{
-					ModalDriver.Find<RadioButton>(f, "fixedRadioButton").Checked = true;
-					ModalDriver.Find<DateTimePicker>(f, "fixedDateTimePicker").Value = new DateTime(2031, 12, 24);
-					ModalDriver.Click(f, "OKButton");
+					FormDriver.Find<RadioButton>(f, "fixedRadioButton").Checked = true;
+					FormDriver.Find<DateTimePicker>(f, "fixedDateTimePicker").Value = new DateTime(2031, 12, 24);
+					FormDriver.Click(f, "OKButton");
 				}))
-					ModalDriver.Click(form, "addButton");
+					FormDriver.Click(form, "addButton");
 				Assert.Equal(before + 1, new HolidayList().Count);
 				int id = form.SelectedRowID;
 				using (Holiday holiday = new Holiday(id))
 					Assert.Equal("24 12 2031", holiday.GetFieldAsInt("Day") + " " + holiday.GetFieldAsInt("Month") + " " + holiday.GetFieldAsInt("Year"));
 
-				using (new ModalDriver(f =>
+				using (new FormDriver(f =>
 				{
-					ModalDriver.Find<RadioButton>(f, "dayRadioButton").Checked = true;
-					ModalDriver.Find<ComboBox>(f, "dayOfWeekComboBox").SelectedIndex = 6;
-					ModalDriver.Click(f, "OKButton");
+					FormDriver.Find<RadioButton>(f, "dayRadioButton").Checked = true;
+					FormDriver.Find<ComboBox>(f, "dayOfWeekComboBox").SelectedIndex = 6;
+					FormDriver.Click(f, "OKButton");
 				}))
-					ModalDriver.Click(form, "editButton");
+					FormDriver.Click(form, "editButton");
 				using (Holiday holiday = new Holiday(id))
 					Assert.Equal(Holiday.HolidayTypes.Day + " 7", Holiday.GetHolidayTypeFromOrdinal(holiday.GetFieldAsInt("Type")) + " " + holiday.GetFieldAsInt("Day"));
 
-				using (new ModalDriver(ModalDriver.Answer(DialogResult.Yes)))
-					ModalDriver.Click(form, "removeButton");
+				using (new FormDriver(FormDriver.Answer(DialogResult.Yes)))
+					FormDriver.Click(form, "removeButton");
 				Assert.Equal(before, new HolidayList().Count);
 			}
 		}
@@ -176,15 +176,15 @@ namespace LE.Tests
 				using (FieldListForm form = new FieldListForm(print))
 				{
 					form.Show();
-					ListBox list = ModalDriver.Find<ListBox>(form, "fieldListBox");
+					ListBox list = FormDriver.Find<ListBox>(form, "fieldListBox");
 					list.SelectedIndex = Enumerable.Range(0, list.Items.Count).Single(i => ((DatabaseField)list.Items[i]).ID == id);
-					using (new ModalDriver(f =>
+					using (new FormDriver(f =>
 					{
-						ModalDriver.Type(f, "nameTextBox", "Book title");
-						ModalDriver.Type(f, "hintTextBox", "As printed on the title page.");
-						ModalDriver.Click(f, "OKButton");
+						FormDriver.Type(f, "nameTextBox", "Book title");
+						FormDriver.Type(f, "hintTextBox", "As printed on the title page.");
+						FormDriver.Click(f, "OKButton");
 					}))
-						ModalDriver.Click(form, "editButton");
+						FormDriver.Click(form, "editButton");
 				}
 				DatabaseField saved = new DatabaseField(id);
 				Assert.Equal("Book title: As printed on the title page.", saved.CustomName + ": " + saved.CustomHint);
@@ -203,11 +203,11 @@ namespace LE.Tests
 				using (AccessionNumberForm form = new AccessionNumberForm())
 				{
 					form.Show();
-					ModalDriver.Find<ComboBox>(form, "typeComboBox").SelectedIndex = 4;
-					ModalDriver.Set<CheckBox>(form, "generateNumbersCheckBox", box => box.Checked = true);
-					ModalDriver.Type(form, "defaultLoanPeriodEditBox", "100");
-					ModalDriver.Type(form, "incrementNumericEditBox", "5");
-					ModalDriver.Click(form, "OKButton");
+					FormDriver.Find<ComboBox>(form, "typeComboBox").SelectedIndex = 4;
+					FormDriver.Set<CheckBox>(form, "generateNumbersCheckBox", box => box.Checked = true);
+					FormDriver.Type(form, "defaultLoanPeriodEditBox", "100");
+					FormDriver.Type(form, "incrementNumericEditBox", "5");
+					FormDriver.Click(form, "OKButton");
 				}
 				using (User first = new User(-1))
 				using (User second = new User(-1))
@@ -241,16 +241,16 @@ namespace LE.Tests
 			{
 				InSettings(form =>
 				{
-					ModalDriver.Find<TabControl>(form, "tabControl").SelectedTab = ModalDriver.Find<TabPage>(form, "editingTabPage");
-					using (new ModalDriver(f =>
+					FormDriver.Find<TabControl>(form, "tabControl").SelectedTab = FormDriver.Find<TabPage>(form, "editingTabPage");
+					using (new FormDriver(f =>
 					{
-						ModalDriver.Type(f, "wordTextBox", "Der");
-						ModalDriver.Click(f, "addButton");
-						ModalDriver.Click(f, "OKButton");
+						FormDriver.Type(f, "wordTextBox", "Der");
+						FormDriver.Click(f, "addButton");
+						FormDriver.Click(f, "OKButton");
 					}))
-						ModalDriver.Click(form, "editArticlesButton");
-					Assert.Equal("A;An;Der;The", ModalDriver.Find<TextBox>(form, "articlesTextBox").Text);
-					ModalDriver.Click(form, "OKButton");
+						FormDriver.Click(form, "editArticlesButton");
+					Assert.Equal("A;An;Der;The", FormDriver.Find<TextBox>(form, "articlesTextBox").Text);
+					FormDriver.Click(form, "OKButton");
 				});
 				Assert.Equal("A;An;Der;The", new AppSetting().TitleShiftWords);
 			}
@@ -270,16 +270,16 @@ namespace LE.Tests
 				Setting.Global.Save();
 				InSettings(form =>
 				{
-					ModalDriver.Find<TabControl>(form, "tabControl").SelectedTab = ModalDriver.Find<TabPage>(form, "libraryTabPage");
-					using (new ModalDriver(f =>
+					FormDriver.Find<TabControl>(form, "tabControl").SelectedTab = FormDriver.Find<TabPage>(form, "libraryTabPage");
+					using (new FormDriver(f =>
 					{
-						ModalDriver.Type(f, "addressLine1TextBox", "1 High Street");
-						ModalDriver.Type(f, "cityTextBox", "Kingston");
-						ModalDriver.Type(f, "emailTextBox", "desk@library.example");
-						ModalDriver.Click(f, "OKButton");
+						FormDriver.Type(f, "addressLine1TextBox", "1 High Street");
+						FormDriver.Type(f, "cityTextBox", "Kingston");
+						FormDriver.Type(f, "emailTextBox", "desk@library.example");
+						FormDriver.Click(f, "OKButton");
 					}))
-						ModalDriver.Click(form, "editAddressButton");
-					ModalDriver.Click(form, "cancelButton");
+						FormDriver.Click(form, "editAddressButton");
+					FormDriver.Click(form, "cancelButton");
 				});
 				int addressID = Address.GetIDFromParentID(-1, Address.AddressTypes.Library);
 				Assert.NotEqual(-1, addressID);

@@ -31,17 +31,17 @@ namespace LE.Tests
 			using (UserListForm form = new UserListForm(-1) { CloseOnDoubleClick = false })
 			{
 				form.Show();
-				using (new ModalDriver(f =>
+				using (new FormDriver(f =>
 				{
-					ModalDriver.Type(f, "lastNameTextBox", lastName);
-					ModalDriver.Find<TabControl>(f, "tabControl").SelectedIndex = 1;
-					ModalDriver.Choose(f, "roleComboBoxControl", role);
-					ModalDriver.Choose(f, "statusComboBoxControl", "Active");
-					ModalDriver.Type(f, "loginNameTextBox", login);
-					ModalDriver.Type(f, "passwordTextBox", password);
-					ModalDriver.Click(f, "OKButton");
+					FormDriver.Type(f, "lastNameTextBox", lastName);
+					FormDriver.Find<TabControl>(f, "tabControl").SelectedIndex = 1;
+					FormDriver.Choose(f, "roleComboBoxControl", role);
+					FormDriver.Choose(f, "statusComboBoxControl", "Active");
+					FormDriver.Type(f, "loginNameTextBox", login);
+					FormDriver.Type(f, "passwordTextBox", password);
+					FormDriver.Click(f, "OKButton");
 				}))
-					ModalDriver.Click(form, "addButton");
+					FormDriver.Click(form, "addButton");
 				return form.SelectedRowID;
 			}
 		}
@@ -57,9 +57,9 @@ namespace LE.Tests
 			using (UserLogOnForm form = new UserLogOnForm())
 			{
 				form.Show();
-				ModalDriver.Type(form, "userNameTextBox", login);
-				ModalDriver.Type(form, "passwordTextBox", "secret");
-				ModalDriver.Click(form, "OKButton");
+				FormDriver.Type(form, "userNameTextBox", login);
+				FormDriver.Type(form, "passwordTextBox", "secret");
+				FormDriver.Click(form, "OKButton");
 				Assert.Equal(DialogResult.OK, form.DialogResult);
 				Security.Initialize(form.User);
 			}
@@ -75,16 +75,16 @@ namespace LE.Tests
 			using (UserLogOnForm form = new UserLogOnForm())
 			{
 				form.Show();
-				ModalDriver.Type(form, "userNameTextBox", "LE Admin");
-				ModalDriver.Type(form, "passwordTextBox", "wrong");
-				using (ModalDriver dialogs = new ModalDriver(ModalDriver.Answer(DialogResult.OK)))
+				FormDriver.Type(form, "userNameTextBox", "LE Admin");
+				FormDriver.Type(form, "passwordTextBox", "wrong");
+				using (FormDriver dialogs = new FormDriver(FormDriver.Answer(DialogResult.OK)))
 				{
-					ModalDriver.Click(form, "OKButton");
+					FormDriver.Click(form, "OKButton");
 					Assert.Equal(new[] { "The user name or password you have entered are incorrect. Please try again." }, dialogs.Seen);
 				}
 				Assert.Equal(DialogResult.None, form.DialogResult);
 				Assert.Null(form.User);
-				Assert.Equal("", ModalDriver.Find<TextBox>(form, "passwordTextBox").Text);
+				Assert.Equal("", FormDriver.Find<TextBox>(form, "passwordTextBox").Text);
 			}
 		}
 	
@@ -105,32 +105,32 @@ namespace LE.Tests
 			using (UserDetailForm form = new UserDetailForm(memberID))
 			{
 				form.Show();
-				ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 2;
-				UserChargeListControl account = ModalDriver.Find<UserChargeListControl>(form, "userChargeListControl");
-				using (new ModalDriver(f =>
+				FormDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 2;
+				UserChargeListControl account = FormDriver.Find<UserChargeListControl>(form, "userChargeListControl");
+				using (new FormDriver(f =>
 				{
-					ModalDriver.Type(f, "descriptionTextBox", "Lost card");
-					ModalDriver.Type(f, "costTextBox", "5");
-					ModalDriver.Click(f, "OKButton");
+					FormDriver.Type(f, "descriptionTextBox", "Lost card");
+					FormDriver.Type(f, "costTextBox", "5");
+					FormDriver.Click(f, "OKButton");
 				}))
-					ModalDriver.Click(form, "addChargeButton");
+					FormDriver.Click(form, "addChargeButton");
 				chargeID = account.ID;
 
-				using (new ModalDriver(f =>
+				using (new FormDriver(f =>
 				{
-					ModalDriver.Type(f, "paymentValueTextBox", "5");
-					ModalDriver.Invoke(f, "tipControl_OnTipClicked");
-					ModalDriver.Click(f, "addButton");
-					ModalDriver.Click(f, "OKButton");
+					FormDriver.Type(f, "paymentValueTextBox", "5");
+					FormDriver.Invoke(f, "tipControl_OnTipClicked");
+					FormDriver.Click(f, "addButton");
+					FormDriver.Click(f, "OKButton");
 				}, f =>
 				{
-					ModalDriver.Click(f, "editButton");
-					ModalDriver.Type(f, "paymentValueTextBox", "5");
-					ModalDriver.Click(f, "OKButton");
-				}, f => ModalDriver.Invoke(ModalDriver.Find<UserChargeListControl>(f, "userChargeListControl"), "chargeListGrid_RowDoubleClick", null, null)))
-					ModalDriver.Click(form, "addPaymentButton");
+					FormDriver.Click(f, "editButton");
+					FormDriver.Type(f, "paymentValueTextBox", "5");
+					FormDriver.Click(f, "OKButton");
+				}, f => FormDriver.Invoke(FormDriver.Find<UserChargeListControl>(f, "userChargeListControl"), "chargeListGrid_RowDoubleClick", null, null)))
+					FormDriver.Click(form, "addPaymentButton");
 				paymentID = account.ID;
-				ModalDriver.Click(form, "OKButton");
+				FormDriver.Click(form, "OKButton");
 			}
 
 			using (ChargeList account = new ChargeList(memberID, true, true))
@@ -150,30 +150,30 @@ namespace LE.Tests
 			using (UserDetailForm form = new UserDetailForm(-1))
 			{
 				form.Show();
-				ModalDriver.Type(form, "lastNameTextBox", "Volunteer");
-				ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
-				ComboBoxControl role = ModalDriver.Find<ComboBoxControl>(form, "roleComboBoxControl");
-				using (new ModalDriver(f =>
+				FormDriver.Type(form, "lastNameTextBox", "Volunteer");
+				FormDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+				ComboBoxControl role = FormDriver.Find<ComboBoxControl>(form, "roleComboBoxControl");
+				using (new FormDriver(f =>
 				{
-					ModalDriver.Click(f, "addButton");
+					FormDriver.Click(f, "addButton");
 					roleID = ((MembershipRoleListForm)f).SelectedRowID;
-					ModalDriver.Invoke(f, "membershipRoleListBox_DoubleClick", null, null);
+					FormDriver.Invoke(f, "membershipRoleListBox_DoubleClick", null, null);
 				}, f =>
 				{
-					ModalDriver.Type(f, "nameTextBox", "Shelver");
-					ModalDriver.Find<RadioButton>(f, "nonInteractiveRoleRadioButton").Checked = true;
-					TabControl tabs = ModalDriver.Find<TabControl>(f, "membershipRoleTab");
-					tabs.SelectedTab = ModalDriver.Find<TabPage>(f, "permissionsTabPage");
-					ModalDriver.Set<CheckBox>(f, "browseCheckBox", box => box.Checked = true);
-					ModalDriver.Set<CheckBox>(f, "editCheckBox", box => box.Checked = true);
-					ModalDriver.Set<CheckBox>(f, "addNewCheckBox", box => box.Checked = false);
-					ModalDriver.Set<CheckBox>(f, "editSystemCheckBox", box => box.Checked = false);
-					tabs.SelectedTab = ModalDriver.Find<TabPage>(f, "loansTabPage");
-					ModalDriver.Choose(f, "loanSchemeComboBoxControl", "Standard");
-					ModalDriver.Click(f, "OKButton");
+					FormDriver.Type(f, "nameTextBox", "Shelver");
+					FormDriver.Find<RadioButton>(f, "nonInteractiveRoleRadioButton").Checked = true;
+					TabControl tabs = FormDriver.Find<TabControl>(f, "membershipRoleTab");
+					tabs.SelectedTab = FormDriver.Find<TabPage>(f, "permissionsTabPage");
+					FormDriver.Set<CheckBox>(f, "browseCheckBox", box => box.Checked = true);
+					FormDriver.Set<CheckBox>(f, "editCheckBox", box => box.Checked = true);
+					FormDriver.Set<CheckBox>(f, "addNewCheckBox", box => box.Checked = false);
+					FormDriver.Set<CheckBox>(f, "editSystemCheckBox", box => box.Checked = false);
+					tabs.SelectedTab = FormDriver.Find<TabPage>(f, "loansTabPage");
+					FormDriver.Choose(f, "loanSchemeComboBoxControl", "Standard");
+					FormDriver.Click(f, "OKButton");
 				}))
-					ModalDriver.Click(role, "editButton");
-				ModalDriver.Click(form, "OKButton");
+					FormDriver.Click(role, "editButton");
+				FormDriver.Click(form, "OKButton");
 				userID = form.ID;
 			}
 
@@ -219,22 +219,22 @@ namespace LE.Tests
 			using (UserManagementForm form = new UserManagementForm(new Media("ALL")))
 			{
 				form.Show();
-				ListView users = ModalDriver.Find<ListView>(form, "userListView");
+				ListView users = FormDriver.Find<ListView>(form, "userListView");
 				Func<int, ListViewItem> row = id => users.Items.Cast<ListViewItem>().SingleOrDefault(item => (int)item.Tag == id);
 				Assert.Equal(System.Drawing.Color.Red, row(owingID).ForeColor);
 				Assert.NotEqual(System.Drawing.Color.Red, row(inCreditID).ForeColor);
 
-				ModalDriver.Find<CheckBox>(form, "owingOnlyCheckBox").Checked = true;
+				FormDriver.Find<CheckBox>(form, "owingOnlyCheckBox").Checked = true;
 				Assert.NotNull(row(owingID));
 				Assert.Null(row(inCreditID));
 
 				row(owingID).Selected = true;
-				using (new ModalDriver(f =>
+				using (new FormDriver(f =>
 				{
-					ModalDriver.Type(f, "firstNameTextBox", "Still");
-					ModalDriver.Click(f, "OKButton");
+					FormDriver.Type(f, "firstNameTextBox", "Still");
+					FormDriver.Click(f, "OKButton");
 				}))
-					ModalDriver.Click(form, "editButton");
+					FormDriver.Click(form, "editButton");
 				Assert.Contains("Still", row(owingID).Text);
 			}
 			Assert.False(User.IsLocked(owingID));
@@ -269,14 +269,14 @@ namespace LE.Tests
 			using (UserDetailForm form = new UserDetailForm(memberID))
 			{
 				form.Show();
-				ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
-				using (ModalDriver dialogs = new ModalDriver(f => ModalDriver.Click(f, "OKButton"),
-					ModalDriver.Answer(DialogResult.Yes), f => ModalDriver.Click(f, "OKButton"), ModalDriver.Answer(DialogResult.OK)))
+				FormDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+				using (FormDriver dialogs = new FormDriver(f => FormDriver.Click(f, "OKButton"),
+					FormDriver.Answer(DialogResult.Yes), f => FormDriver.Click(f, "OKButton"), FormDriver.Answer(DialogResult.OK)))
 				{
-					ModalDriver.Invoke(form, "renewLinkLabel_LinkClicked", null, null);
+					FormDriver.Invoke(form, "renewLinkLabel_LinkClicked", null, null);
 					Assert.Equal(string.Format(User.TEXT_MEMBSERHIPRENEWED, new DateTime(2032, 1, 31).ToShortDateString()), dialogs.Seen.Last());
 				}
-				ModalDriver.Click(form, "OKButton");
+				FormDriver.Click(form, "OKButton");
 			}
 
 			using (User member = new User(memberID))
@@ -320,15 +320,15 @@ namespace LE.Tests
 				using (UserDetailForm form = new UserDetailForm(Security.User.ID))
 				{
 					form.Show();
-					ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
-					Assert.True(ModalDriver.Find<ComboBoxControl>(form, "roleComboBoxControl").Disabled);
-					Assert.True(ModalDriver.Find<ComboBoxControl>(form, "statusComboBoxControl").Disabled);
-					Assert.False(ModalDriver.Find<Control>(form, "endDateCalendarCombo").Enabled);
-					Assert.False(ModalDriver.Find<Button>(form, "addChargeButton").Enabled);
-					Assert.False(ModalDriver.Find<Button>(form, "addPaymentButton").Enabled);
-					ModalDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 0;
-					ModalDriver.Type(form, "firstNameTextBox", "Sam");
-					ModalDriver.Click(form, "OKButton");
+					FormDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+					Assert.True(FormDriver.Find<ComboBoxControl>(form, "roleComboBoxControl").Disabled);
+					Assert.True(FormDriver.Find<ComboBoxControl>(form, "statusComboBoxControl").Disabled);
+					Assert.False(FormDriver.Find<Control>(form, "endDateCalendarCombo").Enabled);
+					Assert.False(FormDriver.Find<Button>(form, "addChargeButton").Enabled);
+					Assert.False(FormDriver.Find<Button>(form, "addPaymentButton").Enabled);
+					FormDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 0;
+					FormDriver.Type(form, "firstNameTextBox", "Sam");
+					FormDriver.Click(form, "OKButton");
 				}
 			}
 			finally

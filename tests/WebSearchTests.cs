@@ -96,7 +96,7 @@ namespace LE.Tests
 			{
 				form.Show();
 				WebSearch search = FormDriver.Get<WebSearch>(form, "webSearch");
-				FormDriver.Raise(form, "scanCD1LinkLabel_LinkClicked");
+				FormDriver.Invoke(form, "scanCD1LinkLabel_LinkClicked", form, EventArgs.Empty);
 				driver.Pump(() => !form.IsSearching);
 
 				Assert.Equal(new string[0], driver.Seen.Where(text => text != "Import Item"));
@@ -127,8 +127,7 @@ namespace LE.Tests
 				FormDriver.Get<NumericUpDown>(dialog, "portNumericUpDown").Value = web.ZtestPort;
 				FormDriver.Get<TextBox>(dialog, "databaseNameTextBox").Text = "Default";
 				FormDriver.Get<CheckBox>(dialog, "isEnabledCheckBox").Checked = true;
-				foreach (Control field in dialog.Controls)
-					FormDriver.Write(field);
+				FormDriver.Write(dialog);
 				return Click(dialog, "OKButton");
 			};
 			using (FormDriver driver = new FormDriver(answer))
@@ -221,7 +220,7 @@ namespace LE.Tests
 
 				WebResultList result = search.ListOfItemResults.First();
 				Assert.True(result.CanImport(), result.ListOfErrors.Text);
-				FormDriver.Raise(form, "searchItemDetailGrid_DoubleClick");
+				FormDriver.Invoke(form, "searchItemDetailGrid_DoubleClick", form, EventArgs.Empty);
 				Assert.True(result.HasBeenImported, string.Join(" | ", driver.Seen));
 				return result;
 			}
