@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -47,7 +46,7 @@ namespace LE.Tests
 			using (Welcome2Form welcome = new Welcome2Form())
 			{
 				welcome.Show();
-				ClickLink(welcome, "helpLinkLabel");
+				ItemTests.ClickLink(FormDriver.Find<LinkLabel>(welcome, "helpLinkLabel"));
 			}
 			Assert.Equal(Path.Combine(programFolder, "LE.chm"), WaitForLine(opened));
 
@@ -55,7 +54,7 @@ namespace LE.Tests
 			using (ReportListForm reports = new ReportListForm(Setting.GlobalMediaType))
 			{
 				reports.Show();
-				ReportTests.Find<Button>(reports, "helpButton").PerformClick();
+				FormDriver.Click(reports, "helpButton");
 			}
 			Assert.Equal("file:" + Path.Combine(programFolder, "LE.chm") + "#xchm:/Overview12.html", WaitForLine(opened));
 		}
@@ -70,7 +69,7 @@ namespace LE.Tests
 			using (Welcome2Form welcome = new Welcome2Form())
 			{
 				welcome.Show();
-				ClickLink(welcome, "tutorialsLinkLabel");
+				ItemTests.ClickLink(FormDriver.Find<LinkLabel>(welcome, "tutorialsLinkLabel"));
 			}
 			Assert.Equal(Constants.APP_TUTORIALS, WaitForLine(opener));
 		}
@@ -97,16 +96,6 @@ namespace LE.Tests
 				Thread.Sleep(50);
 			Assert.True(File.Exists(record), "The program was not started: " + Path.GetFileNameWithoutExtension(record));
 			return File.ReadAllLines(record).First();
-		}
-
-		/// <summary>
-		/// Clicks the link of the named link label, as a user does (a LinkLabel has no PerformClick).
-		/// </summary>
-		private static void ClickLink(Form form, string name)
-		{
-			LinkLabel link = ReportTests.Find<LinkLabel>(form, name);
-			form.GetType().GetMethod(name + "_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-				.Invoke(form, new object[] { link, new LinkLabelLinkClickedEventArgs(link.Links[0]) });
 		}
 	}
 }

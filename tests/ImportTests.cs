@@ -45,22 +45,21 @@ namespace LE.Tests
 				window.Controls.Add(list);
 				window.Show();
 				list.Open(new Media("PRINT"));
-				using (ModalAnswers answers = new ModalAnswers().On<DelimitedFileImportForm>(wizard =>
+				using (FormDriver driver = new FormDriver(wizard =>
 				{
-					ReportTests.Find<TextBox>(wizard, "importFileTextBox").Text = file;
-					ReportTests.Find<CheckBox>(wizard, "hasHeaderCheckBox").Checked = true;
-					ReportTests.Find<Button>(wizard, "nextButton").PerformClick();
-					ReportTests.Find<Button>(wizard, "nextButton").PerformClick();
-					result = ReportTests.Find<Label>(wizard, "importProgress1Label").Text + " " + ReportTests.Find<Label>(wizard, "importProgress2Label").Text;
-					ReportTests.Find<Button>(wizard, "doneButton").PerformClick();
+					FormDriver.Find<TextBox>(wizard, "importFileTextBox").Text = file;
+					FormDriver.Find<CheckBox>(wizard, "hasHeaderCheckBox").Checked = true;
+					FormDriver.Click(wizard, "nextButton");
+					FormDriver.Click(wizard, "nextButton");
+					result = FormDriver.Find<Label>(wizard, "importProgress1Label").Text + " " + FormDriver.Find<Label>(wizard, "importProgress2Label").Text;
+					FormDriver.Click(wizard, "doneButton");
 					// Finish closes the wizard; after an error it would stay open and ask to quit.
 					if (wizard.DialogResult == DialogResult.None)
 						wizard.DialogResult = DialogResult.Cancel;
 				}))
 				{
 					list.ImportFromFile();
-					Assert.Empty(answers.Unexpected);
-					Assert.Equal(0, answers.Pending);
+					Assert.Equal(0, driver.Pending);
 				}
 				Assert.Equal(3, list.CollectionView.CountOfItems);
 			}

@@ -99,13 +99,13 @@ namespace LE.Tests
 
 			using (Form window = new Form())
 			using (CollectionItemList2Control list = new CollectionItemList2Control())
-			using (ModalAnswers answers = new ModalAnswers())
+			using (FormDriver driver = new FormDriver())
 			{
 				window.Controls.Add(list);
 				window.Show();
 				list.Open(new Media("PRINT"));
 				list.Print();
-				Assert.Empty(answers.Unexpected);
+				Assert.Empty(driver.Seen);
 			}
 
 			string job = printer.WaitForJob(before);
@@ -121,14 +121,13 @@ namespace LE.Tests
 
 			using (Form window = new Form())
 			using (CollectionItemList2Control list = new CollectionItemList2Control())
-			using (ModalAnswers answers = new ModalAnswers().On<ReportViewerForm>(viewer => { pages = PagesOf(viewer); viewer.Close(); }))
+			using (FormDriver driver = new FormDriver(viewer => { pages = PagesOf(viewer); viewer.Close(); }))
 			{
 				window.Controls.Add(list);
 				window.Show();
 				list.Open(new Media("PRINT"));
 				list.PrintPreview();
-				Assert.Empty(answers.Unexpected);
-				Assert.Equal(0, answers.Pending);
+				Assert.Equal(0, driver.Pending);
 			}
 			Assert.Equal("Page 1 of 1", pages);
 		}
@@ -148,27 +147,25 @@ namespace LE.Tests
 			{
 				using (Form window = new Form())
 				using (CollectionItemList2Control list = new CollectionItemList2Control())
-				using (ModalAnswers answers = new ModalAnswers()
-					.On<NewLabelReport>(wizard =>
+				using (FormDriver driver = new FormDriver(wizard =>
 					{
-						ReportTests.Find<Control>(wizard, "nameOfReportTextBox").Text = "Spine labels";
-						Click(wizard, "nextButton");
-						ReportTests.Find<NumericUpDown>(wizard, "labelsPerRowUpDown").Value = 3;
-						ReportTests.Find<NumericUpDown>(wizard, "heightPerLabelUpDown").Value = 1;
-						Click(wizard, "nextButton");
-						GridEX fields = FormDriver.Get<GridEX>(ReportTests.Find<CollectionItemFieldListControl>(wizard, "collectionItemFieldListControl"), "fieldListGrid");
+						FormDriver.Find<Control>(wizard, "nameOfReportTextBox").Text = "Spine labels";
+						FormDriver.Click(wizard, "nextButton");
+						FormDriver.Find<NumericUpDown>(wizard, "labelsPerRowUpDown").Value = 3;
+						FormDriver.Find<NumericUpDown>(wizard, "heightPerLabelUpDown").Value = 1;
+						FormDriver.Click(wizard, "nextButton");
+						GridEX fields = FormDriver.Get<GridEX>(FormDriver.Find<CollectionItemFieldListControl>(wizard, "collectionItemFieldListControl"), "fieldListGrid");
 						fields.GetRows().Single(row => ((DatabaseField)row.DataRow).Name == "Title").IsChecked = true;
-						Click(wizard, "nextButton");
+						FormDriver.Click(wizard, "nextButton");
 						CloseIfRefused(wizard);
-					})
-					.On<ReportViewerForm>(viewer => { pages = PagesOf(viewer); viewer.Close(); }))
+					},
+					viewer => { pages = PagesOf(viewer); viewer.Close(); }))
 				{
 					window.Controls.Add(list);
 					window.Show();
 					list.Open(new Media("PRINT"));
 					WithDesigner(list.PrintLabels);
-					Assert.Empty(answers.Unexpected);
-					Assert.Equal(0, answers.Pending);
+					Assert.Equal(0, driver.Pending);
 				}
 
 				Assert.Equal("Page 1 of 1", pages);
@@ -208,28 +205,26 @@ namespace LE.Tests
 			string rows = null;
 
 			using (ReportListForm form = new ReportListForm(new Media("ALL")))
-			using (ModalAnswers answers = new ModalAnswers()
-				.On<NewReportForm>(wizard =>
+			using (FormDriver driver = new FormDriver(wizard =>
 				{
-					ReportTests.Find<Control>(wizard, "nameOfReportTextBox").Text = "Titles and codes";
-					Click(wizard, "nextButton");
-					Click(wizard, "nextButton");
-					TextBox query = ReportTests.Find<TextBox>(wizard, "queryTextBox");
+					FormDriver.Find<Control>(wizard, "nameOfReportTextBox").Text = "Titles and codes";
+					FormDriver.Click(wizard, "nextButton");
+					FormDriver.Click(wizard, "nextButton");
+					TextBox query = FormDriver.Find<TextBox>(wizard, "queryTextBox");
 					query.Text = "SELECT Title FROM NoSuchTable";
-					Click(wizard, "nextButton");
+					FormDriver.Click(wizard, "nextButton");
 					query.Text = "SELECT Title, Code FROM dbo.CollectionItem";
-					ReportTests.InvokeHandler(wizard, "viewPreviewLinkLabel_Click");
-					Click(wizard, "nextButton");
+					FormDriver.Invoke(wizard, "viewPreviewLinkLabel_Click", wizard, EventArgs.Empty);
+					FormDriver.Click(wizard, "nextButton");
 					CloseIfRefused(wizard);
-				})
-				.OnMessage(DialogResult.OK)
-				.On<DataPreviewForm>(preview => { rows = ReportTests.Find<Label>(preview, "countOfRowsLabel").Text; preview.Close(); }))
+				},
+				FormDriver.Answer(DialogResult.OK),
+				preview => { rows = FormDriver.Find<Label>(preview, "countOfRowsLabel").Text; preview.Close(); }))
 			{
 				form.Show();
-				WithDesigner(() => Click(form, "addButton"));
-				Assert.Empty(answers.Unexpected);
-				Assert.Equal(0, answers.Pending);
-				Assert.Single(answers.Messages);
+				WithDesigner(() => FormDriver.Click(form, "addButton"));
+				Assert.Equal(0, driver.Pending);
+				Assert.Equal(3, driver.Seen.Count);
 				Assert.Equal("1 row(s)", rows);
 				Assert.Contains("Titles and codes", Names(form));
 			}
@@ -243,13 +238,12 @@ namespace LE.Tests
 		public void G9_RemoveTakesTheReportOutOfTheLibrary()
 		{
 			using (ReportListForm form = new ReportListForm(new Media("ALL")))
-			using (ModalAnswers answers = new ModalAnswers().OnMessage(DialogResult.Yes))
+			using (new FormDriver(FormDriver.Answer(DialogResult.Yes)))
 			{
 				form.Show();
-				ListBox reports = ReportTests.Find<ListBox>(form, "reportListBox");
+				ListBox reports = FormDriver.Find<ListBox>(form, "reportListBox");
 				reports.SelectedIndex = Names(form).IndexOf("Most Recently Changed Items");
-				Click(form, "removeButton");
-				Assert.Empty(answers.Unexpected);
+				FormDriver.Click(form, "removeButton");
 				Assert.DoesNotContain("Most Recently Changed Items", Names(form));
 			}
 
@@ -266,19 +260,18 @@ namespace LE.Tests
 			string[] before = printer.Jobs();
 
 			using (CollectionItemForPrintForm editor = new CollectionItemForPrintForm(id))
-			using (ModalAnswers answers = new ModalAnswers().On<CollectionItemReportForm>(report =>
+			using (FormDriver driver = new FormDriver(report =>
 			{
-				ReportTests.Find<CheckBox>(report, "printDetailsPageForPrintItemCheckBox").Checked = true;
-				ReportTests.Find<RadioButton>(report, "printDirectRadioButton").Checked = true;
-				Click(report, "printButton");
+				FormDriver.Find<CheckBox>(report, "printDetailsPageForPrintItemCheckBox").Checked = true;
+				FormDriver.Find<RadioButton>(report, "printDirectRadioButton").Checked = true;
+				FormDriver.Click(report, "printButton");
 				report.Close();
 			}))
 			{
 				editor.Show();
-				ReportTests.AllControls(editor).OfType<ToolStrip>().SelectMany(strip => strip.Items.OfType<ToolStripItem>())
+				FormDriver.AllControls(editor).OfType<ToolStrip>().SelectMany(strip => strip.Items.OfType<ToolStripItem>())
 					.First(item => item.Tag is UICommand && ((UICommand)item.Tag).Key == "Print").PerformClick();
-				Assert.Empty(answers.Unexpected);
-				Assert.Equal(0, answers.Pending);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			Assert.StartsWith("%!PS", printer.WaitForJob(before));
@@ -324,20 +317,15 @@ namespace LE.Tests
 			return templates.Rows.Cast<DataRow>().ToArray();
 		}
 
-		private static void Click(Control form, string button)
+		private static string PagesOf(Form viewer)
 		{
-			ReportTests.Find<Button>(form, button).PerformClick();
-		}
-
-		private static string PagesOf(ReportViewerForm viewer)
-		{
-			ToolStrip toolbar = ReportTests.AllControls(viewer).OfType<ToolStrip>().Single();
+			ToolStrip toolbar = FormDriver.AllControls(viewer).OfType<ToolStrip>().Single();
 			return toolbar.Items.OfType<ToolStripLabel>().Select(item => item.Text).Single(text => text.StartsWith("Page"));
 		}
 
 		private static System.Collections.Generic.List<string> Names(ReportListForm form)
 		{
-			ListBox reports = ReportTests.Find<ListBox>(form, "reportListBox");
+			ListBox reports = FormDriver.Find<ListBox>(form, "reportListBox");
 			return reports.Items.Cast<object>().Select(item => reports.GetItemText(item)).ToList();
 		}
 	}

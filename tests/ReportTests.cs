@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -40,9 +39,9 @@ namespace LE.Tests
 			using (CollectionItemReportForm form = new CollectionItemReportForm(new Media("PRINT"), id))
 			{
 				form.Show();
-				Find<CheckBox>(form, "printDetailsPageForPrintItemCheckBox").Checked = true;
-				Find<RadioButton>(form, "printPreviewRadioButton").Checked = true;
-				pages = PreviewAndExport(() => Find<Button>(form, "printButton").PerformClick(), "PDF", pdf);
+				FormDriver.Find<CheckBox>(form, "printDetailsPageForPrintItemCheckBox").Checked = true;
+				FormDriver.Find<RadioButton>(form, "printPreviewRadioButton").Checked = true;
+				pages = PreviewAndExport(() => FormDriver.Click(form, "printButton"), "PDF", pdf);
 			}
 
 			Assert.Matches(@"^Page 1 of \d+$", pages);
@@ -101,10 +100,10 @@ namespace LE.Tests
 			using (ReportListForm form = new ReportListForm(new Media("ALL")))
 			{
 				form.Show();
-				ListBox reports = Find<ListBox>(form, "reportListBox");
+				ListBox reports = FormDriver.Find<ListBox>(form, "reportListBox");
 				reports.SelectedIndex = Enumerable.Range(0, reports.Items.Count)
 					.Single(i => reports.GetItemText(reports.Items[i]) == "Most Recently Changed Items");
-				pages = PreviewAndExport(() => InvokeHandler(form, "reportListBox_DoubleClick"), "RTF", rtf);
+				pages = PreviewAndExport(() => FormDriver.Invoke(form, "reportListBox_DoubleClick", form, EventArgs.Empty), "RTF", rtf);
 			}
 
 			Assert.Equal("Page 1 of 1", pages);
@@ -121,24 +120,22 @@ namespace LE.Tests
 		private static string PreviewAndExport(Action command, string format, string fileName)
 		{
 			string pages = null;
-			using (ModalAnswers answers = new ModalAnswers()
-				.On<ReportViewerForm>(viewer =>
+			using (FormDriver driver = new FormDriver(viewer =>
 				{
-					ToolStrip toolbar = AllControls(viewer).OfType<ToolStrip>().Single();
+					ToolStrip toolbar = FormDriver.AllControls(viewer).OfType<ToolStrip>().Single();
 					pages = toolbar.Items.OfType<ToolStripLabel>().Select(i => i.Text).Single(t => t.StartsWith("Page"));
 					toolbar.Items.OfType<ToolStripButton>().Single(b => b.Text == "Export").PerformClick();
 					viewer.Close();
-				})
-				.On<ReportExportDetailForm>(export =>
+				},
+				export =>
 				{
-					Find<RadioButton>(export, format.ToLower() == "pdf" ? "pdfRadioButton" : "rtfRadioButton").Checked = true;
-					Find<TextBox>(export, "filenameTextBox").Text = fileName;
-					Find<Button>(export, "OKButton").PerformClick();
+					FormDriver.Find<RadioButton>(export, format.ToLower() == "pdf" ? "pdfRadioButton" : "rtfRadioButton").Checked = true;
+					FormDriver.Find<TextBox>(export, "filenameTextBox").Text = fileName;
+					FormDriver.Click(export, "OKButton");
 				}))
 			{
 				command();
-				Assert.Empty(answers.Unexpected);
-				Assert.Equal(0, answers.Pending);
+				Assert.Equal(0, driver.Pending);
 			}
 			return pages;
 		}
@@ -172,30 +169,6 @@ namespace LE.Tests
 			Assert.StartsWith("%PDF-", pdf);
 			return string.Join("\n", Regex.Matches(pdf, @"\(((?:\\.|[^\\)])*)\) Tj").Cast<Match>()
 				.Select(m => Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1")));
-		}
-
-		internal static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true).Single();
-		}
-
-		internal static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control control in parent.Controls)
-			{
-				yield return control;
-				foreach (Control child in AllControls(control))
-					yield return child;
-			}
-		}
-
-		/// <summary>
-		/// Calls a form's own event handler where no public path raises it (a double-click).
-		/// </summary>
-		internal static void InvokeHandler(Form form, string handler)
-		{
-			form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-				.Invoke(form, new object[] { form, EventArgs.Empty });
 		}
 	}
 }

@@ -35,7 +35,7 @@ namespace LE.Tests
 			Application.ThreadException += onError;
 			try
 			{
-				using (new ModalAnswers())
+				using (new FormDriver(dialog => DialogResult.Cancel))
 				{
 					foreach (Type type in typeof(mainForm).Assembly.GetTypes()
 						.Where(t => !t.IsAbstract && t != typeof(mainForm) && (t.IsSubclassOf(typeof(Form)) || t.IsSubclassOf(typeof(UserControl)))))
@@ -88,7 +88,7 @@ namespace LE.Tests
 			Assert.Equal("", errors.Text);
 			Assert.Equal(13, templates.Rows.Count);
 
-			using (ModalAnswers answers = new ModalAnswers())
+			using (FormDriver driver = new FormDriver())
 			{
 				foreach (DataRow template in templates.Rows)
 					using (Report report = new Report((int)template["ID"]))
@@ -96,7 +96,7 @@ namespace LE.Tests
 						Assert.True(report.Run(ref errors), template["Name"] + ": " + errors.Text);
 						Assert.Equal((string)template["Name"], report.ActiveReport.Name);
 					}
-				Assert.Empty(answers.Unexpected);
+				Assert.Empty(driver.Seen);
 			}
 		}
 
