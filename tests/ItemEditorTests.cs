@@ -40,13 +40,13 @@ namespace LE.Tests
 			ItemTests.NewItem(Media.MediaTypes.PRINT, "Earlier item");
 			list.Refresh();
 
-			using (DialogDriver driver = new DialogDriver(
+			using (FormDriver driver = new FormDriver(
 				form => ItemTests.Pick(form, new Media(media).CustomName),
 				form => { ItemTests.Field(form, "Title").Text = title; ItemTests.ClickCommand(form, "SaveAndClose", false); },
-				DialogDriver.Reply(DialogResult.Yes)))
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				list.Add();
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			int id = list.SelectedRowID;
@@ -65,7 +65,7 @@ namespace LE.Tests
 			list.Refresh();
 			string title = null, summary = null, caption = null;
 
-			using (DialogDriver driver = new DialogDriver(form =>
+			using (FormDriver driver = new FormDriver(form =>
 			{
 				caption = form.Text;
 				title = ItemTests.Field(form, "Title").Text;
@@ -74,7 +74,7 @@ namespace LE.Tests
 			}))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			Assert.Equal("Solaris", title);
@@ -91,11 +91,11 @@ namespace LE.Tests
 			list.Refresh();
 			ItemTests.Tick(list, removed);
 
-			using (DialogDriver driver = new DialogDriver(DialogDriver.Reply(DialogResult.Yes)))
+			using (FormDriver driver = new FormDriver(FormDriver.Answer(DialogResult.Yes)))
 			{
 				list.Remove();
-				ItemTests.AssertAnswered(driver);
-				Assert.Contains("remove the 1 selected item", driver.Shown[0]);
+				Assert.Equal(0, driver.Pending);
+				Assert.Contains("remove the 1 selected item", driver.Seen[0]);
 			}
 
 			Assert.Equal(new[] { kept }, ItemTests.IDs(list));
@@ -126,13 +126,13 @@ namespace LE.Tests
 				ItemTests.ClickCommand(form, key, inMenu);
 			};
 
-			using (DialogDriver driver = new DialogDriver(
+			using (FormDriver driver = new FormDriver(
 				form => step(form, "Forward", false),
 				form => step(form, "Back", true),
 				form => step(form, "SaveAndClose", false)))
 			{
 				ItemTests.DoubleClickRow(list, first);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			Assert.Equal(new[] { "Alpha", "Beta", "Alpha" }, opened);
@@ -146,15 +146,15 @@ namespace LE.Tests
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Mirror");
 			list.Refresh();
 
-			using (DialogDriver driver = new DialogDriver(
+			using (FormDriver driver = new FormDriver(
 				form => ItemTests.ClickCommand(form, "Remove", true),
-				DialogDriver.Reply(DialogResult.Yes),
+				FormDriver.Answer(DialogResult.Yes),
 				// Mono enables the editor again as the question closes and so refreshes its lists,
 				// which then count as changes to save.
-				DialogDriver.Reply(DialogResult.No)))
+				FormDriver.Answer(DialogResult.No)))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			Assert.Empty(ItemTests.IDs(list));
@@ -168,15 +168,14 @@ namespace LE.Tests
 			list.Refresh();
 			string copiedSummary = null;
 
-			using (DialogDriver driver = new DialogDriver(
-				form => ItemTests.ClickCommand(form, "Copy", true),
-				DialogDriver.Reply(DialogResult.Yes),
+			using (FormDriver driver = new FormDriver(
+				form => { ItemTests.ClickCommand(form, "Copy", true); ItemTests.ClickCommand(form, "SaveAndClose", false); },
+				FormDriver.Answer(DialogResult.Yes),
 				copy => { copiedSummary = ItemTests.Field(copy, "Summary").Text; ItemTests.ClickCommand(copy, "SaveAndClose", false); },
-				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
-				DialogDriver.Reply(DialogResult.Yes)))
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			int[] ids = ItemTests.IDs(list);
@@ -195,14 +194,17 @@ namespace LE.Tests
 			System.IO.File.WriteAllText(notes, "Recorded in 1959.");
 			list.Refresh();
 
-			using (DialogDriver driver = new DialogDriver(
-				form => ItemTests.Drop(form.Controls.Find("documentListGrid", true).Single(), DataFormats.FileDrop, new[] { notes }),
-				copyQuery => ((Button)copyQuery.Controls.Find("OKButton", true).Single()).PerformClick(),
-				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
-				DialogDriver.Reply(DialogResult.Yes)))
+			using (FormDriver driver = new FormDriver(
+				form =>
+				{
+					ItemTests.Drop(FormDriver.Find<Control>(form, "documentListGrid"), DataFormats.FileDrop, new[] { notes });
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				copyQuery => FormDriver.Click(copyQuery, "OKButton"),
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			using (DocumentLinkList documents = new DocumentLinkList(id, DocumentLink.DocumentTypes.CollectionItem))
@@ -225,18 +227,18 @@ namespace LE.Tests
 			list.Refresh();
 			bool shown = false;
 
-			using (DialogDriver driver = new DialogDriver(
+			using (FormDriver driver = new FormDriver(
 				form =>
 				{
-					PictureDetailControl pictures = (PictureDetailControl)form.Controls.Find("Pictures", true).Single();
+					PictureDetailControl pictures = FormDriver.Find<PictureDetailControl>(form, "Pictures");
 					ItemTests.Drop(pictures, DataFormats.FileDrop, new[] { cover });
-					shown = ItemTests.AllControls(pictures).OfType<PictureBox>().Single().Image != null;
+					shown = FormDriver.AllControls(pictures).OfType<PictureBox>().Single().Image != null;
 					ItemTests.ClickCommand(form, "SaveAndClose", false);
 				},
-				DialogDriver.Reply(DialogResult.Yes)))
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			using (CollectionItem item = new CollectionItem(id))
@@ -255,7 +257,7 @@ namespace LE.Tests
 			int template = ItemTests.NewItem(Media.MediaTypes.PRINT, "Paperback", "Summary", "A standard paperback.", "IsTemplate", "True");
 			string summary = null;
 
-			using (DialogDriver driver = new DialogDriver(
+			using (FormDriver driver = new FormDriver(
 				form => ItemTests.Pick(form, new Media(Media.MediaTypes.PRINT).CustomName),
 				form => ItemTests.Pick(form, "Paperback"),
 				form =>
@@ -264,10 +266,10 @@ namespace LE.Tests
 					ItemTests.Field(form, "Title").Text = "Brave New World";
 					ItemTests.ClickCommand(form, "SaveAndClose", false);
 				},
-				DialogDriver.Reply(DialogResult.Yes)))
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				list.Add(true);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			int id = list.SelectedRowID;
@@ -283,16 +285,16 @@ namespace LE.Tests
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Ulysses");
 			list.Refresh();
 
-			using (DialogDriver driver = new DialogDriver(
+			using (FormDriver driver = new FormDriver(
 				form =>
 				{
-					((ComboBoxControl)form.Controls.Find("Status", true).Single()).Control.Text = "Lent to Anna";
+					FormDriver.Find<ComboBoxControl>(form, "Status").Control.Text = "Lent to Anna";
 					ItemTests.ClickCommand(form, "SaveAndClose", false);
 				},
-				DialogDriver.Reply(DialogResult.Yes)))
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			using (PrintItem item = new PrintItem(id))
@@ -310,18 +312,18 @@ namespace LE.Tests
 			list.Refresh();
 			string copies = null;
 
-			using (DialogDriver driver = new DialogDriver(
-				form => ((Button)ItemTests.ShowField(form, "Copies").Controls.Find("clearButton", true).Single()).PerformClick(),
-				copy => ItemTests.ClickCommand(copy, "SaveAndClose", false),
+			using (FormDriver driver = new FormDriver(
 				form =>
 				{
-					copies = form.Controls.Find("Copies", true).Single().Controls.Find("textBox", true).Single().Text;
+					FormDriver.Click(ItemTests.ShowField(form, "Copies"), "clearButton");
+					copies = FormDriver.Find<Control>(FormDriver.Find<Control>(form, "Copies"), "textBox").Text;
 					ItemTests.ClickCommand(form, "SaveAndClose", false);
 				},
-				DialogDriver.Reply(DialogResult.Yes)))
+				copy => ItemTests.ClickCommand(copy, "SaveAndClose", false),
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			using (CollectionItemCopyList list = new CollectionItemCopyList(id))
@@ -340,19 +342,19 @@ namespace LE.Tests
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Giant Steps");
 			list.Refresh();
 
-			using (DialogDriver driver = new DialogDriver(
+			using (FormDriver driver = new FormDriver(
 				form =>
 				{
 					Control categories = ItemTests.ShowField(form, "Categories");
-					ItemTests.Type(categories.Controls.Find("categoryNameTextBox", true).Single(), "Hard bop");
-					((Button)categories.Controls.Find("insertButton", true).Single()).PerformClick();
+					FormDriver.Type(categories, "categoryNameTextBox", "Hard bop");
+					FormDriver.Click(categories, "insertButton");
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
 				},
-				DialogDriver.Reply(DialogResult.Yes),
-				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
-				DialogDriver.Reply(DialogResult.Yes)))
+				FormDriver.Answer(DialogResult.Yes),
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			using (CategoryLinkList links = new CategoryLinkList(id))
@@ -370,20 +372,20 @@ namespace LE.Tests
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Waves");
 			list.Refresh();
 
-			using (DialogDriver driver = new DialogDriver(
+			using (FormDriver driver = new FormDriver(
 				form =>
 				{
 					Control artists = ItemTests.ShowField(form, "Artists");
-					ItemTests.Type(artists.Controls.Find("artistNameTextBox", true).Single(), "Virginia Woolf");
-					((Button)artists.Controls.Find("insertButton", true).Single()).PerformClick();
+					FormDriver.Type(artists, "artistNameTextBox", "Virginia Woolf");
+					FormDriver.Click(artists, "insertButton");
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
 				},
-				DialogDriver.Reply(DialogResult.Yes),
-				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
-				DialogDriver.Reply(DialogResult.Yes)))
+				FormDriver.Answer(DialogResult.Yes),
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
-				Assert.Contains("Virginia Woolf", driver.Shown[1]);
+				Assert.Equal(0, driver.Pending);
+				Assert.Contains("Virginia Woolf", driver.Seen[1]);
 			}
 
 			using (PrintItem item = new PrintItem(id))
@@ -399,18 +401,19 @@ namespace LE.Tests
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Gödel, Escher, Bach");
 			list.Refresh();
 
-			using (DialogDriver driver = new DialogDriver(
+			using (FormDriver driver = new FormDriver(
 				form =>
 				{
-					ISBNControl isbn = (ISBNControl)form.Controls.Find("ISBN", true).Single();
-					ItemTests.Type(isbn.ISBN10Control, "0-465-02656-7");
+					ISBNControl isbn = FormDriver.Find<ISBNControl>(form, "ISBN");
+					isbn.ISBN10Control.Focus();
+					isbn.ISBN10Control.Text = "0-465-02656-7";
 					ItemTests.Field(form, "Title").Control.Focus();
 					ItemTests.ClickCommand(form, "SaveAndClose", false);
 				},
-				DialogDriver.Reply(DialogResult.Yes)))
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			using (PrintItem item = new PrintItem(id))
@@ -426,19 +429,22 @@ namespace LE.Tests
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "The Complete Sessions");
 			list.Refresh();
 
-			using (DialogDriver driver = new DialogDriver(
-				form => ((Button)ItemTests.ShowField(form, "SubItems").Controls.Find("addButton", true).Single()).PerformClick(),
+			using (FormDriver driver = new FormDriver(
+				form =>
+				{
+					FormDriver.Click(ItemTests.ShowField(form, "SubItems"), "addButton");
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
 				subItem =>
 				{
 					ItemTests.Field(subItem, "Title").Text = "Disc 1";
 					ItemTests.ClickCommand(subItem, "SaveAndClose", false);
 				},
-				DialogDriver.Reply(DialogResult.Yes),
-				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
-				DialogDriver.Reply(DialogResult.Yes)))
+				FormDriver.Answer(DialogResult.Yes),
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			using (CollectionSubItemList subItems = new CollectionSubItemList(id))
@@ -459,18 +465,21 @@ namespace LE.Tests
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "A Love Supreme");
 			list.Refresh();
 
-			using (DialogDriver driver = new DialogDriver(
-				form => ((Button)ItemTests.ShowField(form, "Contents").Controls.Find("addButton", true).Single()).PerformClick(),
+			using (FormDriver driver = new FormDriver(
+				form =>
+				{
+					FormDriver.Click(ItemTests.ShowField(form, "Contents"), "addButton");
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
 				track =>
 				{
-					ItemTests.Type(track.Controls.Find("titleTextBox", true).Single(), "Acknowledgement");
-					ItemTests.Click((Button)track.Controls.Find("OKButton", true).Single());
+					FormDriver.Type(track, "titleTextBox", "Acknowledgement");
+					FormDriver.Click(track, "OKButton");
 				},
-				form => ItemTests.ClickCommand(form, "SaveAndClose", false),
-				DialogDriver.Reply(DialogResult.Yes)))
+				FormDriver.Answer(DialogResult.Yes)))
 			{
 				ItemTests.DoubleClickRow(list, id);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			using (CollectionItemContentList tracks = new CollectionItemContentList(id, new Media(Media.MediaTypes.MUSIC)))
@@ -559,7 +568,7 @@ namespace LE.Tests
 
 		internal static GridEX Grid(CollectionItemList2Control list)
 		{
-			return (GridEX)list.Controls.Find("grid", true).Single();
+			return FormDriver.Find<GridEX>(list, "grid");
 		}
 
 		/// <summary>
@@ -604,25 +613,6 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// Types the text into the box, as the user does once the box has the focus.
-		/// </summary>
-		internal static void Type(Control box, string text)
-		{
-			box.Focus();
-			box.Text = text;
-		}
-
-		/// <summary>
-		/// Clicks the button, which takes the focus as a mouse click does (so the field left
-		/// behind hands its value to the data it is bound to).
-		/// </summary>
-		internal static void Click(Button button)
-		{
-			button.Focus();
-			button.PerformClick();
-		}
-
-		/// <summary>
 		/// Drops the data on the control, as the user's drag and drop does.
 		/// </summary>
 		internal static void Drop(Control control, string format, object data)
@@ -644,7 +634,7 @@ namespace LE.Tests
 		/// </summary>
 		internal static TextBoxControl Field(Form form, string name)
 		{
-			return (TextBoxControl)form.Controls.Find(name, true).Single();
+			return FormDriver.Find<TextBoxControl>(form, name);
 		}
 
 		/// <summary>
@@ -653,7 +643,7 @@ namespace LE.Tests
 		/// </summary>
 		internal static Control ShowField(Form form, string name)
 		{
-			Control field = form.Controls.Find(name, true).Single();
+			Control field = FormDriver.Find<Control>(form, name);
 			for (Control parent = field.Parent; parent != null; parent = parent.Parent)
 				if (parent is TabPage)
 					((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
@@ -665,7 +655,7 @@ namespace LE.Tests
 		/// </summary>
 		internal static void Pick(Form form, string text)
 		{
-			ListBox listBox = AllControls(form).OfType<ListBox>().Single();
+			ListBox listBox = FormDriver.AllControls(form).OfType<ListBox>().Single();
 			listBox.SelectedIndex = listBox.Items.IndexOf(text);
 			form.AcceptButton.PerformClick();
 		}
@@ -675,25 +665,9 @@ namespace LE.Tests
 		/// </summary>
 		internal static void ClickCommand(Control form, string key, bool inMenu)
 		{
-			AllControls(form).OfType<ToolStrip>().SelectMany(Items)
+			FormDriver.AllControls(form).OfType<ToolStrip>().SelectMany(Items)
 				.First(i => i.Tag is UICommand && ((UICommand)i.Tag).Key == key && (i is ToolStripMenuItem) == inMenu)
 				.PerformClick();
-		}
-
-		internal static void AssertAnswered(DialogDriver driver)
-		{
-			Assert.True(driver.Unanswered.Count == 0, string.Join(" | ", driver.Unanswered));
-			Assert.True(driver.IsDone, "Windows shown: " + string.Join(" | ", driver.Shown));
-		}
-
-		internal static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control control in parent.Controls)
-			{
-				yield return control;
-				foreach (Control child in AllControls(control))
-					yield return child;
-			}
 		}
 
 		private static IEnumerable<ToolStripItem> Items(ToolStrip strip)

@@ -33,15 +33,15 @@ namespace LE.Tests
 		private T Pane<T>(CollectionItemList2Control.Panes pane) where T : Control
 		{
 			list.ShowPane(pane);
-			return ItemTests.AllControls(list).OfType<T>().Single(c => c.Parent.Name == "panePanel");
+			return FormDriver.AllControls(list).OfType<T>().Single(c => c.Parent.Name == "panePanel");
 		}
 
 		[Fact]
 		public void C2_SearchFindsTheMatchingRowsInTurnAndThenSaysThereAreNoMore()
 		{
 			SearchListControl search = Pane<SearchListControl>(CollectionItemList2Control.Panes.Search);
-			((TextBoxControl)search.Controls.Find("searchTextBox", true).Single()).Text = "dune";
-			Button forward = (Button)search.Controls.Find("searchForwardButton", true).Single();
+			FormDriver.Find<TextBoxControl>(search, "searchTextBox").Text = "dune";
+			Button forward = FormDriver.Find<Button>(search, "searchForwardButton");
 			int[] shown = ItemTests.IDs(list);
 			int[] expected = shown.Where(id => id != emma).ToArray();
 
@@ -49,11 +49,11 @@ namespace LE.Tests
 			int first = list.SelectedRowID;
 			forward.PerformClick();
 			int second = list.SelectedRowID;
-			using (DialogDriver driver = new DialogDriver(DialogDriver.Reply(DialogResult.OK)))
+			using (FormDriver driver = new FormDriver(FormDriver.Answer(DialogResult.OK)))
 			{
 				forward.PerformClick();
-				ItemTests.AssertAnswered(driver);
-				Assert.Contains("No item was found", driver.Shown[0]);
+				Assert.Equal(0, driver.Pending);
+				Assert.Contains("No item was found", driver.Seen[0]);
 			}
 
 			Assert.Equal(expected, new[] { first, second });
@@ -62,43 +62,43 @@ namespace LE.Tests
 		[Fact]
 		public void C6_C7_TheAToZBarShowsOneGroupOfTitlesAndClearingTheFiltersShowsAllAgain()
 		{
-			Button cd = (Button)list.Controls.Find("filterCDButton", true).Single();
+			Button cd = FormDriver.Find<Button>(list, "filterCDButton");
 			cd.PerformClick();
 
 			Assert.Equal(new[] { dune, duneMessiah }, ItemTests.IDs(list).OrderBy(id => id));
 			Assert.True(list.CollectionView.IsFiltered);
-			Assert.True(list.Controls.Find("filterWarningPanel", true).Single().Visible);
+			Assert.True(FormDriver.Find<Control>(list, "filterWarningPanel").Visible);
 
-			ItemTests.ClickLink((LinkLabel)list.Controls.Find("clearFiltersLinkLabel", true).Single());
+			ItemTests.ClickLink(FormDriver.Find<LinkLabel>(list, "clearFiltersLinkLabel"));
 
 			Assert.Equal(new[] { dune, emma, duneMessiah }, ItemTests.IDs(list).OrderBy(id => id));
-			Assert.False(list.Controls.Find("filterWarningPanel", true).Single().Visible);
+			Assert.False(FormDriver.Find<Control>(list, "filterWarningPanel").Visible);
 		}
 
 		[Fact]
 		public void C3_ACustomFilterShowsOnlyTheMatchingItemsAndIsSavedUnderItsName()
 		{
 			FilterListControl filter = Pane<FilterListControl>(CollectionItemList2Control.Panes.Filter);
-			ComboBox field = (ComboBox)filter.Controls.Find("fieldListComboBox", true).Single();
+			ComboBox field = FormDriver.Find<ComboBox>(filter, "fieldListComboBox");
 			field.SelectedIndex = field.FindStringExact("Title");
 
-			using (DialogDriver driver = new DialogDriver(
+			using (FormDriver driver = new FormDriver(
 				form =>
 				{
-					ComboBox condition = (ComboBox)form.Controls.Find("conditionComboBox", true).Single();
+					ComboBox condition = FormDriver.Find<ComboBox>(form, "conditionComboBox");
 					condition.SelectedIndex = condition.FindStringExact("Contains");
-					form.Controls.Find("textValue1ComboBox", true).Single().Text = "Dune";
-					((Button)form.Controls.Find("OKButton", true).Single()).PerformClick();
+					FormDriver.Find<Control>(form, "textValue1ComboBox").Text = "Dune";
+					FormDriver.Click(form, "OKButton");
 				},
 				form =>
 				{
-					form.Controls.Find("itemTextBox", true).Single().Text = "Dune titles";
+					FormDriver.Find<Control>(form, "itemTextBox").Text = "Dune titles";
 					form.AcceptButton.PerformClick();
 				}))
 			{
-				((Button)filter.Controls.Find("addFilterButton", true).Single()).PerformClick();
-				((Button)filter.Controls.Find("applyFilterButton", true).Single()).PerformClick();
-				ItemTests.AssertAnswered(driver);
+				FormDriver.Click(filter, "addFilterButton");
+				FormDriver.Click(filter, "applyFilterButton");
+				Assert.Equal(0, driver.Pending);
 			}
 
 			Assert.Equal(new[] { dune, duneMessiah }, ItemTests.IDs(list).OrderBy(id => id));
@@ -125,10 +125,10 @@ namespace LE.Tests
 			Assert.True(emmaOnly.SaveToDatabase("Emma"));
 			FilterListControl filter = Pane<FilterListControl>(CollectionItemList2Control.Panes.Filter);
 
-			using (DialogDriver driver = new DialogDriver(form => ((Button)form.Controls.Find("loadButton", true).Single()).PerformClick()))
+			using (FormDriver driver = new FormDriver(form => FormDriver.Click(form, "loadButton")))
 			{
-				ItemTests.ClickLink((LinkLabel)filter.Controls.Find("loadFilterLinkLabel", true).Single());
-				ItemTests.AssertAnswered(driver);
+				ItemTests.ClickLink(FormDriver.Find<LinkLabel>(filter, "loadFilterLinkLabel"));
+				Assert.Equal(0, driver.Pending);
 			}
 
 			Assert.Equal(new[] { emma }, ItemTests.IDs(list));
@@ -147,13 +147,13 @@ namespace LE.Tests
 			}
 			int inAttic = ItemTests.NewItem(Media.MediaTypes.PRINT, "Kept upstairs", "CollectionID", attic.ToString());
 			list.Refresh();
-			ListBox collections = (ListBox)Pane<CollectionListControl>(CollectionItemList2Control.Panes.Collection).Controls.Find("collectionListBox", true).Single();
+			ListBox collections = FormDriver.Find<ListBox>(Pane<CollectionListControl>(CollectionItemList2Control.Panes.Collection), "collectionListBox");
 			collections.SelectedIndex = collections.FindStringExact("Attic");
 
-			using (DialogDriver driver = new DialogDriver(DialogDriver.Reply(DialogResult.Yes)))
+			using (FormDriver driver = new FormDriver(FormDriver.Answer(DialogResult.Yes)))
 			{
 				ItemTests.Raise(collections, "OnDoubleClick", EventArgs.Empty);
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
 			Assert.Equal(new[] { inAttic }, ItemTests.IDs(list));
@@ -164,31 +164,31 @@ namespace LE.Tests
 		public void C8_AnItemDraggedOntoANewFavouritesListIsKeptThereAndOpensFromIt()
 		{
 			FavoritesListControl favorites = Pane<FavoritesListControl>(CollectionItemList2Control.Panes.Favorites);
-			ListBox items = (ListBox)favorites.Controls.Find("itemListBox", true).Single();
+			ListBox items = FormDriver.Find<ListBox>(favorites, "itemListBox");
 			string opened = null;
 
-			using (DialogDriver driver = new DialogDriver(form =>
+			using (FormDriver driver = new FormDriver(form =>
 			{
-				form.Controls.Find("itemTextBox", true).Single().Text = "Reading group";
+				FormDriver.Find<Control>(form, "itemTextBox").Text = "Reading group";
 				form.AcceptButton.PerformClick();
 			}))
 			{
-				ItemTests.ClickLink((LinkLabel)favorites.Controls.Find("newLinkLabel", true).Single());
-				ItemTests.AssertAnswered(driver);
+				ItemTests.ClickLink(FormDriver.Find<LinkLabel>(favorites, "newLinkLabel"));
+				Assert.Equal(0, driver.Pending);
 			}
 			ItemTests.Drop(items, DataFormats.Text, emma.ToString());
 			items.SelectedIndex = 0;
-			using (DialogDriver driver = new DialogDriver(form =>
+			using (FormDriver driver = new FormDriver(form =>
 			{
 				opened = ItemTests.Field(form, "Title").Text;
 				ItemTests.ClickCommand(form, "SaveAndClose", false);
 			}))
 			{
 				items.ContextMenuStrip.Items.Find("openMenuItem", false).Single().PerformClick();
-				ItemTests.AssertAnswered(driver);
+				Assert.Equal(0, driver.Pending);
 			}
 
-			Assert.Equal(new[] { "Reading group" }, ((ComboBox)favorites.Controls.Find("listComboBox", true).Single()).Items.Cast<string>());
+			Assert.Equal(new[] { "Reading group" }, FormDriver.Find<ComboBox>(favorites, "listComboBox").Items.Cast<string>());
 			Assert.Equal(new[] { "Emma" }, items.Items.Cast<string>());
 			Assert.Equal("Emma", opened);
 			using (FavoritesList lists = new FavoritesList())
@@ -205,16 +205,16 @@ namespace LE.Tests
 		public void C9_AToDoAddedInThePaneIsListedUntilItIsDone()
 		{
 			ToDoListControl toDos = Pane<ToDoListControl>(CollectionItemList2Control.Panes.ToDo);
-			ListView shown = (ListView)toDos.Controls.Find("toDoListView", true).Single();
+			ListView shown = FormDriver.Find<ListView>(toDos, "toDoListView");
 
-			using (DialogDriver driver = new DialogDriver(form =>
+			using (FormDriver driver = new FormDriver(form =>
 			{
-				ItemTests.Type(form.Controls.Find("subjectTextBox", true).Single(), "Return the library books");
-				ItemTests.Click((Button)form.Controls.Find("OKButton", true).Single());
+				FormDriver.Type(form, "subjectTextBox", "Return the library books");
+				FormDriver.Click(form, "OKButton");
 			}))
 			{
-				ItemTests.ClickLink((LinkLabel)toDos.Controls.Find("addLinkLabel", true).Single());
-				ItemTests.AssertAnswered(driver);
+				ItemTests.ClickLink(FormDriver.Find<LinkLabel>(toDos, "addLinkLabel"));
+				Assert.Equal(0, driver.Pending);
 			}
 			Assert.Equal(new[] { "Return the library books" }, shown.Items.Cast<ListViewItem>().Select(i => i.Text));
 			int id = (int)shown.Items[0].Tag;
@@ -223,7 +223,7 @@ namespace LE.Tests
 			ItemTests.Raise(shown, "OnDoubleClick", EventArgs.Empty);
 
 			Assert.Empty(shown.Items);
-			((CheckBox)toDos.Controls.Find("showAllCheckBox", true).Single()).Checked = true;
+			FormDriver.Find<CheckBox>(toDos, "showAllCheckBox").Checked = true;
 			Assert.Equal(id, (int)shown.Items.Cast<ListViewItem>().Single().Tag);
 			Assert.Equal(System.Drawing.SystemColors.GrayText, shown.Items[0].ForeColor);
 		}
@@ -239,7 +239,7 @@ namespace LE.Tests
 			try
 			{
 				list.CollectionView.Grid.RootTable.Columns["Summary"].Visible = true;
-				((Button)list.Controls.Find("filterCDButton", true).Single()).PerformClick();
+				FormDriver.Click(list, "filterCDButton");
 
 				list.Save();
 				using (Form again = new Form())
@@ -265,19 +265,19 @@ namespace LE.Tests
 		[Fact]
 		public void B8_RemoveAllRemovesTheItemsOfTheCurrentViewOnly()
 		{
-			((Button)list.Controls.Find("filterCDButton", true).Single()).PerformClick();
+			FormDriver.Click(list, "filterCDButton");
 
 			// Manage > Remove All, as mainForm.RemoveAll_Click opens it for the list's view
-			using (DialogDriver driver = new DialogDriver(
-				form => ((Button)form.Controls.Find("removeButton", true).Single()).PerformClick(),
-				confirm => ((Button)confirm.Controls.Find("OKButton", true).Single()).PerformClick(),
-				DialogDriver.Reply(DialogResult.OK)))
+			using (FormDriver driver = new FormDriver(
+				form => FormDriver.Click(form, "removeButton"),
+				confirm => FormDriver.Click(confirm, "OKButton"),
+				FormDriver.Answer(DialogResult.OK)))
 			using (CollectionItemDeleteForm form = new CollectionItemDeleteForm(list.CollectionView))
 			{
 				Assert.Equal(DialogResult.OK, form.ShowDialog());
 				list.Refresh();
-				ItemTests.AssertAnswered(driver);
-				Assert.Contains("2 item(s) removed, 0 item(s) not removed", driver.Shown[2]);
+				Assert.Equal(0, driver.Pending);
+				Assert.Contains("2 item(s) removed, 0 item(s) not removed", driver.Seen[2]);
 			}
 
 			Assert.Empty(ItemTests.IDs(list));
@@ -288,22 +288,22 @@ namespace LE.Tests
 		[Fact]
 		public void B9_ReplaceSetsTheFieldOnEveryItemOfTheCurrentView()
 		{
-			((Button)list.Controls.Find("filterCDButton", true).Single()).PerformClick();
+			FormDriver.Click(list, "filterCDButton");
 
 			// Manage > Replace, as mainForm.Replace_Click opens it for the list's view
-			using (DialogDriver driver = new DialogDriver(confirm => ((Button)confirm.Controls.Find("OKButton", true).Single()).PerformClick()))
+			using (FormDriver driver = new FormDriver(confirm => FormDriver.Click(confirm, "OKButton")))
 			using (CollectionItemReplaceFieldValueForm form = new CollectionItemReplaceFieldValueForm(list.CollectionView))
 			{
 				form.Show();
-				ComboBox field = (ComboBox)form.Controls.Find("fieldComboBox", true).Single();
+				ComboBox field = FormDriver.Find<ComboBox>(form, "fieldComboBox");
 				field.SelectedIndex = field.FindStringExact("Summary");
-				((RadioButton)form.Controls.Find("setTextReplaceValueRadioButton", true).Single()).Checked = true;
-				((TextBoxControl)form.Controls.Find("textBoxControl", true).Single()).Text = "Arrakis";
-				Button next = (Button)form.Controls.Find("nextButton", true).Single();
+				FormDriver.Find<RadioButton>(form, "setTextReplaceValueRadioButton").Checked = true;
+				FormDriver.Find<TextBoxControl>(form, "textBoxControl").Text = "Arrakis";
+				Button next = FormDriver.Find<Button>(form, "nextButton");
 				next.PerformClick();
 				next.PerformClick();
-				((Button)form.Controls.Find("doneButton", true).Single()).PerformClick();
-				ItemTests.AssertAnswered(driver);
+				FormDriver.Click(form, "doneButton");
+				Assert.Equal(0, driver.Pending);
 			}
 
 			using (PrintItem item = new PrintItem(dune))
@@ -318,7 +318,7 @@ namespace LE.Tests
 		public void C11_TheTasksPaneGivesAnOverviewOfTheSelectedItem()
 		{
 			CollectionItemTaskControl tasks = Pane<CollectionItemTaskControl>(CollectionItemList2Control.Panes.Tasks);
-			Control overview = tasks.Controls.Find("overviewPanel", true).Single();
+			Control overview = FormDriver.Find<Control>(tasks, "overviewPanel");
 
 			ItemTests.Select(list, emma);
 			// the overview loads in the background
@@ -327,10 +327,10 @@ namespace LE.Tests
 				Application.DoEvents();
 
 			Assert.True(overview.Visible);
-			Assert.StartsWith(string.Format("{0:d}", DateTime.Today), tasks.Controls.Find("overviewItemAddDate2Label", true).Single().Text);
+			Assert.StartsWith(string.Format("{0:d}", DateTime.Today), FormDriver.Find<Control>(tasks, "overviewItemAddDate2Label").Text);
 			string creator = User.GetDefaultUser().FullName;
 			Assert.NotEqual("", creator);
-			Assert.Equal(creator, tasks.Controls.Find("overviewCreatorName2Label", true).Single().Text);
+			Assert.Equal(creator, FormDriver.Find<Control>(tasks, "overviewCreatorName2Label").Text);
 		}
 	}
 }

@@ -53,17 +53,13 @@ namespace LE.Tests
 			{
 				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !answering.Contains(f)).ToList())
 				{
-					if (answered.ContainsKey(dialog))
-					{
-						if (DateTime.Now > answered[dialog].AddSeconds(5))
-							Fail(dialog, new TimeoutException("The dialog \"" + TextOf(dialog) + "\" stayed open after its answer."));
-						continue;
-					}
 					if (!opened.ContainsKey(dialog))
 					{
 						opened.Add(dialog, DateTime.Now);
 						Seen.Add(TextOf(dialog));
 					}
+					else if (answered.ContainsKey(dialog) && DateTime.Now < answered[dialog].AddSeconds(5))
+						continue;
 					// The timer does not tick while its handler runs, so the answer runs after it.
 					answering.Add(dialog);
 					dialog.BeginInvoke((Action)(() => Answer(dialog)));
@@ -91,6 +87,8 @@ namespace LE.Tests
 		{
 			try
 			{
+				if (answered.ContainsKey(dialog))
+					throw new TimeoutException("The dialog \"" + TextOf(dialog) + "\" stayed open after its answer.");
 				DialogResult? result = answer(dialog);
 				if (result == null && DateTime.Now > opened[dialog].AddSeconds(5))
 					throw new TimeoutException("The dialog \"" + TextOf(dialog) + "\" was not ready for its answer.");
