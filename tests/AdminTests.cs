@@ -187,7 +187,7 @@ namespace LE.Tests
 				FormDriver.Type(form, "queryTextBox", "SELECT Nothing FROM NoSuchTable");
 				FormDriver.Click(form, "runButton");
 				Assert.Null(FormDriver.Find<DataGridView>(form, "resultsGrid").DataSource);
-				Assert.Contains("NoSuchTable", form.Controls.Cast<Control>().Single(c => c.Name == "statusLabel").Text);
+				Assert.Contains("NoSuchTable", FormDriver.Find<Control>(form, "statusLabel").Text);
 			}
 		}
 

@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.CommandBars;
 using Xunit;
 
 namespace LE.Tests
@@ -269,8 +268,7 @@ namespace LE.Tests
 			}))
 			{
 				editor.Show();
-				FormDriver.AllControls(editor).OfType<ToolStrip>().SelectMany(strip => strip.Items.OfType<ToolStripItem>())
-					.First(item => item.Tag is UICommand && ((UICommand)item.Tag).Key == "Print").PerformClick();
+				ItemTests.ClickCommand(editor, "Print", false);
 				Assert.Equal(0, driver.Pending);
 			}
 

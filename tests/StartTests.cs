@@ -25,33 +25,21 @@ namespace LE.Tests
 
 			// The dialogs of the start are answered as a user would, each with OK.
 			List<string> dialogs = new List<string>();
-			Timer answer = new Timer();
-			answer.Interval = 200;
-			answer.Tick += delegate
-			{
-				foreach (Form form in Application.OpenForms)
-					if (form.Modal)
-					{
-						dialogs.Add(form.GetType().Name);
-						form.DialogResult = DialogResult.OK;
-						break;
-					}
-			};
-
 			try
 			{
 				Setting.Database.Save();
 				Setting.Global.SetDbInitialized();
-				answer.Start();
-				using (mainForm main = new mainForm())
+				mainForm main;
+				using (new FormDriver(form => { dialogs.Add(form.GetType().Name); return DialogResult.OK; }))
+					main = new mainForm();
+				using (main)
 				{
-					answer.Stop();
 					main.Show();
 					Application.DoEvents();
 
 					Assert.Equal(new[] { "ReminderForm" }, dialogs);
 					Assert.True(License.IsRegistered());
-					CollectionItemList2Control list = (CollectionItemList2Control)main.Controls.Find("collectionItemList2Control", true)[0];
+					CollectionItemList2Control list = FormDriver.Find<CollectionItemList2Control>(main, "collectionItemList2Control");
 					Assert.True(list.Visible);
 					Assert.NotNull(list.CollectionView.Data);
 					Assert.Equal(0, list.CollectionView.CountOfItems);
@@ -61,7 +49,6 @@ namespace LE.Tests
 			}
 			finally
 			{
-				answer.Dispose();
 				if (oldConnectionFile != null)
 					File.WriteAllBytes(connectionFile, oldConnectionFile);
 				else
