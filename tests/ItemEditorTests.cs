@@ -405,8 +405,7 @@ namespace LE.Tests
 				form =>
 				{
 					ISBNControl isbn = FormDriver.Find<ISBNControl>(form, "ISBN");
-					isbn.ISBN10Control.Focus();
-					isbn.ISBN10Control.Text = "0-465-02656-7";
+					ItemTests.Type(isbn.ISBN10Control, "0-465-02656-7");
 					ItemTests.Field(form, "Title").Control.Focus();
 					ItemTests.ClickCommand(form, "SaveAndClose", false);
 				},
@@ -610,6 +609,15 @@ namespace LE.Tests
 		internal static void Raise(Control control, string method, EventArgs e)
 		{
 			control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+		}
+
+		/// <summary>
+		/// Types the text into the box, as the user does once the box has the focus.
+		/// </summary>
+		internal static void Type(Control box, string text)
+		{
+			box.Focus();
+			box.Text = text;
 		}
 
 		/// <summary>

@@ -206,11 +206,14 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// Clicks the button of this name on the form (at any depth).
+		/// Clicks the button of this name on the form (at any depth), which takes the focus as a mouse click
+		/// does (so that the control left hands its value on).
 		/// </summary>
 		public static void Click(Control form, string name)
 		{
-			Find<Button>(form, name).PerformClick();
+			Button button = Find<Button>(form, name);
+			button.Focus();
+			button.PerformClick();
 		}
 
 		/// <summary>
