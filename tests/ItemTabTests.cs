@@ -26,9 +26,9 @@ namespace LE.Tests
 			Edit(id, dialog =>
 			{
 				if (dialog is SeriesListForm)
-					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Raise(dialog, "seriesListBox_DoubleClick"); });
+					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Invoke(dialog, "seriesListBox_DoubleClick", dialog, EventArgs.Empty); });
 				if (dialog is SeriesDetailForm)
-					return Later(dialog, () => { ItemTests.Type(Find(dialog, "seriesNameTextBox"), "Earthsea Cycle"); ItemTests.Click((Button)Find(dialog, "OKButton")); });
+					return Later(dialog, () => { FormDriver.Type(dialog, "seriesNameTextBox", "Earthsea Cycle"); FormDriver.Click(dialog, "OKButton"); });
 				return null;
 			}, form => FormDriver.Click(ItemTests.ShowField(form, "NameOfSeries"), "editButton"));
 
@@ -45,9 +45,9 @@ namespace LE.Tests
 			Edit(id, dialog =>
 			{
 				if (dialog is CharacterListForm)
-					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Raise(dialog, "characterListBox_DoubleClick"); });
+					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Invoke(dialog, "characterListBox_DoubleClick", dialog, EventArgs.Empty); });
 				if (dialog is CharacterDetailForm)
-					return Later(dialog, () => { ItemTests.Type(Find(dialog, "lastNameTextBox"), "Tenar"); ItemTests.Click((Button)Find(dialog, "OKButton")); });
+					return Later(dialog, () => { FormDriver.Type(dialog, "lastNameTextBox", "Tenar"); FormDriver.Click(dialog, "OKButton"); });
 				return null;
 			}, form => FormDriver.Click(ItemTests.ShowField(form, "Characters"), "addButton"));
 
@@ -62,7 +62,7 @@ namespace LE.Tests
 
 			Edit(id, dialog => dialog is KeywordListForm ? Later(dialog, () =>
 			{
-				ItemTests.Type(Find(dialog, "newWordTextBox"), "dragons");
+				FormDriver.Type(dialog, "newWordTextBox", "dragons");
 				FormDriver.Click(dialog, "addButton");
 				FormDriver.Click(dialog, "doneButton");
 			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Keywords"), "browseButton"));
@@ -80,8 +80,8 @@ namespace LE.Tests
 
 			Edit(id, dialog => dialog is AwardDetailForm ? Later(dialog, () =>
 			{
-				((ComboBoxControl)Find(dialog, "awardComboBoxControl")).Control.Text = "Hugo Award";
-				ItemTests.Click((Button)Find(dialog, "OKButton"));
+				FormDriver.Find<ComboBoxControl>(dialog, "awardComboBoxControl").Control.Text = "Hugo Award";
+				FormDriver.Click(dialog, "OKButton");
 			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Awards"), "addButton"));
 
 			using (AwardList awards = new AwardList(id, Award.AwardTypes.CollectionItem))
@@ -95,8 +95,8 @@ namespace LE.Tests
 
 			Edit(id, dialog => dialog is ReviewDetailForm ? Later(dialog, () =>
 			{
-				ItemTests.Type(Find(dialog, "detailsTextBox"), "Forty minutes of collective improvisation.");
-				ItemTests.Click((Button)Find(dialog, "OKButton"));
+				FormDriver.Type(dialog, "detailsTextBox", "Forty minutes of collective improvisation.");
+				FormDriver.Click(dialog, "OKButton");
 			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Reviews"), "addButton"));
 
 			using (ReviewList reviews = new ReviewList(id))
@@ -110,9 +110,9 @@ namespace LE.Tests
 
 			Edit(id, dialog => dialog is ExtraItemLinkDetailForm ? Later(dialog, () =>
 			{
-				((ComboBoxControl)Find(dialog, "extraItemComboBoxControl")).Control.Text = "Trailer";
-				ItemTests.Type(Find(dialog, "descriptionTextBox"), "Original 1965 trailer");
-				ItemTests.Click((Button)Find(dialog, "OKButton"));
+				FormDriver.Find<ComboBoxControl>(dialog, "extraItemComboBoxControl").Control.Text = "Trailer";
+				FormDriver.Type(dialog, "descriptionTextBox", "Original 1965 trailer");
+				FormDriver.Click(dialog, "OKButton");
 			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Extras"), "addButton"));
 
 			using (ExtraItemLinkList extras = new ExtraItemLinkList(id))
@@ -131,9 +131,9 @@ namespace LE.Tests
 			Edit(id, dialog =>
 			{
 				if (dialog is CodeListForm)
-					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Raise(dialog, "codeListBox_DoubleClick"); });
+					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Invoke(dialog, "codeListBox_DoubleClick", dialog, EventArgs.Empty); });
 				if (dialog is CodeDetailForm)
-					return Later(dialog, () => { ItemTests.Type(Find(dialog, "descriptionTextBox"), code); ItemTests.Click((Button)Find(dialog, "OKButton")); });
+					return Later(dialog, () => { FormDriver.Type(dialog, "descriptionTextBox", code); FormDriver.Click(dialog, "OKButton"); });
 				return null;
 			}, form =>
 			{
@@ -160,9 +160,9 @@ namespace LE.Tests
 				if (dialog is CollectionItemUsageDetailForm)
 					return Later(dialog, () =>
 					{
-						Choose(FormDriver.Get<DateTimePicker>(Find(dialog, "datePickerControl"), "calendarCombo"), new DateTime(2025, 11, 7));
-						ItemTests.Type(Find(dialog, "commentTextBox"), "Seen at the cinematheque");
-						ItemTests.Click((Button)Find(dialog, "OKButton"));
+						Choose(FormDriver.Get<DateTimePicker>(FormDriver.Find<Control>(dialog, "datePickerControl"), "calendarCombo"), new DateTime(2025, 11, 7));
+						FormDriver.Type(dialog, "commentTextBox", "Seen at the cinematheque");
+						FormDriver.Click(dialog, "OKButton");
 					});
 				return null;
 			}, form => FormDriver.Click(ItemTests.ShowField(form, "LastReadDate"), "browseButton"));
@@ -181,13 +181,13 @@ namespace LE.Tests
 
 			Edit(id, dialog => dialog is SubscriptionDetailForm ? Later(dialog, () =>
 			{
-				Choose((DateTimePicker)Find(dialog, "startDateCalendarCombo"), new DateTime(2026, 1, 1));
-				ComboBox frequency = ((ComboBoxControl)Find(dialog, "publicationFrequencyComboBoxControl")).Control;
+				Choose(FormDriver.Find<DateTimePicker>(dialog, "startDateCalendarCombo"), new DateTime(2026, 1, 1));
+				ComboBox frequency = FormDriver.Find<ComboBoxControl>(dialog, "publicationFrequencyComboBoxControl").Control;
 				frequency.Focus();
 				frequency.SelectedIndex = 0;
-				((RadioButton)Find(dialog, "subscribedByIssuesRadioButton")).Checked = true;
-				((NumericTextBoxControl)Find(dialog, "issueNumericTextBoxControl")).Text = "4";
-				ItemTests.Click((Button)Find(dialog, "OKButton"));
+				FormDriver.Find<RadioButton>(dialog, "subscribedByIssuesRadioButton").Checked = true;
+				FormDriver.Find<NumericTextBoxControl>(dialog, "issueNumericTextBoxControl").Text = "4";
+				FormDriver.Click(dialog, "OKButton");
 			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Serials"), "addSubscriptionButton"));
 
 			using (SubscriptionList subscriptions = new SubscriptionList(id))
@@ -286,11 +286,6 @@ namespace LE.Tests
 			calendar.Focus();
 			calendar.Checked = true;
 			calendar.Value = date;
-		}
-
-		private static Control Find(Control parent, string name)
-		{
-			return parent.Controls.Find(name, true).Single();
 		}
 	}
 }

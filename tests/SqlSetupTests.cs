@@ -123,12 +123,12 @@ namespace LE.Tests
                     using (SQLSetup.DatabaseConnectionForm form = new SQLSetup.DatabaseConnectionForm())
                     {
                         form.Show();
-                        Find<TextBox>(form, "serverTextBox").Text = "127.0.0.1," + port;
-                        Find<RadioButton>(form, "SQLAuthenticationRadioButton").Checked = true;
-                        Find<TextBox>(form, "usernameTextBox").Text = "sa";
-                        Find<TextBox>(form, "passwordTextBox").Text = "not the sa password";
-                        Find<TextBox>(form, "destinationOfFilesTextBox").Text = folder;
-                        Find<Button>(form, "OKButton").PerformClick();
+                        FormDriver.Find<TextBox>(form, "serverTextBox").Text = "127.0.0.1," + port;
+                        FormDriver.Find<RadioButton>(form, "SQLAuthenticationRadioButton").Checked = true;
+                        FormDriver.Find<TextBox>(form, "usernameTextBox").Text = "sa";
+                        FormDriver.Find<TextBox>(form, "passwordTextBox").Text = "not the sa password";
+                        FormDriver.Find<TextBox>(form, "destinationOfFilesTextBox").Text = folder;
+                        FormDriver.Click(form, "OKButton");
                         Assert.Equal(DialogResult.OK, form.DialogResult);
                         connection = form.DatabaseConnection;
                         Assert.Equal(folder, form.PathOfDestinationFolder);
@@ -145,11 +145,6 @@ namespace LE.Tests
                     server.WaitForExit();
                 }
             }
-        }
-
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
         }
     }
 }

@@ -78,7 +78,7 @@ namespace LE.Tests
 					dialog.BeginInvoke((Action)(() => ItemTests.ClickCommand(dialog, "SaveAndClose", false)));
 					return DialogResult.None;
 				}
-				if (ItemTests.AllControls(dialog).OfType<ListBox>().Any())
+				if (FormDriver.AllControls(dialog).OfType<ListBox>().Any())
 				{
 					ItemTests.Pick(dialog, new Media(Media.MediaTypes.PRINT).CustomName);
 					return DialogResult.None;
@@ -149,13 +149,13 @@ namespace LE.Tests
 				CollectionSummaryControl summary = FormDriver.Get<CollectionSummaryControl>(main, "collectionSummaryControl");
 				Assert.True(summary.Visible);
 				Assert.False(List(main).Visible);
-				Label items = (Label)summary.Controls.Find("itemCountLabel", true).Single();
-				Label users = (Label)summary.Controls.Find("activeUsersLabel", true).Single();
-				Label topTag = (Label)summary.Controls.Find("weight1Label", true).Single();
+				Label items = FormDriver.Find<Label>(summary, "itemCountLabel");
+				Label users = FormDriver.Find<Label>(summary, "activeUsersLabel");
+				Label topTag = FormDriver.Find<Label>(summary, "weight1Label");
 				driver.Pump(() => items.Text == "1 Collection Item(s)." && topTag.Text == "desert");
 				Assert.Equal("1 active user(s).", users.Text);
 
-				ItemTests.ClickLink((LinkLabel)summary.Controls.Find("toDosLinkLabel", true).Single());
+				ItemTests.ClickLink(FormDriver.Find<LinkLabel>(summary, "toDosLinkLabel"));
 				Assert.False(summary.Visible);
 				Assert.True(List(main).Visible);
 				Assert.True(FormDriver.Get<ToDoListControl>(List(main), "toDoListControl").Visible);

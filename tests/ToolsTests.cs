@@ -63,7 +63,7 @@ namespace LE.Tests
 				window.Show();
 				list.Open(new Media("PRINT"));
 				list.ImportFromFile();
-				Assert.Equal(new[] { "Confirm Import", "Import Data From File" }, driver.Seen);
+				Assert.Equal(new[] { "Import Data From File", "Confirm Import" }, driver.Seen);
 			}
 
 			StringList errors = new StringList();

@@ -73,7 +73,7 @@ namespace LE.Tests
 				else if (step == 1 && !wizard.IsSearching)
 				{
 					step = 2;
-					wizard.BeginInvoke((Action)(() => FormDriver.Raise(wizard, "searchItemDetailGrid_DoubleClick")));
+					wizard.BeginInvoke((Action)(() => FormDriver.Invoke(wizard, "searchItemDetailGrid_DoubleClick", wizard, EventArgs.Empty)));
 				}
 				else if (step == 2 && FormDriver.Get<WebSearch>(wizard, "webSearch").GetCountOfUnimportedItems() == 0)
 					return Click(wizard, "doneButton");
@@ -85,7 +85,7 @@ namespace LE.Tests
 				form.Show();
 				ItemTests.ClickCommand(form, "UpdateFromWeb", false);
 
-				Assert.Equal(new[] { "Import Item", "Import items from the web" }, driver.Seen);
+				Assert.Equal(new[] { "Import items from the web", "Import Item" }, driver.Seen);
 				Assert.Equal(DialogResult.OK, form.DialogResult);
 			}
 
@@ -155,7 +155,7 @@ namespace LE.Tests
 			{
 				form.Show();
 				WebSearch search = FormDriver.Get<WebSearch>(form, "webSearch");
-				FormDriver.Raise(form, "scanCD1LinkLabel_LinkClicked");
+				FormDriver.Invoke(form, "scanCD1LinkLabel_LinkClicked", form, EventArgs.Empty);
 				driver.Pump(() => !form.IsSearching);
 
 				Assert.Equal(new string[0], driver.Seen.Where(text => text != "Import Item"));
@@ -186,8 +186,7 @@ namespace LE.Tests
 				FormDriver.Get<NumericUpDown>(dialog, "portNumericUpDown").Value = web.ZtestPort;
 				FormDriver.Get<TextBox>(dialog, "databaseNameTextBox").Text = "Default";
 				FormDriver.Get<CheckBox>(dialog, "isEnabledCheckBox").Checked = true;
-				foreach (Control field in dialog.Controls)
-					FormDriver.Write(field);
+				FormDriver.Write(dialog);
 				return Click(dialog, "OKButton");
 			};
 			using (FormDriver driver = new FormDriver(answer))
@@ -280,7 +279,7 @@ namespace LE.Tests
 
 				WebResultList result = search.ListOfItemResults.First();
 				Assert.True(result.CanImport(), result.ListOfErrors.Text);
-				FormDriver.Raise(form, "searchItemDetailGrid_DoubleClick");
+				FormDriver.Invoke(form, "searchItemDetailGrid_DoubleClick", form, EventArgs.Empty);
 				Assert.True(result.HasBeenImported, string.Join(" | ", driver.Seen));
 				return result;
 			}
