@@ -141,6 +141,34 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void B10_ATitleTypedAndSavedFromTheMenuWithoutLeavingTheFieldIsSaved()
+		{
+			// The editors commit their bound fields through UI.UpdateBoundControl before they save:
+			// the text still in the field that has the focus must reach the item, as on Windows.
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Draft");
+			list.Refresh();
+			string saved = null;
+			bool focused = false;
+
+			using (FormDriver driver = new FormDriver(form =>
+			{
+				TextBoxControl title = ItemTests.Field(form, "Title");
+				ItemTests.Type(title.Control, "Final");
+				ItemTests.ClickCommand(form, "Save", true);
+				focused = title.Control.Focused;
+				using (PrintItem item = new PrintItem(id)) saved = item.GetFieldAsString("Title");
+				ItemTests.ClickCommand(form, "SaveAndClose", false);
+			}))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				Assert.Equal(0, driver.Pending);
+			}
+
+			Assert.True(focused);
+			Assert.Equal("Final", saved);
+		}
+
+		[Fact]
 		public void B11_RemoveInTheEditorDeletesTheItemOnceConfirmed()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Mirror");
