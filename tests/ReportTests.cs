@@ -65,23 +65,23 @@ namespace LE.Tests
 			int labelID = (int)labels.Rows[0]["ID"];
 
 			string pages;
-			using (Form window = new Form())
-			using (CollectionItemList2Control list = new CollectionItemList2Control())
+			int oldLabel = Setting.User.SelectedPrintLabel;
+			Setting.User.SelectedPrintLabel = labelID;
+			try
 			{
-				window.Controls.Add(list);
-				window.Show();
-				list.Open(new Media("PRINT"));
-				// What File > Print Labels does once the printer check has passed (no printer here).
-				DataSet data = list.CollectionView.GetVisibleRowsAsDataset(ref errors);
-				Assert.Equal(3, data.Tables[0].Rows.Count);
-				using (Report report = new Report(Report.Types.Label, data, labelID, 0))
-				using (ReportViewerForm viewer = new ReportViewerForm(report))
+				using (Form window = new Form())
+				using (CollectionItemList2Control list = new CollectionItemList2Control())
 				{
-					viewer.AllowDesigning = false;
-					bool shown = false;
-					pages = PreviewAndExport(() => shown = viewer.Preview(ref errors), "PDF", pdf);
-					Assert.True(shown, errors.Text);
+					window.Controls.Add(list);
+					window.Show();
+					list.Open(new Media("PRINT"));
+					// File > Print Labels with the label chosen in the settings.
+					pages = PreviewAndExport(list.PrintLabels, "PDF", pdf);
 				}
+			}
+			finally
+			{
+				Setting.User.SelectedPrintLabel = oldLabel;
 			}
 
 			Assert.Equal("Page 1 of 1", pages);
