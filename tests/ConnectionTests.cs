@@ -1,0 +1,68 @@
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LE.Tests
+{
+	// The connection dialog that the start opens when a machine has no connection file (jobs.md A3).
+	[Collection(DatabaseCollection.Name)]
+	public class ConnectionTests
+	{
+		private static readonly FieldInfo database = typeof(Setting).GetField("database", BindingFlags.Static | BindingFlags.NonPublic);
+
+		public ConnectionTests(DatabaseFixture fixture)
+		{
+		}
+
+		[Fact]
+		public void A3_OnANewMachineTheConnectionDialogSavesAnAlternativeServerThatTheNextStartReads()
+		{
+			// The connection file is machine-wide: it is put back as it was, and so is the global connection.
+			string connectionFile = Helper.GetCommonSettingsFolder() + "\\DatabaseConfig.xml";
+			byte[] oldConnectionFile = File.Exists(connectionFile) ? File.ReadAllBytes(connectionFile) : null;
+			DatabaseConfig test = Setting.Database;
+			try
+			{
+				// A new machine: no connection file, so the global connection holds the defaults.
+				File.Delete(connectionFile);
+				database.SetValue(null, null);
+				Assert.NotEqual(test.Server, Setting.Database.Server);
+
+				StringList errors = new StringList();
+				using (new FormDriver(dialog =>
+				{
+					FormDriver.Set<RadioButton>(dialog, "connectToCustomRadioButton", radio => radio.Checked = true);
+					FormDriver.Click(dialog, "nextButton");
+					FormDriver.Find<ComboBox>(dialog, "serverComboBox").Text = test.Server;
+					FormDriver.Set<RadioButton>(dialog, "SQLAuthenticationRadioButton", radio => radio.Checked = true);
+					FormDriver.Type(dialog, "usernameTextBox", test.UserName);
+					FormDriver.Type(dialog, "passwordTextBox", test.Password);
+					FormDriver.Click(dialog, "nextButton");
+				}))
+				using (DatabaseConnectionForm form = new DatabaseConnectionForm(ref errors))
+					Assert.Equal(DialogResult.OK, form.ShowDialog());
+				Assert.Equal("", errors.Text);
+
+				// The next start reads the file into the global connection, which reaches the test database.
+				database.SetValue(null, null);
+				Assert.True(DatabaseConfig.DoesConnectionFileExist());
+				Assert.Equal(test.Server, Setting.Database.Server);
+				Assert.False(Setting.Database.UseWindowsAuthentication);
+				Assert.True(Setting.Database.TestDbConnection(ref errors), errors.Text);
+				DataTable setting = DataObject.OpenQuery("SELECT MajorVersion FROM Setting", ref errors);
+				Assert.Equal("", errors.Text);
+				Assert.Equal(1, setting.Rows.Count);
+			}
+			finally
+			{
+				database.SetValue(null, test);
+				if (oldConnectionFile != null)
+					File.WriteAllBytes(connectionFile, oldConnectionFile);
+				else
+					File.Delete(connectionFile);
+			}
+		}
+	}
+}
