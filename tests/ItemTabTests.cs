@@ -26,9 +26,9 @@ namespace LE.Tests
 			Edit(id, dialog =>
 			{
 				if (dialog is SeriesListForm)
-					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Invoke(dialog, "seriesListBox_DoubleClick", dialog, EventArgs.Empty); });
+					return Answered(() => { FormDriver.Click(dialog, "addButton"); FormDriver.Invoke(dialog, "seriesListBox_DoubleClick", dialog, EventArgs.Empty); });
 				if (dialog is SeriesDetailForm)
-					return Later(dialog, () => { FormDriver.Type(dialog, "seriesNameTextBox", "Earthsea Cycle"); FormDriver.Click(dialog, "OKButton"); });
+					return Answered(() => { FormDriver.Type(dialog, "seriesNameTextBox", "Earthsea Cycle"); FormDriver.Click(dialog, "OKButton"); });
 				return null;
 			}, form => FormDriver.Click(ItemTests.ShowField(form, "NameOfSeries"), "editButton"));
 
@@ -45,9 +45,9 @@ namespace LE.Tests
 			Edit(id, dialog =>
 			{
 				if (dialog is CharacterListForm)
-					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Invoke(dialog, "characterListBox_DoubleClick", dialog, EventArgs.Empty); });
+					return Answered(() => { FormDriver.Click(dialog, "addButton"); FormDriver.Invoke(dialog, "characterListBox_DoubleClick", dialog, EventArgs.Empty); });
 				if (dialog is CharacterDetailForm)
-					return Later(dialog, () => { FormDriver.Type(dialog, "lastNameTextBox", "Tenar"); FormDriver.Click(dialog, "OKButton"); });
+					return Answered(() => { FormDriver.Type(dialog, "lastNameTextBox", "Tenar"); FormDriver.Click(dialog, "OKButton"); });
 				return null;
 			}, form => FormDriver.Click(ItemTests.ShowField(form, "Characters"), "addButton"));
 
@@ -60,7 +60,7 @@ namespace LE.Tests
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Farthest Shore");
 
-			Edit(id, dialog => dialog is KeywordListForm ? Later(dialog, () =>
+			Edit(id, dialog => dialog is KeywordListForm ? Answered(() =>
 			{
 				FormDriver.Type(dialog, "newWordTextBox", "dragons");
 				FormDriver.Click(dialog, "addButton");
@@ -78,7 +78,7 @@ namespace LE.Tests
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Left Hand of Darkness");
 
-			Edit(id, dialog => dialog is AwardDetailForm ? Later(dialog, () =>
+			Edit(id, dialog => dialog is AwardDetailForm ? Answered(() =>
 			{
 				FormDriver.Find<ComboBoxControl>(dialog, "awardComboBoxControl").Control.Text = "Hugo Award";
 				FormDriver.Click(dialog, "OKButton");
@@ -93,7 +93,7 @@ namespace LE.Tests
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Ascension");
 
-			Edit(id, dialog => dialog is ReviewDetailForm ? Later(dialog, () =>
+			Edit(id, dialog => dialog is ReviewDetailForm ? Answered(() =>
 			{
 				FormDriver.Type(dialog, "detailsTextBox", "Forty minutes of collective improvisation.");
 				FormDriver.Click(dialog, "OKButton");
@@ -108,7 +108,7 @@ namespace LE.Tests
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Alphaville");
 
-			Edit(id, dialog => dialog is ExtraItemLinkDetailForm ? Later(dialog, () =>
+			Edit(id, dialog => dialog is ExtraItemLinkDetailForm ? Answered(() =>
 			{
 				FormDriver.Find<ComboBoxControl>(dialog, "extraItemComboBoxControl").Control.Text = "Trailer";
 				FormDriver.Type(dialog, "descriptionTextBox", "Original 1965 trailer");
@@ -131,9 +131,9 @@ namespace LE.Tests
 			Edit(id, dialog =>
 			{
 				if (dialog is CodeListForm)
-					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Invoke(dialog, "codeListBox_DoubleClick", dialog, EventArgs.Empty); });
+					return Answered(() => { FormDriver.Click(dialog, "addButton"); FormDriver.Invoke(dialog, "codeListBox_DoubleClick", dialog, EventArgs.Empty); });
 				if (dialog is CodeDetailForm)
-					return Later(dialog, () => { FormDriver.Type(dialog, "descriptionTextBox", code); FormDriver.Click(dialog, "OKButton"); });
+					return Answered(() => { FormDriver.Type(dialog, "descriptionTextBox", code); FormDriver.Click(dialog, "OKButton"); });
 				return null;
 			}, form =>
 			{
@@ -156,9 +156,9 @@ namespace LE.Tests
 			Edit(id, dialog =>
 			{
 				if (dialog is CollectionItemUsageListForm)
-					return Later(dialog, () => { FormDriver.Click(dialog, "addButton"); FormDriver.Click(dialog, "doneButton"); });
+					return Answered(() => { FormDriver.Click(dialog, "addButton"); FormDriver.Click(dialog, "doneButton"); });
 				if (dialog is CollectionItemUsageDetailForm)
-					return Later(dialog, () =>
+					return Answered(() =>
 					{
 						Choose(FormDriver.Get<DateTimePicker>(FormDriver.Find<Control>(dialog, "datePickerControl"), "calendarCombo"), new DateTime(2025, 11, 7));
 						FormDriver.Type(dialog, "commentTextBox", "Seen at the cinematheque");
@@ -179,7 +179,7 @@ namespace LE.Tests
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Paris Review", "IsSerial", "True");
 
-			Edit(id, dialog => dialog is SubscriptionDetailForm ? Later(dialog, () =>
+			Edit(id, dialog => dialog is SubscriptionDetailForm ? Answered(() =>
 			{
 				Choose(FormDriver.Find<DateTimePicker>(dialog, "startDateCalendarCombo"), new DateTime(2026, 1, 1));
 				ComboBox frequency = FormDriver.Find<ComboBoxControl>(dialog, "publicationFrequencyComboBoxControl").Control;
@@ -268,12 +268,11 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// Runs the user's steps in a dialog from its own message loop, so that the dialogs they open
-		/// are answered in turn.
+		/// Runs the user's steps in a dialog, which answer it themselves.
 		/// </summary>
-		private static DialogResult? Later(Form dialog, Action steps)
+		private static DialogResult? Answered(Action steps)
 		{
-			dialog.BeginInvoke(steps);
+			steps();
 			return DialogResult.None;
 		}
 

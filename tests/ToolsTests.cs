@@ -14,11 +14,13 @@ namespace LE.Tests
 	public class ToolsTests : IClassFixture<WebHostFixture>, IDisposable
 	{
 		private readonly DatabaseFixture database;
+		private readonly WebHostFixture web;
 		private readonly string folder = Path.Combine(Path.GetTempPath(), "le-tools-" + Guid.NewGuid().ToString("N"));
 
 		public ToolsTests(DatabaseFixture database, WebHostFixture web)
 		{
 			this.database = database;
+			this.web = web;
 			database.Reset();
 			ItemTests.Start();
 			Directory.CreateDirectory(folder);
@@ -40,7 +42,7 @@ namespace LE.Tests
 			Func<Form, DialogResult?> answer = dialog =>
 			{
 				if (dialog is DelimitedFileImportConfirmationForm)
-					return Click(dialog, "emptyButton");
+					return WebSearchTests.Click(dialog, "emptyButton");
 				Label progress = FormDriver.Get<Label>(dialog, "importProgress1Label");
 				if (FormDriver.Get<Panel>(dialog, "selectFilePanel").Visible)
 				{
@@ -52,7 +54,7 @@ namespace LE.Tests
 					dialog.BeginInvoke((Action)(() => FormDriver.Click(dialog, "nextButton")));
 				}
 				else if (progress.Text.StartsWith("The import is complete"))
-					return Click(dialog, "doneButton");
+					return WebSearchTests.Click(dialog, "doneButton");
 				return null;
 			};
 			using (FormDriver driver = new FormDriver(answer))
@@ -74,13 +76,13 @@ namespace LE.Tests
 		[Fact]
 		public void TwoIsbnsGivenAsABatchAreBothFoundAndImported()
 		{
-			EnableTheStoreOnly();
+			WebSearchTests.EnableSources(web, "Amazon(US)");
 			using (FormDriver driver = new FormDriver(dialog =>
 			{
 				if (!(dialog is WebSearchBatchForm))
 					return DialogResult.OK;
 				FormDriver.Get<TextBox>(dialog, "codesTextBox").Text = "0140043012\r\n0-14-004303-9\r\n";
-				return Click(dialog, "OKButton");
+				return WebSearchTests.Click(dialog, "OKButton");
 			}))
 			using (WebSearchForm form = new WebSearchForm(new Media("PRINT")))
 			{
@@ -102,12 +104,12 @@ namespace LE.Tests
 		[Fact]
 		public void AScannedBarcodeIsConvertedToItsIsbnAndTheBookFound()
 		{
-			EnableTheStoreOnly();
+			WebSearchTests.EnableSources(web, "Amazon(US)");
 			bool convert = Setting.Global.AutoConvertISBNNumbers;
 			Setting.Global.AutoConvertISBNNumbers = true;
 			try
 			{
-				using (FormDriver driver = new FormDriver(dialog => dialog is ISBNConvertQueryForm ? Click(dialog, "OKButton") : DialogResult.OK))
+				using (FormDriver driver = new FormDriver(dialog => dialog is ISBNConvertQueryForm ? WebSearchTests.Click(dialog, "OKButton") : DialogResult.OK))
 				using (WebSearchForm form = new WebSearchForm(new Media("PRINT")))
 				{
 					form.Show();
@@ -142,7 +144,7 @@ namespace LE.Tests
 						FormDriver.Get<TextBox>(dialog, "newWordTextBox").Text = word;
 						FormDriver.Click(dialog, "addButton");
 					}
-					return Click(dialog, "doneButton");
+					return WebSearchTests.Click(dialog, "doneButton");
 				};
 				using (FormDriver driver = new FormDriver(answer))
 				using (SettingDetailForm form = new SettingDetailForm())
@@ -193,22 +195,6 @@ namespace LE.Tests
 				Setting.User.PathOfSharedFolder = shared;
 				Setting.User.Save();
 			}
-		}
-
-		/// <summary>
-		/// Leaves only the store's catalogue enabled, as unticking the others on the wizard's sources page does.
-		/// </summary>
-		private static void EnableTheStoreOnly()
-		{
-			using (WebSourceList sources = new WebSourceList(new Media("PRINT")))
-				for (int i = 0; i < sources.Count; i++)
-					sources.UpdateEnabledState(sources.GetFieldAsInt(i, "ID"), sources.GetFieldAsString(i, "Name") == "Amazon(US)");
-		}
-
-		private static DialogResult Click(Form dialog, string button)
-		{
-			FormDriver.Click(dialog, button);
-			return DialogResult.None;
 		}
 	}
 }

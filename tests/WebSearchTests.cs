@@ -24,7 +24,7 @@ namespace LE.Tests
 		[Fact]
 		public void AnIsbnLookupAtTheStoreImportsTheBookWithItsFieldsAndPicture()
 		{
-			EnableSources("Amazon(US)");
+			EnableSources(web, "Amazon(US)");
 			WebResultList result = SearchAndImport(new Media("PRINT"), "codeTextBox", "0140043012");
 
 			Assert.Equal("Pride and Prejudice", result.DisplayName);
@@ -42,7 +42,7 @@ namespace LE.Tests
 		public void UpdatingABookFromTheWebOverwritesItsFieldsFromTheStore()
 		{
 			// I2: the editor's Update From Web opens the wizard on the book's ISBN, in update mode.
-			EnableSources("Amazon(US)");
+			EnableSources(web, "Amazon(US)");
 			int id;
 			using (CollectionItemImportObject import = new CollectionItemImportObject())
 			{
@@ -100,7 +100,7 @@ namespace LE.Tests
 		[Fact]
 		public void AStoreTitleSearchListsItsMatchesAndImportsTheOneTicked()
 		{
-			EnableSources("Amazon(US)");
+			EnableSources(web, "Amazon(US)");
 			WebResultList result = SearchAndImport(new Media("PRINT"), "titleTextBox", "Great Expectations",
 				search => Assert.Equal("0140043047", search.ListOfSearchResults.Single().Code));
 			Assert.Equal("Great Expectations", result.DisplayName);
@@ -116,7 +116,7 @@ namespace LE.Tests
 		public void AZ3950TitleSearchListsTheCatalogueRecordsThatHaveAnIsbn()
 		{
 			// yaz-ztest answers "history" with its first six records; only the sixth has an ISBN (020).
-			EnableSources("Library of Congress");
+			EnableSources(web, "Library of Congress");
 			WebSearch search = null;
 			SearchAndImport(new Media("PRINT"), "titleTextBox", "history", found => search = found, false);
 
@@ -130,7 +130,7 @@ namespace LE.Tests
 		public void AnLccnLookupInTheZ3950CatalogueImportsTheRecord()
 		{
 			// A number that is no ISBN is looked up as an LCCN; yaz-ztest's record 1 has LCCN 11224466.
-			EnableSources("Library of Congress");
+			EnableSources(web, "Library of Congress");
 			WebResultList result = SearchAndImport(new Media("PRINT"), "codeTextBox", "11224466");
 
 			Assert.Equal("", result.ListOfErrors.Text);
@@ -289,7 +289,7 @@ namespace LE.Tests
 		/// Leaves only the named catalogues enabled, as unticking them on the wizard's sources page does,
 		/// and points the Library of Congress at yaz-ztest.
 		/// </summary>
-		private void EnableSources(params string[] names)
+		internal static void EnableSources(WebHostFixture web, params string[] names)
 		{
 			using (WebSourceList sources = new WebSourceList(new Media("PRINT")))
 				for (int i = 0; i < sources.Count; i++)
@@ -316,7 +316,7 @@ namespace LE.Tests
 			return items.Rows.Cast<DataRow>().Select(row => (int)row["ID"]).ToArray();
 		}
 
-		private static DialogResult Click(Form dialog, string button)
+		internal static DialogResult Click(Form dialog, string button)
 		{
 			FormDriver.Click(dialog, button);
 			return DialogResult.None;

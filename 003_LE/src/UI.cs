@@ -840,7 +840,7 @@ namespace LE
                 // .NET's does: Mono pulls it only when the focus leaves the control, and a toolbar
                 // or menu click takes no focus. So the bindings of the control that holds the
                 // focus, and of its inner control, are written first.
-                if (Type.GetType("Mono.Runtime") != null && control.ContainsFocus)
+                if (control.ContainsFocus)
                 {
                     WriteBoundValues(control);
                     foreach (Control inner in control.Controls)
