@@ -852,7 +852,7 @@ namespace LE
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.doneButton;
-			this.ClientSize = new System.Drawing.Size(1028, 746);
+			this.ClientSize = new System.Drawing.Size(531, 437);
 			this.Controls.Add(this.progressPanel);
 			this.Controls.Add(this.fileLayoutPanel);
 			this.Controls.Add(this.fieldMappingPanel);
@@ -961,9 +961,6 @@ namespace LE
 				}
 
 				delimitedFileExport											= new DelimitedFileExport(ids);
-
-				// Set form size.
-				this.Size													= new Size(537, 462);
 
 				// Move controls to position.
 				selectFilePanel.Visible										= false;

@@ -123,10 +123,7 @@ namespace LE
 
 				UI.ShowBusy( true );
 
-				// Replaces the wider designer size (client 565x340, group box 506 wide) with the
-				// compact one that users see.
-				Size = new System.Drawing.Size( 322, 366 );
-
+				// Replaces the wider designer group box (506 wide) with the compact one that users see.
 				customValidationGroupBox.Size = new System.Drawing.Size(244, 80);
 				// All three type panels are moved to one slot, so the visible one always appears
 				// under the checkbox.
@@ -700,7 +697,7 @@ namespace LE
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(565, 340);
+			this.ClientSize = new System.Drawing.Size(316, 341);
 			this.Controls.Add(this.tagTextBox);
 			this.Controls.Add(this.tagNameLabel);
 			this.Controls.Add(this.customValidationGroupBox);

@@ -957,7 +957,7 @@ namespace LE
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(1028, 746);
+			this.ClientSize = new System.Drawing.Size(501, 473);
 			this.Controls.Add(this.footerPanel);
 			this.Controls.Add(this.queryPanel);
 			this.Controls.Add(this.settingsPanel);
@@ -1139,9 +1139,6 @@ namespace LE
 					rapidSpell.TextComponents = null;
 				}
 
-				//size the window
-                this.Size = new System.Drawing.Size(507, 498);
-					
 				//prep the details panel
 				detailsPanel.Visible = false; //makes sure that the panel is hidden until dock and size are fixed
 				// Docking to Fill makes every page panel cover the same client area, so ShowPage

@@ -460,7 +460,7 @@ namespace LE
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cancelButton;
-            this.ClientSize = new System.Drawing.Size(678, 424);
+            this.ClientSize = new System.Drawing.Size(542, 360);
             this.Controls.Add(this.pageThreePanel);
             this.Controls.Add(this.pageTwoPanel);
             this.Controls.Add(this.emailLinkLabel);
@@ -612,10 +612,7 @@ namespace LE
         /// </summary>
         private void Open()
         {
-            // Overrides the designer size (678 by 424 client area) with a 548 by 385 outer size
-            // that fits one page panel.
             this.Text = "Questionnaire";
-            this.Size = new Size(548, 385);
 
             // All pages share this location, so only Visible tells them apart.
             pageOnePanel.Location = new Point(11, 77);

@@ -358,7 +358,7 @@ namespace LE
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.White;
 			this.CancelButton = this.closeButton;
-			this.ClientSize = new System.Drawing.Size(773, 427);
+			this.ClientSize = new System.Drawing.Size(582, 438);
 			this.Controls.Add(this.closeLabel);
 			this.Controls.Add(this.closeButton);
 			this.Controls.Add(this.summaryPanel);
@@ -419,9 +419,8 @@ namespace LE
 		#region Commands
 		private void Open()
 		{
-			// This outer size replaces the wider designer layout, where the picture boxes sit
-			// spread out to the right. ShowPage moves them back into view.
-			this.Size = new Size(588, 463);
+			// The picture boxes sit spread out to the right of the window in the designer layout.
+			// ShowPage moves them back into view.
 			this.Text = "Walkthrough";
 			currentPage = 1;
 			ShowPage();
