@@ -271,7 +271,6 @@ namespace LE
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(550, 377);
-			this.ControlBox = false;
 			this.Controls.Add(this.header3Label);
 			this.Controls.Add(this.header2Label);
 			this.Controls.Add(this.listEmptyLabel);
@@ -291,6 +290,9 @@ namespace LE
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "RegistrationListForm";
+			// Set after Text: Mono sizes a form with neither control box nor text without a caption,
+			// and keeps that size when the text brings the caption back.
+			this.ControlBox = false;
 			((System.ComponentModel.ISupportInitialize)(this.headerPictureBox)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.machineListGrid)).EndInit();
 			this.ResumeLayout(false);

@@ -568,7 +568,6 @@ namespace LE
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.doneButton;
 			this.ClientSize = new System.Drawing.Size(483, 379);
-			this.ControlBox = false;
 			this.Controls.Add(this.emptySeriesListLabel);
 			this.Controls.Add(this.doneButton);
 			this.Controls.Add(this.divBox);
@@ -585,6 +584,9 @@ namespace LE
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "SeriesListForm";
+			// Set after Text: Mono sizes a form with neither control box nor text without a caption,
+			// and keeps that size when the text brings the caption back.
+			this.ControlBox = false;
 			this.headerPanel.ResumeLayout(false);
 			this.headerPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.codePictureBox)).EndInit();
