@@ -100,6 +100,41 @@ namespace LE.Tests
 			}
 		}
 
+		/// <summary>
+		/// The dialogs whose foot was cut off (issue 26) show every control above their bottom edge,
+		/// at the size they open with under Mono: the tour, the questionnaire, the machine list, a
+		/// field, the series list, the export wizard's first page and the label wizard's settings page.
+		/// </summary>
+		[Fact]
+		public void TheDialogsShowTheirControlsInsideTheirWindow()
+		{
+			StringList errors = new StringList();
+			int field = (int)DataObject.OpenQuery("SELECT ID FROM DatabaseField WHERE Name = 'CurrentValue'", ref errors).Rows[0]["ID"];
+			Media print = new Media("PRINT");
+			List<string> outside = new List<string>();
+			using (new FormDriver(dialog => DialogResult.Cancel))
+				foreach (Func<Form> open in new Func<Form>[] { () => new WalkthroughForm(), () => new QuestionnaireForm(),
+					() => new RegistrationListForm(), () => new FieldDetailForm(field), () => new SeriesListForm(-1, print),
+					() => new DelimitedFileExportForm(print, new Janus.Windows.GridEX.GridEX()), () => new NewLabelReport(print) })
+					using (Form form = open())
+					{
+						form.Show();
+						if (form is NewLabelReport)
+						{
+							FormDriver.Find<Control>(form, "nameOfReportTextBox").Text = "Labels";
+							FormDriver.Click(form, "nextButton");
+						}
+						// A wizard's page fills the window down behind its footer, which hides what lies below its top.
+						List<Control> footers = form.Controls.Cast<Control>().Where(c => c.Visible && c.Dock == DockStyle.Bottom).ToList();
+						int foot = footers.Select(c => c.Top).DefaultIfEmpty(form.ClientSize.Height).Min();
+						outside.AddRange(FormDriver.AllControls(form)
+							.Where(c => c.Visible && c.Dock != DockStyle.Fill && !footers.Any(footer => footer == c || footer.Contains(c))
+								&& form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)).Bottom > foot)
+							.Select(c => form.GetType().Name + "." + c.Name));
+					}
+			Assert.Empty(outside);
+		}
+
 		private static bool IsResourceFault(Exception exception)
 		{
 			for (Exception e = exception; e != null; e = e.InnerException)
