@@ -249,6 +249,22 @@ namespace LE.Tests
 			}
 		}
 
+		[Fact]
+		public void TheWizardOpenedFromTheListEndsOnCancelAndItsWindowIsEnabledAgain()
+		{
+			// File > Create New > From the web: the media type, then Cancel and Yes to quit.
+			ItemTests.Start();
+			using (Form window = new Form())
+			{
+				CollectionItemList2Control list = ItemTests.OpenList(window);
+				using (FormDriver driver = new FormDriver(dialog => dialog is WebSearchForm ? Click(dialog, "doneButton")
+					: FormDriver.AllControls(dialog).OfType<ListBox>().Any() ? Pick(dialog, new Media(Media.MediaTypes.PRINT).CustomName) : DialogResult.Yes))
+					list.AddFromWeb(window);
+
+				Assert.True(window.Enabled);
+			}
+		}
+
 		/// <summary>
 		/// Runs the wizard with one term in the given box. A title or artist search shows its matches to
 		/// onList, and the first match is ticked for the details. The details found are imported through the
@@ -314,6 +330,12 @@ namespace LE.Tests
 			DataTable items = DataObject.OpenQuery("SELECT ID FROM CollectionItem", ref errors);
 			Assert.Equal("", errors.Text);
 			return items.Rows.Cast<DataRow>().Select(row => (int)row["ID"]).ToArray();
+		}
+
+		private static DialogResult Pick(Form dialog, string text)
+		{
+			ItemTests.Pick(dialog, text);
+			return DialogResult.None;
 		}
 
 		internal static DialogResult Click(Form dialog, string button)

@@ -976,13 +976,14 @@ namespace LE
     }
 
     /// <summary>
-    /// OnHide handlers run before Hide, while the form is still visible.
+    /// OnHide handlers run before the wizard closes, while the form is still visible. Its result
+    /// ends the modal wizard; under Mono hiding it does not.
     /// </summary>
     private void HideForm()
     {
       if (this.OnHide != null)
         this.OnHide();
-      this.Hide();
+      this.DialogResult = DialogResult.Cancel;
     }
 
     /// <summary>
