@@ -265,6 +265,31 @@ namespace LE.Tests
 			}
 		}
 
+		[Fact]
+		public void UntickingASourceMovesItToTheInactiveSources()
+		{
+			EnableSources(web, "Amazon(US)", "Library of Congress");
+			using (FormDriver driver = new FormDriver(dialog => DialogResult.OK))
+			using (WebSearchForm form = new WebSearchForm(new Media("PRINT")))
+			{
+				form.Show();
+				FormDriver.Get<TextBox>(form, "titleTextBox").Text = "history";
+				FormDriver.Click(form, "nextButton");
+				GridEX grid = FormDriver.Get<GridEX>(form, "webSourceListGrid");
+				string unticked = grid.GetRow(1).Cells["Name"].Text;
+
+				// A click on the last row's tick box, as the mouse gives it.
+				System.Drawing.Rectangle box = grid.GetCellDisplayRectangle(0, 1, false);
+				MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+				foreach (string raise in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+					ItemTests.Raise(grid, raise, click);
+
+				Assert.Equal(1, grid.RowCount);
+				FormDriver.Get<ComboBox>(form, "webSourceFilterComboBox").SelectedIndex = 1;
+				Assert.Contains(unticked, grid.GetRows().Select(row => row.Cells["Name"].Text));
+			}
+		}
+
 		/// <summary>
 		/// Runs the wizard with one term in the given box. A title or artist search shows its matches to
 		/// onList, and the first match is ticked for the details. The details found are imported through the

@@ -89,6 +89,7 @@ namespace Janus.Windows.GridEX
 		private bool fitting, settingColumns;
 		private Point dragStart;
 		private bool dragPending;
+		private GridEXRow checkClicked;
 		private GridLines gridLines;
 		private BorderStyle borderStyle;
 		private InheritableBoolean columnHeaders;
@@ -804,7 +805,19 @@ namespace Janus.Windows.GridEX
 		{
 			base.OnCellMouseClick(e);
 			if (e.RowIndex < 0 || e.ColumnIndex < 0 || Columns[e.ColumnIndex].Tag != checkColumnTag || e.Button != MouseButtons.Left) return;
-			GridEXRow row = GetRow(e.RowIndex);
+			checkClicked = GetRow(e.RowIndex);
+		}
+
+		/// <summary>
+		/// The check box changes once the grid's own click is done, as a handler may bind the rows
+		/// again and the click goes on to read the cell it was on.
+		/// </summary>
+		protected override void OnMouseClick(MouseEventArgs e)
+		{
+			base.OnMouseClick(e);
+			GridEXRow row = checkClicked;
+			checkClicked = null;
+			if (row == null) return;
 			RowCheckStateChangingEventArgs args = new RowCheckStateChangingEventArgs();
 			if (RowCheckStateChanging != null) RowCheckStateChanging(this, args);
 			if (!args.Cancel) row.IsChecked = !row.IsChecked;
