@@ -75,6 +75,21 @@ namespace LE.Tests
 		}
 
 		/// <summary>
+		/// Help > Support: the e-mail link hands a new message to the support address to the desktop's opener.
+		/// </summary>
+		[Fact]
+		public void K4_TheSupportEmailLinkIsHandedToTheDesktopsOpener()
+		{
+			string opener = Recorder("xdg-open");
+			using (SupportForm support = new SupportForm())
+			{
+				support.Show();
+				ItemTests.Raise(FormDriver.Find<LinkLabel>(support, "emailLinkLabel"), "OnClick", EventArgs.Empty);
+			}
+			Assert.Equal("mailto:support@helpdesk.example?subject=Library Express", WaitForLine(opener));
+		}
+
+		/// <summary>
 		/// Writes a program of this name into the test's folder that records its arguments; returns its record.
 		/// </summary>
 		private string Recorder(string name)

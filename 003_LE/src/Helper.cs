@@ -2845,14 +2845,8 @@ namespace LE
 				String.Format(actionLink,
 				recpient, subject);
 
-			//start the process using the details above
-			using(Process theProc = new Process())
-			{
-				theProc.StartInfo.FileName = actionLink;
-				theProc.StartInfo.UseShellExecute = true;
-				theProc.StartInfo.RedirectStandardOutput = false;
-				theProc.Start();
-			}
+			//start the mail app through the system's opener, as links are
+			OpenFile(actionLink);
 		}
 
 		/// <summary>
