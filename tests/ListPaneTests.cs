@@ -78,9 +78,9 @@ namespace LE.Tests
 		[Fact]
 		public void C3_ACustomFilterShowsOnlyTheMatchingItemsAndIsSavedUnderItsName()
 		{
+			// The column box shows the list's first column, Title, as the pane first opens.
 			FilterListControl filter = Pane<FilterListControl>(CollectionItemList2Control.Panes.Filter);
-			ComboBox field = FormDriver.Find<ComboBox>(filter, "fieldListComboBox");
-			field.SelectedIndex = field.FindStringExact("Title");
+			Assert.Equal("Title", FormDriver.Find<ComboBox>(filter, "fieldListComboBox").Text);
 
 			using (FormDriver driver = new FormDriver(
 				form =>

@@ -930,8 +930,10 @@ namespace LE
 				// refreshes the dropdown list
 				CurrencyManager cm = (CurrencyManager)fieldListComboBox.BindingContext[collectionView.ListOfDatabaseFields];
 				// Refresh makes the bound combo pick up items added to or changed in the field
-				// list.
+				// list. Mono's combo loses its selection when it fills again, so the manager's
+				// position is shown again.
 				cm.Refresh();
+				fieldListComboBox.SelectedIndex = cm.Position;
 				filterListBox.Invalidate();
 			}
 			finally
