@@ -261,15 +261,20 @@ namespace LE.Tests
 			using (User member = new User(memberID))
 			{
 				member.SetFieldValue("MembershipRoleID", roleID);
-				member.SetFieldValue("EndDate", new System.Data.SqlTypes.SqlDateTime(new DateTime(2031, 1, 31)));
 				StringList errors = new StringList();
 				Assert.True(member.Save(ref errors), errors.Text);
 			}
 
+			// The end date is ticked and given in the same dialog before the renewal.
 			using (UserDetailForm form = new UserDetailForm(memberID))
 			{
 				form.Show();
 				FormDriver.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+				FormDriver.Set<Janus.Windows.CalendarCombo.CalendarCombo>(form, "endDateCalendarCombo", date =>
+				{
+					date.Checked = true;
+					date.Value = new DateTime(2031, 1, 31);
+				});
 				using (FormDriver dialogs = new FormDriver(f => FormDriver.Click(f, "OKButton"),
 					FormDriver.Answer(DialogResult.Yes), f => FormDriver.Click(f, "OKButton"), FormDriver.Answer(DialogResult.OK)))
 				{

@@ -351,6 +351,15 @@ namespace LE
 					return;
 				}
 
+				// The renewal form reads the user from the database, so the end date given here is
+				// stored first.
+				using (User storedUser = new User(this.user.ID))
+				{
+					StringList errors = new StringList();
+					storedUser.SetFieldValue("EndDate", currentEndDate);
+					storedUser.Save(ref errors);
+				}
+
 				using (UserMembershipRenewalDetailForm form = new UserMembershipRenewalDetailForm(this.user.ID))
 				{
 					if (form.ShowDialog() != DialogResult.OK || form.ChargeID == -1)
