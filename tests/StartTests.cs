@@ -186,13 +186,19 @@ namespace LE.Tests
 				Assert.True(reader.Save(ref errors), errors.Text);
 				userID = reader.ID;
 			}
+			// A wrong password is refused first; the log-on form, which owns that message, is disposed.
+			Form logOn = null;
 			Func<Form, DialogResult?> answer = dialog =>
 			{
 				if (dialog is UserLogOnForm)
 				{
-					FormDriver.Get<TextBox>(dialog, "userNameTextBox").Text = "reader";
-					FormDriver.Get<TextBox>(dialog, "passwordTextBox").Text = "secret";
-					FormDriver.Click(dialog, "OKButton");
+					logOn = dialog;
+					foreach (string password in new[] { "wrong", "secret" })
+					{
+						FormDriver.Get<TextBox>(dialog, "userNameTextBox").Text = "reader";
+						FormDriver.Get<TextBox>(dialog, "passwordTextBox").Text = password;
+						FormDriver.Click(dialog, "OKButton");
+					}
 					return DialogResult.None;
 				}
 				return DialogResult.OK;
@@ -200,13 +206,14 @@ namespace LE.Tests
 			using (FormDriver driver = Answering(answer))
 			using (mainForm main = Start())
 			{
-				Assert.Equal(new[] { "ReminderForm", "UserLogOnForm" }, dialogs);
+				Assert.Equal(new[] { "ReminderForm", "UserLogOnForm", "MessageBoxForm" }, dialogs);
+				Assert.True(logOn.IsDisposed);
 				Assert.Equal(userID, Security.User.ID);
 				Assert.Equal("reader", Setting.User.UserName);
 
 				ItemTests.ClickCommand(main, "New", true);
 				Assert.Equal(Security.ERROR_NOPERMISSION, driver.Seen.Last());
-				Assert.Equal(3, dialogs.Count);
+				Assert.Equal(4, dialogs.Count);
 				Assert.Empty(ItemTests.IDs(List(main)));
 				main.Close();
 			}

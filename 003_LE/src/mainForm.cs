@@ -477,8 +477,9 @@ namespace LE
                     // Lets pending messages run before the login dialog opens.
                     Application.DoEvents();
 
-                    // Show user login form
-                    UserLogOnForm form = new UserLogOnForm();
+                    // Show user login form; it is disposed when done, as it owns the message of a
+                    // refused log-on.
+                    using (UserLogOnForm form = new UserLogOnForm())
                     // Cancelling the login ends the process. On success the entered name is stored
                     // in the user settings and the returned user becomes the security context that
                     // every role check below and in the handlers reads.
