@@ -341,7 +341,7 @@ namespace SQLSetup
         /// </summary>
         public static bool ConnectToDefaultInstanceWithAdminLogin(ref string summary)
         {
-            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "sa", "<sa-password>");
+            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "sa", "<SA_PASSWORD>");
 
             SqlConnection sqlConnection = null;
             SqlCommand sqlCommand = null;
@@ -386,7 +386,7 @@ namespace SQLSetup
         /// </summary>
         public static bool ConnectToDefaultInstanceWithDefaultLogin(ref string summary)
         {
-            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "LELogin", "<default-login-password>");
+            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "LELogin", "<LOGIN_PASSWORD>");
 
             SqlConnection sqlConnection = null;
             SqlCommand sqlCommand = null;
@@ -425,7 +425,7 @@ namespace SQLSetup
         /// </summary>
         public static bool GetDefaultInstanceInfoDbWithAdminLogin(ref string summary)
         {
-            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "sa", "<sa-password>");
+            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "sa", "<SA_PASSWORD>");
 
             SqlConnection sqlConnection = null;
             SqlCommand sqlCommand = null;
@@ -467,7 +467,7 @@ namespace SQLSetup
         /// </summary>
         public static bool ConnectToDefaultInstanceDbWithDefaultLogin(ref string summary)
         {
-            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "LELogin", "<default-login-password>");
+            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "LELogin", "<LOGIN_PASSWORD>");
 
             SqlConnection sqlConnection = null;
             SqlCommand sqlCommand = null;
@@ -541,7 +541,7 @@ namespace SQLSetup
         /// </summary>
         public static bool RunCrudOnDefaultInstanceDbWithDefaultLogin(ref string summary)
         {
-            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "LELogin", "<default-login-password>");
+            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "LELogin", "<LOGIN_PASSWORD>");
 
             SqlConnection sqlConnection = null;
             SqlCommand sqlCommand = null;
@@ -604,7 +604,7 @@ DROP TABLE dbo.LE_TEMP";
         /// </summary>
         public static bool CreateDefaultLogin(ref string summary)
         {
-            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "LELogin", "<default-login-password>");
+            DatabaseConnection databaseConnection = new DatabaseConnection(@".\LIBRARYEXPRESS", false, "LELogin", "<LOGIN_PASSWORD>");
 
             SqlConnection sqlConnection = null;
             SqlCommand sqlCommand = null;
@@ -725,7 +725,7 @@ SELECT SCOPE_IDENTITY()";
             // Empty input maps to empty output, matching the empty check in DecryptString.
             if (InputText == String.Empty) return "";
 
-            string password = "<encryption-passphrase>".ToString();
+            string password = "ENCRYPTION_KEY_PLACEHOLDER".ToString();
             // Declare our crypto properties
             RijndaelManaged aesProvider = new RijndaelManaged();
 
@@ -765,7 +765,7 @@ SELECT SCOPE_IDENTITY()";
         {
             if (InputText == String.Empty) return "";
 
-            string password = "<encryption-passphrase>".ToString();
+            string password = "ENCRYPTION_KEY_PLACEHOLDER".ToString();
 
             // Declare our crypto properties
             RijndaelManaged AES = new RijndaelManaged();

@@ -695,7 +695,7 @@ namespace SQLSetup
                 DataRow drNewRow = dsConfig.Tables[0].NewRow();
                 drNewRow["Server"] = ".\\LIBRARYEXPRESS";
                 drNewRow["UserName"] = "LELogin";
-                drNewRow["Password"] = "<ENCRYPTED_LOGIN_PASSWORD>";
+                drNewRow["Password"] = Helper.EncryptString("<LOGIN_PASSWORD>");
                 drNewRow["UseWindowsAuthentication"] = false;
                 drNewRow["UseUserInstance"] = false;
                 dsConfig.Tables[0].Rows.Add(drNewRow);
