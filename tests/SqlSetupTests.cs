@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SQLSetup;
 using Xunit;
@@ -75,6 +76,8 @@ namespace LE.Tests
             try
             {
                 Assert.True(Program.SetupDefault(page, ref summary), summary + Environment.NewLine + page.Output);
+                // Setup's checks log in as sa and as LELogin; only the query of Setting.Name, a column of a later update, fails.
+                Assert.Equal(1, Regex.Matches(page.Output, "FAILED").Count);
 
                 using (DataSet config = new DataSet())
                 {
@@ -83,9 +86,11 @@ namespace LE.Tests
                     Assert.Equal("LELogin", config.Tables["Database"].Rows[0]["UserName"]);
                 }
 
-                // The login setup made reaches the attached base database (version 1.00.01) by the instance's name.
-                using (SqlConnection connection = new SqlConnection(@"data source=.\LIBRARYEXPRESS;User Id=LELogin;Password=<LOGIN_PASSWORD>"))
-                using (SqlCommand command = new SqlCommand("USE LE SELECT BuildVersion FROM Setting", connection))
+                // LE reads that file, and its login reaches the attached base database (version 1.00.01) by the instance's name.
+                DatabaseConfig databaseConfig = new DatabaseConfig();
+                Assert.True(databaseConfig.Open());
+                using (SqlConnection connection = new SqlConnection(databaseConfig.ConnectionString))
+                using (SqlCommand command = new SqlCommand("SELECT BuildVersion FROM Setting", connection))
                 {
                     connection.Open();
                     Assert.Equal(1, Convert.ToInt32(command.ExecuteScalar()));
@@ -93,9 +98,46 @@ namespace LE.Tests
             }
             finally
             {
-                using (Process uninstall = Process.Start(new ProcessStartInfo(Path.Combine(media, "SQLEXPR_x86_ENU.exe"), "/q /action=Uninstall /features=SQL /instancename=" + INSTANCE) { UseShellExecute = false }))
-                    uninstall.WaitForExit();
+                Uninstall();
             }
+        }
+
+        [Fact]
+        public void LEsStartRestartsTheStoppedDefaultInstanceAndThenReachesItsDatabase()
+        {
+            InstallInstancePage page = new InstallInstancePage();
+            string summary = string.Empty;
+            try
+            {
+                Assert.True(Program.SetupDefault(page, ref summary), summary + Environment.NewLine + page.Output);
+                SqlExpressInstaller.Instance.Stop(INSTANCE);
+
+                // LE's connection dialog finds the instance installed. LE's start (mainForm.StartUp), once its connection
+                // test has failed: the service is there, stopped, and is started, so that setup's connection file reaches
+                // the database.
+                Assert.True(DatabaseConfig.IsExpressInstalled());
+                DatabaseConfig config = new DatabaseConfig();
+                config.Open();
+                string details = string.Empty;
+                Assert.True(config.IsDefaultServiceInstalled(ref details), details);
+                Assert.False(config.IsDefaultServiceRunning(ref details));
+                Assert.True(config.RestartService(ref details), details);
+                Assert.True(config.IsDefaultServiceRunning(ref details), details);
+                StringList errors = new StringList();
+                Assert.True(config.TestDbConnection(ref errors), errors.Text);
+            }
+            finally
+            {
+                Uninstall();
+            }
+        }
+
+        private void Uninstall()
+        {
+            using (Process uninstall = Process.Start(new ProcessStartInfo(Path.Combine(media, "SQLEXPR_x86_ENU.exe"), "/q /action=Uninstall /features=SQL /instancename=" + INSTANCE) { UseShellExecute = false }))
+                uninstall.WaitForExit();
+            // the next install of the instance listens on another port
+            SqlConnection.ClearAllPools();
         }
 
         [Fact]

@@ -4,17 +4,16 @@
  * row holding Server, UserName, Password (encrypted), UseWindowsAuthentication and
  * UseUserInstance. A new object holds the default server and login until Open reads the file,
  * and Save writes the object back in the same format. ConnectionString opens the LE database, or
- * attaches its data file when a user instance is used. TestDbConnection proves that the global
- * connection (Setting.Database) can read the Setting table. The service checks ask the Windows
- * service manager about the default instance; where there is none, they check that the server of
- * the global connection answers on its address.
+ * attaches its data file when a user instance is used. TestDbConnection proves that this
+ * connection can read the Setting table. The checks of the default instance read SQL Server's
+ * registry entries and ask the service manager about its service (under Mono, Mono's registry and
+ * the service stand-in of stubs/SqlExpressInstaller).
  */
 using System;
 using System.Data;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.IO;
-using System.Net.Sockets;
 using System.ServiceProcess;
 using System.Text;
 using Microsoft.Win32;
@@ -37,10 +36,6 @@ namespace LE
 		private const string DEFAULT_SERVER = ".\\LIBRARYEXPRESS";
 		private const string DEFAULT_USERNAME = "LELogin";
 		private const string DEFAULT_SERVICE = "MSSQL$LIBRARYEXPRESS";
-		/// <summary>
-		/// The SQL Server port used when the server name gives none.
-		/// </summary>
-		private const int DEFAULT_PORT = 1433;
 
 		private const string REGISTRY_SQLSVRROOT = @"Software\Microsoft\Microsoft SQL Server\";
 		private const string REGISTRY_SQLSVRROOT64 = @"Software\Wow6432Node\Microsoft\Microsoft SQL Server\";
@@ -237,14 +232,14 @@ namespace LE
 		#region Connection
 
 		/// <summary>
-		/// Connects with the global connection (Setting.Database) and reads the Setting table. On
-		/// failure the error is added to errorList and false is returned.
+		/// Connects with this connection and reads the Setting table. On failure the error is added to
+		/// errorList and false is returned.
 		/// </summary>
 		public bool TestDbConnection(ref StringList errorList)
 		{
 			try
 			{
-				using (SqlConnection connection = new SqlConnection(Setting.Database.ConnectionString))
+				using (SqlConnection connection = new SqlConnection(ConnectionString))
 				using (SqlCommand command = new SqlCommand(QUERY_TESTCONNECTION, connection))
 				{
 					connection.Open();
@@ -363,23 +358,11 @@ namespace LE
 
 		#region Server and service
 
-		private static bool HasServiceManager()
-		{
-			return Environment.OSVersion.Platform == PlatformID.Win32NT;
-		}
-
 		/// <summary>
-		/// True when the default Express instance is in the registry. Without the Windows registry
-		/// of SQL Server, true when the server of the global connection answers.
+		/// True when the default Express instance is in the registry.
 		/// </summary>
 		public static bool IsExpressInstalled()
 		{
-			if (!HasServiceManager())
-			{
-				string details = string.Empty;
-				return IsServerAnswering(Setting.Database.Server, ref details);
-			}
-
 			return IsExpressInstalled(REGISTRY_SQLSVRROOT) || IsExpressInstalled(REGISTRY_SQLSVRROOT64);
 		}
 
@@ -417,14 +400,10 @@ namespace LE
 		}
 
 		/// <summary>
-		/// Whether the default instance's service exists; without a service manager, whether the
-		/// server of the global connection answers. details receives the reason on false.
+		/// Whether the default instance's service exists. details receives the reason on false.
 		/// </summary>
 		public bool IsDefaultServiceInstalled(ref string details)
 		{
-			if (!HasServiceManager())
-				return IsServerAnswering(Setting.Database.Server, ref details);
-
 			try
 			{
 				using (ServiceController controller = new ServiceController(DEFAULT_SERVICE))
@@ -442,14 +421,10 @@ namespace LE
 		}
 
 		/// <summary>
-		/// Whether the default instance's service runs; without a service manager, whether the server
-		/// of the global connection answers.
+		/// Whether the default instance's service runs.
 		/// </summary>
 		public bool IsDefaultServiceRunning(ref string details)
 		{
-			if (!HasServiceManager())
-				return IsServerAnswering(Setting.Database.Server, ref details);
-
 			try
 			{
 				using (ServiceController controller = new ServiceController(DEFAULT_SERVICE))
@@ -468,17 +443,10 @@ namespace LE
 		}
 
 		/// <summary>
-		/// Starts the default instance's service and waits up to 30 seconds for it to run. Without a
-		/// service manager nothing can be started, and false is returned.
+		/// Starts the default instance's service and waits up to 30 seconds for it to run.
 		/// </summary>
 		public bool RestartService(ref string details)
 		{
-			if (!HasServiceManager())
-			{
-				details = "There is no service manager on this system to start the database server.";
-				return false;
-			}
-
 			try
 			{
 				using (ServiceController controller = new ServiceController(DEFAULT_SERVICE))
@@ -488,45 +456,6 @@ namespace LE
 						controller.Start();
 						controller.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
 					}
-					return true;
-				}
-			}
-			catch (Exception ex)
-			{
-				details = ex.Message;
-				return false;
-			}
-		}
-
-		/// <summary>
-		/// Opens a TCP connection to the server's address: "host,port", or "host" and "host\instance"
-		/// on the default port, where "." and "(local)" are this machine.
-		/// </summary>
-		private static bool IsServerAnswering(string serverName, ref string details)
-		{
-			string host = serverName;
-			int port = DEFAULT_PORT;
-
-			if (host.StartsWith("tcp:"))
-				host = host.Substring(4);
-			int comma = host.IndexOf(',');
-			if (comma != -1)
-			{
-				int.TryParse(host.Substring(comma + 1).Trim(), out port);
-				host = host.Substring(0, comma);
-			}
-			int backslash = host.IndexOf('\\');
-			if (backslash != -1)
-				host = host.Substring(0, backslash);
-			host = host.Trim();
-			if (host == "." || host == string.Empty || host.ToLower() == "(local)")
-				host = "127.0.0.1";
-
-			try
-			{
-				using (TcpClient client = new TcpClient())
-				{
-					client.Connect(host, port);
 					return true;
 				}
 			}

@@ -733,6 +733,7 @@ namespace LE
                 // An existing connection file is tested; on failure the code tries to bring up the
                 // default database service before it tests again.
                 DatabaseConfig config = new DatabaseConfig();
+                config.Open();
                 try
                 {
                     if (!config.TestDbConnection(ref errorList))

@@ -1,11 +1,14 @@
 /*
  * Stand-in for the Windows service manager's client, System.ServiceProcess.ServiceController, as
- * SQL setup asks it about the SQL Server instance's service: Mono's ServiceController has no
+ * SQL setup and LE ask it about the SQL Server instance's service: Mono's ServiceController has no
  * service manager to ask on Linux and throws on every member. Here a service is its key under
  * HKLM\SYSTEM\CurrentControlSet\Services in Mono's registry, where the installer stand-in registers
  * the instance's service, and it is Running while the process that the running instance records
- * there lives (see Instance.cs). Only the members that SQL setup uses are here.
+ * there lives (see Instance.cs). Start runs the service key's ImagePath, as the service manager
+ * does. Only the members that SQL setup and LE use are here.
  */
+using System.Diagnostics;
+using System.Threading;
 using Microsoft.Win32;
 using SqlExpressInstaller;
 
@@ -23,7 +26,7 @@ namespace System.ServiceProcess
 	/// <summary>
 	/// A service on this machine, by name.
 	/// </summary>
-	public class ServiceController
+	public class ServiceController : IDisposable
 	{
 		private string serviceName;
 
@@ -51,6 +54,32 @@ namespace System.ServiceProcess
 				using (RegistryKey service = Open())
 					return Instance.IsRunning(service) ? ServiceControllerStatus.Running : ServiceControllerStatus.Stopped;
 			}
+		}
+
+		/// <summary>
+		/// Starts the service's program ("PROGRAM" ARGUMENTS) on its own.
+		/// </summary>
+		public void Start()
+		{
+			string imagePath;
+			using (RegistryKey service = Open())
+				imagePath = (string)service.GetValue("ImagePath");
+			int end = imagePath.IndexOf('"', 1);
+			ProcessStartInfo start = new ProcessStartInfo(imagePath.Substring(1, end - 1), imagePath.Substring(end + 1).Trim());
+			start.UseShellExecute = false;
+			start.RedirectStandardInput = start.RedirectStandardOutput = start.RedirectStandardError = true;
+			Process.Start(start);
+		}
+
+		public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
+		{
+			for (DateTime end = DateTime.Now + timeout; Status != desiredStatus; Thread.Sleep(100))
+				if (DateTime.Now > end)
+					throw new TimeoutException("Time out has expired and the operation has not been completed.");
+		}
+
+		public void Dispose()
+		{
 		}
 
 		private RegistryKey Open()
