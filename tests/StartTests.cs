@@ -138,6 +138,38 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void A7_APersonalCollectionChosenInTheWelcomeWizardIsKeptWhenTheProgramCloses()
+		{
+			StringList errors = new StringList();
+			DataObject.OpenQuery("UPDATE Setting SET IsDbInitialized = 0", ref errors);
+			Assert.Equal("", errors.Text);
+			bool lending = Setting.Global.IsLendingLibrary;
+			try
+			{
+				using (FormDriver driver = Answering(dialog =>
+				{
+					if (!(dialog is WelcomeForm))
+						return DialogResult.OK;
+					FormDriver.Click(dialog, "nextButton");
+					FormDriver.Find<RadioButton>(dialog, "privateProfileRadioButton").Checked = true;
+					FormDriver.Click(dialog, "nextButton");
+					return DialogResult.None;
+				}))
+				using (mainForm main = Start())
+				{
+					Assert.Equal("WelcomeForm", dialogs[0]);
+					main.Close();
+				}
+				using (AppSetting saved = new AppSetting())
+					Assert.False(saved.IsLendingLibrary);
+			}
+			finally
+			{
+				Setting.Global.IsLendingLibrary = lending;
+			}
+		}
+
+		[Fact]
 		public void A16_A17_A18_TheSummaryViewCountsTheCatalogueAndItsToDoLinkOpensTheListWithTheToDoPane()
 		{
 			int dune = ItemTests.NewItem(Media.MediaTypes.PRINT, "Dune");

@@ -4,7 +4,8 @@
  * connection read from the program's connection file. Each part is loaded on first use, so the
  * user settings can be read at start-up before the database connection has been checked.
  * GlobalMediaType is the media type the collection view shows, and IsDirty records that data has
- * been written since start-up. Save writes the user settings back to their files.
+ * been written since start-up. Save writes the global settings, once loaded, to the database and
+ * the user settings back to their files.
  */
 using System;
 
@@ -88,11 +89,13 @@ namespace LE
 		#region Methods
 
 		/// <summary>
-		/// Writes the user settings and suggestion lists to their files.
+		/// Writes the global settings, when they have been loaded, and the user settings and
+		/// suggestion lists to their files.
 		/// </summary>
 		public static bool Save()
 		{
-			return User.Save();
+			bool saved = global == null || global.Save();
+			return User.Save() && saved;
 		}
 
 		#endregion
