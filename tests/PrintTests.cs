@@ -110,6 +110,11 @@ namespace LE.Tests
 			string job = printer.WaitForJob(before);
 			Assert.StartsWith("%!PS", job);
 			Assert.Contains("%%Pages: 1", job);
+			// The page shows the library's name, and the list's item under its column's caption.
+			string text = string.Concat(Regex.Matches(job, @"\(((?:\\.|[^\\)])*)\)").Cast<Match>().Select(shown => shown.Groups[1].Value));
+			Assert.Contains(Setting.Global.Name, text);
+			Assert.Contains("Title", text);
+			Assert.Contains("Kindred", text);
 		}
 
 		[Fact]

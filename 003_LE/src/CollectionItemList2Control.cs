@@ -1168,7 +1168,36 @@ namespace LE
 				UI.ShowErrorDialog(errors.ToString());
 				return;
 			}
-			ShowReport(new Report(Report.Types.Standard, data, -1), preview);
+			Report report = new Report(Report.Types.Standard, data, -1);
+
+			// The standard layout's detail band is empty: each visible column gets a field there,
+			// under its caption in the page header, side by side across the print width.
+			List<GridEXColumn> columns = new List<GridEXColumn>();
+			foreach (GridEXColumn column in grid.RootTable.Columns)
+				if (column.Visible) columns.Add(column);
+			DataDynamics.ActiveReports.Section header = report.ActiveReport.Sections[0];
+			float width = report.ActiveReport.PrintWidth / columns.Count;
+			for (int index = 0; index < columns.Count; index++)
+			{
+				DataDynamics.ActiveReports.Label caption = new DataDynamics.ActiveReports.Label();
+				caption.Text = columns[index].Caption;
+				caption.Style = "font-weight: bold; ";
+				caption.Left = index * width;
+				caption.Top = header.Height;
+				caption.Width = width;
+				caption.Height = 0.2F;
+				header.Controls.Add(caption);
+
+				DataDynamics.ActiveReports.TextBox field = new DataDynamics.ActiveReports.TextBox();
+				field.DataField = columns[index].DataMember;
+				field.Left = index * width;
+				field.Width = width;
+				field.Height = 0.2F;
+				report.ActiveReport.Sections[1].Controls.Add(field);
+			}
+			header.Height += 0.25F;
+			Report.Initialize(report.ActiveReport);
+			ShowReport(report, preview);
 		}
 
 		/// <summary>
