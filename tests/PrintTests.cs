@@ -255,7 +255,7 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// The print editor's Print command, past its printer check, prints the item's details page.
+		/// The print editor's File > Print, past its printer check, prints the item's details page.
 		/// </summary>
 		[Fact]
 		public void G10_TheEditorsPrintCommandPrintsTheDetailsPage()
@@ -273,7 +273,7 @@ namespace LE.Tests
 			}))
 			{
 				editor.Show();
-				ItemTests.ClickCommand(editor, "Print", false);
+				ItemTests.ClickCommand(editor, "Print", true);
 				Assert.Equal(0, driver.Pending);
 			}
 
