@@ -78,6 +78,8 @@ namespace LE.Tests
 			string root = Path.Combine(Path.GetTempPath(), "le-backup-" + Guid.NewGuid().ToString("N"));
 			string shared = Path.Combine(root, "Shared"), folder = Path.Combine(root, "Backup");
 			string sharedBefore = Setting.User.PathOfSharedFolder;
+			// The program holds its log in the settings folder open from its start.
+			Log.AddMessage("");
 			try
 			{
 				Helper.CreateSharedSettingsFolder(shared);
@@ -126,6 +128,10 @@ namespace LE.Tests
 				Assert.True((bool)run.Invoke(null, arguments), ((StringList)arguments[3]).Text);
 				using (ArtistList artists = new ArtistList(music))
 					Assert.NotEqual(-1, artists.FindRow("ID", artistID));
+				// Its settings step copies the settings back while the program holds its log open.
+				arguments = new object[] { Path.Combine(folder, "Settings"), Helper.GetPersonalSettingsFolder(), new StringList() };
+				typeof(BackupForm).GetMethod("CopyFolder", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, arguments);
+				Assert.Equal("", ((StringList)arguments[2]).Text);
 			}
 			finally
 			{

@@ -31,6 +31,7 @@ namespace LE
 		private const string TEXT_SETTINGSFOLDER = "Settings";
 		private const string TEXT_MEDIAFOLDER = "Media";
 		private const string TEXT_BACKUPEXTENSION = ".bak";
+		private const string FILENAME_LOG = "AppLog.txt";
 		private const string SQL_BACKUPDATABASE = "BACKUP DATABASE @Database TO DISK = @Path WITH INIT";
 		private const string SQL_RESTOREDATABASE = "RESTORE DATABASE @Database FROM DISK = @Path WITH REPLACE";
 		private const string QUERY_RESTORE = "Restoring replaces the selected parts of your library with the contents of the backup.\r\nAll changes made since the backup was made will be lost.\r\n\r\nDo you want to continue?";
@@ -296,8 +297,9 @@ namespace LE
 		}
 
 		/// <summary>
-		/// Copies a folder with its subfolders, overwriting files of the same name. Each file that
-		/// cannot be copied adds an error and the copy goes on.
+		/// Copies a folder with its subfolders, overwriting files of the same name. The program's
+		/// log, which the running program holds open, is left out. Each file that cannot be copied
+		/// adds an error and the copy goes on.
 		/// </summary>
 		private static void CopyFolder(string source, string destination, ref StringList errors)
 		{
@@ -308,6 +310,8 @@ namespace LE
 
 			foreach (string file in Directory.GetFiles(source))
 			{
+				if (string.Compare(Path.GetFileName(file), FILENAME_LOG, true) == 0)
+					continue;
 				try
 				{
 					File.Copy(file, Path.Combine(destination, Path.GetFileName(file)), true);
