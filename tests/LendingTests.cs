@@ -105,6 +105,7 @@ namespace LE.Tests
 			using (LoanDetailForm form = new LoanDetailForm(itemID, print, false))
 			{
 				form.Show();
+				Assert.Equal(DateTime.Today.AddDays(-20), FormDriver.Find<CalendarCombo>(form, "startDateTimePicker").Value);
 				using (FormDriver dialogs = new FormDriver(FormDriver.Answer(DialogResult.No)))
 				{
 					FormDriver.Click(form, "OKButton");

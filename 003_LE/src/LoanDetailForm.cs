@@ -1916,7 +1916,7 @@ namespace LE
                         // if it fails, the pickers keep their earlier values.
                         if (Loan.GetDatesForCurrentLoan(collectionItemID, ref startDate, ref dueDate))
                         {
-                            if (startDate != System.Data.SqlTypes.SqlDateTime.Null) startDateTimePicker.Value = startDate.Value;
+                            if (!startDate.IsNull) startDateTimePicker.Value = startDate.Value;
                             else startDateTimePicker.Value = System.DateTime.Now.AddDays(-1);
                             // A missing due date is replaced by one hour from now.
                             if (!dueDate.IsNull) dueDateTimePicker.Value = dueDate.Value;
