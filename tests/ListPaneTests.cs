@@ -73,6 +73,7 @@ namespace LE.Tests
 
 			Assert.Equal(new[] { dune, emma, duneMessiah }, ItemTests.IDs(list).OrderBy(id => id));
 			Assert.False(FormDriver.Find<Control>(list, "filterWarningPanel").Visible);
+			Assert.True(FormDriver.Find<Button>(list, "filterAllButton").Font.Bold);
 		}
 
 		[Fact]
@@ -158,6 +159,11 @@ namespace LE.Tests
 
 			Assert.Equal(new[] { inAttic }, ItemTests.IDs(list));
 			Assert.Equal(attic, list.CollectionView.CollectionID);
+
+			// Clearing all filters leaves no collection chosen in the pane either.
+			ItemTests.ClickLink(FormDriver.Find<LinkLabel>(list, "clearFiltersLinkLabel"));
+			Assert.Equal(4, ItemTests.IDs(list).Length);
+			Assert.False(FormDriver.Find<Label>(list, "selectedCollectionLabel").Visible);
 		}
 
 		[Fact]

@@ -615,7 +615,10 @@ namespace LE
 			{
 				UI.ShowBusy(true);
 				if (isPaneInitialized)
+				{
 					filterListControl.Clear();
+					collectionListControl.Clear();
+				}
 				collectionView.CustomFilter = null;
 				if (collectionView.CollectionID != -1)
 				{
@@ -624,8 +627,8 @@ namespace LE
 				}
 				collectionView.MediaType = new Media("ALL");
 				medaTypeBarControl.Initialize(collectionView.MediaType);
-				// Clearing the A-Z bar reloads the list through ChangeAlphaGroup.
-				alphaBarControl.Clear();
+				// Choosing All on the A-Z bar reloads the list through ChangeAlphaGroup.
+				alphaBarControl.Initialize(AlphaBarControl.AlphaGroups.ALL);
 			}
 			finally
 			{
