@@ -174,7 +174,15 @@ namespace LE.Tests
 		{
 			int dune = ItemTests.NewItem(Media.MediaTypes.PRINT, "Dune");
 			new KeywordLink(dune, KeywordLink.Types.CollectionItem, "desert").Dispose();
-			using (FormDriver driver = Answering(dialog => DialogResult.OK))
+			Func<Form, DialogResult?> answer = dialog =>
+			{
+				if (!(dialog is CollectionItemForm))
+					return DialogResult.OK;
+				ItemTests.Type(ItemTests.Field(dialog, "Title").Control, "Children of Dune");
+				ItemTests.ClickCommand(dialog, "SaveAndClose", false);
+				return DialogResult.None;
+			};
+			using (FormDriver driver = Answering(answer))
 			using (mainForm main = Start())
 			{
 				ItemTests.ClickCommand(main, "Summary", true);
@@ -186,6 +194,12 @@ namespace LE.Tests
 				Label topTag = FormDriver.Find<Label>(summary, "weight1Label");
 				driver.Pump(() => items.Text == "1 Collection Item(s)." && topTag.Text == "desert");
 				Assert.Equal("1 active user(s).", users.Text);
+				Label overdue = FormDriver.Find<Label>(summary, "overdueLabel");
+				Assert.True(overdue.Right <= overdue.Parent.Width, "The third column of the statistics is cut off.");
+
+				// An item added from the summary's own link is counted while the summary stays in view.
+				ItemTests.ClickLink(FormDriver.Find<LinkLabel>(summary, "newItemLinkLabel"));
+				driver.Pump(() => items.Text == "2 Collection Item(s).");
 
 				ItemTests.ClickLink(FormDriver.Find<LinkLabel>(summary, "toDosLinkLabel"));
 				Assert.False(summary.Visible);

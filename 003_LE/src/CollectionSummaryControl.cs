@@ -3,8 +3,9 @@
  * statistics on the left, the top tags, the tip of the day and a column of links (search, to-do,
  * favourites, reports, settings) on the right. Clicks on the task links of the panels, and on the
  * control's own links, reach the host through TaskEvent with the matching SummaryTaskEventArgs
- * type. Open runs every time the view is shown: the first time it opens each panel, and later it
- * refreshes the figures and the lending links.
+ * type. Open runs every time the view is shown, and after a panel's task that leaves the view in
+ * place: the first time it opens each panel, and later it refreshes the figures and the lending
+ * links.
  */
 using System;
 using System.Windows.Forms;
@@ -83,7 +84,7 @@ namespace LE
 			this.leftPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
 			this.leftPanel.Location = new System.Drawing.Point(20, 20);
 			this.leftPanel.Name = "leftPanel";
-			this.leftPanel.Size = new System.Drawing.Size(385, 560);
+			this.leftPanel.Size = new System.Drawing.Size(504, 560);
 			this.leftPanel.TabIndex = 0;
 			this.leftPanel.WrapContents = false;
 			// 
@@ -95,7 +96,7 @@ namespace LE
 			this.rightPanel.Controls.Add(this.collectionSummaryTipControl);
 			this.rightPanel.Controls.Add(this.linksPanel);
 			this.rightPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-			this.rightPanel.Location = new System.Drawing.Point(415, 20);
+			this.rightPanel.Location = new System.Drawing.Point(524, 20);
 			this.rightPanel.Name = "rightPanel";
 			this.rightPanel.Size = new System.Drawing.Size(250, 560);
 			this.rightPanel.TabIndex = 1;
@@ -104,21 +105,21 @@ namespace LE
 			// collectionSummaryItemsControl
 			// 
 			this.collectionSummaryItemsControl.Name = "collectionSummaryItemsControl";
-			this.collectionSummaryItemsControl.Size = new System.Drawing.Size(371, 107);
+			this.collectionSummaryItemsControl.Size = new System.Drawing.Size(490, 107);
 			this.collectionSummaryItemsControl.TabIndex = 0;
 			this.collectionSummaryItemsControl.TaskEvent += new LE.SummaryTaskEventHandler(this.summaryControl_TaskEvent);
 			// 
 			// collectionSummaryUsersControl
 			// 
 			this.collectionSummaryUsersControl.Name = "collectionSummaryUsersControl";
-			this.collectionSummaryUsersControl.Size = new System.Drawing.Size(371, 107);
+			this.collectionSummaryUsersControl.Size = new System.Drawing.Size(490, 107);
 			this.collectionSummaryUsersControl.TabIndex = 1;
 			this.collectionSummaryUsersControl.TaskEvent += new LE.SummaryTaskEventHandler(this.summaryControl_TaskEvent);
 			// 
 			// collectionSummaryStatisticsControl
 			// 
 			this.collectionSummaryStatisticsControl.Name = "collectionSummaryStatisticsControl";
-			this.collectionSummaryStatisticsControl.Size = new System.Drawing.Size(371, 121);
+			this.collectionSummaryStatisticsControl.Size = new System.Drawing.Size(490, 121);
 			this.collectionSummaryStatisticsControl.TabIndex = 2;
 			// 
 			// collectionSummaryTagControl
@@ -247,6 +248,8 @@ namespace LE
 		{
 			if (TaskEvent != null)
 				TaskEvent(this, e);
+			// What the task added shows in the figures while the summary stays in view.
+			if (Visible) Open();
 		}
 
 		private void linkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
