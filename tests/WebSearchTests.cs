@@ -41,7 +41,8 @@ namespace LE.Tests
 		[Fact]
 		public void UpdatingABookFromTheWebOverwritesItsFieldsFromTheStore()
 		{
-			// I2: the editor's Update From Web opens the wizard on the book's ISBN, in update mode.
+			// I2: the editor's Update From Web opens the wizard on the book's ISBN, in update mode. The editor, opened
+			// from the list, then closes without asking to save what it still shows and opens again on the update.
 			EnableSources(web, "Amazon(US)");
 			int id;
 			using (CollectionItemImportObject import = new CollectionItemImportObject())
@@ -59,8 +60,20 @@ namespace LE.Tests
 			// The wizard opens modally on the code page: step through to the results, import the one found
 			// (from the window's loop, as a double-click comes) and finish.
 			int step = 0;
+			string reopened = null;
 			Func<Form, DialogResult?> answer = dialog =>
 			{
+				if (dialog is CollectionItemForm && reopened == null)
+				{
+					reopened = "";
+					ItemTests.ClickCommand(dialog, "UpdateFromWeb", false);
+					return DialogResult.None;
+				}
+				if (dialog is CollectionItemForm)
+				{
+					reopened = ItemTests.Field(dialog, "Title").Text;
+					return DialogResult.OK;
+				}
 				if (dialog is WebSearchItemImportForm)
 					return Click(dialog, "importButton");
 				WebSearchForm wizard = (WebSearchForm)dialog;
@@ -79,16 +92,15 @@ namespace LE.Tests
 					return Click(wizard, "doneButton");
 				return null;
 			};
+			ItemTests.Start();
+			using (Form window = new Form())
 			using (FormDriver driver = new FormDriver(answer))
-			using (CollectionItemForm form = new CollectionItemFactory().GetFormForItem(id))
 			{
-				form.Show();
-				ItemTests.ClickCommand(form, "UpdateFromWeb", false);
-
-				Assert.Equal(new[] { "Import items from the web", "Import Item" }, driver.Seen);
-				Assert.Equal(DialogResult.OK, form.DialogResult);
+				ItemTests.DoubleClickRow(ItemTests.OpenList(window), id);
+				Assert.Equal(new[] { "Print Item - Emma (draft)", "Import items from the web", "Import Item", "Print Item - Emma" }, driver.Seen);
 			}
 
+			Assert.Equal("Emma", reopened);
 			Assert.Equal(new[] { id }, ItemIDs());
 			using (PrintItem item = new PrintItem(id))
 			{

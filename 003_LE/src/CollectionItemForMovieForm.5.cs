@@ -356,8 +356,10 @@ namespace LE
                     if (isDirty)
                     {
                         // IsModified is cleared because the edits were already saved before the
-                        // search.
+                        // search; for the same reason the form closes without its save, so what
+                        // it still shows is neither asked about nor written over the update.
                         collectionItem.IsModified = false;
+                        FormClosing -= new FormClosingEventHandler(CollectionItemForMovieForm_FormClosing);
                         closeAction = CloseAction.ReOpen;
                         DialogResult = DialogResult.OK;
                     }

@@ -481,7 +481,10 @@ namespace LE
 
 				// When the search changed data, marking the close action ReOpen and setting
 				// DialogResult to OK closes this modal editor. When nothing changed, the editor
-				// stays open with the data just saved.
+				// stays open with the data just saved. The item was saved before the search, so
+				// the editor closes without its save: what it still shows is neither asked about
+				// nor written over the update.
+				this.FormClosing -= new FormClosingEventHandler(this.CollectionItemForMusicForm_FormClosing);
 				this.closeAction= CollectionItemForm.CloseAction.ReOpen;
 				this.DialogResult	= DialogResult.OK;
 			}

@@ -385,8 +385,11 @@ namespace LE
 				if (updated)
 				{
 					// When the search changed the item, IsModified is cleared, closeAction is set
-					// to ReOpen, and setting DialogResult to OK closes this modal dialog.
+					// to ReOpen, and setting DialogResult to OK closes this modal dialog. The item
+					// was saved before the search, so the form closes without its save: what it
+					// still shows is neither asked about nor written over the update.
 					collectionItem.IsModified = false;
+					this.FormClosing -= new FormClosingEventHandler(this.CollectionItemForPrintForm_FormClosing);
 					closeAction = CloseAction.ReOpen;
 					DialogResult = DialogResult.OK;
 				}
