@@ -133,6 +133,8 @@ namespace LE.Tests
 				Assert.Equal(new[] { "ReminderForm", "MessageForm" }, dialogs);
 				Assert.Equal(List(main).CollectionView.SummaryOfFilters, driver.Seen.Last());
 				Assert.NotEqual("", driver.Seen.Last());
+				// The list is saved on exit: it is left unfiltered for the tests that open it next.
+				FormDriver.Click(List(main), "filterAllButton");
 				main.Close();
 			}
 		}
