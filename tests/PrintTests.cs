@@ -110,6 +110,11 @@ namespace LE.Tests
 			string job = printer.WaitForJob(before);
 			Assert.StartsWith("%!PS", job);
 			Assert.Contains("%%Pages: 1", job);
+			// The page shows the library's name, and the list's item under its column's caption.
+			string text = string.Concat(Regex.Matches(job, @"\(((?:\\.|[^\\)])*)\)").Cast<Match>().Select(shown => shown.Groups[1].Value));
+			Assert.Contains(Setting.Global.Name, text);
+			Assert.Contains("Title", text);
+			Assert.Contains("Kindred", text);
 		}
 
 		[Fact]
@@ -250,7 +255,7 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// The print editor's Print command, past its printer check, prints the item's details page.
+		/// The print editor's File > Print, past its printer check, prints the item's details page.
 		/// </summary>
 		[Fact]
 		public void G10_TheEditorsPrintCommandPrintsTheDetailsPage()
@@ -268,7 +273,7 @@ namespace LE.Tests
 			}))
 			{
 				editor.Show();
-				ItemTests.ClickCommand(editor, "Print", false);
+				ItemTests.ClickCommand(editor, "Print", true);
 				Assert.Equal(0, driver.Pending);
 			}
 

@@ -133,7 +133,41 @@ namespace LE.Tests
 				Assert.Equal(new[] { "ReminderForm", "MessageForm" }, dialogs);
 				Assert.Equal(List(main).CollectionView.SummaryOfFilters, driver.Seen.Last());
 				Assert.NotEqual("", driver.Seen.Last());
+				// The list is saved on exit: it is left unfiltered for the tests that open it next.
+				FormDriver.Click(List(main), "filterAllButton");
 				main.Close();
+			}
+		}
+
+		[Fact]
+		public void A7_APersonalCollectionChosenInTheWelcomeWizardIsKeptWhenTheProgramCloses()
+		{
+			StringList errors = new StringList();
+			DataObject.OpenQuery("UPDATE Setting SET IsDbInitialized = 0", ref errors);
+			Assert.Equal("", errors.Text);
+			bool lending = Setting.Global.IsLendingLibrary;
+			try
+			{
+				using (FormDriver driver = Answering(dialog =>
+				{
+					if (!(dialog is WelcomeForm))
+						return DialogResult.OK;
+					FormDriver.Click(dialog, "nextButton");
+					FormDriver.Find<RadioButton>(dialog, "privateProfileRadioButton").Checked = true;
+					FormDriver.Click(dialog, "nextButton");
+					return DialogResult.None;
+				}))
+				using (mainForm main = Start())
+				{
+					Assert.Equal("WelcomeForm", dialogs[0]);
+					main.Close();
+				}
+				using (AppSetting saved = new AppSetting())
+					Assert.False(saved.IsLendingLibrary);
+			}
+			finally
+			{
+				Setting.Global.IsLendingLibrary = lending;
 			}
 		}
 
@@ -142,7 +176,15 @@ namespace LE.Tests
 		{
 			int dune = ItemTests.NewItem(Media.MediaTypes.PRINT, "Dune");
 			new KeywordLink(dune, KeywordLink.Types.CollectionItem, "desert").Dispose();
-			using (FormDriver driver = Answering(dialog => DialogResult.OK))
+			Func<Form, DialogResult?> answer = dialog =>
+			{
+				if (!(dialog is CollectionItemForm))
+					return DialogResult.OK;
+				ItemTests.Type(ItemTests.Field(dialog, "Title").Control, "Children of Dune");
+				ItemTests.ClickCommand(dialog, "SaveAndClose", false);
+				return DialogResult.None;
+			};
+			using (FormDriver driver = Answering(answer))
 			using (mainForm main = Start())
 			{
 				ItemTests.ClickCommand(main, "Summary", true);
@@ -154,6 +196,12 @@ namespace LE.Tests
 				Label topTag = FormDriver.Find<Label>(summary, "weight1Label");
 				driver.Pump(() => items.Text == "1 Collection Item(s)." && topTag.Text == "desert");
 				Assert.Equal("1 active user(s).", users.Text);
+				Label overdue = FormDriver.Find<Label>(summary, "overdueLabel");
+				Assert.True(overdue.Right <= overdue.Parent.Width, "The third column of the statistics is cut off.");
+
+				// An item added from the summary's own link is counted while the summary stays in view.
+				ItemTests.ClickLink(FormDriver.Find<LinkLabel>(summary, "newItemLinkLabel"));
+				driver.Pump(() => items.Text == "2 Collection Item(s).");
 
 				ItemTests.ClickLink(FormDriver.Find<LinkLabel>(summary, "toDosLinkLabel"));
 				Assert.False(summary.Visible);
