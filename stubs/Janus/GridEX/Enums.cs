@@ -29,6 +29,8 @@ namespace Janus.Windows.GridEX
 
 	public enum SortOrder { Ascending, Descending }
 
+	public enum SelectionMode { SingleSelection, MultipleSelection }
+
 	/// <summary>
 	/// Part of the grid under a point. Row and Records both name the record rows, as the two
 	/// callers that scroll while dragging use them. Outside both, HitTest gives default(GridArea).

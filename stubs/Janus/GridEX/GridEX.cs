@@ -103,7 +103,7 @@ namespace Janus.Windows.GridEX
 			AllowUserToResizeRows = false;
 			ReadOnly = true;
 			RowHeadersVisible = false;
-			SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			base.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			MultiSelect = false;
 			BackgroundColor = SystemColors.Window;
 			FocusCellFormatStyle = new GridEXFormatStyle();
@@ -218,6 +218,13 @@ namespace Janus.Windows.GridEX
 				tabKeyBehavior = value;
 				StandardTab = value != TabKeyBehavior.NextCell;
 			}
+		}
+
+		/// <summary>MultipleSelection lets the user select several rows (Ctrl or Shift); SelectedItems lists them.</summary>
+		public new SelectionMode SelectionMode
+		{
+			get { return MultiSelect ? SelectionMode.MultipleSelection : SelectionMode.SingleSelection; }
+			set { MultiSelect = value == SelectionMode.MultipleSelection; }
 		}
 
 		public InheritableBoolean AllowEdit { get; set; }
@@ -695,13 +702,15 @@ namespace Janus.Windows.GridEX
 			return GetRows().Where(r => r.IsChecked).ToArray();
 		}
 
-		/// <summary>The selected rows (the current row).</summary>
+		/// <summary>The selected rows in grid order; with single selection, or none selected, the current row.</summary>
 		public GridEXSelectedItem[] SelectedItems
 		{
 			get
 			{
 				int row = Row;
-				return row < 0 ? new GridEXSelectedItem[0] : new[] { new GridEXSelectedItem { Position = row } };
+				int[] positions = base.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
+				if (!MultiSelect || positions.Length == 0) positions = row < 0 ? new int[0] : new[] { row };
+				return positions.Select(p => new GridEXSelectedItem { Position = p }).ToArray();
 			}
 		}
 
@@ -834,6 +843,20 @@ namespace Janus.Windows.GridEX
 			GridEXColumn column = e.Column.Tag as GridEXColumn;
 			if (column != null && !fitting && !settingColumns) column.Width = e.Column.Width;
 			FitColumns();
+		}
+
+		/// <summary>
+		/// Ctrl+click adds the row to the selection or takes it out (Mono's grid makes the clicked
+		/// row current, which selects it alone, before it toggles the row).
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			DataGridViewRow[] kept = MultiSelect && e.Button == MouseButtons.Left && (ModifierKeys & Keys.Control) != 0 ? base.SelectedRows.Cast<DataGridViewRow>().ToArray() : null;
+			base.OnMouseDown(e);
+			int index = base.HitTest(e.X, e.Y).RowIndex;
+			if (kept == null || index < 0) return;
+			foreach (DataGridViewRow row in kept) row.Selected = true;
+			base.Rows[index].Selected = !kept.Contains(base.Rows[index]);
 		}
 
 		protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
