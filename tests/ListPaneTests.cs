@@ -229,7 +229,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B3_TheColumnsAndTheAToZGroupSavedOnExitComeBackWhenTheListOpensAgain()
+		public void B3_AColumnChosenFromTheHeadersAndTheAToZGroupSavedOnExitComeBackWhenTheListOpensAgain()
 		{
 			// The list keeps its layout and filters in the personal settings folder: other tests
 			// get those files back as they were.
@@ -238,7 +238,18 @@ namespace LE.Tests
 			byte[][] before = files.Select(f => System.IO.File.Exists(folder + "/" + f) ? System.IO.File.ReadAllBytes(folder + "/" + f) : null).ToArray();
 			try
 			{
-				list.CollectionView.Grid.RootTable.Columns["Summary"].Visible = true;
+				// a right-click on the column headers offers the item fields to tick
+				using (FormDriver driver = new FormDriver(form =>
+				{
+					CheckedListBox fields = FormDriver.AllControls(form).OfType<CheckedListBox>().Single();
+					fields.SetItemChecked(fields.Items.IndexOf("Summary"), true);
+					form.AcceptButton.PerformClick();
+				}))
+				{
+					ItemTests.Raise(list.CollectionView.Grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+					Assert.Equal(0, driver.Pending);
+				}
+				Assert.True(list.CollectionView.Data.Tables[0].Columns.Contains("Summary"));
 				FormDriver.Click(list, "filterCDButton");
 
 				list.Save();

@@ -34,6 +34,7 @@ namespace LE
 		private const string QUERY_REMOVEITEMS = "Are you sure you want to remove the {0} selected item(s)?";
 		private const string TEXT_CHOOSEMEDIA = "Choose the media type of the new item:";
 		private const string TEXT_CHOOSETEMPLATE = "Choose the template for the new item:";
+		private const string TEXT_CHOOSECOLUMNS = "Tick the item fields to show as columns:";
 
 		/// <summary>
 		/// The side panes; None hides the pane area.
@@ -168,6 +169,7 @@ namespace LE
 			this.grid.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.grid_FormattingRow);
 			this.grid.RowDrag += new Janus.Windows.GridEX.RowDragEventHandler(this.grid_RowDrag);
 			this.grid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grid_KeyDown);
+			this.grid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.grid_MouseUp);
 			// 
 			// headerPanel
 			// 
@@ -803,6 +805,15 @@ namespace LE
 			if (e.KeyCode == Keys.Delete) Remove();
 		}
 
+		/// <summary>
+		/// A right-click on the column headers lets the user choose the columns.
+		/// </summary>
+		private void grid_MouseUp(object sender, MouseEventArgs e)
+		{
+			if (!viewAsSimpleList && e.Button == MouseButtons.Right && grid.HitTest(e.X, e.Y) == GridArea.ColumnHeader)
+				ChooseColumns();
+		}
+
 		private void grid_SelectionChanged(object sender, EventArgs e)
 		{
 			UpdatePane();
@@ -1261,13 +1272,32 @@ namespace LE
 		}
 
 		/// <summary>
-		/// Asks the user to pick one of the texts; returns its index, or -1 on cancel.
+		/// Lets the user tick the item fields that the list shows as columns, and reads the items
+		/// again with them. Title stays, as CanRemoveColumn keeps it.
 		/// </summary>
-		private int PickFromList(string question, List<string> texts)
+		private void ChooseColumns()
+		{
+			List<GridEXColumn> columns = new List<GridEXColumn>();
+			foreach (GridEXColumn column in grid.RootTable.Columns)
+				if (column.ShowInFieldChooser) columns.Add(column);
+			bool[] ticks = columns.ConvertAll(c => c.Visible).ToArray();
+			if (PickFromList(TEXT_CHOOSECOLUMNS, columns.ConvertAll(c => c.Caption), ticks) == -1) return;
+			for (int i = 0; i < columns.Count; i++)
+				if (ticks[i] || collectionView.CanRemoveColumn(columns[i]))
+					columns[i].Visible = ticks[i];
+			Refresh();
+			collectionView.ListOfColumnsChanged();
+		}
+
+		/// <summary>
+		/// Asks the user to pick one of the texts; returns its index, or -1 on cancel. With ticks,
+		/// the texts are a check list that starts with those ticks and gives them back on OK.
+		/// </summary>
+		private int PickFromList(string question, List<string> texts, bool[] ticks = null)
 		{
 			using (Form form = new Form())
 			using (Label label = new Label())
-			using (ListBox listBox = new ListBox())
+			using (ListBox listBox = (ticks == null) ? new ListBox() : new CheckedListBox { CheckOnClick = true })
 			using (Button okButton = new Button())
 			using (Button cancelButton = new Button())
 			{
@@ -1284,7 +1314,8 @@ namespace LE
 				listBox.SetBounds(10, 32, 300, 170);
 				listBox.Items.AddRange(texts.ToArray());
 				if (texts.Count > 0) listBox.SelectedIndex = 0;
-				listBox.DoubleClick += delegate { form.DialogResult = DialogResult.OK; };
+				for (int i = 0; ticks != null && i < ticks.Length; i++) ((CheckedListBox)listBox).SetItemChecked(i, ticks[i]);
+				if (ticks == null) listBox.DoubleClick += delegate { form.DialogResult = DialogResult.OK; };
 				okButton.SetBounds(154, 214, 75, 25);
 				okButton.Text = "OK";
 				okButton.DialogResult = DialogResult.OK;
@@ -1296,6 +1327,7 @@ namespace LE
 				form.CancelButton = cancelButton;
 
 				if (form.ShowDialog(ParentForm) != DialogResult.OK) return -1;
+				for (int i = 0; ticks != null && i < ticks.Length; i++) ticks[i] = ((CheckedListBox)listBox).GetItemChecked(i);
 				return listBox.SelectedIndex;
 			}
 		}
