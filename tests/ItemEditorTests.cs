@@ -84,22 +84,26 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B7_RemoveDeletesTheSelectedItemAfterAsking()
+		public void B7_RemoveDeletesTheSelectedItemsAfterAsking()
 		{
 			int kept = ItemTests.NewItem(Media.MediaTypes.PRINT, "Kept");
 			int removed = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Removed");
+			int alsoRemoved = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Also removed");
 			list.Refresh();
-			ItemTests.Tick(list, removed);
+			// the rows selected as Ctrl+click selects them
+			ItemTests.Select(list, removed);
+			ItemTests.Grid(list).Rows[Array.IndexOf(ItemTests.IDs(list), alsoRemoved)].Selected = true;
 
 			using (FormDriver driver = new FormDriver(FormDriver.Answer(DialogResult.Yes)))
 			{
 				list.Remove();
 				Assert.Equal(0, driver.Pending);
-				Assert.Contains("remove the 1 selected item", driver.Seen[0]);
+				Assert.Contains("remove the 2 selected item", driver.Seen[0]);
 			}
 
 			Assert.Equal(new[] { kept }, ItemTests.IDs(list));
 			Assert.Equal("", ItemTests.MediaOf(removed));
+			Assert.Equal("", ItemTests.MediaOf(alsoRemoved));
 		}
 
 		[Fact]

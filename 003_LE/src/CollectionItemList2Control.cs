@@ -170,6 +170,7 @@ namespace LE
 			this.grid.RowDrag += new Janus.Windows.GridEX.RowDragEventHandler(this.grid_RowDrag);
 			this.grid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grid_KeyDown);
 			this.grid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.grid_MouseUp);
+			this.grid.SelectionMode = Janus.Windows.GridEX.SelectionMode.MultipleSelection;
 			// 
 			// headerPanel
 			// 
@@ -1050,7 +1051,8 @@ namespace LE
 		}
 
 		/// <summary>
-		/// Removes the selected items after asking; items that cannot go are reported.
+		/// Removes the ticked items, else the selected ones, after asking; items that cannot go
+		/// are reported.
 		/// </summary>
 		public void Remove()
 		{
@@ -1060,6 +1062,9 @@ namespace LE
 				return;
 			}
 			List<int> IDs = UI.GetListOfSelectedGridRowsIDs(grid);
+			if (IDs.Count < 1)
+				foreach (GridEXSelectedItem selected in grid.SelectedItems)
+					IDs.Add(Convert.ToInt32(grid.GetRow(selected.Position).Cells["ID"].Value));
 			if (IDs.Count < 1)
 			{
 				UI.ShowMessageDialog(ERROR_NOITEMSELECTED);
