@@ -284,13 +284,29 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B5_AnItemAddedFromATemplateStartsWithTheTemplatesFields()
+		public void B5_ATemplateMadeWhenThereIsNoneGivesTheNewItemsFromItTheirFields()
 		{
-			int template = ItemTests.NewItem(Media.MediaTypes.PRINT, "Paperback", "Summary", "A standard paperback.", "IsTemplate", "True");
+			string print = new Media(Media.MediaTypes.PRINT).CustomName;
 			string summary = null;
+			using (FormDriver driver = new FormDriver(
+				form => ItemTests.Pick(form, print),
+				FormDriver.Answer(DialogResult.Yes),
+				form =>
+				{
+					ItemTests.Field(form, "Title").Text = "Paperback";
+					ItemTests.Field(form, "Summary").Text = "A standard paperback.";
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				FormDriver.Answer(DialogResult.Yes)))
+			{
+				list.Add(true);
+				Assert.Equal(0, driver.Pending);
+				Assert.Contains("make one now", driver.Seen[1]);
+			}
+			Assert.Empty(ItemTests.IDs(list));
 
 			using (FormDriver driver = new FormDriver(
-				form => ItemTests.Pick(form, new Media(Media.MediaTypes.PRINT).CustomName),
+				form => ItemTests.Pick(form, print),
 				form => ItemTests.Pick(form, "Paperback"),
 				form =>
 				{
@@ -305,10 +321,9 @@ namespace LE.Tests
 			}
 
 			int id = list.SelectedRowID;
-			Assert.NotEqual(template, id);
+			Assert.Equal(new[] { id }, ItemTests.IDs(list));
 			Assert.Equal("Brave New World", ItemTests.Title(id));
 			Assert.Equal("A standard paperback.", summary);
-			Assert.Equal("Paperback", ItemTests.Title(template));
 		}
 
 		[Fact]

@@ -27,7 +27,7 @@ namespace LE
 	{
 		private const string ERROR_NOPERMISSION = "Your membership does not have permission to perform this action.";
 		private const string ERROR_MAXIMUMITEMS = "The maximum number of items has been reached for this edition of the software.";
-		private const string ERROR_NOTEMPLATES = "There are no templates for this media type. A template is made by ticking 'Template' when saving an item.";
+		private const string QUERY_MAKETEMPLATE = "There are no templates for this media type yet. A template holds the values that new items made from it start with.\r\n\r\nDo you want to make one now? It opens in the item editor; when it is saved, choose Create New > From a template again to make items from it.";
 		private const string ERROR_NOITEMSELECTED = "Select an item in the list first.";
 		private const string ERROR_REMOVEFAILED = "This item cannot be removed because of the following reason(s):\r\n\r\n";
 		private const string ERROR_NOPRINTER = "The report cannot be diplayed because no printer is installed on this machine.\r\nIf necessary, add a dummy printer and then retry.";
@@ -896,7 +896,9 @@ namespace LE
 				{
 					if (templates.Count < 1)
 					{
-						UI.ShowMessageDialog(ERROR_NOTEMPLATES);
+						if (UI.ShowQueryDialog(QUERY_MAKETEMPLATE) == DialogResult.Yes)
+							using (CollectionItemForm form = new CollectionItemFactory().GetFormForNewItem(mediaType, -1, false, -1, null, true))
+								if (form != null) form.ShowDialog(ParentForm);
 						return;
 					}
 					List<string> titles = new List<string>();
