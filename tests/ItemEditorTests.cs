@@ -84,22 +84,26 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B7_RemoveDeletesTheSelectedItemAfterAsking()
+		public void B7_RemoveDeletesTheSelectedItemsAfterAsking()
 		{
 			int kept = ItemTests.NewItem(Media.MediaTypes.PRINT, "Kept");
 			int removed = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Removed");
+			int alsoRemoved = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Also removed");
 			list.Refresh();
-			ItemTests.Tick(list, removed);
+			// the rows selected as Ctrl+click selects them
+			ItemTests.Select(list, removed);
+			ItemTests.Grid(list).Rows[Array.IndexOf(ItemTests.IDs(list), alsoRemoved)].Selected = true;
 
 			using (FormDriver driver = new FormDriver(FormDriver.Answer(DialogResult.Yes)))
 			{
 				list.Remove();
 				Assert.Equal(0, driver.Pending);
-				Assert.Contains("remove the 1 selected item", driver.Seen[0]);
+				Assert.Contains("remove the 2 selected item", driver.Seen[0]);
 			}
 
 			Assert.Equal(new[] { kept }, ItemTests.IDs(list));
 			Assert.Equal("", ItemTests.MediaOf(removed));
+			Assert.Equal("", ItemTests.MediaOf(alsoRemoved));
 		}
 
 		[Fact]
@@ -280,13 +284,29 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B5_AnItemAddedFromATemplateStartsWithTheTemplatesFields()
+		public void B5_ATemplateMadeWhenThereIsNoneGivesTheNewItemsFromItTheirFields()
 		{
-			int template = ItemTests.NewItem(Media.MediaTypes.PRINT, "Paperback", "Summary", "A standard paperback.", "IsTemplate", "True");
+			string print = new Media(Media.MediaTypes.PRINT).CustomName;
 			string summary = null;
+			using (FormDriver driver = new FormDriver(
+				form => ItemTests.Pick(form, print),
+				FormDriver.Answer(DialogResult.Yes),
+				form =>
+				{
+					ItemTests.Field(form, "Title").Text = "Paperback";
+					ItemTests.Field(form, "Summary").Text = "A standard paperback.";
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				FormDriver.Answer(DialogResult.Yes)))
+			{
+				list.Add(true);
+				Assert.Equal(0, driver.Pending);
+				Assert.Contains("make one now", driver.Seen[1]);
+			}
+			Assert.Empty(ItemTests.IDs(list));
 
 			using (FormDriver driver = new FormDriver(
-				form => ItemTests.Pick(form, new Media(Media.MediaTypes.PRINT).CustomName),
+				form => ItemTests.Pick(form, print),
 				form => ItemTests.Pick(form, "Paperback"),
 				form =>
 				{
@@ -301,10 +321,9 @@ namespace LE.Tests
 			}
 
 			int id = list.SelectedRowID;
-			Assert.NotEqual(template, id);
+			Assert.Equal(new[] { id }, ItemTests.IDs(list));
 			Assert.Equal("Brave New World", ItemTests.Title(id));
 			Assert.Equal("A standard paperback.", summary);
-			Assert.Equal("Paperback", ItemTests.Title(template));
 		}
 
 		[Fact]
