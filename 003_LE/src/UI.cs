@@ -518,7 +518,11 @@ namespace LE
                     ((ComboBoxControl)control).Control.DataBindings.Clear();
                     ((ComboBoxControl)control).Control.DisplayMember = fieldName;
                     ((ComboBoxControl)control).Control.ValueMember = fieldValueName;
-                    ((ComboBoxControl)control).Control.DataSource = dataObject.DataSet;
+                    // A sorted list is shown through a view of its own: FindRow re-sorts the data
+                    // object's view, and under Mono a combo whose list is reset is left showing the
+                    // list's current entry with no entry selected.
+                    DataView view = dataObject.DataSet as DataView;
+                    ((ComboBoxControl)control).Control.DataSource = view == null ? dataObject.DataSet : new DataView(view.Table, view.RowFilter, view.Sort, view.RowStateFilter);
                     if (targetObject != null)
                     {
                         ((ComboBoxControl)control).Control.DataBindings.Add("SelectedValue",
@@ -833,6 +837,10 @@ namespace LE
                     ArgumentNullException argumentNullException = Log.ArgumentNullException(null, MethodBase.GetCurrentMethod(), "control");
                     throw argumentNullException;
                 }
+                // A lookup field is committed through its inner combo, whose own focus (not its
+                // buttons') marks a pick still in progress.
+                if (control.GetType() == typeof(ComboBoxControl))
+                    control = ((ComboBoxControl)control).Control;
                 // As in SuspendBinding, an invisible control is skipped, so its pending value is
                 // not committed.
                 if (!control.Visible) return;
@@ -852,13 +860,26 @@ namespace LE
                     // manager; the other branches expect the named binding to be present.
                     if(control.DataBindings.Count < 1) return;
                     if(control.DataBindings["SelectedValue"].BindingManagerBase == null) return;
+                    ComboBox comboBox = (ComboBox)control;
+                    // Mono's combo selects no entry as a name is typed into it, so a typed name
+                    // of an entry is taken as that entry.
+                    int typedEntry = comboBox.FindStringExact(comboBox.Text);
+                    if (comboBox.SelectedIndex == -1 && typedEntry != -1)
+                    {
+                        comboBox.SelectedIndex = typedEntry;
+                        WriteBoundValues(comboBox);
+                    }
                     control.DataBindings["SelectedValue"].BindingManagerBase.EndCurrentEdit();
-                }
-                if (control.GetType() == typeof(ComboBoxControl))
-                {
-                    if (((ComboBoxControl)control).Control.DataBindings.Count < 1) return;
-                    if (((ComboBoxControl)control).Control.DataBindings["SelectedValue"].BindingManagerBase == null) return;
-                    ((ComboBoxControl)control).Control.DataBindings["SelectedValue"].BindingManagerBase.EndCurrentEdit();
+                    // Once Mono's manager has ended an edit, it no longer shows the controls a
+                    // value set in code (a removed value, a list dialog's pick), so the combo is
+                    // shown the item's value again, unless it holds a new name typed into it. It is
+                    // read twice, as ClearSelectionForBoundComboControl clears twice: a combo
+                    // cleared while its list is on another entry is first moved to the list's top.
+                    if (comboBox.SelectedIndex != -1 || comboBox.Text == string.Empty)
+                    {
+                        control.DataBindings["SelectedValue"].ReadValue();
+                        control.DataBindings["SelectedValue"].ReadValue();
+                    }
                 }
                 // TEXTBOX-LIKE CONTROLS
                 if (control.GetType() == typeof(TextBox)
@@ -896,7 +917,7 @@ namespace LE
         /// Writes the values of the control's bindings to their data source. As in .NET's pull, a
         /// value that does not parse leaves the source as it was and the control shows it again.
         /// </summary>
-        private static void WriteBoundValues(Control control)
+        internal static void WriteBoundValues(Control control)
         {
             foreach (Binding binding in control.DataBindings)
             {
@@ -1316,6 +1337,7 @@ namespace LE
             }
             // The cleared selection is then committed through the SelectedValue binding when the
             // control, or a wrapper's inner Control, has one.
+            WriteBoundValues(control.GetType() == typeof(ComboBoxControl) ? ((ComboBoxControl)control).Control : control);
             UpdateBoundControl(control);
         }
 
