@@ -203,6 +203,8 @@ namespace LE
 				}
 
 				textBox.Text = fileName;
+				// Mono writes the box's binding only as the focus leaves the box.
+				UI.WriteBoundValues(textBox);
 			}
 		}
 

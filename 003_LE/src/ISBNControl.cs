@@ -127,14 +127,21 @@ namespace LE
 		{
 			string code = Helper.StripDashesFromISBN(isbn10TextBox.Text.Trim());
 			if (!disabled && isbn13TextBox.Text.Trim() == string.Empty && Helper.IsValidISBN10(code))
+			{
 				isbn13TextBox.Text = Helper.ConvertISBN10ToISBN13(code);
+				// Mono writes a box's binding only as the focus leaves that box.
+				UI.WriteBoundValues(isbn13TextBox);
+			}
 		}
 
 		private void isbn13TextBox_Leave(object sender, EventArgs e)
 		{
 			string code = Helper.StripDashesFromISBN(isbn13TextBox.Text.Trim());
 			if (!disabled && isbn10TextBox.Text.Trim() == string.Empty && Helper.IsValidISBN13(code))
+			{
 				isbn10TextBox.Text = Helper.ConvertISBN13ToISBN10(code);
+				UI.WriteBoundValues(isbn10TextBox);
+			}
 		}
 	}
 }

@@ -160,6 +160,8 @@ namespace LE
 			// Half a star per half width: x 0..7 of the first star gives 0.5, 8..15 gives 1.
 			decimal clicked = Math.Min(COUNT_STARS, (decimal)((e.X / (SIZE_STAR / 2)) + 1) / 2);
 			Rating = (clicked == rating) ? 0 : clicked;
+			// The stars take no focus, and Mono writes a binding only as the focus leaves it.
+			UI.WriteBoundValues(this);
 		}
 
 		private void spinEditor_ValueChanged(object sender, EventArgs e)
