@@ -625,6 +625,9 @@ namespace LE
 
             // Call Save on form closing
             Save();
+            // Save leaves DialogResult None when the item fails validation; Mono closes the form
+            // whatever the DialogResult, so the close is cancelled to keep it open.
+            e.Cancel = DialogResult == DialogResult.None;
         }
 
         /// <summary>

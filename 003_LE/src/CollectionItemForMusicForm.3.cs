@@ -192,6 +192,9 @@ namespace LE
                 this.EndEditingLayout();
 
             this.Save();
+            // Save leaves DialogResult None when the item fails validation; Mono closes the form
+            // whatever the DialogResult, so the close is cancelled to keep it open.
+            e.Cancel = this.DialogResult == DialogResult.None;
         }
 
         private void EditorFieldBeginDrag(object sender, DragEventArgs e)

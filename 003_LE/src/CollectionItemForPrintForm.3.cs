@@ -161,6 +161,9 @@ namespace LE
             // Runs on every close, including the Close call from SaveAndClose, which is how that
             // command saves.
             Save();
+            // Save leaves DialogResult None when the item fails validation; Mono closes the form
+            // whatever the DialogResult, so the close is cancelled to keep it open.
+            e.Cancel = DialogResult == DialogResult.None;
         }
 
         private void CollectionItemForPrintForm_Closing(object sender, CancelEventArgs e)
