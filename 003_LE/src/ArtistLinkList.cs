@@ -151,7 +151,7 @@ namespace LE
 			}
 			else
 			{
-				for(int index=originalIndex; index <= newIndex; index++)
+				for(int index=originalIndex; index < newIndex; index++)
 					UpdateItemIndex(index, index-1);
 
 				UpdateItemIndex(originalIndex-1, newIndex-1);

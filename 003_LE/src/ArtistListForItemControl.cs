@@ -655,7 +655,7 @@ namespace LE
         /// <summary>
         /// Refreshes the controls.
         /// </summary>
-        public override void Refresh()
+        public new void Refresh()
         {
 			try
 			{

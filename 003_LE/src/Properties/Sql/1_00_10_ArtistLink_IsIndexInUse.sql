@@ -1,4 +1,4 @@
-/* True when another artist of the item already holds the position. */
+/* True when the position is free: no other artist of the item holds it (ArtistLink.IsIndexValid). */
 CREATE PROCEDURE [dbo].[ArtistLink_IsIndexInUse]
 			@ParentID int,
 			@Type nvarchar(50),
@@ -15,7 +15,7 @@ BEGIN
 	AND IndexInList = @IndexInList
 	AND ArtistID <> @ArtistID
 	IF @Count > 0
-		SET @Result = 1
-	ELSE
 		SET @Result = 0
+	ELSE
+		SET @Result = 1
 END
