@@ -2418,7 +2418,9 @@ BEGIN
 			ArtistID,
 			Details,
 			Rating,
-			[Date]
+			[Date],
+			ISNULL((SELECT dbo.GetFullName([User].LastName, [User].FirstName) FROM [User] WHERE [User].ID = Review.UserID),
+				(SELECT dbo.GetFullName(Artist.LastName, Artist.FirstName) FROM Artist WHERE Artist.ID = Review.ArtistID)) AS Name
 	FROM Review
 	WHERE CollectionItemID = @CollectionItemID
 	ORDER BY [Date] DESC
