@@ -1468,8 +1468,8 @@ namespace LE
 
         /// <summary>
         /// Must run before BeginEditing or ControlSelected, because it sets _parentControl, which
-        /// page refreshes and lookups need. The picker's DisplayMember is built from the query name
-        /// plus ".Name", so the combo shows the Name column of that table in the bound data set.
+        /// page refreshes and lookups need. The picker lists the field table itself and shows its
+        /// Name column (Mono's combo does not follow a "table.column" DisplayMember into a data set).
         /// </summary>
         public void Initialize(TabControl parentControl, DatabaseFieldList columnList)
         {
@@ -1486,8 +1486,8 @@ namespace LE
             // TabControl.
             CONTROL_MAXWIDTH = parentControl.Width;
             selectedControl = null;
-            editorFieldListComboBox.DisplayMember = listOfEditorFields.Query + ".Name";
-            editorFieldListComboBox.DataSource = listOfEditorFields.DataSet;
+            editorFieldListComboBox.DisplayMember = "Name";
+            editorFieldListComboBox.DataSource = listOfEditorFields.Query;
             this.columnList = columnList;
 
             // Spell checking is attached only to the caption box, and only when the user setting
