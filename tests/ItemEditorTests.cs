@@ -404,6 +404,9 @@ namespace LE.Tests
 				form =>
 				{
 					Control artists = ItemTests.ShowField(form, "Artists");
+					ComboBox role = FormDriver.Find<ComboBox>(artists, "artistRolesComboBox");
+					role.Focus();
+					role.SelectedIndex = role.FindStringExact("Editor");
 					FormDriver.Type(artists, "artistNameTextBox", "Virginia Woolf");
 					FormDriver.Click(artists, "insertButton");
 					ItemTests.ClickCommand(form, "SaveAndClose", false);
@@ -419,6 +422,7 @@ namespace LE.Tests
 			using (PrintItem item = new PrintItem(id))
 			{
 				Assert.Equal(1, item.ListOfLinkedArtists.Count);
+				Assert.Equal("Editor", item.ListOfLinkedArtists.GetFieldAsString(0, "Role"));
 				Assert.Contains("Woolf", item.GetFieldAsString("Artists"));
 			}
 		}
@@ -448,6 +452,106 @@ namespace LE.Tests
 				Assert.Equal("0465026567", Helper.StripDashesFromISBN(item.GetFieldAsString("ISBN")));
 				Assert.Equal("9780465026562", Helper.StripDashesFromISBN(item.GetFieldAsString("ISBN13")));
 			}
+		}
+
+		[Fact]
+		public void B39_AnISBN13TypedInTheEditorIsSavedWithItsISBN10()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Mind's I");
+			list.Refresh();
+			string saved = null;
+
+			using (FormDriver driver = new FormDriver(form =>
+			{
+				ISBNControl isbn = FormDriver.Find<ISBNControl>(form, "ISBN");
+				ItemTests.Type(isbn.ISBN13Control, "978-0-465-03091-0");
+				// Tab, as the user leaves the box, then Save in the menu
+				form.SelectNextControl(isbn.ISBN13Control, true, true, true, true);
+				ItemTests.ClickCommand(form, "Save", true);
+				using (PrintItem item = new PrintItem(id)) saved = item.GetFieldAsString("ISBN");
+				ItemTests.ClickCommand(form, "SaveAndClose", false);
+			}))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				Assert.Equal(0, driver.Pending);
+			}
+
+			Assert.Equal("0465030912", Helper.StripDashesFromISBN(saved));
+		}
+
+		[Fact]
+		public void B15_LookupValuesPickedInTheEditorAreSavedAndKeptAndAnEmptyLookupShowsNothing()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Les Misérables");
+			list.Refresh();
+			string country = null;
+
+			using (FormDriver driver = new FormDriver(
+				form =>
+				{
+					// a status picked in its list window, a language picked in its box, two saves
+					FormDriver.Click(FormDriver.Find<ComboBoxControl>(form, "Status"), "editButton");
+					ComboBox language = ((ComboBoxControl)ItemTests.ShowField(form, "Language")).Control;
+					language.Focus();
+					language.SelectedIndex = language.FindStringExact("French");
+					ItemTests.ClickCommand(form, "Save", true);
+					ItemTests.ClickCommand(form, "Save", true);
+					country = FormDriver.Find<ComboBoxControl>(form, "CountryOfPublication").Text;
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				codes =>
+				{
+					ListBox box = FormDriver.Find<ListBox>(codes, "codeListBox");
+					box.SelectedIndex = box.FindStringExact("On order");
+					FormDriver.Invoke(codes, "codeListBox_DoubleClick", codes, EventArgs.Empty);
+				}))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				Assert.Equal(0, driver.Pending);
+			}
+
+			using (PrintItem item = new PrintItem(id))
+			using (Code status = new Code(item.GetFieldAsInt("StatusID")))
+			using (Code language = new Code(item.GetFieldAsInt("LanguageID")))
+			{
+				Assert.Equal("On order", status.GetFieldAsString("Description"));
+				Assert.Equal("French", language.GetFieldAsString("Description"));
+			}
+			Assert.Equal("", country);
+		}
+
+		[Fact]
+		public void B4_SaveAndCloseWithABlankTitleKeepsTheEditorOpenWithWhatWasTyped()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Moanin'");
+			list.Refresh();
+			bool open = false;
+			string summary = null;
+
+			using (FormDriver driver = new FormDriver(
+				form =>
+				{
+					ItemTests.Type(((TextBoxControl)ItemTests.ShowField(form, "Summary")).Control, "Recorded in 1958.");
+					ItemTests.Type(ItemTests.Field(form, "Title").Control, "");
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+					open = form.Visible;
+					summary = ItemTests.Field(form, "Summary").Text;
+					ItemTests.Type(ItemTests.Field(form, "Title").Control, "Moanin'");
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				FormDriver.Answer(DialogResult.Yes),
+				FormDriver.Answer(DialogResult.OK),
+				FormDriver.Answer(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				Assert.Equal(0, driver.Pending);
+				Assert.Contains("Title: Field cannot be blank", driver.Seen[2]);
+			}
+
+			Assert.True(open);
+			Assert.Equal("Recorded in 1958.", summary);
+			using (MusicItem item = new MusicItem(id))
+				Assert.Equal("Recorded in 1958.", item.GetFieldAsString("Summary"));
 		}
 
 		[Fact]

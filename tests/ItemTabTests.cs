@@ -96,30 +96,119 @@ namespace LE.Tests
 			Edit(id, dialog => dialog is ReviewDetailForm ? Answered(() =>
 			{
 				FormDriver.Type(dialog, "detailsTextBox", "Forty minutes of collective improvisation.");
+				FormDriver.Type(dialog, "artistEditBoxControl", "Ralph Gleason");
+				// the third star, clicked on its right half
+				ItemTests.Raise(FormDriver.Find<Control>(dialog, "starsPanel"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 44, 8, 0));
 				FormDriver.Click(dialog, "OKButton");
 			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Reviews"), "addButton"));
 
 			using (ReviewList reviews = new ReviewList(id))
+			{
 				Assert.Equal("Forty minutes of collective improvisation.", reviews.GetFieldAsString(0, "Details"));
+				Assert.Equal(3m, reviews.GetFieldAsDecimal(0, "Rating"));
+				Assert.Equal("Gleason, Ralph", reviews.GetFieldAsString(0, "Name"));
+			}
 		}
 
 		[Fact]
 		public void B29_AnExtraAddedInTheExtrasTabIsLinkedToTheItem()
 		{
-			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Alphaville");
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Treasure Island");
 
 			Edit(id, dialog => dialog is ExtraItemLinkDetailForm ? Answered(() =>
 			{
-				FormDriver.Find<ComboBoxControl>(dialog, "extraItemComboBoxControl").Control.Text = "Trailer";
-				FormDriver.Type(dialog, "descriptionTextBox", "Original 1965 trailer");
+				// the name of a listed extra type, typed into the edit box of Mono's combo
+				ItemTests.Type(FormDriver.Get<TextBox>(FormDriver.Find<ComboBoxControl>(dialog, "extraItemComboBoxControl").Control, "textbox_ctrl"), "Map");
+				FormDriver.Type(dialog, "descriptionTextBox", "Folded map of the island");
 				FormDriver.Click(dialog, "OKButton");
 			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Extras"), "addButton"));
 
 			using (ExtraItemLinkList extras = new ExtraItemLinkList(id))
 			{
-				Assert.Equal("Trailer", extras.GetFieldAsString(0, "Item"));
-				Assert.Equal("Original 1965 trailer", extras.GetFieldAsString(0, "Description"));
+				Assert.Equal("Map", extras.GetFieldAsString(0, "Item"));
+				Assert.Equal("Folded map of the island", extras.GetFieldAsString(0, "Description"));
 			}
+		}
+
+		[Fact]
+		public void B22_AnArtistLinkedThroughTheLinkFormIsSavedAtItsPlaceInTheList()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Invisible Cities");
+
+			Edit(id, dialog => dialog is ArtistLinkDetailForm ? Answered(() =>
+			{
+				FormDriver.Type(dialog, "artistNameTextBox", "Italo Calvino");
+				FormDriver.Type(dialog, "indexTextBox", "1");
+				FormDriver.Click(dialog, "OKButton");
+			}) : null, form => FormDriver.Click(ItemTests.ShowField(form, "Artists"), "addButton"));
+
+			using (ArtistLinkList links = new ArtistLinkList(id, ArtistLink.ArtistTypes.CollectionItem))
+			{
+				Assert.Equal(1, links.Count);
+				Assert.Equal(1, links.GetFieldAsInt(0, "IndexInList"));
+			}
+		}
+
+		[Fact]
+		public void B22_AnArtistDraggedDownTheListTakesThePlaceDroppedOnAndTheOthersMoveUp()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Baron in the Trees");
+			string[] names = { "Ann Alder", "Ben Birch", "Cy Cedar" };
+			for (int index = 0; index < names.Length; index++)
+				using (ArtistLink link = new ArtistLink(Artist.GetOrAddArtist(names[index], "Author", new Media(Media.MediaTypes.PRINT)), id, -1, ArtistLink.ArtistTypes.CollectionItem))
+				{
+					link.SetFieldValue("IndexInList", index + 1);
+					StringList errors = new StringList();
+					Assert.True(link.Save(ref errors), errors.Text);
+				}
+
+			Edit(id, dialog => null, form =>
+			{
+				Control artists = ItemTests.ShowField(form, "Artists");
+				Janus.Windows.GridEX.GridEX grid = FormDriver.Find<Janus.Windows.GridEX.GridEX>(artists, "artistListGrid");
+				// the first row dropped on the last
+				System.Drawing.Rectangle last = grid.GetRowDisplayRectangle(2, true);
+				System.Drawing.Point drop = grid.PointToScreen(new System.Drawing.Point(last.X + 10, last.Y + last.Height / 2));
+				ItemTests.Raise(grid, "OnDragDrop", new DragEventArgs(new System.Windows.Forms.DataObject(grid.GetRow(0).DataRow),
+					0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+			});
+
+			using (ArtistLinkList links = new ArtistLinkList(id, ArtistLink.ArtistTypes.CollectionItem))
+			{
+				var places = Enumerable.Range(0, links.Count).ToDictionary(row => links.GetFieldAsString(row, "LastName"), row => links.GetFieldAsInt(row, "IndexInList"));
+				Assert.Equal(new[] { 3, 1, 2 }, new[] { places["Alder"], places["Birch"], places["Cedar"] });
+			}
+		}
+
+		[Fact]
+		public void B30_ADocumentChosenWithTheBrowseButtonOfItsLinkFormIsLinkedToTheItem()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Contempt");
+			string script = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "script.txt");
+			System.IO.File.WriteAllText(script, "Scene one.");
+
+			Edit(id, dialog =>
+			{
+				if (dialog is DocumentLinkDetailForm)
+					return Answered(() => { FormDriver.Click(FormDriver.Find<Control>(dialog, "documentBrowseControl"), "browseButton"); FormDriver.Click(dialog, "OKButton"); });
+				if (dialog.Text == "Open")
+					return Answered(() =>
+					{
+						// Mono's file dialog: its file name box, then its Open button
+						FormDriver.AllControls(dialog).OfType<ComboBox>().Single(box => box.GetType() == typeof(ComboBox) && box.Text == "").Text = script;
+						FormDriver.AllControls(dialog).OfType<Button>().Single(button => button.Text == "Open").PerformClick();
+					});
+				if (dialog is DocumentLinkCopyQueryForm)
+					return Answered(() => FormDriver.Click(dialog, "OKButton"));
+				return null;
+			}, form => FormDriver.Click(ItemTests.ShowField(form, "Documents"), "addButton"));
+
+			using (DocumentLinkList documents = new DocumentLinkList(id, DocumentLink.DocumentTypes.CollectionItem))
+			{
+				Assert.Equal(1, documents.Count);
+				Assert.EndsWith("script", System.IO.Path.GetFileNameWithoutExtension(documents.GetFieldAsString(0, "DocumentName")));
+			}
+			System.IO.File.Delete(script);
 		}
 
 		[Fact]
@@ -202,11 +291,14 @@ namespace LE.Tests
 			// the template is written on the first save of a layout; until then the editor builds it from its form
 			string original = System.IO.File.Exists(template) ? System.IO.File.ReadAllText(template) : null;
 			System.Drawing.Point moved = System.Drawing.Point.Empty;
+			string[] picker = null;
 			try
 			{
 				Edit(id, dialog => null, form =>
 				{
 					ItemTests.ClickCommand(form, "Design", false);
+					ComboBox fields = FormDriver.Get<ComboBox>(FormDriver.Get<EditorFieldDetailForm>(form, "editorFieldDetailForm"), "editorFieldListComboBox");
+					picker = fields.Items.Cast<object>().Select(fields.GetItemText).ToArray();
 					Control summary = ItemTests.ShowField(form, "Summary");
 					moved = new System.Drawing.Point(summary.Left + 40, summary.Top + 16);
 					System.Drawing.Point drop = summary.Parent.PointToScreen(moved);
@@ -221,6 +313,7 @@ namespace LE.Tests
 					int summary = fields.GetFieldListIndexFromControlName("Summary");
 					Assert.Equal(moved, new System.Drawing.Point(fields.GetFieldAsInt(summary, "Left"), fields.GetFieldAsInt(summary, "Top")));
 				}
+				Assert.Contains("Summary", picker);
 			}
 			finally
 			{
