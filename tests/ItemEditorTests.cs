@@ -735,14 +735,6 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// Ticks the check box of the item's row.
-		/// </summary>
-		internal static void Tick(CollectionItemList2Control list, int id)
-		{
-			Grid(list).GetRow(Array.IndexOf(IDs(list), id)).IsChecked = true;
-		}
-
-		/// <summary>
 		/// Double-clicks the item's row, as the user does.
 		/// </summary>
 		internal static void DoubleClickRow(CollectionItemList2Control list, int id)

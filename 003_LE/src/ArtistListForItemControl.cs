@@ -655,7 +655,7 @@ namespace LE
         /// <summary>
         /// Refreshes the controls.
         /// </summary>
-        public new void Refresh()
+        public override void Refresh()
         {
 			try
 			{
@@ -827,6 +827,9 @@ namespace LE
             string firstName = "";
             string prefix = "";
             if (artistNameTextBox.Text.Trim() == string.Empty) return;
+            // The role is read before the question: under Mono the question disables this
+            // control, whose Refresh then reloads the roles and resets their box.
+            string role = artistRolesComboBox.Text;
             // Confirm that the artist doesn't already exist
             int idArtistFromSelection = Artist.DoesArtistExist(
                 this.artistNameTextBox.Text, ref lastName, ref firstName, ref prefix);
@@ -843,7 +846,7 @@ namespace LE
             // Add the artist if needed and link it with the chosen role.
             listOfLinkedArtists.AddArtistAndLink(
                 artistNameTextBox.Text,
-                artistRolesComboBox.Text,
+                role,
                 mediaTypeOfCollectionItem);
             this.artistNameTextBox.Text = string.Empty;
             // Focus is set both before and after Refresh because Refresh ends by focusing the
