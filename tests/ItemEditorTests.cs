@@ -540,6 +540,36 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void B15_ALanguagePickedFromItsListIsSavedAndShownWhereverTheFocusIs()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Germinal");
+			list.Refresh();
+			string shown = null;
+
+			using (FormDriver driver = new FormDriver(form =>
+			{
+				// picked in the list as Mono's list picks on a click, while the title box holds
+				// the focus, then File > Save
+				ComboBox language = ((ComboBoxControl)ItemTests.ShowField(form, "Language")).Control;
+				ItemTests.Field(form, "Title").Control.Focus();
+				language.SelectedIndex = language.FindStringExact("French");
+				ItemTests.Raise(language, "OnSelectionChangeCommitted", EventArgs.Empty);
+				ItemTests.ClickCommand(form, "Save", true);
+				shown = language.Text;
+				ItemTests.ClickCommand(form, "SaveAndClose", false);
+			}))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				Assert.Equal(0, driver.Pending);
+			}
+
+			using (PrintItem item = new PrintItem(id))
+			using (Code language = new Code(item.GetFieldAsInt("LanguageID")))
+				Assert.Equal("French", language.GetFieldAsString("Description"));
+			Assert.Equal("French", shown);
+		}
+
+		[Fact]
 		public void B4_SaveAndCloseWithABlankTitleKeepsTheEditorOpenWithWhatWasTyped()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Moanin'");
@@ -636,6 +666,41 @@ namespace LE.Tests
 			{
 				Assert.Equal(1, tracks.Count);
 				Assert.Equal("Acknowledgement", tracks.GetFieldAsString(0, "Title"));
+			}
+		}
+
+		[Fact]
+		public void B25_AChaptersTypedTypeAndTypedRatingAreSavedWithIt()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Dubliners");
+			list.Refresh();
+
+			using (FormDriver driver = new FormDriver(
+				form =>
+				{
+					FormDriver.Click(ItemTests.ShowField(form, "Contents"), "addButton");
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				},
+				chapter =>
+				{
+					FormDriver.Type(chapter, "titleTextBox", "The Dead");
+					// the name of a listed type typed into the edit box of Mono's combo, and a
+					// rating typed into the number box
+					ItemTests.Type(FormDriver.Get<TextBox>(FormDriver.Find<ComboBoxControl>(chapter, "typeComboBoxControl").Control, "textbox_ctrl"), "Short story");
+					ItemTests.Type(FormDriver.Get<TextBox>(FormDriver.Find<NumericUpDown>(chapter, "spinEditor"), "txtView"), "4");
+					FormDriver.Click(chapter, "OKButton");
+				},
+				FormDriver.Answer(DialogResult.Yes)))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				Assert.Equal(0, driver.Pending);
+			}
+
+			using (CollectionItemContentList chapters = new CollectionItemContentList(id, new Media(Media.MediaTypes.PRINT)))
+			using (Code type = new Code(chapters.GetFieldAsInt(0, "ContentTypeID")))
+			{
+				Assert.Equal("Short story", type.GetFieldAsString("Description"));
+				Assert.Equal(4m, chapters.GetFieldAsDecimal(0, "Rating"));
 			}
 		}
 	}

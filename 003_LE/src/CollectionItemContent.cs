@@ -544,9 +544,15 @@ namespace LE
 			{
 				// The lookup searches listOfContentTypes, which was built for
 				// mediaTypeOfParentItem, but any new code is created for the mediaType argument
-				// instead.
-				if(listOfContentTypes.FindRow("Description", controlText.Trim()) != -1)
+				// instead. Mono's combo selects no entry as its name is typed, so the whole name of
+				// an entry (FindRow also matches the start of one) sets that entry.
+				int row = listOfContentTypes.FindRow("Description", controlText.Trim());
+				if(row != -1)
+				{
+					if(String.Compare(listOfContentTypes.GetFieldAsString(row, "Description"), controlText.Trim(), true) == 0)
+						SetFieldValue("ContentTypeID", listOfContentTypes.GetFieldAsInt(row, "ID"));
 					return;
+				}
 			}
 			else
 				return;

@@ -5,7 +5,8 @@
  * of the drop-down. AllowEditing lets the user type a new value into the box, which the host then
  * adds to its list; without it a ReadOnly box only offers the listed values. Disabled locks the
  * box and its buttons, while IsDesigning disables them for the layout designer. The inner combo is
- * exposed as Control, and the data binding goes onto it.
+ * exposed as Control, and the data binding goes onto it; a pick from the list is written to the
+ * binding as it is made.
  */
 using System;
 using System.Drawing;
@@ -76,6 +77,7 @@ namespace LE
 			this.comboBox.TabIndex = 0;
 			this.comboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox_KeyDown);
 			this.comboBox.DropDownClosed += new System.EventHandler(this.comboBox_DropDownClosed);
+			this.comboBox.SelectionChangeCommitted += new System.EventHandler(this.comboBox_SelectionChangeCommitted);
 			// 
 			// editButton
 			// 
@@ -238,6 +240,13 @@ namespace LE
 		{
 			if (OnDropDownClosedEvent != null)
 				OnDropDownClosedEvent();
+		}
+
+		private void comboBox_SelectionChangeCommitted(object sender, System.EventArgs e)
+		{
+			// A pick from the list is written at once: Mono writes a binding only as the focus
+			// leaves the box, and a save writes the box only while it holds the focus.
+			UI.WriteBoundValues(comboBox);
 		}
 
 		private void editButton_Click(object sender, System.EventArgs e)

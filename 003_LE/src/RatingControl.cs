@@ -167,7 +167,12 @@ namespace LE
 		private void spinEditor_ValueChanged(object sender, EventArgs e)
 		{
 			if (spinEditor.Value != rating)
+			{
 				Rating = spinEditor.Value;
+				// As with the stars: Mono commits a typed number only after it has written the
+				// control's binding as the focus leaves it.
+				UI.WriteBoundValues(this);
+			}
 		}
 
 		private void spinEditor_KeyDown(object sender, KeyEventArgs e)
