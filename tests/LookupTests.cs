@@ -130,6 +130,39 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void TheMediaTypePickedForANewArtistCharacterOrCodeIsSavedAndASeriesShowsItsOwn()
+		{
+			Media all = new Media("ALL");
+			Func<Form, string, Func<int>, int> addAsPrint = (list, box, selectedID) =>
+			{
+				list.Show();
+				using (new FormDriver(f => { FormDriver.Choose(f, "mediaTypeComboBox", "Print"); FormDriver.Type(f, box, "Gamma"); FormDriver.Click(f, "OKButton"); }))
+					FormDriver.Click(list, "addButton");
+				return selectedID();
+			};
+			int artistID, characterID, codeID;
+			using (ArtistListForm form = new ArtistListForm(-1, all) { CloseOnDoubleClick = false })
+				artistID = addAsPrint(form, "lastNameTextBox", () => form.ID);
+			using (CharacterListForm form = new CharacterListForm(-1, all) { CloseOnDoubleClick = false, AllowMediaTypeChange = true })
+				characterID = addAsPrint(form, "lastNameTextBox", () => form.ID);
+			using (CodeListForm form = new CodeListForm(Code.CodeTypes.Format, -1, all) { CloseOnDoubleClick = false, AllowMediaTypeChange = true })
+				codeID = addAsPrint(form, "descriptionTextBox", () => form.SelectedRowID);
+			CharacterList characters = new CharacterList(all);
+			using (Artist artist = new Artist(artistID))
+			using (Code code = new Code(codeID))
+				Assert.Equal(new[] { print.ID, print.ID, print.ID }, new[] { artist.GetFieldAsInt("MediaTypeID"), characters.GetFieldAsInt(characters.FindRow("ID", characterID), "MediaTypeID"), code.GetFieldAsInt("MediaTypeID") });
+
+			string shown = null;
+			using (SeriesListForm form = new SeriesListForm(-1, print))
+			{
+				form.Show();
+				using (new FormDriver(f => { shown = FormDriver.Find<ComboBox>(f, "mediaTypeComboBox").Text; FormDriver.Click(f, "cancelButton"); }))
+					FormDriver.Click(form, "addButton");
+			}
+			Assert.Equal("Print", shown);
+		}
+
+		[Fact]
 		public void HolidaysAreAddedEditedAndRemovedThroughTheHolidayList()
 		{
 			using (HolidayListForm form = new HolidayListForm())

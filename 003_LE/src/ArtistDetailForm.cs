@@ -457,7 +457,6 @@ namespace LE
 			this.mediaTypeComboBox.Location = new System.Drawing.Point(123, 81);
 			this.mediaTypeComboBox.Name = "mediaTypeComboBox";
 			this.mediaTypeComboBox.Size = new System.Drawing.Size(110, 21);
-			this.mediaTypeComboBox.Sorted = true;
 			this.mediaTypeComboBox.TabIndex = 2;
 			this.mediaTypeComboBox.Leave += new System.EventHandler(this.mediaTypeComboBox_Leave);
 			// 

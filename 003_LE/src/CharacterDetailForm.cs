@@ -277,7 +277,6 @@ namespace LE
             this.mediaTypeComboBox.Location = new System.Drawing.Point(123, 81);
             this.mediaTypeComboBox.Name = "mediaTypeComboBox";
             this.mediaTypeComboBox.Size = new System.Drawing.Size(110, 21);
-            this.mediaTypeComboBox.Sorted = true;
             this.mediaTypeComboBox.TabIndex = 2;
             // 
             // mediaTypeLabel

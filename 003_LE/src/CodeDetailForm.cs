@@ -236,7 +236,6 @@ namespace LE
 			this.mediaTypeComboBox.Location = new System.Drawing.Point(65, 35);
 			this.mediaTypeComboBox.Name = "mediaTypeComboBox";
 			this.mediaTypeComboBox.Size = new System.Drawing.Size(110, 21);
-			this.mediaTypeComboBox.Sorted = true;
 			this.mediaTypeComboBox.TabIndex = 1;
 			// 
 			// mediaTypeLabel
@@ -337,7 +336,7 @@ namespace LE
 			// Creates a list of media types in the media type combo box
 			listOfMediaTypes = new MediaList(true);
 
-			// Binds the media combo box to MediaTypeID member of Code and sorts them by CustomName
+			// Binds the media combo box to MediaTypeID member of Code, showing them by CustomName
 			UI.BindToControl(listOfMediaTypes, "CustomName", "ID", code, "MediaTypeID", mediaTypeComboBox);
 
 			// Binds the description textbox to Description member of Code

@@ -211,7 +211,6 @@ namespace LE
             this.mediaTypeComboBox.Location = new System.Drawing.Point(65, 33);
             this.mediaTypeComboBox.Name = "mediaTypeComboBox";
             this.mediaTypeComboBox.Size = new System.Drawing.Size(110, 21);
-            this.mediaTypeComboBox.Sorted = true;
             this.mediaTypeComboBox.TabIndex = 5;
             // 
             // mediaTypeLabel
