@@ -153,7 +153,8 @@ namespace LE.Tests
 		public void B22_AnArtistDraggedDownTheListTakesThePlaceDroppedOnAndTheOthersMoveUp()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Baron in the Trees");
-			string[] names = { "Ann Alder", "Ben Birch", "Cy Cedar" };
+			// listed by their places, which are not the order of their names
+			string[] names = { "Cy Cedar", "Ann Alder", "Ben Birch" };
 			for (int index = 0; index < names.Length; index++)
 				using (ArtistLink link = new ArtistLink(Artist.GetOrAddArtist(names[index], "Author", new Media(Media.MediaTypes.PRINT)), id, -1, ArtistLink.ArtistTypes.CollectionItem))
 				{
@@ -176,7 +177,7 @@ namespace LE.Tests
 			using (ArtistLinkList links = new ArtistLinkList(id, ArtistLink.ArtistTypes.CollectionItem))
 			{
 				var places = Enumerable.Range(0, links.Count).ToDictionary(row => links.GetFieldAsString(row, "LastName"), row => links.GetFieldAsInt(row, "IndexInList"));
-				Assert.Equal(new[] { 3, 1, 2 }, new[] { places["Alder"], places["Birch"], places["Cedar"] });
+				Assert.Equal(new[] { 1, 2, 3 }, new[] { places["Alder"], places["Birch"], places["Cedar"] });
 			}
 		}
 
@@ -314,6 +315,30 @@ namespace LE.Tests
 					Assert.Equal(moved, new System.Drawing.Point(fields.GetFieldAsInt(summary, "Left"), fields.GetFieldAsInt(summary, "Top")));
 				}
 				Assert.Contains("Summary", picker);
+			}
+			finally
+			{
+				if (original == null)
+					System.IO.File.Delete(template);
+				else
+					System.IO.File.WriteAllText(template, original);
+			}
+		}
+
+		[Fact]
+		public void B36_TheListOfFieldsOpenedWhileDesigningTheMovieEditorClosesWithoutAnError()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Alphaville");
+			string template = (Helper.GetTemplatesFolder() + "\\" + Helper.GetTemplateFileNameForMediaType(Media.MediaTypes.MOVIE) + ".xml").Replace('\\', '/');
+			// closing the editor ends the design and saves its layout
+			string original = System.IO.File.Exists(template) ? System.IO.File.ReadAllText(template) : null;
+			try
+			{
+				Edit(id, dialog => dialog is FieldListForm ? Answered(() => FormDriver.Click(dialog, "doneButton")) : null, form =>
+				{
+					ItemTests.ClickCommand(form, "Design", false);
+					FormDriver.Click(FormDriver.Get<EditorFieldDetailForm>(form, "editorFieldDetailForm"), "editFieldNamesButton");
+				});
 			}
 			finally
 			{

@@ -141,6 +141,9 @@ namespace LE
 			//indexes too large.
 			if(originalIndex > Count || newIndex > Count) return;
 
+			// the indexes are IndexInList values, so the rows are put in that order
+			Sort("IndexInList");
+
 			//copy the item
 			if(originalIndex > newIndex)
 			{

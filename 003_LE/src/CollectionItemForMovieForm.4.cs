@@ -141,8 +141,8 @@ namespace LE
             editorFieldList.AddFieldToList(this.CopyrightDate, "DateOfCopyright");
             editorFieldList.AddFieldToList(this.CountryOfPublication_Label, "CountryOfPublicationID");
             editorFieldList.AddFieldToList(this.CountryOfPublication, "CountryOfPublicationID");
-            editorFieldList.AddFieldToList(this.Region_Label, "VideoRegionID");
-            editorFieldList.AddFieldToList(this.Region, "VideoRegionID");
+            editorFieldList.AddFieldToList(this.Region_Label, "RegionID");
+            editorFieldList.AddFieldToList(this.Region, "RegionID");
             editorFieldList.AddFieldToList(this.Language_Label, "LanguageID");
             editorFieldList.AddFieldToList(this.Language, "LanguageID");
             editorFieldList.AddFieldToList(this.SubTitles, "SubTitles");
