@@ -83,6 +83,38 @@ namespace LE.Tests
 			Assert.False(CollectionItem.IsLocked(id));
 		}
 
+		/// <summary>
+		/// More on the editor's toolbar opens the task panel at the first click, the window growing by the
+		/// panel's width, and closes it at the second.
+		/// </summary>
+		[Theory]
+		[InlineData(Media.MediaTypes.PRINT)]
+		[InlineData(Media.MediaTypes.MUSIC)]
+		[InlineData(Media.MediaTypes.MOVIE)]
+		public void B6_MoreOnTheEditorsToolbarOpensAndClosesTheTaskPanel(string media)
+		{
+			int id = ItemTests.NewItem(media, "Solaris");
+			list.Refresh();
+			int[] widths = null;
+
+			using (FormDriver driver = new FormDriver(form =>
+			{
+				Panel tasks = FormDriver.Find<Panel>(form, "tasksPanel");
+				int width = form.Width;
+				ItemTests.ClickCommand(form, "Expander", false);
+				int opened = form.Width - width, panel = tasks.Width;
+				ItemTests.ClickCommand(form, "Expander", false);
+				widths = new[] { opened, panel, form.Width - width };
+				ItemTests.ClickCommand(form, "SaveAndClose", false);
+			}))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				Assert.Equal(0, driver.Pending);
+			}
+
+			Assert.Equal(new[] { 260, 260, 0 }, widths);
+		}
+
 		[Fact]
 		public void B7_RemoveDeletesTheSelectedItemsAfterAsking()
 		{

@@ -59,6 +59,33 @@ namespace LE.Tests
 			Assert.Equal(expected, new[] { first, second });
 		}
 
+		/// <summary>
+		/// The search pane's barcode button turns a scanned 13-digit barcode into its ISBN-10 while the library
+		/// supports the conversion (Settings, Devices), and leaves it as scanned when the library does not (as
+		/// after the web search's barcode prompt answered Yes with "Do not show this prompt again").
+		/// </summary>
+		[Theory]
+		[InlineData(true, "0306406152")]
+		[InlineData(false, "9780306406157")]
+		public void C2_TheBarcodeButtonTurnsABarcodeIntoItsIsbnWhereTheLibraryConvertsBarcodes(bool convert, string converted)
+		{
+			SearchListControl search = Pane<SearchListControl>(CollectionItemList2Control.Panes.Search);
+			TextBoxControl box = FormDriver.Find<TextBoxControl>(search, "searchTextBox");
+			bool setting = Setting.Global.AutoConvertISBNNumbers;
+			Setting.Global.AutoConvertISBNNumbers = convert;
+			try
+			{
+				box.Text = "9780306406157";
+				FormDriver.Click(search, "barcodeButton");
+			}
+			finally
+			{
+				Setting.Global.AutoConvertISBNNumbers = setting;
+			}
+
+			Assert.Equal(converted, box.Text);
+		}
+
 		[Fact]
 		public void C6_C7_TheAToZBarShowsOneGroupOfTitlesAndClearingTheFiltersShowsAllAgain()
 		{

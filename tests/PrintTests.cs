@@ -70,7 +70,7 @@ namespace LE.Tests
 	}
 
 	// Printing and the report library (jobs G1, G2, G4, G5, G6, G9, G10) on the printer stand-in, through the
-	// catalogue list's print commands, the report list and its wizard, and the print editor's Print command.
+	// catalogue list's print commands, the report list and its wizard, and the print and movie editors' Print command.
 	[Collection(DatabaseCollection.Name)]
 	public class PrintTests : IDisposable, IClassFixture<PrinterFixture>
 	{
@@ -255,18 +255,20 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// The print editor's File > Print, past its printer check, prints the item's details page.
+		/// The print and movie editors' File > Print, past its printer check, prints the item's details page.
 		/// </summary>
-		[Fact]
-		public void G10_TheEditorsPrintCommandPrintsTheDetailsPage()
+		[Theory]
+		[InlineData(Media.MediaTypes.PRINT, "printDetailsPageForPrintItemCheckBox")]
+		[InlineData(Media.MediaTypes.MOVIE, "movieDetailsPageForMovieItemCheckBox")]
+		public void G10_TheEditorsPrintCommandPrintsTheDetailsPage(string media, string detailsPage)
 		{
-			int id = ReportTests.AddBook("Parable of the Talents", "PT-1998");
+			int id = ItemTests.NewItem(media, "Parable of the Talents");
 			string[] before = printer.Jobs();
 
-			using (CollectionItemForPrintForm editor = new CollectionItemForPrintForm(id))
+			using (CollectionItemForm editor = new CollectionItemFactory().GetFormForItem(id))
 			using (FormDriver driver = new FormDriver(report =>
 			{
-				FormDriver.Find<CheckBox>(report, "printDetailsPageForPrintItemCheckBox").Checked = true;
+				FormDriver.Find<CheckBox>(report, detailsPage).Checked = true;
 				FormDriver.Find<RadioButton>(report, "printDirectRadioButton").Checked = true;
 				FormDriver.Click(report, "printButton");
 				report.Close();

@@ -765,7 +765,6 @@ namespace LE
 			// 
 			// Print
 			// 
-			this.Print.Enabled = Janus.Windows.UI.InheritableBoolean.False;
 			this.Print.ImageIndex = 3;
 			this.Print.Key = "Print";
 			this.Print.Name = "Print";

@@ -745,11 +745,12 @@ namespace LE
         /// Toggles the task panel by its width and resizes the form to keep it centred. Opening
         /// adds 260 pixels of width and moves Left back by 130, so a form at Left 400 and Width 800
         /// becomes Left 270 and Width 1060, growing 130 on each side. Closing reverses both steps
-        /// exactly.
+        /// exactly. Under Mono the collapsed panel reads 1 pixel wide once shown (an X window is never
+        /// narrower), so only a wider panel counts as open.
         /// </summary>
         private void Expander_Click(object sender, Janus.Windows.UI.CommandBars.CommandEventArgs e)
         {
-            if (tasksPanel.Width > 0)
+            if (tasksPanel.Width > 1)
             {
                 tasksPanel.Width = 0;
                 this.Width -= 260;

@@ -289,8 +289,9 @@ namespace LE
         {
             // Hides or shows the 260-pixel task panel and moves Left by half that width, so the
             // window keeps its centre. Example: width 900 at left 100 (centre 550) becomes width
-            // 640 at left 230 (centre 550).
-            if (this.tasksPanel.Width > 0)
+            // 640 at left 230 (centre 550). Under Mono the collapsed panel reads 1 pixel wide once
+            // shown, so only a wider one counts as open.
+            if (this.tasksPanel.Width > 1)
             {
                 this.tasksPanel.Width = 0;
                 this.Width -= 260;

@@ -271,8 +271,9 @@ namespace LE
             // Toggles the task panel between 0 and 260 pixels and changes the form width by the
             // same 260, so the tab area keeps its size. Left moves by half that amount to keep the
             // form centred. For example, an 800-wide form at Left 100 has its centre at 500, and
-            // after collapsing it is 540 wide at Left 230, with its centre still at 500.
-            if (tasksPanel.Width > 0)
+            // after collapsing it is 540 wide at Left 230, with its centre still at 500. Under Mono
+            // the collapsed panel reads 1 pixel wide once shown, so only a wider one counts as open.
+            if (tasksPanel.Width > 1)
             {
                 tasksPanel.Width = 0;
                 this.Width = this.Width - 260;
