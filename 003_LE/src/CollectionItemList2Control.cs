@@ -945,6 +945,11 @@ namespace LE
 				UI.ShowErrorDialog(ERROR_NOPERMISSION);
 				return;
 			}
+			if (License.IsMaximumNoOfCollectionItemsExceeded())
+			{
+				UI.ShowErrorDialog(ERROR_MAXIMUMITEMS);
+				return;
+			}
 			Media mediaType = GetMediaTypeForNewItem();
 			if (mediaType == null) return;
 
@@ -1126,6 +1131,11 @@ namespace LE
 				UI.ShowErrorDialog(ERROR_NOPERMISSION);
 				return;
 			}
+			if (License.IsMaximumNoOfCollectionItemsExceeded())
+			{
+				UI.ShowErrorDialog(ERROR_MAXIMUMITEMS);
+				return;
+			}
 			Media mediaType = GetMediaTypeForNewItem();
 			if (mediaType == null) return;
 
@@ -1143,6 +1153,11 @@ namespace LE
 			if (!CollectionItem.CanAdd())
 			{
 				UI.ShowErrorDialog(ERROR_NOPERMISSION);
+				return;
+			}
+			if (License.IsMaximumNoOfCollectionItemsExceeded())
+			{
+				UI.ShowErrorDialog(ERROR_MAXIMUMITEMS);
 				return;
 			}
 			bool isDirty;

@@ -1146,6 +1146,11 @@ namespace LE
     /// </summary>
     private void ScanCD()
     {
+      if (License.IsMaximumNoOfCollectionItemsExceeded())
+      {
+        UI.ShowErrorDialog(License.ERROR_FEATUREMAXIMUMVALUE);
+        return;
+      }
       string cdRomDriveLetter = Setting.User.CDRomDriveLetter;
       if (cdRomDriveLetter.Trim() == string.Empty)
       {
