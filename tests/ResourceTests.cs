@@ -101,9 +101,10 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// The dialogs whose foot was cut off (issue 26) show every control above their bottom edge,
-		/// at the size they open with under Mono: the tour, the questionnaire, the machine list, a
-		/// field, the series list, the export wizard's first page and the label wizard's settings page.
+		/// The dialogs whose foot was cut off (issues 26 and 30) show every control above their bottom
+		/// edge, at the size they open with under Mono: the tour, the questionnaire, the machine list, a
+		/// field, the series list, the export wizard's first page, the label and custom report wizards'
+		/// settings pages, the item reports, the Book Collection import and the artist link.
 		/// </summary>
 		[Fact]
 		public void TheDialogsShowTheirControlsInsideTheirWindow()
@@ -115,11 +116,13 @@ namespace LE.Tests
 			using (new FormDriver(dialog => DialogResult.Cancel))
 				foreach (Func<Form> open in new Func<Form>[] { () => new WalkthroughForm(), () => new QuestionnaireForm(),
 					() => new RegistrationListForm(), () => new FieldDetailForm(field), () => new SeriesListForm(-1, print),
-					() => new DelimitedFileExportForm(print, new Janus.Windows.GridEX.GridEX()), () => new NewLabelReport(print) })
+					() => new DelimitedFileExportForm(print, new Janus.Windows.GridEX.GridEX()), () => new NewLabelReport(print),
+					() => new CollectionItemReportForm(print, -1), () => new NewReportForm(print), () => new BookCollectionImportForm(),
+					() => new ArtistLinkDetailForm(-1, -1, ArtistLink.ArtistTypes.CollectionItem, print) })
 					using (Form form = open())
 					{
 						form.Show();
-						if (form is NewLabelReport)
+						if (form is NewLabelReport || form is NewReportForm)
 						{
 							FormDriver.Find<Control>(form, "nameOfReportTextBox").Text = "Labels";
 							FormDriver.Click(form, "nextButton");

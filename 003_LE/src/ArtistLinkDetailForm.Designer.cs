@@ -242,7 +242,6 @@ namespace LE {
       this.AutoScaleDimensions = new System.Drawing.SizeF( 7F, 13F );
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size( 295, 262 );
-      this.ControlBox = false;
       this.Controls.Add( this.label2 );
       this.Controls.Add( this.label1 );
       this.Controls.Add( this.indexOrderLabel );
@@ -267,6 +266,9 @@ namespace LE {
       this.ShowInTaskbar = false;
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
       this.Text = "ArtistLinkDetailForm";
+      // Set after Text: Mono sizes a form with neither control box nor text without a caption,
+      // and keeps that size when the text brings the caption back.
+      this.ControlBox = false;
       ( (System.ComponentModel.ISupportInitialize)( this.headerPictureBox ) ).EndInit();
       this.ResumeLayout( false );
       this.PerformLayout();

@@ -474,7 +474,7 @@ namespace LE
                 this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
                 this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
                 this.CancelButton = this.doneButton;
-                this.ClientSize = new System.Drawing.Size(1028, 746);
+                this.ClientSize = new System.Drawing.Size(531, 437);
                 this.Controls.Add(this.progressPanel);
                 this.Controls.Add(this.footerPanel);
                 this.Controls.Add(this.selectFilePanel);
@@ -644,10 +644,6 @@ namespace LE
                     //
                     UI.BindToControl(this.bookCollectionImport.ListOfCollections, "Name", "ID", null, string.Empty, this.collectionListComboBox);
 
-                    //
-                    // dialog shows file selection page
-                    //
-                    this.Size = new System.Drawing.Size(537, 462);
                     //
                     // hideshow panels
                     //

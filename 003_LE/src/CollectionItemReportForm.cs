@@ -225,14 +225,10 @@ namespace LE
             // display busy
             UI.ShowBusy(true);
 
-            // set initial form size
-            this.Size = new System.Drawing.Size(506, 404);
-
             // hide panels
             this.printItemPanel.Visible = false;
             // All three panels are moved to the same point, replacing their separate designer
-            // positions, so the single visible panel always sits in the same place; the smaller
-            // Size set above hides the area where the designer spread them out.
+            // positions, so the single visible panel always sits in the same place.
             this.printItemPanel.Location = new System.Drawing.Point(59, 53);
             this.musicItemPanel.Visible = false;
             this.musicItemPanel.Location = new System.Drawing.Point(59, 53);
@@ -742,9 +738,9 @@ namespace LE
          // 
          this.div1Box.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-         this.div1Box.Location = new System.Drawing.Point(-8, 407);
+         this.div1Box.Location = new System.Drawing.Point(-8, 334);
          this.div1Box.Name = "div1Box";
-         this.div1Box.Size = new System.Drawing.Size(953, 4);
+         this.div1Box.Size = new System.Drawing.Size(516, 4);
          this.div1Box.TabIndex = 120;
          this.div1Box.TabStop = false;
          // 
@@ -1500,7 +1496,7 @@ namespace LE
          // 
          this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
          this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-         this.ClientSize = new System.Drawing.Size(937, 452);
+         this.ClientSize = new System.Drawing.Size(500, 379);
          this.Controls.Add(this.movieItemPanel);
          this.Controls.Add(this.musicItemPanel);
          this.Controls.Add(this.printHeader2Label);

@@ -259,9 +259,6 @@ namespace LE
 				else
 					this.rapidSpell.TextComponents = null;
 
-				// window size
-				this.Size = new System.Drawing.Size(537, 462);
-
 				// panels
 				this.detailsPanel.Visible = false;
 				// The designer places the three panels at different spots, but docking each to
@@ -1496,7 +1493,7 @@ namespace LE
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(1028, 746);
+			this.ClientSize = new System.Drawing.Size(531, 437);
 			this.Controls.Add(this.queryPanel);
 			this.Controls.Add(this.footerPanel);
 			this.Controls.Add(this.settingsPanel);
