@@ -33,12 +33,13 @@ namespace LE.Tests
 			// As a spreadsheet saves it: a header row of field names, values with commas quoted.
 			string file = Path.Combine(folder, "books.csv");
 			File.WriteAllText(file,
-				"Title,Code,Artists,No. of pages,Summary\r\n" +
-				"Kindred,OB-1,Octavia E. Butler,264,\"A woman is pulled back in time, again and again.\"\r\n" +
-				",OB-2,Octavia E. Butler,many,No title here\r\n" +
-				"Dawn,OB-3,Octavia E. Butler,248,First of a trilogy\r\n", new UTF8Encoding(true));
+				"Title,Code,Artists,Categories,No. of pages,Summary\r\n" +
+				"Kindred,OB-1,Octavia E. Butler,,264,\"A woman is pulled back in time, again and again.\"\r\n" +
+				",OB-2,,Science fiction,many,No title here\r\n" +
+				"Dawn,OB-3,Octavia E. Butler,,248,First of a trilogy\r\n", new UTF8Encoding(true));
 
 			string result = null;
+			bool log = false;
 			using (Form window = new Form())
 			using (CollectionItemList2Control list = new CollectionItemList2Control())
 			{
@@ -52,6 +53,7 @@ namespace LE.Tests
 					FormDriver.Click(wizard, "nextButton");
 					FormDriver.Click(wizard, "nextButton");
 					result = FormDriver.Find<Label>(wizard, "importProgress1Label").Text + " " + FormDriver.Find<Label>(wizard, "importProgress2Label").Text;
+					log = FormDriver.Find<LinkLabel>(wizard, "logLinkLabel").Visible;
 					FormDriver.Click(wizard, "doneButton");
 					// Finish closes the wizard; after an error it would stay open and ask to quit.
 					if (wizard.DialogResult == DialogResult.None)
@@ -64,14 +66,17 @@ namespace LE.Tests
 				Assert.Equal(3, list.CollectionView.CountOfItems);
 			}
 
-			// The row whose page count is no number is reported; its other values are imported, and
-			// with no title it keeps the title the program gives a new item.
-			Assert.Equal("The import is complete. 1 row(s) could not be imported.", result);
+			// The row whose page count is no number is in the log, not counted as a row not imported: its
+			// other values are imported (the category of a row without artists too), and with no title it
+			// keeps the title the program gives a new item.
+			Assert.Equal("The import is complete. ", result);
+			Assert.True(log);
 			StringList errors = new StringList();
-			DataTable items = DataObject.OpenQuery("SELECT ID, Title, Code, Artists FROM CollectionItem ORDER BY Code", ref errors);
+			DataTable items = DataObject.OpenQuery("SELECT ID, Title, Code, Artists, Categories FROM CollectionItem ORDER BY Code", ref errors);
 			Assert.Equal(new[] { "OB-1", "OB-2", "OB-3" }, items.Rows.Cast<DataRow>().Select(r => (string)r["Code"]));
 			Assert.Equal(new[] { "Kindred", "New print item...", "Dawn" }, items.Rows.Cast<DataRow>().Select(r => (string)r["Title"]));
 			Assert.Equal("Butler, Octavia E.", (string)items.Rows[0]["Artists"]);
+			Assert.Equal("Science fiction", items.Rows[1]["Categories"].ToString());
 			using (PrintItem kindred = new PrintItem((int)items.Rows[0]["ID"]))
 			{
 				Assert.Equal(264, kindred.GetFieldAsInt("NoOfPages"));

@@ -267,6 +267,38 @@ namespace LE.Tests
 			}
 		}
 
+		/// <summary>
+		/// Help > Welsatro hands the community portal's address to the desktop's opener, as the toolbar's
+		/// Welsatro button does (an opener of that name first on PATH records what it was given).
+		/// </summary>
+		[Fact]
+		public void A19_HelpWelsatroOpensTheCommunityPortal()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "le-opener-" + Guid.NewGuid().ToString("N"));
+			string opener = Path.Combine(folder, "xdg-open");
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(opener, "#!/bin/sh\necho \"$*\" >> '" + opener + ".txt'\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+			try
+			{
+				using (FormDriver driver = Answering(dialog => DialogResult.OK))
+				using (mainForm main = Start())
+				{
+					ItemTests.ClickCommand(main, "welsatro", true);
+					driver.Pump(() => File.Exists(opener + ".txt") && new FileInfo(opener + ".txt").Length > 0, 5);
+					Assert.Equal("http://www.community-portal.example", File.ReadAllLines(opener + ".txt").First());
+					main.Close();
+				}
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+				Directory.Delete(folder, true);
+			}
+		}
+
 		[Fact]
 		public void A5_A13_AProgramOlderThanItsDatabaseOffersTheUpdateAtTheStartAndTheWeeklyCheckShowsTheUpdateBanner()
 		{

@@ -166,12 +166,13 @@ namespace LE
 			}
 			set
 			{
-				// Setting true has an effect only when the table has an "IsModified" column. It
-				// then writes true into that column of row 0, which is itself a row change, and
-				// sets the refreshed flag. Without that column the assignment does nothing.
+				// Setting true has an effect only when the table has an "IsModified" column and a
+				// row. It then writes true into that column of row 0, which is itself a row change,
+				// and sets the refreshed flag. Without that column or row the assignment does
+				// nothing.
 				if (value)
 				{
-					if (dataSet.Tables[nameOfQuery].Columns.Contains("IsModified"))
+					if (dataSet.Tables[nameOfQuery].Columns.Contains("IsModified") && Count > 0)
 					{
 						this.SetFieldValue("IsModified", true);
 						this.hasBeenRefreshed = true;

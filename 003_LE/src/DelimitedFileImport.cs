@@ -104,6 +104,7 @@ DateTimeFormat=@DATE";
         private StringList listOfTargetFields;
         private StringList listOfDuplicateComparisonFields;
         private List<DelimitedFileImportLogEntry> importLog;
+        private int countOfRowsNotImported;
         private MediaList listOfMediaTypes;
 
         // Events.
@@ -193,6 +194,10 @@ DateTimeFormat=@DATE";
         public List<DelimitedFileImportLogEntry> ImportLog
         {
             get { return importLog; }
+        }
+        public int CountOfRowsNotImported
+        {
+            get { return countOfRowsNotImported; }
         }
         public MediaList ListOfMediaTypes
         {
@@ -580,6 +585,7 @@ DateTimeFormat=@DATE";
             this.isImporting = true;
 
             this.importLog.Clear();
+            this.countOfRowsNotImported = total;
 
             // The mappings are saved before any row is imported, so the next Read of a file with
             // this name restores them even if the import is cancelled.
@@ -628,6 +634,7 @@ DateTimeFormat=@DATE";
                 // Each row gets a fresh error list; a log entry is added only when that list is
                 // not empty, titled with the row's Title value.
                 ImportItem(row, mediaType, ref listOfErrors);
+                this.countOfRowsNotImported--;
 
                 if (listOfErrors.Count() > 0)
                 {

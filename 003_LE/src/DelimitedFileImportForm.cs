@@ -343,11 +343,10 @@ namespace LE
 					this.doneButton.Text = BUTTON_FINISH;
 				}
 
+				if (this.delimitedFileImport.CountOfRowsNotImported > 0)
+					this.importProgress2Label.Text = string.Format(TEXT_IMPORTERRORS, this.delimitedFileImport.CountOfRowsNotImported);
 				if (this.delimitedFileImport.ImportLog.Count > 0)
-				{
-					this.importProgress2Label.Text = string.Format(TEXT_IMPORTERRORS, this.delimitedFileImport.ImportLog.Count);
 					this.logLinkLabel.Visible = true;
-				}
 			}
 			finally
 			{

@@ -2687,6 +2687,7 @@ namespace LE
             // 
             this.welsatro1.Key = "welsatro";
             this.welsatro1.Name = "welsatro1";
+            this.welsatro1.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.welsatro1_Click);
             // 
             // Separator27
             // 
@@ -2815,7 +2816,7 @@ namespace LE
         }
 
         /// <summary>
-        /// Wired to the toolbar's welsatro2 button; it passes a web address to Helper.OpenFile
+        /// Wired to Help > Welsatro and the toolbar's welsatro2 button; it passes a web address to Helper.OpenFile
         /// and needs no permission.
         /// </summary>
         private void welsatro1_Click(object sender, CommandEventArgs e)
