@@ -215,45 +215,18 @@ namespace LE.Tests
 					window.Controls.Add(list);
 					window.Show();
 					list.Open(new Media("PRINT"));
-					using (FormDriver dialogs = new FormDriver(FormDriver.Answer(DialogResult.OK)))
-					{
-						list.Add();
-						Assert.Equal(new[] { License.ERROR_FEATUREMAXIMUMVALUE }, dialogs.Seen);
-					}
-				}
-				Assert.Equal(50, Convert.ToInt32(Query("SELECT COUNT(ID) FROM CollectionItem").Rows[0][0]));
-			}
-			finally
-			{
-				database.Reset();
-			}
-		}
-
-		[Fact]
-		public void TheTrialEditionAtItsLimitRefusesTheImportsAndTheWebSearchesBeforeTheyOpen()
-		{
-			// File > Import (from a file, from Book Collection), Create New > From the web, and the wizard's CD scan.
-			try
-			{
-				database.Reset();
-				int count = Convert.ToInt32(Query("SELECT COUNT(ID) FROM CollectionItem").Rows[0][0]);
-				Query("INSERT INTO CollectionItem (Title, MediaTypeID) SELECT TOP " + (50 - count) + " Name, 2 FROM DatabaseField");
-
-				using (Form window = new Form())
-				using (CollectionItemList2Control list = new CollectionItemList2Control())
-				{
-					window.Controls.Add(list);
-					window.Show();
-					list.Open(new Media("PRINT"));
-					using (FormDriver dialogs = new FormDriver(dialog => DialogResult.Yes))
+					// Add, File > Import (from a file, from Book Collection), Create New > From the web,
+					// and the wizard's CD scan
+					using (FormDriver dialogs = new FormDriver(dialog => DialogResult.OK))
 					using (WebSearchForm search = new WebSearchForm(new Media("MUSIC")))
 					{
+						list.Add();
 						list.ImportFromFile();
 						list.ImportFromBookCollection();
 						list.AddFromWeb(window);
 						search.Show();
 						FormDriver.Invoke(search, "scanCD1LinkLabel_LinkClicked", search, EventArgs.Empty);
-						Assert.Equal(Enumerable.Repeat(License.ERROR_FEATUREMAXIMUMVALUE, 4), dialogs.Seen);
+						Assert.Equal(Enumerable.Repeat(License.ERROR_FEATUREMAXIMUMVALUE, 5), dialogs.Seen);
 					}
 				}
 				Assert.Equal(50, Convert.ToInt32(Query("SELECT COUNT(ID) FROM CollectionItem").Rows[0][0]));
@@ -263,7 +236,7 @@ namespace LE.Tests
 				database.Reset();
 			}
 		}
-	
+
 		[Fact]
 		public void CategoryCodesAreSortedAsNumbersOnlyWhileEveryCodeIsANumber()
 		{

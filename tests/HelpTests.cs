@@ -42,7 +42,7 @@ namespace LE.Tests
 		[Fact]
 		public void K1_TheHelpContentsAndADialogsHelpButtonOpenTheHelpFileInTheViewer()
 		{
-			string opened = Recorder("xchm");
+			string opened = Recorder(folder, "xchm");
 			using (Welcome2Form welcome = new Welcome2Form())
 			{
 				welcome.Show();
@@ -65,7 +65,7 @@ namespace LE.Tests
 		[Fact]
 		public void K2_ALinkToTheProductSiteIsHandedToTheDesktopsOpener()
 		{
-			string opener = Recorder("xdg-open");
+			string opener = Recorder(folder, "xdg-open");
 			using (Welcome2Form welcome = new Welcome2Form())
 			{
 				welcome.Show();
@@ -80,7 +80,7 @@ namespace LE.Tests
 		[Fact]
 		public void K4_TheSupportEmailLinkIsHandedToTheDesktopsOpener()
 		{
-			string opener = Recorder("xdg-open");
+			string opener = Recorder(folder, "xdg-open");
 			using (SupportForm support = new SupportForm())
 			{
 				support.Show();
@@ -90,9 +90,9 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// Writes a program of this name into the test's folder that records its arguments; returns its record.
+		/// Writes a program of this name into the folder that records its arguments; returns its record.
 		/// </summary>
-		private string Recorder(string name)
+		internal static string Recorder(string folder, string name)
 		{
 			string script = Path.Combine(folder, name);
 			string record = script + ".txt";
@@ -105,7 +105,7 @@ namespace LE.Tests
 		/// <summary>
 		/// The first line of the record, once the program started by the code under test has written it.
 		/// </summary>
-		private static string WaitForLine(string record)
+		internal static string WaitForLine(string record)
 		{
 			for (int i = 0; i < 100 && !(File.Exists(record) && new FileInfo(record).Length > 0); i++)
 				Thread.Sleep(50);

@@ -288,12 +288,10 @@ namespace LE.Tests
 		public void B36_AFieldMovedWhileDesigningTheEditorIsSavedInItsTemplate()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Tehanu");
-			string template = (Helper.GetTemplatesFolder() + "\\" + Helper.GetTemplateFileNameForMediaType(Media.MediaTypes.PRINT) + ".xml").Replace('\\', '/');
-			// the template is written on the first save of a layout; until then the editor builds it from its form
-			string original = System.IO.File.Exists(template) ? System.IO.File.ReadAllText(template) : null;
 			System.Drawing.Point moved = System.Drawing.Point.Empty;
 			string[] picker = null;
-			try
+			// the template is written on the first save of a layout; until then the editor builds it from its form
+			KeepingTheTemplate(Media.MediaTypes.PRINT, () =>
 			{
 				Edit(id, dialog => null, form =>
 				{
@@ -315,38 +313,20 @@ namespace LE.Tests
 					Assert.Equal(moved, new System.Drawing.Point(fields.GetFieldAsInt(summary, "Left"), fields.GetFieldAsInt(summary, "Top")));
 				}
 				Assert.Contains("Summary", picker);
-			}
-			finally
-			{
-				if (original == null)
-					System.IO.File.Delete(template);
-				else
-					System.IO.File.WriteAllText(template, original);
-			}
+			});
 		}
 
 		[Fact]
 		public void B36_TheListOfFieldsOpenedWhileDesigningTheMovieEditorClosesWithoutAnError()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Alphaville");
-			string template = (Helper.GetTemplatesFolder() + "\\" + Helper.GetTemplateFileNameForMediaType(Media.MediaTypes.MOVIE) + ".xml").Replace('\\', '/');
 			// closing the editor ends the design and saves its layout
-			string original = System.IO.File.Exists(template) ? System.IO.File.ReadAllText(template) : null;
-			try
-			{
+			KeepingTheTemplate(Media.MediaTypes.MOVIE, () =>
 				Edit(id, dialog => dialog is FieldListForm ? Answered(() => FormDriver.Click(dialog, "doneButton")) : null, form =>
 				{
 					ItemTests.ClickCommand(form, "Design", false);
 					FormDriver.Click(FormDriver.Get<EditorFieldDetailForm>(form, "editorFieldDetailForm"), "editFieldNamesButton");
-				});
-			}
-			finally
-			{
-				if (original == null)
-					System.IO.File.Delete(template);
-				else
-					System.IO.File.WriteAllText(template, original);
-			}
+				}));
 		}
 
 		[Fact]
@@ -365,6 +345,27 @@ namespace LE.Tests
 			{
 				Assert.Equal("7c0a6f09", item.GetFieldAsString("FreeDbID"));
 				Assert.Equal("5c2f1e8a-3d4b-4f6a-9e0d-2b7c8a1f4e35", item.GetFieldAsString("MusicBrainzID"));
+			}
+		}
+
+		/// <summary>
+		/// Runs the user's actions and then puts the media type's editor template back as it was, as
+		/// ending a design saves the layout into it.
+		/// </summary>
+		private static void KeepingTheTemplate(string mediaType, Action act)
+		{
+			string template = (Helper.GetTemplatesFolder() + "\\" + Helper.GetTemplateFileNameForMediaType(mediaType) + ".xml").Replace('\\', '/');
+			string original = System.IO.File.Exists(template) ? System.IO.File.ReadAllText(template) : null;
+			try
+			{
+				act();
+			}
+			finally
+			{
+				if (original == null)
+					System.IO.File.Delete(template);
+				else
+					System.IO.File.WriteAllText(template, original);
 			}
 		}
 

@@ -275,10 +275,8 @@ namespace LE.Tests
 		public void A19_HelpWelsatroOpensTheCommunityPortal()
 		{
 			string folder = Path.Combine(Path.GetTempPath(), "le-opener-" + Guid.NewGuid().ToString("N"));
-			string opener = Path.Combine(folder, "xdg-open");
 			Directory.CreateDirectory(folder);
-			File.WriteAllText(opener, "#!/bin/sh\necho \"$*\" >> '" + opener + ".txt'\n");
-			System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
+			string opener = HelpTests.Recorder(folder, "xdg-open");
 			string path = Environment.GetEnvironmentVariable("PATH");
 			Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
 			try
@@ -287,8 +285,7 @@ namespace LE.Tests
 				using (mainForm main = Start())
 				{
 					ItemTests.ClickCommand(main, "welsatro", true);
-					driver.Pump(() => File.Exists(opener + ".txt") && new FileInfo(opener + ".txt").Length > 0, 5);
-					Assert.Equal("http://www.community-portal.example", File.ReadAllLines(opener + ".txt").First());
+					Assert.Equal("http://www.community-portal.example", HelpTests.WaitForLine(opener));
 					main.Close();
 				}
 			}
