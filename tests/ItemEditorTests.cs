@@ -602,6 +602,41 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void B17_ASeriesPickedForANewMovieIsShownAndSaved()
+		{
+			int seriesID = Series.GetOrAddSeries("The Apu Trilogy", new Media(Media.MediaTypes.MOVIE));
+			string shown = null;
+
+			using (FormDriver driver = new FormDriver(
+				form => ItemTests.Pick(form, new Media(Media.MediaTypes.MOVIE).CustomName),
+				form =>
+				{
+					// a title typed first, a series picked in its list window, then another tab and File > Close
+					ItemTests.Type(ItemTests.Field(form, "Title").Control, "Pather Panchali");
+					ComboBoxControl series = (ComboBoxControl)ItemTests.ShowField(form, "NameOfSeries");
+					FormDriver.Click(series, "editButton");
+					shown = series.Control.Text;
+					ItemTests.ShowField(form, "Publisher");
+					ItemTests.ClickCommand(form, "SaveAndClose", true);
+				},
+				dialog =>
+				{
+					ListBox box = FormDriver.Find<ListBox>(dialog, "seriesListBox");
+					box.SelectedIndex = box.FindStringExact("The Apu Trilogy");
+					FormDriver.Invoke(dialog, "seriesListBox_DoubleClick", dialog, EventArgs.Empty);
+				},
+				FormDriver.Answer(DialogResult.Yes)))
+			{
+				list.Add();
+				Assert.Equal(0, driver.Pending);
+			}
+
+			using (MovieItem item = new MovieItem(list.SelectedRowID))
+				Assert.Equal(seriesID, item.GetFieldAsInt("SeriesID"));
+			Assert.Equal("The Apu Trilogy", shown);
+		}
+
+		[Fact]
 		public void B4_SaveAndCloseWithABlankTitleKeepsTheEditorOpenWithWhatWasTyped()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Moanin'");

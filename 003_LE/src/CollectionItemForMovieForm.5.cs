@@ -578,8 +578,8 @@ namespace LE
         /// <summary>
         /// Opens the series picker for mediaTypeOfItem with the current SeriesID selected. Both the
         /// series and original-series lists are reloaded afterwards, since both draw on the series
-        /// list the picker edits. SeriesID is set only on OK with a row other than -1, and the
-        /// original-series control is then updated.
+        /// list the picker edits. SeriesID is set only on OK with a row other than -1, and both
+        /// series controls are then updated.
         /// </summary>
         private void EditSeries()
         {
@@ -592,6 +592,7 @@ namespace LE
                 RefreshOriginalSeries();
                 if (result == DialogResult.OK && form.SelectedRowID != -1)
                     collectionItem.SetFieldValue("SeriesID", form.SelectedRowID);
+                UpdateSeries();
                 UpdateOriginalSeries();
             }
         }
