@@ -330,6 +330,36 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void B36_AFieldPutOnAnotherPageInItsPropertiesMovesThereAndIsSavedOnIt()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Band of Outsiders");
+			string[] pages = null;
+			string shown = null;
+			KeepingTheTemplate(Media.MediaTypes.MOVIE, () =>
+			{
+				Edit(id, dialog => null, form =>
+				{
+					ItemTests.ClickCommand(form, "Design", false);
+					Control barcode = ItemTests.ShowField(form, "Barcode");
+					ItemTests.Raise(barcode, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 4, 4, 0));
+					EditorFieldDetailForm properties = FormDriver.Get<EditorFieldDetailForm>(form, "editorFieldDetailForm");
+					FormDriver.Choose(properties, "pageComboBox", "Notes");
+					FormDriver.Invoke(properties, "tabComboBox_SelectionChangeCommitted", properties, EventArgs.Empty);
+					shown = barcode.Parent.Text;
+					pages = ((TabControl)barcode.Parent.Parent).TabPages.Cast<TabPage>().Select(page => page.Text).ToArray();
+					ItemTests.ClickCommand(form, "Design", false);
+				});
+
+				using (EditorFieldList fields = new EditorFieldList(Media.MediaTypes.MOVIE))
+				{
+					Assert.True(fields.Open());
+					Assert.Equal("Notes", pages[fields.GetFieldAsInt(fields.GetFieldListIndexFromControlName("Barcode"), "Page")]);
+				}
+			});
+			Assert.Equal("Notes", shown);
+		}
+
+		[Fact]
 		public void B38_TheDiscIDsTypedIntoTheFreeDbFieldAreSavedWithTheMusicItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Olé Coltrane");
