@@ -200,14 +200,20 @@ namespace LE.Tests
 		[Fact]
 		public void TheTrialEditionRefusesAnItemBeyondItsFiftieth()
 		{
+			string folder = Path.Combine(Path.GetTempPath(), "le-limit-" + Guid.NewGuid().ToString("N"));
 			try
 			{
 				database.Reset();
+				ProgramState.Ensure();
 				int count = Convert.ToInt32(Query("SELECT COUNT(ID) FROM CollectionItem").Rows[0][0]);
 				Query("INSERT INTO CollectionItem (Title, MediaTypeID) SELECT TOP " + (49 - count) + " Name, 2 FROM DatabaseField");
 				Assert.False(License.IsMaximumNoOfCollectionItemsExceeded());
-				Query("INSERT INTO CollectionItem (Title, MediaTypeID) VALUES ('Fiftieth', 2)");
-				Assert.True(License.IsMaximumNoOfCollectionItemsExceeded());
+				// Three books in a file, and in a Book Collection whose tables are text files (Jet's text driver reads them)
+				Directory.CreateDirectory(folder);
+				File.WriteAllText(Path.Combine(folder, "limit.csv"), "Title\r\nKindred\r\nDawn\r\nImago\r\n", System.Text.Encoding.UTF8);
+				File.WriteAllText(Path.Combine(folder, "System"), "Version,CollectionName\r\n");
+				File.WriteAllText(Path.Combine(folder, "Book"), "ID,Title,MasterCopyID,CategoryID,FormatID,LanguageID,LocationID,PublisherID,StatusID,AcquiredDate,AcquiredFromID,AcquisitionCost,BarCode,CollectableYN,Edition,FilePath,Height,ISBN,IllustratedYN,InclusionID,LastRead,Notes,PageCount,PrintedYN,Printing,PublishedDate,RatingValue,ReadYN,Reference,ResaleValue,RunningTime,SubTitle,Summary,User1Memo,User1PickID,User1Text,User1YN,User2Memo,User2PickID,User2Text,User2YN,Volume,Website,Width\r\n"
+					+ "1,Kindred,0,0,0,0,0,0,0\r\n2,Dawn,0,0,0,0,0,0,0\r\n3,Imago,0,0,0,0,0,0,0\r\n");
 
 				using (Form window = new Form())
 				using (CollectionItemList2Control list = new CollectionItemList2Control())
@@ -215,18 +221,44 @@ namespace LE.Tests
 					window.Controls.Add(list);
 					window.Show();
 					list.Open(new Media("PRINT"));
-					// Add, File > Import (from a file, from Book Collection), Create New > From the web,
-					// and the wizard's CD scan
-					using (FormDriver dialogs = new FormDriver(dialog => DialogResult.OK))
+					string notImported = null;
+					using (FormDriver dialogs = new FormDriver(dialog =>
+					{
+						if (dialog is DelimitedFileImportForm)
+						{
+							FormDriver.Find<TextBox>(dialog, "importFileTextBox").Text = Path.Combine(folder, "limit.csv");
+							FormDriver.Find<CheckBox>(dialog, "hasHeaderCheckBox").Checked = true;
+							FormDriver.Click(dialog, "nextButton");
+							FormDriver.Click(dialog, "nextButton");
+							notImported = FormDriver.Find<Label>(dialog, "importProgress2Label").Text;
+						}
+						if (dialog is BookCollectionImportForm)
+						{
+							FormDriver.Find<TextBox>(dialog, "importFileTextBox").Text = folder + ";Extended Properties=Text";
+							FormDriver.Click(dialog, "nextButton");
+						}
+						return DialogResult.OK;
+					}))
 					using (WebSearchForm search = new WebSearchForm(new Media("MUSIC")))
 					{
+						// From 49, each import stops at the fiftieth item with the message; the file's other two rows count as not imported
+						list.ImportFromFile();
+						Assert.Equal("2 row(s) could not be imported.", notImported);
+						Assert.True(License.IsMaximumNoOfCollectionItemsExceeded());
+						Query("DELETE FROM CollectionItem WHERE Title = 'Kindred'");
+						list.ImportFromBookCollection();
+						Assert.Equal("Kindred", Query("SELECT Title FROM CollectionItem ORDER BY ID DESC").Rows[0][0]);
+
+						// Add, File > Import (from a file, from Book Collection), Create New > From the web,
+						// and the wizard's CD scan
 						list.Add();
 						list.ImportFromFile();
 						list.ImportFromBookCollection();
 						list.AddFromWeb(window);
 						search.Show();
 						FormDriver.Invoke(search, "scanCD1LinkLabel_LinkClicked", search, EventArgs.Empty);
-						Assert.Equal(Enumerable.Repeat(License.ERROR_FEATUREMAXIMUMVALUE, 5), dialogs.Seen);
+						string limit = License.ERROR_FEATUREMAXIMUMVALUE;
+						Assert.Equal(new[] { "Import Data From File", limit, "Import Data From Book Collection", limit }.Concat(Enumerable.Repeat(limit, 5)), dialogs.Seen);
 					}
 				}
 				Assert.Equal(50, Convert.ToInt32(Query("SELECT COUNT(ID) FROM CollectionItem").Rows[0][0]));
@@ -234,6 +266,8 @@ namespace LE.Tests
 			finally
 			{
 				database.Reset();
+				if (Directory.Exists(folder))
+					Directory.Delete(folder, true);
 			}
 		}
 

@@ -550,6 +550,11 @@ namespace LE
                 // Stops before the next book; books already saved remain in the target.
                 if (this.IsCancelled)
                     break;
+                if (License.IsMaximumNoOfCollectionItemsExceeded())
+                {
+                    UI.ShowErrorDialog(License.ERROR_FEATUREMAXIMUMVALUE);
+                    break;
+                }
 
                 #region Parameter Setting
                 CollectionItemImportObject importObject = new CollectionItemImportObject();

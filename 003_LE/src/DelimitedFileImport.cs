@@ -619,6 +619,12 @@ DateTimeFormat=@DATE";
             // Loop through all the rows.
             foreach (DataRow row in this.data.Rows)
             {
+                if (License.IsMaximumNoOfCollectionItemsExceeded())
+                {
+                    UI.ShowErrorDialog(License.ERROR_FEATUREMAXIMUMVALUE);
+                    break;
+                }
+
                 // Update the progress indicators
                 percent = (int)((float)count / (float)total * (float)100);
                 // percent, computed just above, is the share of rows started: row 3 of 12 gives 3
