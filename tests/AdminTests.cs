@@ -206,7 +206,28 @@ namespace LE.Tests
 				int count = Convert.ToInt32(Query("SELECT COUNT(ID) FROM CollectionItem").Rows[0][0]);
 				Query("INSERT INTO CollectionItem (Title, MediaTypeID) SELECT TOP " + (49 - count) + " Name, 2 FROM DatabaseField");
 				Assert.False(License.IsMaximumNoOfCollectionItemsExceeded());
-				Query("INSERT INTO CollectionItem (Title, MediaTypeID) VALUES ('Fiftieth', 2)");
+				// Create New > From the web at 49, three codes imported automatically: the first is imported,
+				// the second refused once, and a double-click on it refused again.
+				WebSearchTests.EnableSources(new WebHostFixture(), "Amazon(US)");
+				using (FormDriver dialogs = new FormDriver(dialog =>
+				{
+					if (dialog is WebSearchBatchForm)
+						FormDriver.Type(dialog, "codesTextBox", "0140043039 0140043047 0140043055");
+					return DialogResult.OK;
+				}))
+				using (WebSearchForm search = new WebSearchForm(new Media("PRINT")))
+				{
+					search.Show();
+					FormDriver.Invoke(search, "batchCodesLinkLabel_LinkClicked", search, null);
+					FormDriver.Click(search, "nextButton");
+					FormDriver.Click(search, "nextButton");
+					FormDriver.Find<RadioButton>(search, "autoImportRadioButton").Checked = true;
+					FormDriver.Click(search, "nextButton");
+					dialogs.Pump(() => !search.IsSearching);
+					FormDriver.Get<Janus.Windows.GridEX.GridEX>(search, "searchItemDetailGrid").Row = 1;
+					FormDriver.Invoke(search, "searchItemDetailGrid_DoubleClick", search, EventArgs.Empty);
+					Assert.Equal(Enumerable.Repeat(License.ERROR_FEATUREMAXIMUMVALUE, 2), dialogs.Seen.Skip(1));
+				}
 				Assert.True(License.IsMaximumNoOfCollectionItemsExceeded());
 
 				using (Form window = new Form())

@@ -1866,6 +1866,11 @@ namespace LE
           UI.ShowErrorDialog(ERROR_TITLEIMPORTED);
           return;
         }
+        if (License.IsMaximumNoOfCollectionItemsExceeded())
+        {
+          UI.ShowErrorDialog(License.ERROR_FEATUREMAXIMUMVALUE);
+          return;
+        }
 
         string typeName = this.mediaTypeComboBox.Text.ToUpper();
         Media mediaType = new Media(typeName);
@@ -1909,6 +1914,13 @@ namespace LE
         return;
       if (list.Items.Count == 0)
         return;
+      // At the limit the result is refused once, and the rest of the search is left for review.
+      if (License.IsMaximumNoOfCollectionItemsExceeded())
+      {
+        this.reviewBeforeImportRadioButton.Checked = true;
+        UI.ShowErrorDialog(License.ERROR_FEATUREMAXIMUMVALUE);
+        return;
+      }
 
       string typeName = this.mediaTypeComboBox.Text.ToUpper();
       Media mediaType = new Media(typeName);
