@@ -231,7 +231,7 @@ namespace LE.Tests
 					Assert.Equal(Enumerable.Repeat(License.ERROR_FEATUREMAXIMUMVALUE, 2), dialogs.Seen.Skip(1));
 				}
 				Assert.True(License.IsMaximumNoOfCollectionItemsExceeded());
-				// Back to 49 for each of the two imports
+				// Back to 49 before the file import, as again before the Book Collection import
 				Query("DELETE FROM CollectionItem WHERE ID = (SELECT MAX(ID) FROM CollectionItem)");
 				// Three books in a file, and in a Book Collection whose tables are text files (Jet's text driver reads them)
 				Directory.CreateDirectory(folder);
