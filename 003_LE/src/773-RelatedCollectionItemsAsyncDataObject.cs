@@ -39,14 +39,14 @@ else AddParameter("@MembershipRoleID",-1);return base.Refresh();}public void Fet
 (int rowIndex){if(rowIndex > Count)return null;string path=GetFieldAsString(rowIndex,"PictureFilename");if(path == "null"
 )return null;Int32 index=cacheOfCollectionItemThumbnails.GetIndexByParentID(GetFieldAsInt(rowIndex,"CollectionItemID")
 );if(index!=-1)return cacheOfCollectionItemThumbnails[index].GetPicture();if(this.IsBusyFetching)return null;if(fetchPicturesInThreads)
-DoAsyncFetch(rowIndex);else {fetchingForRowIndex=rowIndex;Fetch();}if(cacheOfCollectionItemThumbnails.Count>20)cacheOfCollectionItemThumbnails.Remove(cacheOfCollectionItemThumbnails[0]);
+DoAsyncFetch(rowIndex);else {fetchingForRowIndex=rowIndex;Fetch();}lock(this){if(cacheOfCollectionItemThumbnails.Count>20)cacheOfCollectionItemThumbnails.Remove(cacheOfCollectionItemThumbnails[0]);}
 // Fetch works only on the row stored in fetchingForRowIndex and resets it to -1 afterwards; the
 // caller above returns null even after an inline fetch, so the image appears on its next call, and
 // once the cache holds 21 pictures the oldest is removed, leaving 20.
 return null;}public override void Fetch(){if(fetchingForRowIndex==-1)return;string path=string.Empty;path=QueryForThumbnailPath(fetchingForRowIndex);
 // The picture is loaded before the index is cleared and FetchComplete is signalled, so completion
 // is reported only after the cache is updated.
-if(path=="null"){fetchingForRowIndex=-1;return;}LoadThumbnailIntoCache(fetchingForRowIndex,path);fetchingForRowIndex=-1;
+if(path=="null"||path==string.Empty){fetchingForRowIndex=-1;return;}LoadThumbnailIntoCache(fetchingForRowIndex,path);fetchingForRowIndex=-1;
 FetchComplete();}private string QueryForThumbnailPath(int rowIndex){if(rowIndex>Count)return string.Empty;string path
 =string.Empty;lock(this){path=GetFieldAsString(rowIndex,"PictureFilename");}if(path=="null")return string.Empty;if(path==
 string.Empty){DataObject dobj=new DataObject();try{dobj.AddParameter("@ParentID",GetFieldAsInt(rowIndex,"CollectionItemID"
