@@ -202,7 +202,7 @@ namespace LE
 
             // Does user exist?
             if (User.DoesUserExist(ownerEditBoxControl.Text, ref login, ref password, ref level) == -1)
-                if (UI.ShowQueryDialog("Do you want to create a new user '{0} {1}'? '" + login + "' ?") != DialogResult.Yes)
+                if (UI.ShowQueryDialog("Do you want to create a new user '" + ownerEditBoxControl.Text + "'?") != DialogResult.Yes)
                     return;
 
             // Add the user
