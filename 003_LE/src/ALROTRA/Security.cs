@@ -123,10 +123,10 @@ namespace LE
 				{
 					MembershipRole.Dispose();
 				}
-			}
 
-			// Set the dispose flag to true
-			disposed = true;
+				// Set the dispose flag to true
+				disposed = true;
+			}
 		}
 
 		/// <summary>
@@ -146,8 +146,10 @@ namespace LE
 			// Create the membership role
 			if(user.MembershipRoleID > 0)
 				membershipRole = new MembershipRole(user.MembershipRoleID);
+			else
+				membershipRole = null;
 			
-			// Always returns true; a user with no positive role ID leaves the role as it was.
+			// Always returns true; a user with no positive role ID is left with no role.
 			return true;
 		}
 
