@@ -341,7 +341,10 @@ namespace LE
 					if(series.Save(ref errors))
 						return series.ID;
 					else
+					{
+						series.Remove();
 						return -1;
+					}
 				}
 				else
 				{
