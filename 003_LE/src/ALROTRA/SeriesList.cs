@@ -57,6 +57,7 @@ namespace LE
 		public override bool Open()
 		{
 			// Go to the database and find out data.
+			ClearParameters();
 			AddParameter("@MediaTypeID", typeOfMedia.ID);
 			// Runs the query with the media type ID parameter just added, passing "Name" as the
 			// second argument.
