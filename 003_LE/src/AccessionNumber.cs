@@ -63,8 +63,7 @@ namespace LE
             // @Type, the same upper-case, space-free form that GetNextValue sends.
             string newType = type.ToString().Trim().ToUpper();
             AddParameter("@Type", newType);
-            base.Open("AccessionNumber_GetByType");
-            return true;
+            return base.Open("AccessionNumber_GetByType");
         }
 
         public override bool Validate(ref StringList errorList)
