@@ -440,11 +440,11 @@ namespace LE
             if (Helper.IsDesigning())
                 return;
 
-            // Splits the bar, less two pixels, into fourteen equal integer widths and places the
-            // buttons edge to edge from x = 4 with no gaps. At the designer width of 450 each
-            // button gets 448 / 14 = 32 pixels, so All sits at 4, ab at 36, cd at 68 and yz at
-            // 420.
-            int buttonWidth = (this.explorerBar.Width - 2) / 14;
+            // Splits the bar, less a four-pixel margin on each side, into fourteen equal integer
+            // widths and places the buttons edge to edge from x = 4 with no gaps. At the designer
+            // width of 450 each button gets 442 / 14 = 31 pixels, so All sits at 4, ab at 35, cd
+            // at 66 and yz at 407.
+            int buttonWidth = (this.explorerBar.Width - 8) / 14;
 
             this.filterAllButton.Left = 4;
             this.filterAllButton.Width = buttonWidth;
