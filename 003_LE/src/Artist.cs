@@ -368,7 +368,7 @@ namespace LE
 				data.AddParameter("@MiddleName", GetField("MiddleName"));
 				data.AddParameter("@BirthName", GetField("BirthName"));
 
-				data.AddParameter("@GroupID", GetFieldAsInt("GroupID"));
+				data.AddParameter("@GroupID", GetField("GroupID"));
 				data.AddParameter("@DateOfBirth", GetField("DateOfBirth"));
 				data.AddParameter("@DateOfDeath", GetField("DateOfDeath"));
 				data.AddParameter("@GenderID", GetField("GenderID"));
