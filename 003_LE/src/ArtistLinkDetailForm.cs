@@ -203,7 +203,13 @@ namespace LE
           UI.ShowBusy( false );
         }
 
-        DialogResult = DialogResult.OK;
+        if( listOfErrors.Text.Trim() != string.Empty ) {
+          UI.ShowErrorDialog( "Changes cannot be saved due to errors on this form." + "\r" + "\r" + listOfErrors.Text );
+          DialogResult = DialogResult.None;
+        }
+        else {
+          DialogResult = DialogResult.OK;
+        }
       }
     }
 
@@ -310,6 +316,7 @@ namespace LE
 
     /// Invoke the CodeListForm form so that the user can edit the list of roles.
     private void EditRoles() {
+      bool wasReadOnly = artistRoleComboBoxControl.ReadOnly;
       artistRoleComboBoxControl.ReadOnly = true;
       // The code list editor opens on the link's current RoleID.
       int ID = artistLink.GetFieldAsInt( "RoleID" );
@@ -330,6 +337,7 @@ namespace LE
         UpdateRole();
       }
       finally {
+        artistRoleComboBoxControl.ReadOnly = wasReadOnly;
         if( listForm != null )
           listForm.Dispose();     
       }
