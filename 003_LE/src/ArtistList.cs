@@ -258,9 +258,12 @@ namespace LE
 			DoAsyncFetch(rowIndex);
 
 			// remove old items from cache if it's getting too big...
-			if (this.cacheOfArtistThumbnails.Count > 20)
-				this.cacheOfArtistThumbnails.Remove(
-					this.cacheOfArtistThumbnails[0]);
+			lock(this)
+			{
+				if (this.cacheOfArtistThumbnails.Count > 20)
+					this.cacheOfArtistThumbnails.Remove(
+						this.cacheOfArtistThumbnails[0]);
+			}
 
 			return null;
 		}
@@ -274,7 +277,7 @@ namespace LE
 
 			filenameOfLinkedPicture = QueryForThumbnailPath(fetchingForRowIndex);
 
-			if (filenameOfLinkedPicture == "null")
+			if (filenameOfLinkedPicture == "null" || filenameOfLinkedPicture == string.Empty)
 			{
 				fetchingForRowIndex = -1;
 			}
