@@ -600,7 +600,6 @@ namespace LE
 
 				//Fill the row with a static color
 					e.DrawBackground();
-					e.DrawFocusRectangle();
 
 				//Fill the row with a brushed color
 				if ((e.State &	DrawItemState.Selected) == DrawItemState.Selected && artistListBox.Focused)
@@ -614,6 +613,7 @@ namespace LE
 					else
 						e.Graphics.FillRectangle(windowBrush, e.Bounds);
 				}
+				e.DrawFocusRectangle();
 			
 				// Text and thumbnail are drawn on top of the background filled above, so this call
 				// must stay last.
@@ -758,6 +758,8 @@ namespace LE
 		/// <returns>null</returns>
 		private void DrawList(DrawItemEventArgs e)
 		{
+			System.Drawing.Brush normalTextBrush = new SolidBrush(normalFontColor);
+			System.Drawing.Brush highlightTextBrush = new SolidBrush(highlightFontColor);
 			try
 			{
 				//new variables
@@ -787,15 +789,15 @@ namespace LE
 					{
 						bounds1 = new Rectangle(e.Bounds.Left + 2, e.Bounds.Top + 2, e.Bounds.Right, e.Bounds.Top + 30);  
 						subDetails = Helper.GetTrimmedString(subDetails, 10, true) + ":";
-						e.Graphics.DrawString(subDetails, regularFont, new SolidBrush(highlightFontColor), bounds1);
+						e.Graphics.DrawString(subDetails, regularFont, highlightTextBrush, bounds1);
 						sizeOfSubDetail = e.Graphics.MeasureString(subDetails, regularFont);
 					}
 
 					bounds2 = new Rectangle(e.Bounds.Left + 2 + (int)sizeOfSubDetail.Width, e.Bounds.Top + 2, e.Bounds.Right, e.Bounds.Top + 30); 
 					details = listOfArtists.GetFullName(e.Index);
 					details = Helper.GetTrimmedString(details, 45, true);
-					if (viewType == 0) e.Graphics.DrawString(details, regularFont, new SolidBrush(normalFontColor), bounds2);
-					if (viewType == 1) e.Graphics.DrawString(details, boldFont, new SolidBrush(normalFontColor), bounds2);
+					if (viewType == 0) e.Graphics.DrawString(details, regularFont, normalTextBrush, bounds2);
+					if (viewType == 1) e.Graphics.DrawString(details, boldFont, normalTextBrush, bounds2);
 				}
 
 				if (viewType == 1)
@@ -803,14 +805,14 @@ namespace LE
 					bounds3 = new Rectangle(e.Bounds.Left + 2 + (int)sizeOfSubDetail.Width, e.Bounds.Top + 18, e.Bounds.Right, e.Bounds.Top + 28); 
 					role = listOfArtists.GetFieldAsString(e.Index, "Role");
 					role = Helper.GetTrimmedString(role, 50, true);
-					e.Graphics.DrawString(role, regularFont, new SolidBrush(normalFontColor), bounds3);
+					e.Graphics.DrawString(role, regularFont, normalTextBrush, bounds3);
 
 					subDetails = listOfArtists.GetFieldAsString(e.Index, "Code");
 					if (subDetails != "")
 					{
 						bounds1 = new Rectangle(e.Bounds.Left + 2, e.Bounds.Top + 2, e.Bounds.Right, e.Bounds.Top + 30);  
 						subDetails = Helper.GetTrimmedString(subDetails, 10, true) + ":";
-						e.Graphics.DrawString(subDetails, regularFont, new SolidBrush(highlightFontColor), bounds1);
+						e.Graphics.DrawString(subDetails, regularFont, highlightTextBrush, bounds1);
 						sizeOfSubDetail = e.Graphics.MeasureString(subDetails, regularFont);
 					}
 				}
@@ -845,7 +847,7 @@ namespace LE
 					// The name and role are trimmed to a limit of 30 here, against 45 and 50 in
 					// the line views, because the thumbnail narrows the space for text.
 					details = Helper.GetTrimmedString(details, 30, true);
-					e.Graphics.DrawString(details, boldFont, new SolidBrush(normalFontColor), bounds2);
+					e.Graphics.DrawString(details, boldFont, normalTextBrush, bounds2);
 
 					//Code
 					subDetails = listOfArtists.GetFieldAsString(e.Index, "Code");
@@ -853,7 +855,7 @@ namespace LE
 					{
 						bounds1 = new Rectangle(e.Bounds.Left + 80, e.Bounds.Top + 25, e.Bounds.Right, e.Bounds.Top + 45);  
 						subDetails = Helper.GetTrimmedString(subDetails, 30, true);
-						e.Graphics.DrawString(subDetails, regularFont, new SolidBrush(highlightFontColor), bounds1);
+						e.Graphics.DrawString(subDetails, regularFont, highlightTextBrush, bounds1);
 						sizeOfSubDetail = e.Graphics.MeasureString(subDetails, regularFont);
 					}
 
@@ -861,12 +863,14 @@ namespace LE
 					bounds3 = new Rectangle(e.Bounds.Left + 80, e.Bounds.Top + 40, e.Bounds.Right, e.Bounds.Top + 60); 
 					role = listOfArtists.GetFieldAsString(e.Index, "Role");
 					role = Helper.GetTrimmedString(role, 30, true);
-					e.Graphics.DrawString(role, regularFont, new SolidBrush(normalFontColor), bounds3);
+					e.Graphics.DrawString(role, regularFont, normalTextBrush, bounds3);
 				}
 			}
 		
 			finally
 			{
+				normalTextBrush.Dispose();
+				highlightTextBrush.Dispose();
 			}
 		}
 
