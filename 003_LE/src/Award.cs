@@ -126,7 +126,7 @@ namespace LE
 		public void Dispose()
 		{
 			Dispose( true );
-			GC.SuppressFinalize( true );
+			GC.SuppressFinalize( this );
 		}
 
 		/// <summary>
