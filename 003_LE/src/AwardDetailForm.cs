@@ -279,7 +279,7 @@ namespace LE
 			this.awardComboBoxControl.Size = new System.Drawing.Size(218, 27);
 			this.awardComboBoxControl.TabIndex = 0;
 			this.awardComboBoxControl.OnEditButtonClickedEvent += new LE.ComboBoxControl.OnEditButtonClickedDelegate(this.EditAward);
-			this.awardComboBoxControl.OnRemoveButtonClickedEvent += new LE.ComboBoxControl.OnRemoveButtonClickedDelegate(this.UpdateAward);
+			this.awardComboBoxControl.OnRemoveButtonClickedEvent += new LE.ComboBoxControl.OnRemoveButtonClickedDelegate(this.RemoveAward);
 			// 
 			// AwardDetailForm
 			// 
@@ -320,6 +320,16 @@ namespace LE
 		private void cancelButton_Click(object sender, System.EventArgs e)
 		{
 			this.Cancel();
+		}
+
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (this.DialogResult != DialogResult.OK) this.Cancel();
+			base.OnFormClosed(e);
 		}
 
 		private void removeAwardButton_Click(object sender, System.EventArgs e)
@@ -437,8 +447,15 @@ namespace LE
 			}
 		}
 
+		/// <summary>
+		/// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool cancelled;
+
 		private void Cancel()
 		{
+			if (this.cancelled) return;
+			this.cancelled = true;
 			// Only a record created by this dialog is removed; an existing award is left as
 			// loaded.
 			if (this.award.NewlyCreated)
