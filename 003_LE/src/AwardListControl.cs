@@ -452,10 +452,13 @@ namespace LE
 				// the award name is trimmed to that count.
 				rowValue = Helper.GetTrimmedString(rowValue, NUM_OF_CHARS, true);
 
-				e.Graphics.DrawString( rowValue, 
-					listBoxFontBold,
-					new SolidBrush( e.ForeColor ),
-					layoutRect );
+				using ( SolidBrush boldBrush = new SolidBrush( e.ForeColor ) )
+				{
+					e.Graphics.DrawString( rowValue, 
+						listBoxFontBold,
+						boldBrush,
+						layoutRect );
+				}
 				
 				
 				// create the font object for the number of characters and other index information
@@ -469,10 +472,13 @@ namespace LE
 				// need not match.
 				NUM_OF_CHARS = UI.GetMaxCountOfChars( e.Graphics, listBoxFontRegular, e.Bounds.Width );
 				rowValue = Helper.GetTrimmedString(rowValue, NUM_OF_CHARS, true);
-				e.Graphics.DrawString( rowValue, 
-					listBoxFontRegular,
-					new SolidBrush( e.ForeColor ),
-					layoutPublisher );
+				using ( SolidBrush regularBrush = new SolidBrush( e.ForeColor ) )
+				{
+					e.Graphics.DrawString( rowValue, 
+						listBoxFontRegular,
+						regularBrush,
+						layoutPublisher );
+				}
 				
 
 				// if not selected draw the line.
@@ -491,6 +497,7 @@ namespace LE
 					// unselected rows.
 					Point	point2 = new Point(e.Bounds.Right - 15, e.Bounds.Top + 38 );
 					e.Graphics.DrawLine(penInactiveCaption, point1, point2);
+					penInactiveCaption.Dispose();
 				}
 			}
 			finally
