@@ -475,6 +475,7 @@ namespace LE
 			MessageForm messageForm = new MessageForm();
 			messageForm.Message = databaseNote1Label.Text;
 			messageForm.ShowDialog();
+			messageForm.Dispose();
 		}
 
 		//===========
@@ -485,6 +486,7 @@ namespace LE
 			MessageForm messageForm = new MessageForm();
 			messageForm.Message = settingsNote1Label.Text;
 			messageForm.ShowDialog();
+			messageForm.Dispose();
 		}
 
 		//===========
@@ -495,6 +497,7 @@ namespace LE
 			MessageForm messageForm = new MessageForm();
 			messageForm.Message = mediaFilesNote1Label.Text;
 			messageForm.ShowDialog();
+			messageForm.Dispose();
 		}
 				
 		//===========
