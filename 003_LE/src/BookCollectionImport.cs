@@ -268,6 +268,7 @@ namespace LE
                 // returns null and the GetValue call below throws, which ends in the catch.
                 rkey = rkey.OpenSubKey(BookCollectionImport.REGISTRY_KEY, false);
                 object o = rkey.GetValue(BookCollectionImport.REGISTRY_VALUE);
+                rkey.Close();
 
                 // The value must name an existing file; a stale path is treated the same as no
                 // entry.
@@ -523,6 +524,8 @@ namespace LE
             }
             catch (Exception e)
             {
+                if (connection != null)
+                    connection.Dispose();
                 // On this path the method returns without clearing isImporting.
                 listOfErrors.Add(e.Message);
                 return false;
@@ -797,9 +800,8 @@ namespace LE
                         // The factory builds the item from the import object, and Save writes it.
                         collectionItem.Save(ref listOfErrors);
 
-                        // Only books saved on this branch get their new ID recorded. A book saved
-                        // as a copy keeps -1 in the map, so GetLoans later finds no item for loans
-                        // of that book ID.
+                        // The new ID is recorded so that GetLoans can find the item for loans of
+                        // this book ID.
                         if (listOfBookIDs.ContainsKey(bookID))
                         {
                             int id = collectionItem.GetIDOfItem();
@@ -827,6 +829,7 @@ namespace LE
                             collectionItem = factory.GetObjectForItem(form.ID);
                             collectionItem.UpdateFromImportObject(importObject, collectionItem.ID, media, ref listOfErrors);
                             collectionItem.Save(ref listOfErrors);
+                            listOfBookIDs[bookID] = collectionItem.GetIDOfItem();
                         }
                     }
 
@@ -837,9 +840,15 @@ namespace LE
                     if (this.OnItemImported != null)
                         this.OnItemImported(dataRow["Title"].ToString(), progressStatus, pc);
                     // index only advances once a book is saved. An exception from the factory or
-                    // Save is not caught here; the finally block still disposes, and the exception
-                    // leaves Import.
+                    // Save disposes the connection, the finally block still disposes, and the
+                    // exception leaves Import.
                     index++;
+                }
+                catch
+                {
+                    if (connection != null)
+                        connection.Dispose();
+                    throw;
                 }
                 finally
                 {
@@ -1213,6 +1222,8 @@ namespace LE
             }
             catch (Exception e)
             {
+                if (connection != null)
+                    connection.Dispose();
                 listOfErrors.Add(e.Message);
                 return false;
             }
@@ -1342,6 +1353,12 @@ namespace LE
                         this.GetLoans(borrowerID, userID, loanSchemeID, listOfBookIDs, ref listOfErrors);
 
                     }
+                    catch
+                    {
+                        if (connection != null)
+                            connection.Dispose();
+                        throw;
+                    }
                     finally
                     {
                         // The user is disposed even when a step above throws, but the exception
@@ -1376,8 +1393,8 @@ namespace LE
         public bool GetLoans(int borrowerID, int userID, int loanSchemeID, Dictionary<int, int> listOfBookIDs, ref StringList listOfErrors)
         {
             // Copies one borrower's loans into the target as settled transactions, through a new
-            // source connection opened for each borrower. Only loans whose book was saved as a
-            // master in this run can be matched to an item.
+            // source connection opened for each borrower. Only loans whose book was saved in this
+            // run can be matched to an item.
             string connectionString = BookCollectionImport.TEXT_CONNECTIONSTRING;
             connectionString = connectionString.Replace("@PATH", this.importFilename);
 
@@ -1404,6 +1421,8 @@ namespace LE
             }
             catch (Exception e)
             {
+                if (connection != null)
+                    connection.Dispose();
                 listOfErrors.Add(e.Message);
                 return false;
             }
@@ -1430,7 +1449,7 @@ namespace LE
                         listOfBookIDs.TryGetValue(bookID, out collectionItemID);
 
                     // Loans are skipped for books not in the map or still at -1, such as books
-                    // saved as copies.
+                    // that were not saved.
                     if (collectionItemID > 0)
                     {
                         //Arrange data
