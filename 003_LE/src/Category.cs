@@ -190,12 +190,13 @@ namespace LE
 			{
 				string code = this.GetFieldAsString("Code");
 
-				errorList.Add("Code: " + Category.ERROR_CANNOTSAVECODE);
-
 				if(code.Trim().Length > 0)
 				{
 					if(!Helper.IsValidDecimal(code))
+					{
+						errorList.Add("Code: " + Category.ERROR_CANNOTSAVECODE);
 						isValid = false;
+					}
 				}
 			}
 
@@ -402,6 +403,10 @@ namespace LE
                     {
                         categoryID = theCategory.ID;
                     }
+                    else
+                    {
+                        theCategory.Remove();
+                    }
                 }
 
                 finally
@@ -547,7 +552,8 @@ namespace LE
 
 				category.SetFieldValue("ParentID", newParentID);
 
-				category.Save(ref errorList);
+				if(!category.Save(ref errorList))
+					return false;
 			}
 			finally
 			{
