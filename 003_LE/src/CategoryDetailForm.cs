@@ -373,17 +373,27 @@ namespace LE
 				return;
 			}
 
+			string errorsBeforeSave = errors.Text;
+
 			try
 			{
 				UI.ShowBusy( true );
 			
 
 				category.Save( ref errors );
-				isModified = category.HasCategoryDescriptionChanged();
+				if( errors.Text == errorsBeforeSave )
+					isModified = category.HasCategoryDescriptionChanged();
 			}
 			finally
 			{
 				UI.ShowBusy( false );
+			}
+
+			if( errors.Text != errorsBeforeSave )
+			{
+				UI.ShowErrorDialog( "Changes could not be saved.\r\r" + errors.Text );
+				this.DialogResult = DialogResult.None;
+				return;
 			}
 
 			this.DialogResult = DialogResult.OK;
