@@ -103,6 +103,9 @@ namespace LE
 			Category oCategory = new Category(categoryID);
 
 			CategoryLink oLink = new CategoryLink(categoryID, CollectionItemID);
+
+			oLink.Dispose();
+			oCategory.Dispose();
 			return; 
 
 		}//end function AddCategoryAndLink
@@ -160,6 +163,9 @@ namespace LE
 
 						if ( parentCategoryID > 0 )
 						{
+							if ( tmpCategory != null )
+								tmpCategory.Dispose();
+
 							tmpCategory = new Category(parentCategoryID);
 							description = description.Insert(0, tmpCategory.GetFieldAsString(0, "Description") + " > ");
 
