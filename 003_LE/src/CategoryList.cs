@@ -198,7 +198,10 @@ namespace LE
 			
 			// If no defaults to address, then quit nicely
 			if(dataObject.Count < 1)
+			{
+				dataObject.Dispose();
 				return false;
+			}
 
 			// Get the mediaType from the count of the tree categories
 			Media mediaType = new Media(dataObject.GetFieldAsInt(0, "MediaTypeID"));
@@ -218,7 +221,9 @@ namespace LE
 					category.New(mediaType, parentID, dataObject.GetFieldAsString(i, "Description"), dataObject.GetFieldAsString(i, "Code"));
 			}
 
-			return false;
+			dataObject.Dispose();
+
+			return true;
 		}
 
 		/// <summary>
