@@ -826,7 +826,7 @@ namespace LE
             string lastName = "";
             string firstName = "";
             string prefix = "";
-            if (artistNameTextBox.Text.Trim() == string.Empty) return;
+            if (artistNameTextBox.Text.Trim() == string.Empty || artistNameTextBox.Text == TEXT_QUICKADD) return;
             // The role is read before the question: under Mono the question disables this
             // control, whose Refresh then reloads the roles and resets their box.
             string role = artistRolesComboBox.Text;

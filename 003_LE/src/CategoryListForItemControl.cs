@@ -428,7 +428,7 @@ namespace LE
 
 			// Whitespace-only input is ignored, but the untrimmed text is what gets looked up and
 			// linked.
-			if (txtCategory.Trim() == string.Empty)
+			if (txtCategory.Trim() == string.Empty || txtCategory == TEXT_QUICKADD)
 				return;
 
 			//See if the category already exists
