@@ -44,6 +44,8 @@ namespace LE
 			this.AddParameter("@Description", "%" + description + "%", ParameterDirection.Input);
 
 			this.Empty();
+
+			this.currentIndex = -1;
 			
 			this.Open("Category_SearchByDescription");
 
