@@ -260,7 +260,8 @@ namespace LE
 				// Pass parameters
 				obj.AddParameter("@CharacterID"					, ID, ParameterDirection.Input);
 				obj.AddParameter("@TotalCount"					, -1, ParameterDirection.Output);
-				obj.Open("CharacterLink_GetCountByCharacter", ref count);
+				if (!obj.Open("CharacterLink_GetCountByCharacter", ref count))
+					return false;
 			};
 
 			// Any reference blocks deletion: a count of 2 returns false and removes nothing.
