@@ -65,6 +65,10 @@ namespace LE
 		/// leaves it null.
 		/// </summary>
 		private Character character;
+		/// <summary>
+		/// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool cancelled;
 		private System.ComponentModel.IContainer components = null;
 
 		/// <summary>
@@ -718,6 +722,15 @@ namespace LE
 		private void removeDocumentButton_Click(object sender, System.EventArgs e) { documentLinkListControl.Remove(); }
 		private void OKButton_Click(object sender, System.EventArgs e) { Save(); }
 		private void cancelButton_Click(object sender, System.EventArgs e) { Cancel(); }
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (this.DialogResult != DialogResult.OK) Cancel();
+			base.OnFormClosed(e);
+		}
 
 		//
 		// Form controller methods.
@@ -877,6 +890,7 @@ namespace LE
 			//
 			// Update working data in popup combobox controls.
 			//
+			bool saved;
 			try
 			{
 				UI.ShowBusy(true);
@@ -884,15 +898,22 @@ namespace LE
 				// over as the combo's current text.
 				UI.SuspendBinding(genderComboBoxControl);
 				character.UpdateNationality(nationalityComboBoxControl.Text);
-				character.Save(ref errors);
+				saved = character.Save(ref errors);
 			}
 			finally
 			{
 				UI.ShowBusy(false);
 			}
 
-			// The dialog closes with OK only after validation passes and Save has run, so a failed
-			// validation never returns OK.
+			if (!saved)
+			{
+				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
+				this.DialogResult = DialogResult.None;
+				return;
+			}
+
+			// The dialog closes with OK only after validation passes and Save succeeds, so a failed
+			// validation or save never returns OK.
 			this.DialogResult = DialogResult.OK;
 		}
 		/// <summary>
@@ -900,6 +921,6 @@ namespace LE
 		/// is removed so that no record is left from a cancelled add, while existing records are
 		/// left as they are.
 		/// </summary>
-		private void Cancel() { if (character.NewlyCreated) character.Remove(); }
+		private void Cancel() { if (cancelled) return; cancelled = true; if (character.NewlyCreated) character.Remove(); }
 	}
 }
