@@ -36,7 +36,7 @@ AddParameter("@ByArtist",filterByArtist);AddParameter("@ByCategory",filterByCate
 if(!Security.MembershipRole.GetFieldAsBool("AllowViewAllCollections"))AddParameter("@MembershipRoleID",Security.MembershipRole.ID);
 else AddParameter("@MembershipRoleID",-1);return base.Refresh();}public void FetchAllThumbnails(){if(Count >= 1){FetchPicturesInThreads
 =false;for(int i=0;i < Count;i++){GetThumbnailOfCollectionItem(i);}}}public System.Drawing.Image GetThumbnailOfCollectionItem
-(int rowIndex){if(rowIndex > Count)return null;string path=GetFieldAsString(rowIndex,"PictureFilename");if(path == "null"
+(int rowIndex){if(rowIndex >= Count)return null;string path=GetFieldAsString(rowIndex,"PictureFilename");if(path == "null"
 )return null;Int32 index=cacheOfCollectionItemThumbnails.GetIndexByParentID(GetFieldAsInt(rowIndex,"CollectionItemID")
 );if(index!=-1)return cacheOfCollectionItemThumbnails[index].GetPicture();if(this.IsBusyFetching)return null;if(fetchPicturesInThreads)
 DoAsyncFetch(rowIndex);else {fetchingForRowIndex=rowIndex;Fetch();}lock(this){if(cacheOfCollectionItemThumbnails.Count>20)cacheOfCollectionItemThumbnails.Remove(cacheOfCollectionItemThumbnails[0]);}

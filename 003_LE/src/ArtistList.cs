@@ -195,7 +195,7 @@ namespace LE
 
 		public string GetFullName(int rowIndex)
 		{
-			if (rowIndex > this.Count)
+			if (rowIndex >= this.Count)
 				return "";
 
 			// FullName is computed once per row and stored back, so later calls return the stored
@@ -233,7 +233,7 @@ namespace LE
 		//------------------------------------------------------------------------------
 		public Image GetThubnailOfArtist(int rowIndex)
 		{
-			if (rowIndex > this.Count)
+			if (rowIndex >= this.Count)
 				return null;
 
 			string filenameOfLinkedPicture = GetFieldAsString(rowIndex, "PictureFilename");

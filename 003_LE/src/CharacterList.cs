@@ -246,7 +246,7 @@ namespace LE
 		{
 			string fullName;
 			// validate the specified range
-			if( rowIndex > Count ) return "";
+			if( rowIndex >= Count ) return "";
 
 			// The first call for a row builds the name and stores it in FullName, and later calls
 			// return the stored value without rebuilding it.
@@ -266,7 +266,7 @@ namespace LE
 			int		picIndex;
 		
 			//validate the specified range
-			if ( rowIndex > Count ) return null;
+			if ( rowIndex >= Count ) return null;
 
 			// does the character have no picture...
 			filename = GetFieldAsString( rowIndex, "PictureFilename" );
@@ -296,12 +296,15 @@ namespace LE
 				DoAsyncFetch ( rowIndex );
 			
 				// cull the old,  this is actually a list
-				if ( cacheOfCharacterThumbnails.Count > 20)
+				lock (this)
 				{
-					// The trim happens at request time, one entry per new request: with 21 cached
-					// pictures the entry at index 0 is dropped, leaving 20 before the fetched one
-					// is added.
-					cacheOfCharacterThumbnails.Remove(cacheOfCharacterThumbnails[0]);
+					if ( cacheOfCharacterThumbnails.Count > 20)
+					{
+						// The trim happens at request time, one entry per new request: with 21 cached
+						// pictures the entry at index 0 is dropped, leaving 20 before the fetched one
+						// is added.
+						cacheOfCharacterThumbnails.Remove(cacheOfCharacterThumbnails[0]);
+					}
 				}
 			
 				return null;
@@ -325,7 +328,7 @@ namespace LE
 			filename = QueryForThumbnailPath( fetchingForRowIndex );
 
 			// This early exit resets the row index but returns without calling FetchComplete.
-			if ( filename == "null" )
+			if ( filename == "null" || filename == string.Empty )
 			{
 				// there is no picture
 				fetchingForRowIndex = -1;
