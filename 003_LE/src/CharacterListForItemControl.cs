@@ -333,13 +333,16 @@ namespace LE
 
       // The control disposes the list passed to Initialize, so callers must not use that list
       // after the control is disposed.
-      if (this.listOfLinkedCharacters != null)
+      if (disposing && this.listOfLinkedCharacters != null)
       {
         this.listOfLinkedCharacters.Dispose();
       }
 
       // Bindings are cleared before the base dispose.
-      UI.ClearDataBindings(this);
+      if (disposing)
+      {
+        UI.ClearDataBindings(this);
+      }
       base.Dispose(disposing);
     } // Dispose()
 
