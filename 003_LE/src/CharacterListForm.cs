@@ -325,6 +325,8 @@ namespace LE
 		/// </summary>
 		private void DrawList(System.Windows.Forms.DrawItemEventArgs e)
 		{
+			Brush normalTextBrush = new SolidBrush(this.normalFontColor);
+			Brush highlightTextBrush = new SolidBrush(highlightFontColor);
 			try
 			{
 				SizeF			stringSize = new SizeF(0,0);
@@ -370,7 +372,7 @@ namespace LE
 						// The code is cut to 10 characters and a colon is added. In the large size
 						// it is cut to 30 characters and has no colon.
 						columnValue = Helper.GetTrimmedString(columnValue, 10, true) + ":";
-						e.Graphics.DrawString(columnValue, this.regularFont, new SolidBrush(highlightFontColor), recT);
+						e.Graphics.DrawString(columnValue, this.regularFont, highlightTextBrush, recT);
 						stringSize = e.Graphics.MeasureString(columnValue, this.regularFont);
 					}
 
@@ -383,10 +385,10 @@ namespace LE
 					temp = Helper.GetTrimmedString(temp, 45, true);
 					
 					if (trackBarValue == 0)
-						e.Graphics.DrawString(temp, this.regularFont, new SolidBrush(this.normalFontColor), recS);
+						e.Graphics.DrawString(temp, this.regularFont, normalTextBrush, recS);
 					
 					if (trackBarValue == 1)
-						e.Graphics.DrawString(temp, this.boldFont, new SolidBrush(this.normalFontColor), recS);
+						e.Graphics.DrawString(temp, this.boldFont, normalTextBrush, recS);
 				}
 
 
@@ -400,7 +402,7 @@ namespace LE
 					{
 						recT = new System.Drawing.Rectangle(e.Bounds.Left + 2, e.Bounds.Top + 2, e.Bounds.Right, e.Bounds.Top + 30);
 						columnValue = Helper.GetTrimmedString(columnValue, 10, true) + ":";
-						e.Graphics.DrawString(columnValue, this.regularFont, new SolidBrush(highlightFontColor), recT);
+						e.Graphics.DrawString(columnValue, this.regularFont, highlightTextBrush, recT);
 						stringSize = e.Graphics.MeasureString(columnValue, this.regularFont);
 					}
 				}
@@ -439,7 +441,7 @@ namespace LE
 					temp = listOfCharacters.GetFullName(e.Index);
 					temp = Helper.GetTrimmedString(temp, 30, true);
 
-					e.Graphics.DrawString(temp, this.boldFont, new SolidBrush(this.normalFontColor), recS);
+					e.Graphics.DrawString(temp, this.boldFont, normalTextBrush, recS);
 
 
 
@@ -449,13 +451,15 @@ namespace LE
 					{
 						recT = new System.Drawing.Rectangle(e.Bounds.Left + 80, e.Bounds.Top + 25, e.Bounds.Right, e.Bounds.Top + 45);
 						columnValue = Helper.GetTrimmedString(columnValue, 30, true);
-						e.Graphics.DrawString(columnValue, this.regularFont, new SolidBrush(highlightFontColor), recT);
+						e.Graphics.DrawString(columnValue, this.regularFont, highlightTextBrush, recT);
 						stringSize = e.Graphics.MeasureString(columnValue, this.regularFont);
 					}
 				}
 			}
 			finally
 			{
+				normalTextBrush.Dispose();
+				highlightTextBrush.Dispose();
 			}
 		}
 
