@@ -82,7 +82,7 @@ namespace LE
 		public new void Dispose()
 		{	
 			Dispose(true);
-			GC.SuppressFinalize(true);
+			GC.SuppressFinalize(this);
 		}
 
 		// PROTECTED FUNCTION: Dispose(bool isDisposing)
