@@ -183,6 +183,7 @@ namespace LE
             if (code == Code.CodeTypes.Mix.ToString().ToUpper()) return Code.CodeTypes.Mix;
             if (code == Code.CodeTypes.Nationality.ToString().ToUpper()) return Code.CodeTypes.Nationality;
             if (code == Code.CodeTypes.PaperType.ToString().ToUpper()) return Code.CodeTypes.PaperType;
+            if (code == Code.CodeTypes.Publisher.ToString().ToUpper()) return Code.CodeTypes.Publisher;
             if (code == Code.CodeTypes.Region.ToString().ToUpper()) return Code.CodeTypes.Region;
             if (code == Code.CodeTypes.Role.ToString().ToUpper()) return Code.CodeTypes.Role;
             if (code == Code.CodeTypes.RoleType.ToString().ToUpper()) return Code.CodeTypes.RoleType;
@@ -580,6 +581,8 @@ namespace LE
             // Trimmed once here, and the lookup constructor and Save trim again, so the text
             // searched for and the text stored agree.
             description = description.Trim();
+            if (description == string.Empty)
+                return -1;
             // Example: for Location and "Attic", an existing row's ID is returned directly.
             // Otherwise a new row is inserted with the placeholder, renamed to "Attic" and saved,
             // and its ID is returned, or -1 if Save fails.
