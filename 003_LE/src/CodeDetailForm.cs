@@ -37,6 +37,11 @@ namespace LE
 		/// </summary>
 		private MediaList listOfMediaTypes;
 
+		/// <summary>
+		/// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool cancelled;
+
 		#endregion
 		
 		#region Constructors
@@ -97,10 +102,13 @@ namespace LE
 					components.Dispose();
 				}
 			}
-			// The Code is disposed whatever the disposing flag is, and the bindings are cleared
+			// When disposing, the Code is disposed and the bindings are cleared
 			// before the base form is disposed.
-			if (code != null) code.Dispose();
-			UI.ClearDataBindings(this);
+			if (disposing)
+			{
+				if (code != null) code.Dispose();
+				UI.ClearDataBindings(this);
+			}
 			base.Dispose(disposing);
 		}
 		#endregion
@@ -295,6 +303,16 @@ namespace LE
 		{
 			Cancel();
 		}
+
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (DialogResult != DialogResult.OK) Cancel();
+			base.OnFormClosed(e);
+		}
 		#endregion
 
 		#region Methods
@@ -373,6 +391,8 @@ namespace LE
 
 		private void Cancel()
 		{
+			if (cancelled) return;
+			cancelled = true;
 			// Only a newly created code is removed; an existing code is left in place. The Cancel
 			// button's DialogResult.Cancel then closes the dialog.
 			if (code.NewlyCreated) code.Remove();

@@ -120,8 +120,8 @@ namespace LE
 
     #region Tear down
     /// <summary>
-    /// Disposes the designer components first, then the entity, then clears this form's data
-    /// bindings, and only then lets the base form dispose.
+    /// When disposing, disposes the designer components first, then the entity, then clears this
+    /// form's data bindings; only then does the base form dispose.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
@@ -130,10 +130,13 @@ namespace LE
         components.Dispose ();
       }
 
-      if (collectionItemContent != null)
-        collectionItemContent.Dispose ();
+      if (disposing)
+      {
+        if (collectionItemContent != null)
+          collectionItemContent.Dispose ();
 
-      UI.ClearDataBindings (this);
+        UI.ClearDataBindings (this);
+      }
 
       base.Dispose(disposing);
 

@@ -145,19 +145,22 @@ namespace LE
         /// </summary>
         protected override void Dispose(bool disposing)
 		{
-			// components is disposed only when disposing is true, while the content object and the
-			// bindings below are released whatever the flag.
+			// components, the content object and the bindings below are released only when
+			// disposing is true; the finalizer path leaves them alone.
 			if (disposing && (components != null))
 			{
 				components.Dispose();
 			}
-            // The form owns collectionItemContent, so it is disposed here; the null check covers a
-            // form built with the parameterless constructor.
-            if (collectionItemContent != null)
-                collectionItemContent.Dispose();
-            // Bindings are cleared before base.Dispose, which disposes the child controls these
-            // bindings are attached to.
-            UI.ClearDataBindings(this);
+            if (disposing)
+            {
+                // The form owns collectionItemContent, so it is disposed here; the null check covers a
+                // form built with the parameterless constructor.
+                if (collectionItemContent != null)
+                    collectionItemContent.Dispose();
+                // Bindings are cleared before base.Dispose, which disposes the child controls these
+                // bindings are attached to.
+                UI.ClearDataBindings(this);
+            }
             base.Dispose(disposing);
 		}
 

@@ -114,11 +114,14 @@ namespace LE
 				}
 			}
 
-            // Sits outside the disposing check, so the content object is disposed on both the
-            // explicit and the finalizer path.
-            if (collectionItemContent != null) collectionItemContent.Dispose();
+            // Only when disposing: on the finalizer path the content object and the controls are
+            // left alone.
+            if (disposing)
+            {
+                if (collectionItemContent != null) collectionItemContent.Dispose();
 
-            UI.ClearDataBindings(this);
+                UI.ClearDataBindings(this);
+            }
 
 			base.Dispose(disposing);
         }
