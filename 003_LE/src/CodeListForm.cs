@@ -171,8 +171,8 @@ namespace LE
 
 			// The handlers attached in Initialize are detached and the list of codes is disposed
 			// on both the disposing and finalizer paths, not only when disposing is true.
-			listViewBarControl.OnFindButtonClickedEvent -= new ListViewBarControl.OnFindButtonClickedDelegate(Find);
-			medaTypeBarControl.OnMediaTypeChangedEvent -= new MedaTypeBarControl.OnMediaTypeChangedDelegate(Refresh);
+			if (listViewBarControl != null) listViewBarControl.OnFindButtonClickedEvent -= new ListViewBarControl.OnFindButtonClickedDelegate(Find);
+			if (medaTypeBarControl != null) medaTypeBarControl.OnMediaTypeChangedEvent -= new MedaTypeBarControl.OnMediaTypeChangedDelegate(Refresh);
 			if (listOfCodes != null) listOfCodes.Dispose();
 			UI.ClearDataBindings(this);
 			base.Dispose( disposing );
