@@ -1611,7 +1611,8 @@ namespace LE
 				// keeps existing track titles.
 				if( CollectionItemContent.DoesTrackExist(this.IDOfItem, property.Number) == false )
 				{
-					string discNumber = importObject.GetPropertyByName("DISCNO").Value;
+					CollectionItemImportProperty discProperty = importObject.GetPropertyByName("DISCNO");
+					string discNumber = discProperty != null ? discProperty.Value : string.Empty;
 					// When DISCNO has a value, only tracks whose DiscNumber matches it are added;
 					// when DISCNO is empty, tracks from every disc are added. Example: DISCNO "2"
 					// keeps tracks with DiscNumber 2.
@@ -1687,7 +1688,7 @@ namespace LE
 				if( maximumLength > 0 )
 				{
 					if( property.Value.Length > maximumLength )
-						property.Value = property.Value.Substring(0, maximumLength - 1);
+						property.Value = property.Value.Substring(0, maximumLength);
 				}
 			}
 			// Booleans are only validated, not converted; the original text is what gets written.
