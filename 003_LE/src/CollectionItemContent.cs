@@ -148,6 +148,9 @@ namespace LE
 			IDOfCollectionItemContent = New(collectionItemID);
 			// --- Initialize the object
 			Open();
+			// --- Store the requested index; -1 keeps the next index the add procedure gave
+			if(indexOfItem != -1)
+				SetFieldValue("IndexInItem", indexOfItem);
 		}
         /// <summary>
         /// Loads an existing record. The parent ID is not passed in; Open reads it from the row's
@@ -256,11 +259,11 @@ namespace LE
 			// that media type.
 			listOfContentTypes.Open();
 			// ---
-			listOfLinkedArtists = new ArtistLinkList(IDOfParentCollectionItem, ArtistLink.ArtistTypes.CollectionItemContent);
-			// The artist and character links are keyed on IDOfParentCollectionItem, while the
-			// document list below is keyed on this content's own ID. Neither link list is opened
+			listOfLinkedArtists = new ArtistLinkList(IDOfCollectionItemContent, ArtistLink.ArtistTypes.CollectionItemContent);
+			// The artist and character links, like the document list below, are keyed on this
+			// content's own ID. Neither link list is opened
 			// here.
-			listOfLinkedCharacters = new CharacterLinkList(IDOfParentCollectionItem, CharacterLink.CharacterTypes.CollectionItemContent);
+			listOfLinkedCharacters = new CharacterLinkList(IDOfCollectionItemContent, CharacterLink.CharacterTypes.CollectionItemContent);
 			// ---
 			listOfStyles = new CodeList(Code.CodeTypes.Style, mediaTypeOfParentItem);
 			// Each code list is opened right after it is built, so FindRow in the Update methods
@@ -799,6 +802,15 @@ namespace LE
 			}
 		}
 		// ---
+		private void CopyCodeField(CollectionItemContent content, string fieldName)
+		{
+			int value = GetFieldAsInt(fieldName);
+			if(value == -1)
+				content.SetFieldValueToNull(fieldName);
+			else
+				content.SetFieldValue(fieldName, value);
+		}
+		// ---
 		public int CreateCopy(string title, bool includeArtists, bool includeCharacters, bool includeDocuments)
 		{
 			// ---
@@ -811,28 +823,28 @@ namespace LE
 			{
 				// The constructor has already inserted the new row, so these calls only set values
 				// in memory until Save below.
-				content.SetFieldValue("ContentTypeID", GetFieldAsInt("ContentTypeID"));
+				CopyCodeField(content, "ContentTypeID");
 				// The title comes from the argument and not from this record.
 				content.SetFieldValue("Title", title);
 				content.SetFieldValue("Summary", GetFieldAsString("Summary"));
 				// Each field is read with the typed getter that matches its kind and written
-				// unchanged.
+				// unchanged; CopyCodeField keeps an empty code ID null rather than -1.
 				content.SetFieldValue("Rating", GetFieldAsDecimal("Rating"));
 				content.SetFieldValue("NoOfPages", GetFieldAsInt("NoOfPages"));
 				content.SetFieldValue("RunningTime", GetFieldAsInt("RunningTime"));
 				content.SetFieldValue("ElectronicFilename", GetFieldAsString("ElectronicFilename"));
-				content.SetFieldValue("StyleID", GetFieldAsInt("StyleID"));
-				content.SetFieldValue("AudioFormatID", GetFieldAsInt("AudioFormatID"));
+				CopyCodeField(content, "StyleID");
+				CopyCodeField(content, "AudioFormatID");
 				content.SetFieldValue("RecordedOnDate", GetFieldAsInt("RecordedOnDate"));
 				content.SetFieldValue("IsBonus", GetFieldAsBool("IsBonus"));
 				content.SetFieldValue("IsDemo", GetFieldAsBool("IsDemo"));
 				content.SetFieldValue("IsHidden", GetFieldAsBool("IsHidden"));
 				content.SetFieldValue("IsInstrumental", GetFieldAsBool("IsInstrumental"));
 				content.SetFieldValue("IsLive", GetFieldAsBool("IsLive"));
-				content.SetFieldValue("StudioID", GetFieldAsInt("StudioID"));
-				content.SetFieldValue("VenueID", GetFieldAsInt("VenueID"));
-				content.SetFieldValue("TourID", GetFieldAsInt("TourID"));
-				content.SetFieldValue("MixID", GetFieldAsInt("MixID"));
+				CopyCodeField(content, "StudioID");
+				CopyCodeField(content, "VenueID");
+				CopyCodeField(content, "TourID");
+				CopyCodeField(content, "MixID");
 				content.SetFieldValue("BPM", GetFieldAsInt("BPM"));
 				content.SetFieldValue("Lyrics", GetFieldAsString("Lyrics"));
 				content.SetFieldValue("Notes", GetFieldAsString("Notes"));
@@ -844,8 +856,8 @@ namespace LE
 				content.SetFieldValue("UserDate2", GetFieldAsInt("UserDate2"));
 				content.SetFieldValue("UserCheck1", GetFieldAsBool("UserCheck1"));
 				content.SetFieldValue("UserCheck2", GetFieldAsBool("UserCheck2"));
-				content.SetFieldValue("UserPick1ID", GetFieldAsInt("UserPick1ID"));
-				content.SetFieldValue("UserPick2ID", GetFieldAsInt("UserPick2ID"));
+				CopyCodeField(content, "UserPick1ID");
+				CopyCodeField(content, "UserPick2ID");
 				StringList saveErrors = new StringList();
 				// resultIndex takes the new ID whether or not Save succeeds, because the row
 				// already exists.
