@@ -128,9 +128,9 @@ namespace LE
 			}
 			else
 			{
-				// Moving down stores each row from originalIndex up to newIndex one position
+				// Moving down stores each row from originalIndex up to newIndex - 1 one position
 				// earlier, then gives row originalIndex - 1 the index newIndex.
-				for(int i = (originalIndex); i <= newIndex; i++)
+				for(int i = (originalIndex); i < newIndex; i++)
 				{
 					UpdateItemIndex((i), ((i) - 1));
 				}
