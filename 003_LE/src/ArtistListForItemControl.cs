@@ -950,6 +950,7 @@ namespace LE
                 // coordinates of the drop.
                 clientPoint = this.artistListGrid.PointToClient(new System.Drawing.Point(e.X, e.Y));
                 int rowIndex = this.artistListGrid.RowPositionFromPoint(clientPoint.X, clientPoint.Y);
+                if (rowIndex < 0) return;
                 DataRowView dropRow = artistListGrid.GetRow(rowIndex).DataRow as DataRowView;
                 // Get the index of the drop row
                 int indexOfDropRow = Convert.ToInt32(dropRow["IndexInList"]);

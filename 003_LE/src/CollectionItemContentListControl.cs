@@ -803,6 +803,7 @@ namespace LE
 				
 				// Get the drop destination
 				int rowPositionOfDropDestination = contentItemListGrid.RowPositionFromPoint(clientPoint.X, clientPoint.Y);
+				if (rowPositionOfDropDestination < 0) return;
 				DataRowView rowViewOfDropDestination = 
 					(DataRowView) contentItemListGrid.GetRow(rowPositionOfDropDestination).DataRow;
 				// Source and destination are given to ShiftItems as their IndexInItem column
