@@ -95,7 +95,7 @@ namespace LE
 		public bool Disabled
 		{
 			get { return disabled; }
-			set { disabled = value; }
+			set { disabled = value; copiesEditBoxControl.Disabled = value; }
 		}
 
 		/// <summary>
