@@ -109,10 +109,10 @@ namespace LE
             AddParameter("@MediaTypeID", typeOfMedia.ID);
 
             //Get data...
-            Open("CollectionItem_ListByTemplate", "Title");
+            bool opened = Open("CollectionItem_ListByTemplate", "Title");
             
-            // Reports success whatever the underlying Open call returned.
-            return true;
+            // Reports whatever the underlying Open call returned.
+            return opened;
         }
 
         // ****************************************************************************
