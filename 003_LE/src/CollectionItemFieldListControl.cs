@@ -43,6 +43,7 @@ namespace LE
 			}
 			finally
 			{
+				UI.ShowBusy(false);
 			}
 		}
 
