@@ -66,11 +66,13 @@ namespace LE
 				Status.Disabled = true;		
 				Pictures.Disabled = true;		
 				Barcode.Disabled = true;
+				CatalogNo.Disabled = true;
 				IMDbID.Disabled = true;
 				LCCN.Disabled = true;
 				Dewey.Disabled = true;
 				LCC.Disabled = true;
 				NameOfSeries.Disabled = true;
+				DiscNo.Disabled = true;
 				Summary.Disabled = true;
 				Artists.Disabled = true;
 				Categories.Disabled = true;
