@@ -360,6 +360,7 @@ namespace LE
             // The current item is saved, with the usual confirmation prompt, before its ID is
             // changed, so any pending edits are written under the existing record.
             Save();
+            if (this.DialogResult == System.Windows.Forms.DialogResult.None) return;
             // The ID is set to -1, the same value CopyItem passes to GetFormForNewItem when it
             // asks for a form for a new item.
             collectionItem.ID = -1;
@@ -476,6 +477,12 @@ namespace LE
                     // The picture flag is cleared only when the item's Save returns true, so a
                     // failed write leaves the picture change still marked as pending.
                     if (collectionItem.Save(ref ErrorStrings)) Pictures.IsModified = false;
+                    else
+                    {
+                        UI.ShowErrorDialog("Changes could not be saved.\r\r" + ErrorStrings.Text);
+                        DialogResult = System.Windows.Forms.DialogResult.None;
+                        return;
+                    }
                 }
                 finally
                 {
@@ -543,8 +550,8 @@ namespace LE
                         // The offsets centre a window of this form's size in the working area of
                         // the screen it is on. Example: a 1920x1040 working area and an 800x600
                         // form give x = 960 - 400 = 560 and y = 520 - 300 = 220.
-                        int x = (r.Width / 2) - (this.Width / 2);
-                        int y = (r.Height / 2) - (this.Height / 2);
+                        int x = r.Left + (r.Width / 2) - (this.Width / 2);
+                        int y = r.Top + (r.Height / 2) - (this.Height / 2);
                         // The copy is shifted 25 pixels right and down from that centred point, so
                         // with the numbers above it opens at 585, 245.
                         form.Left = x + 25;

@@ -65,8 +65,8 @@ namespace LE
 						// pixels. Example: a 1920x1040 working area and an 800x600 form give iLeft
 						// 960-400=560 and iTop 520-300=220, so the copy opens at 585,245.
 						Rectangle rectScreen = System.Windows.Forms.Screen.GetWorkingArea(this);
-						int iLeft = (rectScreen.Width/2) - (this.Width/2);
-						int iTop = (rectScreen.Height/2) - (this.Height/2);
+						int iLeft = rectScreen.Left + (rectScreen.Width/2) - (this.Width/2);
+						int iTop = rectScreen.Top + (rectScreen.Height/2) - (this.Height/2);
 					
 						childForm.Left = iLeft + 25;
 						childForm.Top = iTop + 25;

@@ -531,8 +531,8 @@ namespace LE
 						// and the new form is then offset 25 pixels right and down. For example, a
 						// 1600×900 working area and an 800×600 form give 400 and 150, so the copy
 						// opens at Left 425, Top 175.
-						int xCenterPoint = rectangle.Width / 2 - this.Width / 2;
-						int yCenterPoint = rectangle.Height / 2 - this.Height / 2;
+						int xCenterPoint = rectangle.Left + rectangle.Width / 2 - this.Width / 2;
+						int yCenterPoint = rectangle.Top + rectangle.Height / 2 - this.Height / 2;
 						itemForm.Left = xCenterPoint + 25;
 						itemForm.Top = yCenterPoint + 25;
 						int itemFormID = itemForm.ID;
