@@ -22,8 +22,8 @@ namespace LE
   {
     /// <summary>
     /// Overrides the standard Windows Forms dispose pattern. The disposing flag is true when called
-    /// through Dispose() and false from a finalizer. Here only the components container depends on
-    /// that flag; every later step runs whichever way the method is called. Each -= below builds a
+    /// through Dispose() and false from a finalizer. Only the base form's disposal runs when the
+    /// flag is false; every other step needs it true. Each -= below builds a
     /// new delegate, and that still removes the attached one, because C# delegate equality compares
     /// the target object and the method, not the delegate instance.
     /// </summary>
@@ -34,6 +34,12 @@ namespace LE
       if( disposing && components != null )
       {
         components.Dispose();
+      }
+      // On the finalizer path managed objects and controls are left alone.
+      if( !disposing )
+      {
+        base.Dispose( disposing );
+        return;
       }
       // The null checks let the form close when the field list and detail form were never created.
       if (editorFieldList != null) editorFieldList.Dispose();
@@ -300,7 +306,7 @@ namespace LE
       // disposed.
       UI.ClearDataBindings(this);
 
-      // collectionItem is disposed with no null check and whatever the disposing flag is, so it
+      // collectionItem is disposed with no null check, so it
       // must be set before this form can be disposed.
       collectionItem.Dispose();
 

@@ -14,6 +14,12 @@ namespace LE
             {
                 components.Dispose();
             }
+            // On the finalizer path managed objects and controls are left alone.
+            if (!disposing)
+            {
+                base.Dispose(disposing);
+                return;
+            }
             if (rapidSpell.TextComponents != null)
             {
                 rapidSpell.TextComponents = null;
