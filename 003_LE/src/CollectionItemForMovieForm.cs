@@ -434,7 +434,7 @@ namespace LE
             collectionItem = new MovieItem(ID);
 
             // Create the user interface
-            UI.ShowBusy(false);
+            UI.ShowBusy(true);
             Initialize();
             UI.ShowBusy(false);
         }
@@ -672,6 +672,8 @@ namespace LE
                     editorFieldList.AddNewControl(Constants.ControlTypes.Label, string.Empty, tabControl, e.X, e.Y);
                 if (editorFieldList.DropControl == Constants.ControlTypes.Divider)
                     editorFieldList.AddNewControl(Constants.ControlTypes.Divider, string.Empty, tabControl, e.X, e.Y);
+
+                UI.ShowBusy(false);
             }
         }
 
