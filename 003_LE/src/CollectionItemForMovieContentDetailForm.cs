@@ -441,6 +441,7 @@ namespace LE
         return;
       }
 
+      bool saved = false;
       try
       {
         UI.ShowBusy (true);
@@ -455,11 +456,21 @@ namespace LE
         collectionItemContent.UpdateUser2Content (userPick2ComboBoxControl.Text);
 
         // The errors list filled by Validate is passed on and reused here.
-        collectionItemContent.Save (ref errors);
+        saved = collectionItemContent.Save (ref errors);
       }
       finally
       {
         UI.ShowBusy (false);
+      }
+
+      // A failed save shows its errors and keeps the dialog open.
+      if (!saved)
+      {
+        UI.ShowErrorDialog ("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
+
+        this.DialogResult = DialogResult.None;
+
+        return;
       }
 
       // Setting DialogResult closes the modal dialog. The prior and next buttons depend on this to

@@ -139,6 +139,10 @@ namespace LE
         /// passed to the document browser, the artist list, every CodeListForm and the copy dialog.
         /// </summary>
         private Media mediaTypeOfItem;
+        /// <summary>
+        /// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+        /// </summary>
+        private bool cancelled;
 
         /// <summary>
         /// Cleans up any resources being used.
@@ -1416,6 +1420,16 @@ namespace LE
             Cancel();
         }
 
+        /// <summary>
+        /// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+        /// the Cancel button.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK) Cancel();
+            base.OnFormClosed(e);
+        }
+
         #endregion
 
         #region Helper methods
@@ -2004,6 +2018,7 @@ namespace LE
 			}
 			else
             {
+                bool saved = false;
                 try {
                     UI.ShowBusy(true);
                     // Binding on the hidden type combo is suspended before the object is written.
@@ -2020,14 +2035,21 @@ namespace LE
                     collectionItemContent.UpdateUser2Content(userPick2ComboBoxControl.Text);
 
                     // Save
-                    collectionItemContent.Save(ref errors);
+                    saved = collectionItemContent.Save(ref errors);
                 }
                 finally {
                     UI.ShowBusy(false);
                 }
-                // Set after the finally, so it is reached only when saving did not throw; OK then
-                // closes the modal dialog on the OK, Prior and Next paths alike.
-                this.DialogResult = DialogResult.OK;
+                // Set after the finally, so it is reached only when saving did not throw; OK, set
+                // only when the save succeeded, closes the modal dialog on the OK, Prior and Next
+                // paths alike.
+                if (!saved)
+                {
+                    UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
+                    this.DialogResult = DialogResult.None;
+                }
+                else
+                    this.DialogResult = DialogResult.OK;
 			}
 		}
 
@@ -2036,6 +2058,8 @@ namespace LE
         /// </summary>
         private void Cancel()
         {
+            if (cancelled) return;
+            cancelled = true;
             // If the object was newly created and we need to cancel,
             // we need to make sure it's not saved to the database.
             if (collectionItemContent.NewlyCreated)

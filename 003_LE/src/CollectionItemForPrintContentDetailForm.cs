@@ -1187,6 +1187,7 @@ namespace LE
             }
             else
             {
+                bool saved = false;
                 try
                 {
                     UI.ShowBusy(true);
@@ -1200,15 +1201,21 @@ namespace LE
                     collectionItemContent.UpdateContentType(typeComboBoxControl.Text, mediaTypeOfItem);
                     collectionItemContent.UpdateUser1Content(userPick1ComboBoxControl.Text);
                     collectionItemContent.UpdateUser2Content(userPick2ComboBoxControl.Text);
-                    collectionItemContent.Save(ref errors);
+                    saved = collectionItemContent.Save(ref errors);
                 }
                 finally
                 {
                     UI.ShowBusy(false);
                 }
                 // Reached only when nothing above threw; an exception leaves the busy indicator
-                // cleared by finally and DialogResult unset.
-                this.DialogResult = DialogResult.OK;
+                // cleared by finally and DialogResult unset. A failed save keeps the form open.
+                if (!saved)
+                {
+                    UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
+                    this.DialogResult = DialogResult.None;
+                }
+                else
+                    this.DialogResult = DialogResult.OK;
             }
         }
 
