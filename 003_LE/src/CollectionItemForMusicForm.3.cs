@@ -52,7 +52,7 @@ namespace LE
         public CollectionItemForMusicForm(int ID):this()
         {
             this.collectionItem = new MusicItem(ID);
-            UI.ShowBusy(false);
+            UI.ShowBusy(true);
             this.Initialize();
             UI.ShowBusy(false);
         }
@@ -233,6 +233,8 @@ namespace LE
 
             if (this.editorFieldList.DropControl == Constants.ControlTypes.Divider)
                 this.editorFieldList.AddNewControl(Constants.ControlTypes.Divider, string.Empty, this.tabControl, e.X, e.Y);
+
+            UI.ShowBusy(false);
         }
 
         private void EditorFieldUpdate(object sender, MouseEventArgs e)
