@@ -130,7 +130,7 @@ namespace LE
 				Reviews.Disabled = true; 
 				Collection.Disabled = true; 
 				ItemLocation.Disabled = true; 
-				LoanScheme.Enabled = true; 
+				LoanScheme.Disabled = true; 
 				Copies.Disabled = true; 
 				Documents.Disabled = true; 
 				Extras.Disabled = true; 
