@@ -340,6 +340,7 @@ namespace LE
 			// The parameterless Save prompts before saving a modified item. If the user answers
 			// No, nothing is saved, but the lines below still run.
 			this.Save();
+			if (this.DialogResult == DialogResult.None) return;
 			// Runs after Save, so any save above applied to the item under its existing ID.
 			collectionItem.ID = -1;
 			this.closeAction=CollectionItemForm.CloseAction.New;
@@ -446,10 +447,16 @@ namespace LE
 
 					// The same notValidatedList is passed to the item's Save. Pictures.IsModified
 					// is cleared only when Save returns true. On false, the picture change stays
-					// flagged for a later attempt, and no message is shown here.
+					// flagged for a later attempt, a message is shown and the form stays open.
 					if (this.collectionItem.Save(ref notValidatedList))
 					{
 						this.Pictures.IsModified = false;
+					}
+					else
+					{
+						UI.ShowErrorDialog("Changes could not be saved.\r\r" + notValidatedList.Text);
+						this.DialogResult = DialogResult.None;
+						return;
 					}
 				}
 				finally
@@ -459,10 +466,10 @@ namespace LE
 			}
 
 			// isModfied records whether a save was attempted, not whether it succeeded.
-			// saveChanges stays true even when collectionItem.Save returned false.
+			// A failed collectionItem.Save returns early above.
 			this.isModfied = saveChanges;
 
-			// With the prompt the form closes with OK whatever the outcome. Without it, for
+			// With the prompt the form closes with OK unless the save failed. Without it, for
 			// example after a silent save, DialogResult.None leaves the form open.
 			if (queryToSaveChanges)
 			{
