@@ -114,7 +114,7 @@ namespace LE
                 // Each block only removes handlers. Removing a handler that was never attached is
                 // silent, so a mismatch between these lines and the attach code raises no error.
                 Description.Click -= new System.EventHandler(EditorFieldClear);
-                Description.MouseDown -= new System.Windows.Forms.MouseEventHandler(EditorFieldUpdate);
+                Description.MouseDown -= new System.Windows.Forms.MouseEventHandler(EditorFieldDropped);
                 Description.MouseMove -= new System.Windows.Forms.MouseEventHandler(EditorFieldUpdate);
                 Description.DragDrop -= new System.Windows.Forms.DragEventHandler(EditorFieldEndDrag);
                 Description.DragEnter -= new System.Windows.Forms.DragEventHandler(EditorFieldBeginDrag);
@@ -174,7 +174,7 @@ namespace LE
                 User.DragEnter -= new System.Windows.Forms.DragEventHandler(EditorFieldBeginDrag);
 
                 Serial.Click -= new System.EventHandler(EditorFieldClear);
-                Serial.MouseDown -= new System.Windows.Forms.MouseEventHandler(EditorFieldUpdate);
+                Serial.MouseDown -= new System.Windows.Forms.MouseEventHandler(EditorFieldDropped);
                 Serial.MouseMove -= new System.Windows.Forms.MouseEventHandler(EditorFieldUpdate);
                 Serial.DragDrop -= new System.Windows.Forms.DragEventHandler(EditorFieldEndDrag);
                 Serial.DragEnter -= new System.Windows.Forms.DragEventHandler(EditorFieldBeginDrag);
