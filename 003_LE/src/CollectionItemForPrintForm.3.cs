@@ -199,15 +199,22 @@ namespace LE
             // here.
             if (editorFieldList.IsDropping)
             {
-                UI.ShowBusy(true);
+                try
+                {
+                    UI.ShowBusy(true);
 
-                // Drop Label
-                if (editorFieldList.DropControl == Constants.ControlTypes.Label)
-                    editorFieldList.AddNewControl(Constants.ControlTypes.Label, string.Empty, tabControl, e.X, e.Y);
+                    // Drop Label
+                    if (editorFieldList.DropControl == Constants.ControlTypes.Label)
+                        editorFieldList.AddNewControl(Constants.ControlTypes.Label, string.Empty, tabControl, e.X, e.Y);
 
-                // Drop Divider
-                if (editorFieldList.DropControl == Constants.ControlTypes.Divider)
-                    editorFieldList.AddNewControl(Constants.ControlTypes.Divider, string.Empty, tabControl, e.X, e.Y);
+                    // Drop Divider
+                    if (editorFieldList.DropControl == Constants.ControlTypes.Divider)
+                        editorFieldList.AddNewControl(Constants.ControlTypes.Divider, string.Empty, tabControl, e.X, e.Y);
+                }
+                finally
+                {
+                    UI.ShowBusy(false);
+                }
             }
         }
 
