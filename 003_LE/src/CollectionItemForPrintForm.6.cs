@@ -351,6 +351,8 @@ namespace LE
 			else
 			{
 				this.Save();
+				if (this.DialogResult == DialogResult.None)
+					return;
 
 				// Set only after Save returns, so any write above goes under the item's existing
 				// ID.
@@ -393,7 +395,7 @@ namespace LE
 
 		/// <summary>
 		/// This overload always asks the user before writing and always ends with DialogResult OK
-		/// unless validation fails.
+		/// unless validation or the save fails.
 		/// </summary>
 		private void Save()
 		{
@@ -454,11 +456,17 @@ namespace LE
 							this.DialogResult = DialogResult.None;
 							return;
 						}
-						// The result of collectionItem.Save only decides whether
-						// Pictures.IsModified is cleared. Picture changes stay flagged until a
-						// save returns true, so they count as modified again on the next call.
+						// Pictures.IsModified is cleared only when collectionItem.Save returns
+						// true. On false the errors are shown, the picture changes stay flagged
+						// and the form stays open.
 						if (this.collectionItem.Save(ref errorList))
 							this.Pictures.IsModified = false;
+						else
+						{
+							UI.ShowErrorDialog("Changes cannot be saved.\r\r" + errorList.Text);
+							this.DialogResult = DialogResult.None;
+							return;
+						}
 					}
 					finally
 					{
