@@ -356,7 +356,7 @@ namespace LE
 			if (!Security.MembershipRole.GetFieldAsBool("AllowEdit"))
 				UI.ShowErrorDialog("Your membership does not have permission to perform this action.");
 
-			else if (ISBN.ISBN10Control.Text.Trim() == string.Empty && LCCN.Text == string.Empty)
+			else if (ISBN.ISBN10Control.Text.Trim() == string.Empty && LCCN.Text.Trim() == string.Empty)
 				UI.ShowErrorDialog(ERROR_CANTUPDATEFROMWEB);
 
 			else
