@@ -584,7 +584,7 @@ public partial class  CollectionItemForPrintForm : CollectionItemForm
 		// when Initialize runs.
 		collectionItem = new PrintItem(ID);
 
-		UI.ShowBusy(false);
+		UI.ShowBusy(true);
 
 		Initialize();
 
