@@ -445,9 +445,9 @@ namespace LE
         #endregion
         #region "List of Artists Methods"
         /// <summary>
-        /// Strips periods, commas and spaces from the candidate and compares the result exactly,
-        /// including case, with each stored artist name as it is held in ListOfArtists. Example:
-        /// "A. B, C" becomes "ABC", so it is refused only if a stored name is exactly "ABC". Only
+        /// Strips periods, commas and spaces from the candidate and from each stored artist name in
+        /// ListOfArtists and compares the results exactly, including case. Example: "A. B, C"
+        /// becomes "ABC", so it is refused if a stored name also reduces to "ABC". Only
         /// ListOfArtists is searched; the actor and director lists are not consulted. A null name
         /// throws NullReferenceException at the first Replace.
         /// </summary>
@@ -459,7 +459,7 @@ namespace LE
             // An empty artist list always yields true.
             foreach (ArtistImportObject a in listOfArtists)
             {
-                if (name == a.Name)
+                if (name == a.Name.Replace(".", string.Empty).Replace(",", string.Empty).Replace(" ", string.Empty))
                     return false;
             }
             return true;
