@@ -625,6 +625,7 @@ namespace LE
             }
             finally
             {
+                UI.ShowBusy(false);
                 CollectionItem.RemoveLock(theLock);
                 theLock.Dispose();
             }
@@ -699,7 +700,8 @@ namespace LE
 
                 System.Drawing.PointF pointF;
                 pointF = new PointF(e.Bounds.Left + thumbMargin + 10, e.Bounds.Top + top);
-                e.Graphics.DrawString(theString, boldFont, new System.Drawing.SolidBrush(normalFontColor), pointF);
+                using (System.Drawing.SolidBrush normalBrush = new System.Drawing.SolidBrush(normalFontColor))
+                    e.Graphics.DrawString(theString, boldFont, normalBrush, pointF);
 
 
 
@@ -724,7 +726,8 @@ namespace LE
                 // width, and is exactly numberOfLines regular-font lines tall. DrawString wraps
                 // inside it and clips anything beyond.
                 rect = new Rectangle(e.Bounds.Left + thumbMargin + 10, e.Bounds.Top + top +20, maxWidthInChars - 45, regularFont.Height * numberOfLines);
-                e.Graphics.DrawString(theOtherString, regularFont, new System.Drawing.SolidBrush(summaryFontColor), rect);
+                using (System.Drawing.SolidBrush summaryBrush = new System.Drawing.SolidBrush(summaryFontColor))
+                    e.Graphics.DrawString(theOtherString, regularFont, summaryBrush, rect);
 
 
                 if (thumbExists)
