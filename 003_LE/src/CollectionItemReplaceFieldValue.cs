@@ -609,7 +609,7 @@ namespace LE
                 // characters.
                 length = settings.TargetField.Length;
                 if (value.Length > length)
-                    value = value.Substring(0, length - 1);
+                    value = value.Substring(0, length);
             }
             else
             {
@@ -621,7 +621,7 @@ namespace LE
                     // Lookup targets without a declared length are capped at the fixed 200 used
                     // here.
                     if (value.Length > length)
-                        value = value.Substring(0, length - 1);
+                        value = value.Substring(0, length);
                 }
             }
             return value;
