@@ -415,6 +415,7 @@ private System.Windows.Forms.RadioButton setTextReplaceValueRadioButton;
 				if (errors.Count() > 0)
 				{
 					formCancelled = true;
+					busyForm.Hide();
 					UI.ShowErrorDialog(ERORR_INALIDDATA + "\r\n" + errors.ToString());
 				}
 				else
@@ -667,6 +668,7 @@ private System.Windows.Forms.RadioButton setTextReplaceValueRadioButton;
 							// Int fields use Int32 input and cannot be adjusted by percentage; the
 							// Decimal branch turns percentage back on.
 							this.numericTextBoxControl.Format = Janus.Windows.GridEX.NumericEditValueType.Int32;
+							this.adjustAsNumberNumericValueRadioButton.Checked = true;
 							this.adjustAsPercentageNumericValueRadioButton.Enabled = false;
 						}
 						if (replace.ListOfDatabaseFields[fieldComboBox.SelectedIndex].DataType == Constants.DATATYPE_DECIMAL)
