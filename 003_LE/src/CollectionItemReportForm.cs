@@ -147,13 +147,16 @@ namespace LE
       }
 
       /// <summary>
-      /// Shared by all three Rating links: "PRINT" and "MOVIE" open the CollectionItemRating layout
-      /// and "MUSIC" opens its own music rating layout.
+      /// Shared by all three Rating links: "PRINT" opens the CollectionItemRating layout, and
+      /// "MUSIC" and "MOVIE" open their own rating layouts.
       /// </summary>
       private void editRatingPageForPrintItemCheckBox_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
       {
-         if (this.mediaType.Name == "PRINT" || this.mediaType.Name == "MOVIE")
+         if (this.mediaType.Name == "PRINT")
             this.EditReport(Report.Types.CollectionItemRating);
+
+         if (this.mediaType.Name == "MOVIE")
+            this.EditReport(Report.Types.CollectionItemRatingDetailsForMovie);
 
          if (this.mediaType.Name == "MUSIC")
             this.EditReport(Report.Types.CollectionItemRatingDetailsForMusic);
