@@ -169,7 +169,7 @@ namespace LE
 			{
 				// Passes the media type from the latest completed overview load, so the favorites
 				// list depends on that load having finished.
-				if (!favoritesListControl.IsInitialized) favoritesListControl.Initialize(mediaType);
+				if (!favoritesListControl.IsInitialized && !overviewBackgroundWorker.IsBusy) favoritesListControl.Initialize(mediaType);
 			}
 			if (e.Panel == tasksUIPanel) 
 			{
@@ -192,7 +192,10 @@ namespace LE
 		/// </summary>
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			// A failed load leaves mediaType null; the overview then keeps its busy picture.
+			if (mediaType == null) return;
 			UpdateOverview();
+			if (rootPanel.SelectedPanel == favoritesUIPanel && !favoritesListControl.IsInitialized) favoritesListControl.Initialize(mediaType);
 		}
 
 		private void listOfRelatedItemsLinkLabel_Click(object sender, System.EventArgs e)
@@ -263,6 +266,7 @@ namespace LE
 
 			isOnLoan				 = false;
 			dateOnLoanUntil			 = SqlDateTime.Null;
+			copiesAvailableForLoan	 = -1;
 
 			// Any exception is swallowed, and the fields keep whatever was assigned before the
 			// failing call.
@@ -350,7 +354,7 @@ namespace LE
 			// Added date
 			if (!dateOfLastChange.IsNull) 
 			{
-				overviewItemAddDate2Label.Text = string.Format("{0:d}", dateOfLastChange);
+				overviewItemAddDate2Label.Text = string.Format("{0:d}", dateOfLastChange.Value);
 				overviewItemAddDate1Label.Visible = true;
 				overviewItemAddDate2Label.Visible = true;
 			}
@@ -409,8 +413,8 @@ namespace LE
 			}
 
 			// An empty summary collapses the panel to zero height. Otherwise the code allows 21
-			// characters per row at 14 px per row. The division is integer division: 70 characters
-			// gives 3 rows, a 42 px label and a 49 px panel. Text of 21 characters or fewer keeps
+			// characters per row at 14 px per row. The row count is rounded up: 70 characters
+			// gives 4 rows, a 56 px label and a 63 px panel. Text of 21 characters or fewer keeps
 			// the label's designer height of 30, giving a 37 px panel.
 			if (summaryLabel.Text == string.Empty) summaryPanel.Height = 0;
 			else
@@ -419,14 +423,14 @@ namespace LE
 				decimal rows = 2;
 				if (summaryLabel.Text.Length > 21)
 				{
-					rows = summaryLabel.Text.Length / 21;
+					rows = Math.Ceiling(summaryLabel.Text.Length / 21m);
 					summaryLabel.Height = Convert.ToInt32(rows) * 14;
 				}
 				summaryPanel.Height = summaryLabel.Height + 7;
 			}
 
 			// Loans
-			if (isOnLoan) loanLabel.Text = string.Format(TEXT_ONLOAN, dateOnLoanUntil);
+			if (isOnLoan) loanLabel.Text = string.Format(TEXT_ONLOAN, dateOnLoanUntil.IsNull ? (object)dateOnLoanUntil : dateOnLoanUntil.Value);
 			else 		  loanLabel.Text = TEXT_ONNOTLOAN;
 
 			// The available-copies sentence is added after either loan sentence.
