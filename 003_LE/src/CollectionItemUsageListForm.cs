@@ -475,6 +475,9 @@ namespace LE
 			
 			this.IDOfSelectedRow = UI.GetIDColumnForBoundList(this.usageItemListGrid);
 
+			if(this.IDOfSelectedRow == -1)
+				return;
+
 			UsageHistory usageHistory = new UsageHistory(this.IDOfSelectedRow);
 			
 			try
