@@ -1811,7 +1811,9 @@ namespace LE {
 			// 
 			this.PageSettings.PaperHeight = 11.69F;
 			this.PageSettings.PaperWidth = 8.27F;
-			this.PrintWidth = 9.5F;
+			this.PageSettings.Margins.Left = 0.85F;
+			this.PageSettings.Margins.Right = 0.85F;
+			this.PrintWidth = 6.5625F;
 			this.Sections.Add(this.pageHeader);
 			this.Sections.Add(this.detail);
 			this.Sections.Add(this.pageFooter);
