@@ -90,7 +90,7 @@ namespace LE
 
         public string GetUserFullName(int rowIndex)
         {
-            if (rowIndex > Count)
+            if (rowIndex >= Count)
                 return "";
 
             string fullName = GetFieldAsString(rowIndex, "FullName");
@@ -133,7 +133,7 @@ namespace LE
             if (rowIndex == 1)
                 UI.ShowBusy(false);
             
-            if (rowIndex > Count)
+            if (rowIndex >= Count)
                 return null;
 
             // Only the text "null" short-circuits; an empty value means the lookup has not
@@ -179,8 +179,11 @@ namespace LE
 
             // Keep the cache small: once it holds more than 20 thumbnails,
             // discard the oldest one.
-            if (cacheOfCollectionThumbnails.Count > 20)
-                cacheOfCollectionThumbnails.Remove(cacheOfCollectionThumbnails[0]);
+            lock (this)
+            {
+                if (cacheOfCollectionThumbnails.Count > 20)
+                    cacheOfCollectionThumbnails.Remove(cacheOfCollectionThumbnails[0]);
+            }
 
             // Since we're grabbing the image in the background; send null.
             return null;
@@ -198,7 +201,7 @@ namespace LE
             filename = QueryForThumbnailPath(fetchingForRowIndex);
 
             // If we know this collection is picture-free then exit:
-            if (filename == "null")
+            if (filename == "null" || filename == string.Empty)
             {
                 fetchingForRowIndex = -1;
                 return;
