@@ -588,7 +588,8 @@ namespace LE
 
 				//Draw the text.
 				PointF textLocation = new PointF(e.Bounds.Left + textBufferY + 10, e.Bounds.Top + textBufferX);				
-				e.Graphics.DrawString(text, boldFont, new SolidBrush(normalFontColor), textLocation);
+				using (SolidBrush textBrush = new SolidBrush(normalFontColor))
+					e.Graphics.DrawString(text, boldFont, textBrush, textLocation);
 
 				int factor = 1;
 				
@@ -610,7 +611,8 @@ namespace LE
 				Rectangle descriptionLocation = new Rectangle(e.Bounds.Left + textBufferY + 10, e.Bounds.Top + textBufferX + 20,
 					width - 45, regularFont.Height * factor);
 				
-				e.Graphics.DrawString(description, regularFont, new SolidBrush(descriptionFontColor), descriptionLocation);
+				using (SolidBrush descriptionBrush = new SolidBrush(descriptionFontColor))
+					e.Graphics.DrawString(description, regularFont, descriptionBrush, descriptionLocation);
 								
 				if (thumbnailOfCollection != null)
 				{
@@ -634,9 +636,9 @@ namespace LE
 				return;
 
 			//Let's set the id of the collection.
-			IDOfSeletedCollection = UI.GetIDColumnForBoundList(collectionListBox);
+			int idOfCollection = UI.GetIDColumnForBoundList(collectionListBox);
 
-			if (!Security.MembershipRole.ListOfCollectionsForMembershipRole.IsCollectionIDInList(IDOfSeletedCollection))
+			if (!Security.MembershipRole.ListOfCollectionsForMembershipRole.IsCollectionIDInList(idOfCollection))
 			{
 				//Oops. This isn't the collection we can view.
 				UI.ShowErrorDialog(ERROR_CANNOTFILTER);
@@ -644,16 +646,18 @@ namespace LE
 			else
 			{			
 				//Let's get the name of the collection.
-				nameOfSelectedCollection = UI.GetColumnValueForBoundList(collectionListBox, "Name").ToString();
+				string nameOfCollection = UI.GetColumnValueForBoundList(collectionListBox, "Name").ToString();
 
 				//Display a message asking the user to see if he wants to apply a filter.
-				string message = string.Format(QUERY_APPLYFILTER, nameOfSelectedCollection);
+				string message = string.Format(QUERY_APPLYFILTER, nameOfCollection);
 				DialogResult result = UI.ShowQueryDialog(message);
 
 				// Answering No leaves the view's filter unchanged.
 				if (result == DialogResult.No)
 					return;
 
+				IDOfSeletedCollection = idOfCollection;
+				nameOfSelectedCollection = nameOfCollection;
 				UI.ShowBusy(true);
 				collectionView.NameOfCollectionFilter = nameOfSelectedCollection;
 				collectionView.CollectionID = IDOfSeletedCollection;
@@ -731,8 +735,8 @@ namespace LE
 		}	
 
 		/// <summary>
-		/// Requires a highlighted row, and the highlighted row's ID replaces the stored selection
-		/// ID. IDs below 1, including -1, open no form.
+		/// Requires a highlighted row, and the highlighted row's ID is the one edited; the stored
+		/// selection ID is left as is. IDs below 1, including -1, open no form.
 		/// </summary>
 		private void EditCollection()
 		{
@@ -740,11 +744,11 @@ namespace LE
 				return;
 
 			//Get the ID of the selected collection.
-			this.IDOfSeletedCollection = UI.GetIDColumnForBoundList(collectionListBox);
-			if (this.IDOfSeletedCollection < 1)
+			int idOfCollection = UI.GetIDColumnForBoundList(collectionListBox);
+			if (idOfCollection < 1)
 				return;
 
-			CollectionDetailForm form = new CollectionDetailForm(this.IDOfSeletedCollection);
+			CollectionDetailForm form = new CollectionDetailForm(idOfCollection);
 		
 			try
 			{
