@@ -251,6 +251,8 @@ namespace LE
 		/// </summary>
 		private void DrawList(System.Windows.Forms.DrawItemEventArgs e)
 		{
+			SolidBrush normalTextBrush		= new SolidBrush(normalFontColor);
+			SolidBrush highlightTextBrush	= new SolidBrush(highlightFontColor);
 			try
 			{
 				// Holds the width of the drawn code. It stays zero when the code is empty, so the
@@ -279,7 +281,7 @@ namespace LE
 					{
 						Rectangle boundingRectangle = new Rectangle(e.Bounds.Left + 2, e.Bounds.Top + 2, e.Bounds.Right, e.Bounds.Top + 30);
 						nameStr		 = Helper.GetTrimmedString(nameStr, 10, true) + ":";
-						e.Graphics.DrawString(nameStr, regularFont, new SolidBrush(highlightFontColor), boundingRectangle);
+						e.Graphics.DrawString(nameStr, regularFont, highlightTextBrush, boundingRectangle);
 						stringWidth = e.Graphics.MeasureString(nameStr, regularFont);
 					}
 
@@ -289,9 +291,9 @@ namespace LE
 					wholeStr							= Helper.GetTrimmedString(wholeStr, 45, true);
 					
 					if (level == 0)
-						e.Graphics.DrawString(wholeStr, regularFont, new SolidBrush(normalFontColor), boundingRectangle2);
+						e.Graphics.DrawString(wholeStr, regularFont, normalTextBrush, boundingRectangle2);
 					if (level == 1)
-						e.Graphics.DrawString(wholeStr, boldFont, new SolidBrush(normalFontColor), boundingRectangle2);	
+						e.Graphics.DrawString(wholeStr, boldFont, normalTextBrush, boundingRectangle2);	
 				}
 
 				if (level == 1)	
@@ -300,14 +302,14 @@ namespace LE
 					wholeStr = descStr					= listOfCollections.GetFieldAsString(e.Index, "Description");
 					wholeStr							= Helper.GetTrimmedString(wholeStr, 41, true);
 
-					e.Graphics.DrawString(wholeStr, regularFont, new SolidBrush(normalFontColor), boundingRectangle2);
+					e.Graphics.DrawString(wholeStr, regularFont, normalTextBrush, boundingRectangle2);
 
 					nameStr = listOfCollections.GetFieldAsString(e.Index, "Code");
 					if (nameStr != "")
 					{
 						Rectangle boundingRectangle = new Rectangle(e.Bounds.Left + 2, e.Bounds.Top + 2, e.Bounds.Right, e.Bounds.Top + 30);
 						nameStr		 = Helper.GetTrimmedString(nameStr, 10, true) + ":";
-						e.Graphics.DrawString(nameStr, regularFont, new SolidBrush(highlightFontColor), boundingRectangle);
+						e.Graphics.DrawString(nameStr, regularFont, highlightTextBrush, boundingRectangle);
 						stringWidth = e.Graphics.MeasureString(nameStr, regularFont);
 					}
 				}
@@ -342,14 +344,14 @@ namespace LE
 					wholeStr = nameStr					= listOfCollections.GetFieldAsString(e.Index, "Name");
 					wholeStr							= Helper.GetTrimmedString(wholeStr, 30, true);
 
-					e.Graphics.DrawString(wholeStr, boldFont, new SolidBrush(normalFontColor), boundingRectangle2);
+					e.Graphics.DrawString(wholeStr, boldFont, normalTextBrush, boundingRectangle2);
 
 					nameStr = listOfCollections.GetFieldAsString(e.Index, "Code");
 					if (nameStr != "")
 					{
 						Rectangle boundingRectangle = new Rectangle(e.Bounds.Left + 80, e.Bounds.Top + 25, e.Bounds.Right, e.Bounds.Top + 45);
 						nameStr		 = Helper.GetTrimmedString(nameStr, 30, true);
-						e.Graphics.DrawString(nameStr, regularFont, new SolidBrush(highlightFontColor), boundingRectangle);
+						e.Graphics.DrawString(nameStr, regularFont, highlightTextBrush, boundingRectangle);
 						stringWidth = e.Graphics.MeasureString(nameStr, regularFont);
 					}
 
@@ -357,11 +359,13 @@ namespace LE
 					wholeStr = descStr					= listOfCollections.GetFieldAsString(e.Index, "Description");
 					wholeStr							= Helper.GetTrimmedString(wholeStr, 41, true);
 
-					e.Graphics.DrawString(wholeStr, regularFont, new SolidBrush(normalFontColor), boundingRectangle3);
+					e.Graphics.DrawString(wholeStr, regularFont, normalTextBrush, boundingRectangle3);
 				}
 			}
 			finally
 			{
+				normalTextBrush.Dispose();
+				highlightTextBrush.Dispose();
 			}
 		 }
 			 
@@ -562,7 +566,8 @@ namespace LE
 
 				listViewBarControl.OnFindButtonClickedEvent		-= new ListViewBarControl.OnFindButtonClickedDelegate(Find);
 				listViewBarControl.OnTrackBarChangedEvent			-= new ListViewBarControl.OnTrackBarChangedDelegate(RedrawList);
-				listOfCollections.OnAsyncFetchCompleteEvent		-= new AsyncDataObject.OnAsyncFetchCompleteDelegate(RedrawList);
+				if (listOfCollections != null)
+					listOfCollections.OnAsyncFetchCompleteEvent		-= new AsyncDataObject.OnAsyncFetchCompleteDelegate(RedrawList);
 				
 				if (regularFont != null)
 					regularFont.Dispose();
