@@ -310,13 +310,14 @@ namespace LE
 		}
 
 		/// <summary>
-		/// Always resets to expanded and re-captures Height. Called while collapsed, it would store
-		/// the collapsed height of 37 as the expanded height.
+		/// Always resets to expanded and re-captures Height. Called while collapsed, it keeps the
+		/// stored expanded height instead of the collapsed height of 37.
 		/// </summary>
 		public void Open()
 		{
+			if (expanded || expandedHeight == 0)
+				expandedHeight = this.Height;
 			expanded = true;
-			expandedHeight = this.Height;
 			ToggleControls();
 		}
 
