@@ -485,6 +485,12 @@ namespace LE
 		{
 			// Runs after DoWork has returned, on the thread that started the worker, which is why
 			// the labels can be updated here.
+			if(e.Error != null)
+			{
+				busyPictureBox.Visible = false;
+				MessageBox.Show(this, e.Error.Message, headerLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			RefreshComplete();
 		}
 
