@@ -430,6 +430,7 @@ namespace LE
 		private void NextType()
 		{
 			//Set the next type!
+			if(this.backgroundWorker.IsBusy == true) return;
 			if(this.type == Types.Item)		this.type = Types.Category;
 			else if(this.type == Types.Category)	this.type = Types.Artist;
 			else if(this.type == Types.Artist)		this.type = Types.Item;
@@ -495,10 +496,11 @@ namespace LE
 		{
 			// Any failure in the query or in reading rows is swallowed, and the labels then show
 			// whatever was stored before it, which is empty if nothing was read.
+			DataObject dataObject = null;
+
 			try
 			{
 
-				DataObject dataObject = null;
 
 				//Get the data object.
 				if(this.type == Types.Item) dataObject = GetItemKeywordCount();
@@ -522,6 +524,7 @@ namespace LE
 			}
 			catch(Exception)
 			{
+				if(dataObject != null) dataObject.Dispose();
 			}
 			finally
 			{
@@ -537,7 +540,8 @@ namespace LE
 			{
 				// The query text and "Count" go to OpenSQLCommand, and the filled DataObject is
 				// handed back to DoRefresh, which disposes it.
-				dataObject.OpenSQLCommand("query", SQL_ITEM, "Count");
+				try { dataObject.OpenSQLCommand("query", SQL_ITEM, "Count"); }
+				catch { dataObject.Dispose(); throw; }
 
 				// Holds the worker thread for 150 ms before returning, which delays the completion
 				// handler by the same time.
@@ -557,7 +561,8 @@ namespace LE
 
 			try
 			{
-				dataObject.OpenSQLCommand("query", SQL_CATEGORY, "Count");
+				try { dataObject.OpenSQLCommand("query", SQL_CATEGORY, "Count"); }
+				catch { dataObject.Dispose(); throw; }
 
 				System.Threading.Thread.Sleep(150);
 
@@ -575,7 +580,8 @@ namespace LE
 
 			try
 			{
-				dataObject.OpenSQLCommand("query", SQL_ARTIST, "Count");
+				try { dataObject.OpenSQLCommand("query", SQL_ARTIST, "Count"); }
+				catch { dataObject.Dispose(); throw; }
 
 				System.Threading.Thread.Sleep(150);
 
