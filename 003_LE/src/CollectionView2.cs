@@ -1374,8 +1374,6 @@ namespace LE
             string fromSQL = string.Empty;
             BuildSQLClauses(ref selectSQL, ref fromSQL);
             BuildSQLForMandatoryColumns(ref selectSQL);
-            if (listOfVisibleDatabaseFields.Count != 0)
-                selectSQL = selectSQL + "," + Environment.NewLine;
             for (int i = 0; i < listOfVisibleDatabaseFields.Count; i++)
             {
                 // Visible fields are resolved by Name in the full field list. A field not found
@@ -1383,8 +1381,7 @@ namespace LE
                 int fieldIndex = listOfDatabaseFields.FindExact(listOfVisibleDatabaseFields[i].Name);
                 if (fieldIndex == -1)
                     continue;
-                if (i > 0)
-                    selectSQL += ",";
+                selectSQL = selectSQL + "," + Environment.NewLine;
                 DatabaseField field = listOfDatabaseFields[fieldIndex];
                 // The loop index is passed in so that repeated join tables get numbered aliases.
                 BuildSQLFromColumn(field, i, ref selectSQL, ref fromSQL);
@@ -1789,7 +1786,7 @@ namespace LE
             // Any non-null value is converted to a boolean and shown as Yes or No.
             if (dataType == Constants.DATATYPE_BOOL)
             {
-                if (e.Row.Cells[fieldName].Value != null)
+                if ((e.Row.Cells[fieldName].Value != null) && (e.Row.Cells[fieldName].Value != DBNull.Value))
                 {
                     if (Convert.ToBoolean(e.Row.Cells[fieldName].Value) == true)
                         e.Row.Cells[fieldName].Text = "Yes";
@@ -1802,7 +1799,7 @@ namespace LE
             // negative rating leaves no image set.
             if (fieldName == "Rating")
             {
-                if (e.Row.Cells[fieldName].Value != null)
+                if ((e.Row.Cells[fieldName].Value != null) && (e.Row.Cells[fieldName].Value != DBNull.Value))
                 {
                     decimal rating = Convert.ToDecimal(e.Row.Cells[fieldName].Value);
                     rating = Math.Truncate(rating) + (rating - Math.Truncate(rating));
