@@ -1,6 +1,7 @@
 /*
  * Turns scanner text into digits. Decode reads the fourth of five dot-separated fields through
- * three rotating lookup tables. Any result starting with 978 goes to ConvertUPCtoISBN, which keeps
+ * three rotating lookup tables. Any result of twelve or more digits starting with 978 goes to
+ * ConvertUPCtoISBN, which keeps
  * nine digits and appends a check digit. The tables are filled once in the static constructor and
  * are only read after that.
  */
@@ -116,7 +117,7 @@ namespace LE
                 }
             }
 
-            if (parsed.StartsWith("978"))
+            if (parsed.StartsWith("978") && parsed.Length >= 12)
                 return ConvertUPCtoISBN(parsed);
             else
                 return parsed;
