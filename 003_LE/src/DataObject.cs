@@ -131,7 +131,7 @@ namespace LE
 		{
 			get 
 			{
-				if((dataSet == null) && (this.nameOfQuery.Length == 0))
+				if((dataSet == null) || (this.nameOfQuery.Length == 0))
 				{
 					InvalidOperationException invalidOperationException = 
 						Log.InvalidOperationException(GetType(), MethodBase.GetCurrentMethod(), "dataSet");
