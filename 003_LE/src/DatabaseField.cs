@@ -436,7 +436,7 @@ namespace LE
 
 			// Trim makes a name of only spaces count as blank; this check runs whether or not
 			// custom validation is on.
-			if (customName.Trim() == string.Empty)
+			if (customName == null || customName.Trim() == string.Empty)
 			{
 				errorList.Add("Name: Field cannot be blank.");
 				isValid = false;
