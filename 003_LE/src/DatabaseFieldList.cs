@@ -385,6 +385,7 @@ namespace LE
 							DatabaseField field = new DatabaseField();
 							field.ID = obj.GetFieldAsInt(fullListIndex, "ID");
 							field.MediaType = obj.GetFieldAsString(fullListIndex, "MediaType");
+							field.MediaTypeID = obj.GetFieldAsInt(fullListIndex, "MediaTypeID");
 							field.CustomMediaTypeName = obj.GetFieldAsString(fullListIndex, "CustomMediaTypeName");
 							field.Name = obj.GetFieldAsString(fullListIndex, "Name");
 							field.DefaultName = obj.GetFieldAsString(fullListIndex, "DefaultName");
