@@ -33,7 +33,7 @@ namespace LE
             currentStep = 0;
             // Both progress fields are set before the first NextStep call; otherwise that call
             // would still see the values left by the previous release's method.
-            countOfSteps = 25;
+            countOfSteps = 26;
             NextStep();
             // Moves the existing Volume field row to MediaTypeID 2; it touches no new column, so
             // it can run before the schema changes.
@@ -126,7 +126,7 @@ namespace LE
             listOfErrors.Clear();
             shouldRestart = true;
             currentStep = 0;
-            countOfSteps = 19;
+            countOfSteps = 20;
             NextStep();
             // None of the three identifier columns is backfilled in this release.
             AddColumn("CollectionItem", "ASIN", "nvarchar(50)", true);
@@ -198,7 +198,7 @@ namespace LE
             listOfErrors.Clear();
             shouldRestart = true;
             currentStep = 0;
-            countOfSteps = 140;
+            countOfSteps = 142;
             NextStep();
             // DBCC CHECKIDENT with RESEED 2 makes the next identity value in Media 3, given that
             // the table has rows and the increment is 1. The MUSIC and MOVIE inserts below then
@@ -571,7 +571,7 @@ namespace LE
             listOfErrors.Clear();
             shouldRestart = true;
             currentStep = 0;
-            countOfSteps = 14;
+            countOfSteps = 18;
             NextStep();
             // The Filter table is created first, so it already exists when the Filter procedures
             // are installed later.

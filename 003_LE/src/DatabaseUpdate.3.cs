@@ -35,7 +35,7 @@ namespace LE
             // The step counter restarts at 0 and the total is a fixed figure for this version,
             // because the number of steps below does not depend on the data.
             currentStep = 0;
-            countOfSteps = 75;
+            countOfSteps = 80;
 
             NextStep();
 
@@ -151,7 +151,7 @@ namespace LE
             // user, so a positive Balance means payments exceed charges. For example, charges of
             // 5.00 and 2.50 with one payment of 10.00 give 10.00 - 7.50 = 2.50. SUM skips NULL
             // Cost values, such as a payment not yet given a Cost by Payment_UpdateByID. If the
-            // user has no PYMT rows or no CHRG rows, that SUM is NULL, and so is the Balance.
+            // user has no PYMT rows or no CHRG rows, that SUM is NULL and counts as 0 in the Balance.
             SQL = " CREATE PROCEDURE [dbo].[Charge_GetBalanceByUserID]\r\n" +
                 "                   @UserID int\r\n" +
             " AS\r\n" +
@@ -169,7 +169,7 @@ namespace LE
 	        " \tWHERE (Type = 'PYMT')\r\n" +
 	        " \tAND UserID = @UserID\r\n\r\n" +
 
-	        " \tSELECT @Payment - @Charge AS Balance\r\n" +
+	        " \tSELECT IsNull(@Payment, 0) - IsNull(@Charge, 0) AS Balance\r\n" +
             " END";
             AddSproc("Charge_GetBalanceByUserID", SQL);
             NextStep();
@@ -586,7 +586,7 @@ namespace LE
 
             // T-SQL adds an int to a datetime as whole days. With @NoOfDays 3, a loan due on day
             // 10 is counted when @CurrentDate is day 13 or later; with 0, rows due on or before
-            // @CurrentDate count. Only rows with ReturnedDate NULL are considered, and a row with
+            // @CurrentDate count. Only LOAN rows with ReturnedDate NULL are considered, and a row with
             // no DueDate never satisfies the comparison.
             SQL = " CREATE PROCEDURE [dbo].[Loan_GetCountOfOverdueByDaysForUserID]\r\n" +
 					" \t\t\t\t    @UserID int,\r\n" +
@@ -600,6 +600,7 @@ namespace LE
 				"\tFROM UserTransaction\r\n\r\n" +
 
 				"\tWHERE UserID = @UserID\r\n" +
+				"\tAND Type = 'LOAN'\r\n" +
 				"\tAND ReturnedDate IS NULL\r\n" +
 				"\tAND @CurrentDate >= DueDate + @NoOfDays\r\n\r\n" +
 

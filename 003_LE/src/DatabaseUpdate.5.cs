@@ -45,7 +45,7 @@ namespace LE
             currentStep = 0;
             // The total is a literal, not computed from the steps below, so adding or removing a
             // NextStep call further down leaves this number as it is unless it is edited by hand.
-            countOfSteps = 38;
+            countOfSteps = 39;
             // This first NextStep call comes before any work is done and marks the start of the
             // run; every later NextStep call follows the step it closes.
             NextStep();
