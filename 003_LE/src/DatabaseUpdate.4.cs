@@ -38,7 +38,7 @@ namespace LE
             // this run's count or list.
             currentStep = 0;
             // Finished init steps
-            this.countOfSteps = 12;
+            this.countOfSteps = 19;
             // countOfSteps is assigned before the first NextStep call, so any use NextStep makes
             // of it sees this run's value. Each later unit of work is preceded by its own NextStep
             // call in the same pattern, which is the pattern a new step should follow.
@@ -125,11 +125,11 @@ namespace LE
 					"		DatabaseField.CustomHint,\r\n" +
 					"		DatabaseField.IsCalculated\r\n" +
 					"	FROM DatabaseField, Media\r\n" +
-					"	WHERE (@SearchBySystemName = 1 AND\r\n" +
+					"	WHERE ((@SearchBySystemName = 1 AND\r\n" +
 					"		   (DatabaseField.Name = @Name or DefaultName = @Name))\r\n" +
 					"		  OR\r\n" +
 					"		  (@SearchBySystemName = 0 AND\r\n" +
-					"		   (DatabaseField.CustomName = @Name))\r\n" +
+					"		   (DatabaseField.CustomName = @Name)))\r\n" +
 					"	AND Media.ID = MediaTypeID\r\n" +
 					" END";
 			// The column set matches DatabaseField_ListByType up to IsCalculated, but MediaType
