@@ -36,7 +36,7 @@ namespace LE
 			// This is the total that this level's steps are counted against. If a step is added to
 			// or removed from the sequence below, this figure is the one to keep in step with the
 			// NextStep calls.
-			countOfSteps = 63;
+			countOfSteps = 64;
 			// This call comes before any schema change, so the counter has already moved once when
 			// the Subscription table is created.
 			NextStep();
@@ -1160,12 +1160,12 @@ namespace LE
 					" 			PercentComplete,\r\n" +
 					" 			IsComplete\r\n" +
 					" 	FROM ToDo\r\n" +
-					" 	WHERE ((@ShowAll = 0 AND IsComplete = 0) OR\r\n" +
+					" 	WHERE UserID = @UserID AND ((@ShowAll = 0 AND IsComplete = 0) OR\r\n" +
 					" 			(@ShowAll = 1))\r\n" +
 					" 	ORDER BY DueDate DESC\r\n" +
 					" END";
 			// With @ShowAll = 0, only rows whose IsComplete is 0 are returned, so rows with a NULL
-			// IsComplete are left out as well. With @ShowAll = 1, every row is returned. A NULL
+			// IsComplete are left out as well. With @ShowAll = 1, every row for @UserID is returned. A NULL
 			// @ShowAll makes both branches unknown and returns nothing. New tasks have a NULL
 			// DueDate, so under DESC they sort after every task that has a date.
 			this.AddSproc("ToDo_ListByUserID", sql);
