@@ -173,7 +173,7 @@ namespace LE
         private int GetMonth()
         {
             // Text is parsed only after IsMonthValid accepts it, so -1 means blank or out of
-            // range; 0 passes that check and is returned as 0.
+            // range.
             if (!this.IsMonthValid())
             {
                 return -1;
@@ -255,11 +255,11 @@ namespace LE
             if (section == Constants.DateSection.Month)
             {
                 int month = this.GetMonth();
-                // A blank month is seeded with 0, which IsMonthValid accepts. The next Up then
-                // gives 1, and Down from 0 reverts because -1 fails.
+                // A blank month is seeded with 1, the lowest value IsMonthValid accepts, and
+                // Down from 1 reverts because 0 fails.
                 if (month == -1)
                 {
-                    if (this.GetMonthControl().Text == string.Empty) this.GetMonthControl().Text = 0.ToString();
+                    if (this.GetMonthControl().Text == string.Empty) this.GetMonthControl().Text = 1.ToString();
                 }
                 if (month != -1)
                 {
@@ -303,12 +303,15 @@ namespace LE
             this.typeOfSecondSection = Constants.DateSection.Blank;
             // The short date pattern is split on the culture's separator, and only the first two
             // parts go to Helper.ParseDateElement; for example, M/d/yyyy splits into M, d and
-            // yyyy, and yyyy is not used.
+            // yyyy, and yyyy is not used. A leading year part is skipped.
             string dateSeparator = CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator;
             char[] separator = dateSeparator.ToCharArray();
             string[] strArray = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.Split(separator);
-            this.typeOfFirstSection = Helper.ParseDateElement(strArray[0]);
-            this.typeOfSecondSection = Helper.ParseDateElement(strArray[1]);
+            int firstIndex = 0;
+            Constants.DateSection leadingSection = Helper.ParseDateElement(strArray[0]);
+            if (leadingSection != Constants.DateSection.Day && leadingSection != Constants.DateSection.Month) firstIndex = 1;
+            this.typeOfFirstSection = Helper.ParseDateElement(strArray[firstIndex]);
+            this.typeOfSecondSection = Helper.ParseDateElement(strArray[firstIndex + 1]);
             this.firstSectionTextBox.Text = "";
             this.secondSectionTextBox.Text = "";
             this.yearSectionTextBox.Text = "";
@@ -645,7 +648,7 @@ namespace LE
         }
 
         /// <summary>
-        /// Accepts 0 through 12, so 0 counts as a valid month here; a blank box is invalid.
+        /// Accepts 1 through 12; a blank box is invalid.
         /// </summary>
         private bool IsMonthValid()
         {
@@ -653,7 +656,7 @@ namespace LE
             NumericEditBox monthControl = this.GetMonthControl();
             if (monthControl.Text.Trim() == string.Empty) return false;
             var month = Convert.ToInt32(monthControl.Text);
-            if (month < 0) flag = false;
+            if (month < 1) flag = false;
             if (month > 12) flag = false;
             return flag;
         }
@@ -700,9 +703,9 @@ namespace LE
             }
             if (!this.IsMonthValid())
             {
-                GetMonthControl().Text = string.Empty;
                 if (this.GetMonthControl().Text != string.Empty)
                 {
+                    GetMonthControl().Text = string.Empty;
                     if (validatingSection == Constants.DateSection.Month)
                     {
                         this.GetMonthControl().Focus();
