@@ -394,10 +394,11 @@ namespace LE
             else
             {
                 // Logical types
-                if (field.DataType == Constants.DATATYPE_BOOL)
+                if (field.DataType == Constants.DATATYPE_BOOL && !string.IsNullOrEmpty(value))
                 {
-                    // Convert.ToBoolean accepts only "True" or "False", in any case. Other text
-                    // throws, which ends the export through the catch in Export.
+                    // An empty value is left empty. Convert.ToBoolean accepts only "True" or
+                    // "False", in any case. Other text throws, which ends the export through the
+                    // catch in Export.
                     bool b = Convert.ToBoolean(value);
 
                     if (b)
@@ -415,14 +416,14 @@ namespace LE
                         else if (logicalFormat == LogicalValueFormat.ZeroOne) value = "0";
                     }
                 }
-                else if (field.DataType == Constants.DATATYPE_DATE)
+                else if (field.DataType == Constants.DATATYPE_DATE && !string.IsNullOrEmpty(value))
                 {
-                    // Dates and times are stored as integer ordinals; an empty or non-numeric
-                    // value throws FormatException here.
+                    // Dates and times are stored as integer ordinals; an empty value is left
+                    // empty, and a non-numeric value throws FormatException here.
                     int i = Convert.ToInt32(value);
                     value = Helper.GetFormattedDateFromOrdinal(i);
                 }
-                else if (field.DataType == Constants.DATATYPE_TIME)
+                else if (field.DataType == Constants.DATATYPE_TIME && !string.IsNullOrEmpty(value))
                 {
                     int i = Convert.ToInt32(value);
                     value = Helper.GetFormattedTimeFromOrdinal(i);
@@ -431,7 +432,8 @@ namespace LE
 
             // Doubling the qualifier inside a value keeps it as one field once Export wraps it:
             // 12" Screen becomes 12"" Screen and is written as "12"" Screen".
-            value = value.Replace(qualifier, qualifier + qualifier);
+            if (!string.IsNullOrEmpty(qualifier))
+                value = value.Replace(qualifier, qualifier + qualifier);
 
             return value;
         }
