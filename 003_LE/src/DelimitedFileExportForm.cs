@@ -1168,6 +1168,8 @@ namespace LE
 						delimitedFileExport.IsCancelled						= true;
 						DialogResult										= System.Windows.Forms.DialogResult.None;
 					}
+					else
+						DialogResult										= System.Windows.Forms.DialogResult.None;
 				}
 			}
 		}
