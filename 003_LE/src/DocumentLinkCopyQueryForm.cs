@@ -124,7 +124,7 @@ namespace LE
 			{
 				headerLabel.Text = HEADER_COPYFILE;
 				copyFilePanel.Visible = true;
-				copyObject2Panel.Visible = true;
+				copyFile2Panel.Visible = true;
 				copyFileheaderPictureBox.Visible = true;
 			}
 
