@@ -30,6 +30,10 @@ namespace LE {
 		/// need one of them and not the designer constructor.
 		/// </summary>
 		private DocumentLink documentLink;
+		/// <summary>
+		/// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool cancelled;
         private System.Windows.Forms.PictureBox documentPictureBox;
         private System.Windows.Forms.Label descriptionLabel;
         private System.Windows.Forms.Label documentFileLabel;
@@ -90,12 +94,11 @@ namespace LE {
                 if(components != null) {
                     components.Dispose();
                 }
+				
+				// Runs only when disposing, since the link and the bindings are managed objects.
+				if (documentLink!=null) documentLink.Dispose();
+				UI.ClearDataBindings(this);
             }
-			
-			// Runs whatever the disposing flag is, so the link is released even when the form is
-			// finalized.
-			if (documentLink!=null) documentLink.Dispose();
-			UI.ClearDataBindings(this);
 			
             base.Dispose( disposing );
         }
@@ -322,6 +325,15 @@ namespace LE {
         private void cancelButton_Click(object sender,EventArgs e) {
 			Cancel();
         }
+		
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e) {
+			if (DialogResult!=DialogResult.OK) Cancel();
+			base.OnFormClosed(e);
+		}
         #endregion
         
         #region DocumentLinkDetailForm Class - Data Methods
@@ -375,11 +387,17 @@ namespace LE {
 					// Not busy
 					UI.ShowBusy(false);
 				}
-				DialogResult=DialogResult.OK;
+				if (errorMessages.Text.Length>0) {
+					MessageBox.Show("Changes cannot be saved due to errors on this form.\r\r"+errorMessages.Text,"Error(s)");
+					// None keeps the dialog open so the user can correct the entries.
+					DialogResult=DialogResult.None;
+				} else DialogResult=DialogResult.OK;
 			}
 		}
 		
 		private void Cancel() {
+			if (cancelled) return;
+			cancelled=true;
 			// Remove the document from the textbox if it's newly created because it's no longer being tracked
 			UI.UpdateBoundControl(documentBrowseControl.Control);
 			if (documentLink.NewlyCreated) documentLink.Remove(true);
