@@ -1489,6 +1489,9 @@ namespace LE
             editorFieldListComboBox.DisplayMember = "Name";
             editorFieldListComboBox.DataSource = listOfEditorFields.Query;
             this.columnList = columnList;
+            FieldGroupListComboBox.ValueMember = "ID";
+            FieldGroupListComboBox.DisplayMember = "CustomName";
+            FieldGroupListComboBox.DataSource = columnList;
 
             // Spell checking is attached only to the caption box, and only when the user setting
             // is on; assigning null detaches it.
@@ -2262,8 +2265,8 @@ namespace LE
 
         /// <summary>
         /// Trace with parent height 400 and control height 50: 120 gives 120; -3 gives 0 and writes
-        /// "0"; 450 gives 350 and writes "350"; exactly 0 or 400 matches no branch, so Top stays as
-        /// it was.
+        /// "0"; 450 gives 350 and writes "350"; exactly 0 gives 0, but exactly 400 matches no branch,
+        /// so Top stays as it was.
         /// </summary>
         private void UpdateControlTopPosition()
         {
@@ -2271,7 +2274,7 @@ namespace LE
             {
                 int i = Convert.ToInt32(topTextBox.Text);
 
-                if (i > 0 && i < selectedControl.Parent.Height)
+                if (i >= 0 && i < selectedControl.Parent.Height)
                     selectedControl.Top = i;
                 else
                 {
@@ -2293,7 +2296,7 @@ namespace LE
 
         /// <summary>
         /// Trace with CONTROL_MAXWIDTH 600: 300 gives 300; 700 gives 600 and writes "600"; 10 gives
-        /// 15 and writes "15"; exactly 15 or 600 matches no branch, so Width stays as it was.
+        /// 15 and writes "15"; exactly 15 or 600 is applied as typed.
         /// </summary>
         private void UpdateControlWidthPosition()
         {
@@ -2301,7 +2304,7 @@ namespace LE
             {
                 int i = Convert.ToInt32(widthTextBox.Text);
 
-                if (i > CONTROL_MINWIDTH && i < CONTROL_MAXWIDTH)
+                if (i >= CONTROL_MINWIDTH && i <= CONTROL_MAXWIDTH)
                     selectedControl.Width = i;
                 else
                 {
