@@ -273,6 +273,7 @@ namespace LE
 			{
 				createControl = CreateControl(
 					Constants.ControlTypes.Label.ToString(), controlName, parentControl, x, y );
+				((Label)createControl).Text = captionText;
 				((Label)createControl).ForeColor = color;
 				((Label)createControl).AutoSize = true;
 			}
@@ -924,6 +925,7 @@ namespace LE
 		{
 			var notUniqueName = true;
 			var controlCount = controlParent.Controls.Count;
+			var searchParent = ( IsControlTabPage( controlParent ) && controlParent.Parent != null ) ? controlParent.Parent : controlParent;
 			var controlName = "";
 			for ( var i = controlCount + 1 ; notUniqueName ; i++ )
 			{
@@ -935,13 +937,13 @@ namespace LE
 
 				// Check for unique name
 				notUniqueName = false;
-				for ( var j = 0 ; j < controlParent.Controls.Count ; j++ )
+				for ( var j = 0 ; j < searchParent.Controls.Count ; j++ )
 				{
-					if ( controlParent.Controls[j].GetType().ToString() == CONTROL_TABPAGE )
+					if ( searchParent.Controls[j].GetType().ToString() == CONTROL_TABPAGE )
 					{
-						for ( var k = 0 ; k < controlParent.Controls[j].Controls.Count ; k++ )
+						for ( var k = 0 ; k < searchParent.Controls[j].Controls.Count ; k++ )
 						{
-							if ( controlParent.Controls[j].Controls[k].Name == controlName )
+							if ( searchParent.Controls[j].Controls[k].Name == controlName )
 								notUniqueName = true;
 						}
 					}
