@@ -452,9 +452,9 @@ namespace LE
 				name = LE.Helper.GetTrimmedString(name,25,true);
 
 				if((e.State & DrawItemState.Selected) == DrawItemState.Selected)
-					e.Graphics.DrawString(name, itemFont, new SolidBrush(SystemColors.HighlightText), numberRec);
+					e.Graphics.DrawString(name, itemFont, SystemBrushes.HighlightText, numberRec);
 				else
-					e.Graphics.DrawString(name, itemFont, new SolidBrush(SystemColors.ControlText), numberRec);
+					e.Graphics.DrawString(name, itemFont, SystemBrushes.ControlText, numberRec);
 
 				itemFont.Dispose();
 			}
