@@ -44,9 +44,11 @@ namespace LE
             string attachmentName,
             ref StringList errorList)
         {                        
+            MailMessage message = null;
+            SmtpClient client = null;
             try
             {
-                MailMessage message = new MailMessage();
+                message = new MailMessage();
                 //Set the from field of the e-mail
                 string displayName = Setting.Global.Name;                
                 // The display name goes through Helper.GetTrimmedString with a limit of 25 before
@@ -77,7 +79,7 @@ namespace LE
                 }
 
                 //Set the SmtpClient properties
-                SmtpClient client = new SmtpClient(Setting.Global.EmailSMTPServer);
+                client = new SmtpClient(Setting.Global.EmailSMTPServer);
                 //If the username is NOT blank then we have authorized sending
                 if (Setting.Global.EmailUserName != string.Empty)
                 {
@@ -106,6 +108,13 @@ namespace LE
                 string innerMessage = ex.InnerException != null ? ex.InnerException.Message.ToString() : string.Empty;
                 errorList.Add(ex.Message.ToString() + Environment.NewLine + innerMessage);
                 return false;
+            }
+            finally
+            {
+                if (client != null)
+                    client.Dispose();
+                if (message != null)
+                    message.Dispose();
             }
         }
         #endregion
