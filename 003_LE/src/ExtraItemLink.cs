@@ -38,6 +38,7 @@ namespace LE
 			IDOfExtraLink = New(collectionItemID);
 			mediaTypeOfParentItem = mediaType;
 			Open();
+			SetFieldValue("ExtraItemID",extraItemID);
 		}
 		public ExtraItemLink(int ID, Media mediaType)
 		{
@@ -86,7 +87,7 @@ namespace LE
 		}//
 		/// <summary>
 		/// Returns early when the text is blank, or when the trimmed text already matches a
-		/// Description in the code list; in that case ExtraItemID is left unchanged. Otherwise the
+		/// Description in the code list; in that case ExtraItemID is set to that code's ID. Otherwise the
 		/// untrimmed text goes to GetOrAddCode under the given mediaType.
 		/// </summary>
 		public void UpdateExtraItem(string controlText, Media mediaType)
@@ -102,7 +103,12 @@ namespace LE
 			{
 				// see if reference is already saved
 				if (listOfExtraItems.FindRow("Description",controlText.Trim()) != -1)
+				{
+					itemID = Code.GetOrAddCode(Code.CodeTypes.ExtraItem,controlText.Trim(),mediaType);
+					if (itemID != -1)
+						SetFieldValue("ExtraItemID",itemID);
 					return;					
+				}
 			}
 			else
 				return;
