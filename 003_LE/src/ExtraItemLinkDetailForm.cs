@@ -47,9 +47,9 @@ namespace LE
 				throw (ex);
 			}
 
-			// A new link starts with ID -1 for the given collection item; mediaType is kept
-			// because Save and EditExtraItem pass it on.
-			extraItemLink = new ExtraItemLink(-1, collectionItemID, mediaType);
+			// A new link for the given collection item starts with the passed extra item; mediaType
+			// is kept because Save and EditExtraItem pass it on.
+			extraItemLink = new ExtraItemLink(extraItemID, collectionItemID, mediaType);
 			mediaTypeOfCollectionuItem = mediaType;
 			Initialize();
 		}
@@ -69,6 +69,16 @@ namespace LE
 		private void cancelButton_Click(object sender, EventArgs e)
 		{
 			Cancel();
+		}
+
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (DialogResult != DialogResult.OK) Cancel();
+			base.OnFormClosed(e);
 		}
 
 		private void Initialize()
@@ -126,12 +136,25 @@ namespace LE
 			else
 			{
 				extraItemLink.Save(ref errors);
-				DialogResult = DialogResult.OK;	
+				if (!string.IsNullOrEmpty(errors.Text))
+				{
+					UI.ShowErrorDialog("Changes could not be saved.\r\r" + errors.Text);
+					DialogResult = DialogResult.None;
+				}
+				else
+					DialogResult = DialogResult.OK;	
 			}
 		}
 
+		/// <summary>
+		/// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool cancelled;
+
 		private void Cancel()
 		{
+			if (cancelled) return;
+			cancelled = true;
 			// Only a newly created link is removed; for an existing link, Save is never called, so
 			// its edits are not saved.
 			if (extraItemLink.NewlyCreated)
