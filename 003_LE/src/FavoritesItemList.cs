@@ -86,6 +86,7 @@ namespace LE
             // adds.
             cacheOfCollectionItemThumbnails.Initialize(-1, Picture.PictureTypes.CollectionItem, Picture.ThumbnailSizes.Large);
 
+            Parameters.Clear();
             AddParameter("@FavoriteID",IDOfFavoriteList);
             Open("FavoriteItem_List", "ItemIndex");
 
@@ -145,7 +146,7 @@ namespace LE
             if (rowIndex == 1)
                 UI.ShowBusy(false);
 
-            if (rowIndex > Count)
+            if (rowIndex >= Count)
                 return null;
             
             string thumbnailPath = GetFieldAsString(rowIndex, "PictureFilename");
@@ -176,8 +177,11 @@ namespace LE
 
             // Keeps the cache near 20 pictures by dropping the oldest: with 21 cached, entry 0
             // goes and 20 remain.
-            if (cacheOfCollectionItemThumbnails.Count > 20)
-                cacheOfCollectionItemThumbnails.Remove(cacheOfCollectionItemThumbnails[0]);
+            lock (this)
+            {
+                if (cacheOfCollectionItemThumbnails.Count > 20)
+                    cacheOfCollectionItemThumbnails.Remove(cacheOfCollectionItemThumbnails[0]);
+            }
 
             // Null is returned even after an inline fetch has cached the picture; the next call
             // finds it in the cache.
@@ -193,7 +197,7 @@ namespace LE
             string thumbnailPath = string.Empty;
 
             thumbnailPath = QueryForThumbnailPath(fetchingForRowIndex);
-            if (thumbnailPath == "null")
+            if (thumbnailPath == "null" || thumbnailPath == string.Empty)
             {
                 fetchingForRowIndex = -1;
                 return;
@@ -297,7 +301,7 @@ namespace LE
         /// <summary>
         /// Row positions pick the two entries; each is then found again by ID through FindRow, and
         /// its new ItemIndex is written to the row and saved. The entry from originalIndex gets
-        /// newIndex and the one from newIndex gets originalIndex + newIndex.
+        /// newIndex + 1 and the one from newIndex gets originalIndex + 1.
         /// </summary>
         public bool ShiftItemUp(int originalIndex, int newIndex)
         {
@@ -315,12 +319,12 @@ namespace LE
             int rowIndex = Convert.ToInt32(FindRow("ID", ID1));
             // Each value is written to the row first, then saved; true is returned whatever
             // UpdateIndex reports.
-            SetFieldValue(rowIndex, "ItemIndex", newIndex);
-            FavoriteItem.UpdateIndex(ID1, newIndex);
+            SetFieldValue(rowIndex, "ItemIndex", newIndex + 1);
+            FavoriteItem.UpdateIndex(ID1, newIndex + 1);
 
             rowIndex = Convert.ToInt32(FindRow("ID", ID2));
-            SetFieldValue(rowIndex, "ItemIndex", originalIndex + newIndex);
-            FavoriteItem.UpdateIndex(ID2, originalIndex + newIndex);
+            SetFieldValue(rowIndex, "ItemIndex", originalIndex + 1);
+            FavoriteItem.UpdateIndex(ID2, originalIndex + 1);
             
             return true;
         }
@@ -393,7 +397,7 @@ namespace LE
             if (originalIndex < 0 || newIndex < 0)
                 return false;
 
-            if (originalIndex > Count || newIndex > Count)
+            if (originalIndex >= Count || newIndex >= Count)
                 return false;
 
             //get the items current IDs
