@@ -277,7 +277,13 @@ namespace LE
 					UI.ShowBusy( false );
 				}
 
-				DialogResult = DialogResult.OK;
+				if( errors.Text.Length > 0 )
+				{
+					UI.ShowErrorDialog( "Changes cannot be saved due to errors on this form.\r\r" + errors.Text );
+					DialogResult = DialogResult.None;
+				}
+				else
+					DialogResult = DialogResult.OK;
 			}
 		}
 
@@ -295,7 +301,7 @@ namespace LE
 
 		void Close()
 		{
-			DialogResult = DialogResult.OK;
+			DialogResult = DialogResult.Cancel;
 		}
 
 		#endregion
