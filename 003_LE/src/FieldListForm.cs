@@ -433,6 +433,7 @@ namespace LE
 		#region DrawList
 		private void DrawList(DrawItemEventArgs e)
 		{
+			Brush textBrush = null;
 			try
 			{
 				SizeF width = new Size(0, 0);
@@ -446,25 +447,26 @@ namespace LE
 				
 				// width is always zero, so text starts 2 pixels in from the left. The name is
 				// drawn 2 pixels below the row top, and the hint 18 pixels below it.
-				Rectangle rectName = new Rectangle(e.Bounds.Left + 2 + (int)width.Width,
+				Rectangle rectName = Rectangle.FromLTRB(e.Bounds.Left + 2 + (int)width.Width,
 					e.Bounds.Top + 2, e.Bounds.Right, e.Bounds.Top + 30);
 
 				name = listOfColumns[e.Index].CustomName;
 				// The name is passed a limit of 45 characters and the hint a limit of 55, so long
 				// entries stay within the row.
 				name = Helper.GetTrimmedString(name, 45, true);
-				e.Graphics.DrawString(name, boldFont, new SolidBrush(normalFontColor), rectName);
+				textBrush = new SolidBrush(normalFontColor);
+				e.Graphics.DrawString(name, boldFont, textBrush, rectName);
 
-				Rectangle rectHint = new Rectangle(e.Bounds.Left + 2 + (int)width.Width,
-					e.Bounds.Top + 18, e.Bounds.Right, e.Bounds.Top + 28);
+				Rectangle rectHint = Rectangle.FromLTRB(e.Bounds.Left + 2 + (int)width.Width,
+					e.Bounds.Top + 18, e.Bounds.Right, e.Bounds.Bottom);
 
 				description = listOfColumns[e.Index].CustomHint;
 				description = Helper.GetTrimmedString(description, 55, true);
-				e.Graphics.DrawString(description, regularFont, new SolidBrush(normalFontColor), rectHint);
+				e.Graphics.DrawString(description, regularFont, textBrush, rectHint);
 			}
 			finally
 			{
-
+				if (textBrush != null) textBrush.Dispose();
 			}
 		}
 		#endregion
@@ -488,8 +490,8 @@ namespace LE
 				int pos = listOfColumns.Find(textToFind);
 				if (pos != -1)
 				{
-					IDOfSeletedRow = pos;
-					fieldListBox.SelectedIndex = IDOfSeletedRow;
+					fieldListBox.SelectedIndex = pos;
+					IDOfSeletedRow = UI.GetIDColumnForBoundList(fieldListBox);
 					fieldListBox.Focus();
 				}
 			}
