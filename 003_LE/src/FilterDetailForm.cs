@@ -133,11 +133,14 @@ namespace LE
 					components.Dispose();
 				}
 			}
-			// The code lists are disposed whether or not disposing is true, and bindings are
+			// When disposing, the code lists are disposed and bindings are
 			// cleared before the base form disposes its controls.
-			if (codeList != null) codeList.Dispose();
-			if (code2List != null) code2List.Dispose();
-			UI.ClearDataBindings(this);
+			if (disposing)
+			{
+				if (codeList != null) codeList.Dispose();
+				if (code2List != null) code2List.Dispose();
+				UI.ClearDataBindings(this);
+			}
 			base.Dispose(disposing);
 		}
 
