@@ -256,7 +256,8 @@ namespace LE
 
 				xmlWriter						= XmlWriter.Create(xmlStream,xmlSettings);
 
-				Save(ref xmlWriter);
+				if(!Save(ref xmlWriter))
+					return (false);
 
 				// After writing, the position sits at the end of the stream. Without rewinding,
 				// ReadToEnd would return an empty layout.
@@ -283,6 +284,8 @@ namespace LE
 						// insert the key stays -1 and the next call tries the insert again.
 						if(addQuery.Open("Filter_Add",ref iID))
 							IDOfFilter = iID;
+						else
+							return (false);
 					}
 				}
 				else
