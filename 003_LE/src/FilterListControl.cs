@@ -531,7 +531,8 @@ namespace LE
 			string aFieldNameString = collectionView.ListOfDatabaseFields[e.Index].CustomName.ToString();
 			aFieldNameString = Helper.GetTrimmedString(aFieldNameString, 20, true);
 			Rectangle aFieldNameRect = new Rectangle(e.Bounds.Left, e.Bounds.Top + 2,  e.Bounds.Right , e.Bounds.Top + 13);
-			e.Graphics.DrawString(aFieldNameString, newFieldNameFont, new SolidBrush(fieldNameColor), aFieldNameRect);
+			using(SolidBrush aFieldNameBrush = new SolidBrush(fieldNameColor))
+				e.Graphics.DrawString(aFieldNameString, newFieldNameFont, aFieldNameBrush, aFieldNameRect);
 
 			//draw the string
 			Font newMediaTypeFont = new Font(e.Font.Name, e.Font.Size, FontStyle.Regular); 
@@ -714,6 +715,10 @@ namespace LE
 
 			if(newFilterFont != null)
 				newFilterFont.Dispose();
+
+			foreBrush.Dispose();
+			conditionOperatorForeBrush.Dispose();
+			filterForeBrush.Dispose();
 		}
 
 		/// <summary>
@@ -989,6 +994,7 @@ namespace LE
 				isModified = true;
 				filterListBox.Invalidate();
 			}
+			f.Dispose();
 		}
 
 		protected void AddNewFilter() 
@@ -999,6 +1005,8 @@ namespace LE
 			Filter fi = new Filter();
 			// All field data comes from the combo's selected index, which the combo shares with
 			// ListOfDatabaseFields.
+			if(fieldListComboBox.SelectedIndex == -1)
+				return;
 			fi.FieldName = collectionView.ListOfDatabaseFields[fieldListComboBox.SelectedIndex].GetFieldName();
 			fi.CustomName = collectionView.ListOfDatabaseFields[fieldListComboBox.SelectedIndex].CustomName;
 			fi.DataType = collectionView.ListOfDatabaseFields[fieldListComboBox.SelectedIndex].DataType;
@@ -1064,6 +1072,8 @@ namespace LE
 			// The condition is removed by object, after the index was checked against the
 			// selection.
 			isModified = true;
+			RefreshFilterList();
+			ToggleControls();
 		}
 
 		protected void SwapFilter(int oldIndex, int newIndex)
@@ -1147,7 +1157,7 @@ namespace LE
 							newSubFilter.Value2 = Convert.ToBoolean(listOfFilters[i].Value2);
 					}
 					else
-						listOfFilters[i].Value2 = "";
+						newSubFilter.Value2 = "";
 
 					// Conditions after the first are joined with their own operator, so [A, And B,
 					// Or C] becomes A AND B OR C.
@@ -1187,6 +1197,7 @@ namespace LE
 			
 			// update filter
 			RefreshFieldList();
+			RefreshFilterList();
 
 			// disable the clear and apply buttons if there are no filters			
 			ToggleControls();
