@@ -1,6 +1,6 @@
 /*
  * Holds one frequency record. The constructor marks the object as newly created, takes
- * IDOfFrequency from New and then opens Frequency_GetByID with that ID. Validate clears the error
+ * IDOfFrequency from the passed ID and then opens Frequency_GetByID with that ID. Validate clears the error
  * list and sets isValidated, and Save runs Validate first and stops when it fails.
  */
 #region Using directives
@@ -42,8 +42,8 @@ namespace LE
 		{		
 			NewlyCreated	= true;
 
-			// New must run before Open so that IDOfFrequency holds a value when Open sends @ID.
-			IDOfFrequency = New();
+			// IDOfFrequency must be set before Open so that it holds a value when Open sends @ID.
+			IDOfFrequency = ID;
 
 			Open();
 		}
