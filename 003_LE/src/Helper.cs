@@ -195,27 +195,27 @@ namespace LE
 				//request advanced info (like physical ram)
 				decimal decimalMemory = new decimal(0);
 
-				ManagementObjectSearcher myOS =
-					new ManagementObjectSearcher("SELECT * FROM Win32_ComputerSystem");
-
+				using (ManagementObjectSearcher myOS =
+					new ManagementObjectSearcher("SELECT * FROM Win32_ComputerSystem"))
 				// Execute the query and assign the results into a collection
-				ManagementObjectCollection objOSDetailsCollection =
-					myOS.Get();
-
-				// Loop through each of them
-				ManagementObject memoryObject;
-				foreach (ManagementObject memoryObject_loopVariable in
-					objOSDetailsCollection)
+				using (ManagementObjectCollection objOSDetailsCollection =
+					myOS.Get())
 				{
-					memoryObject = memoryObject_loopVariable;
-					// Get information
-					decimalMemory =
-						Convert.ToDecimal(
-						memoryObject["TotalPhysicalMemory"]);
+					// Loop through each of them
+					ManagementObject memoryObject;
+					foreach (ManagementObject memoryObject_loopVariable in
+						objOSDetailsCollection)
+					{
+						memoryObject = memoryObject_loopVariable;
+						// Get information
+						decimalMemory =
+							Convert.ToDecimal(
+							memoryObject["TotalPhysicalMemory"]);
+					}
 				}
 
 				//convert to megabytes
-				decimalMemory = decimalMemory / 1024000;
+				decimalMemory = decimalMemory / 1048576;
 
 				return decimalMemory.ToString() + "MB";
 			}
@@ -1176,6 +1176,9 @@ namespace LE
 				ordinal.ToString().Length != 9))
 				return false;
 
+			if(ordinal == -1)
+				return false;
+
 			string ordinalString = ordinal.ToString();
 			int yearInt = Convert.ToInt32(ordinalString.Substring(0,4));
 			int monthInt = Convert.ToInt32(ordinalString.Substring(4,2));
@@ -2069,8 +2072,10 @@ namespace LE
 
 			if (checkChar.ToUpper().Equals("X"))
 				total += 10;
+			else if (int.TryParse(checkChar, out n))
+				total += n;
 			else
-				total += Convert.ToInt16(checkChar);
+				return false;
 
 			return (total % 11 == 0);
 		}
