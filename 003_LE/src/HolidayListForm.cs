@@ -141,7 +141,6 @@ namespace LE
 
 
 				e.DrawBackground();
-				e.DrawFocusRectangle();
 
 				if ((e.State & DrawItemState.Selected) == DrawItemState.Selected && this.holidayListBox.Focused)
                     e.Graphics.FillRectangle(this.highlightBrush, e.Bounds);
@@ -152,6 +151,7 @@ namespace LE
                         e.Graphics.FillRectangle(this.windowBrush, e.Bounds);
 
 				this.DrawList(e);
+				e.DrawFocusRectangle();
 			}
 			finally
 			{
@@ -252,7 +252,8 @@ namespace LE
 					// Text starts 2 pixels in from the left and top of the row bounds.
 					Rectangle rect = new Rectangle(e.Bounds.Left + 2, e.Bounds.Top + 2, e.Bounds.Right, e.Bounds.Top + 18);
 					formattedDate = Helper.GetTrimmedString(formattedDate, HolidayListForm.holidayTextLimit, true);
-                    e.Graphics.DrawString(formattedDate, this.regularFont, new SolidBrush(this.normalFontColor), rect);
+                    using (SolidBrush textBrush = new SolidBrush(this.normalFontColor))
+                        e.Graphics.DrawString(formattedDate, this.regularFont, textBrush, rect);
 				}
 			}
 			finally
