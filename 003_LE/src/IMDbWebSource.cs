@@ -35,8 +35,8 @@ namespace LE
 
 			this.searchTerm = searchTerm;
 
-			// The search term goes into the {0} slot exactly as given.
-			this.webURL = string.Format(TEXT_URL, searchTerm);
+			// The search term goes into the {0} slot URL-encoded.
+			this.webURL = string.Format(TEXT_URL, HttpUtility.UrlEncode(searchTerm));
 			this.pattern = TEXT_PATTERN;
 		}
 
