@@ -36,6 +36,7 @@ namespace LE
 
 		public override bool Open()
 		{
+			ClearParameters();
 			AddParameter("@SubscriptionID", this.IDOfParentSubscription);
 			return Open("SerialIssue_ListBySubscriptionID", "SerialIssue");
 		}
