@@ -284,6 +284,7 @@ namespace LE
       catch (System.Exception)
       {
         UI.ShowBusy(false);
+        return false;
       }
 
       this.AcceptChanges();
