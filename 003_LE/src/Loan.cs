@@ -165,7 +165,7 @@ namespace LE
 			Dispose( true );
 			
 			//prevent the garbage collector from calling the destructor
-			GC.SuppressFinalize( true );
+			GC.SuppressFinalize( this );
 		}
 		
 		/// <summary>Frees Unmanaged Resources and disposes of Managed ones if told.</summary>
