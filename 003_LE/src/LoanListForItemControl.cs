@@ -142,9 +142,9 @@ namespace LE
             this.loanItemListGrid.SetDataBinding( this.listOfCollectionItemLoans.DataSet, "" );
             this.viewOnly = viewOnly;
 
-            // ToggleControls runs right after this and sets removeButton to enabled whenever the
-            // list has rows. Remove checks the same flag again, so an enabled button alone does
-            // not allow deletion.
+            // ToggleControls runs right after this and turns removeButton off again for this role
+            // even when the list has rows. Remove checks the same flag again, so an enabled button
+            // alone does not allow deletion.
             if( !Security.MembershipRole.GetFieldAsBool( "AllowManageAllLoans" ) )
                 this.removeButton.Enabled = false;
 
@@ -181,7 +181,7 @@ namespace LE
         /// The order matters. Row count and item state set the first states, and the role and
         /// viewOnly checks at the end can only turn buttons off. Example: two loans, item on loan,
         /// role with only AllowManageLoans, not viewOnly: the label shows "2" plus ITEMS_COUNT,
-        /// check-out is off, and check-in and remove are on. When the list is empty, checkOutButton
+        /// check-out and remove are off, and check-in is on. When the list is empty, checkOutButton
         /// is left as it was.
         /// </summary>
         private void ToggleControls()
@@ -236,6 +236,8 @@ namespace LE
                 this.checkInButton.Enabled = false;
                 this.reservationsButton.Enabled = false;
             }
+            if( !Security.MembershipRole.GetFieldAsBool( "AllowManageAllLoans" ) )
+                this.removeButton.Enabled = false;
             if( this.viewOnly )
             {
                 this.checkOutButton.Enabled = false;
