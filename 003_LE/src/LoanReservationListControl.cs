@@ -157,9 +157,9 @@ namespace LE
 			}
 
 			// Applied last so it overrides the count-based enabling above: a role lacking both
-			// AllowManageAllLoans and AllowManageLoans always ends with both buttons off.
-			if (!Security.MembershipRole.GetFieldAsBool("AllowManageAllLoans") && 
-				!Security.MembershipRole.GetFieldAsBool("AllowManageLoans"))
+			// AllowManageAllLoans and AllowManageLoans, or the designing state, always ends with both buttons off.
+			if (this.isDesigning || (!Security.MembershipRole.GetFieldAsBool("AllowManageAllLoans") && 
+				!Security.MembershipRole.GetFieldAsBool("AllowManageLoans")))
 			{
 				this.addButton.Enabled = false;
 				this.removeButton.Enabled = false;
@@ -180,6 +180,13 @@ namespace LE
 		private void New()
 		{
 			if (disabled) return;
+
+			if (!Security.MembershipRole.GetFieldAsBool("AllowManageAllLoans") && 
+				!Security.MembershipRole.GetFieldAsBool("AllowManageLoans"))
+			{
+				UI.ShowErrorDialog("Your membership does not have permission to perform this action.");
+				return;
+			}
 
 			Media media = Setting.GlobalMediaType;
 			using (CollectionItemListForm form = new CollectionItemListForm(media))
