@@ -19,8 +19,7 @@ namespace LE
 		public override bool Open()
 		{
 			//	Get all data connected with this object as a dataset
-			Open("LoanScheme_List", "Name");
-			return true;
+			return Open("LoanScheme_List", "Name");
 		}
 
 		public override bool Refresh()
