@@ -2309,8 +2309,8 @@ namespace LE {
         /// <returns>True or false on the outcome of the save.</returns>
         public override bool Save (ref StringList errorList) {
             // Returns true without touching the database when nothing is modified. Otherwise it
-            // writes modified lists into fields, clears all flags, normalizes title and barcode,
-            // and sends every field to MovieItem_UpdateByID.
+            // writes modified lists into fields, normalizes title and barcode, sends every field
+            // to MovieItem_UpdateByID, and clears all flags when that update succeeds.
             DataObject dataObject;
 
             // Only commit changes if we have changes.
@@ -2353,22 +2353,6 @@ namespace LE {
             // store 3.
             if (listOfCopies.IsModified)
                 SetFieldValue ("Copies", listOfCopies.Count);
-
-            // All modified flags are cleared here, before the database call, so they are already
-            // false whatever the update below returns.
-            IsModified = false;
-            listOfAudioTracks.IsModified = false;
-            listOfLinkedArtists.IsModified = false;
-            listOfLinkedCategories.IsModified = false;
-            listOfSubTitleLanguages.IsModified = false;
-            listOfSubItems.IsModified = false;
-            listOfContentItems.IsModified = false;
-            listOfLinkedCharacters.IsModified = false;
-            listOfAwards.IsModified = false;
-            listOfReviews.IsModified = false;
-            listOfCopies.IsModified = false;
-            listOfLinkedDocuments.IsModified = false;
-            listOfLinkedExtraItems.IsModified = false;
 
             dataObject = new DataObject ();
             try {
@@ -2524,8 +2508,25 @@ namespace LE {
                 dataObject.AddParameter ("@LVKey", GetField ("LVKey"));
                 dataObject.AddParameter ("@LVURL", GetField ("LVURL"));
                 // Returns the procedure's result. The DataObject is disposed in finally whether
-                // Execute returns or throws.
-                return dataObject.Execute ("MovieItem_UpdateByID");
+                // Execute returns or throws. Modified flags are cleared only after a successful
+                // update.
+                bool result = dataObject.Execute ("MovieItem_UpdateByID");
+                if (result) {
+                    IsModified = false;
+                    listOfAudioTracks.IsModified = false;
+                    listOfLinkedArtists.IsModified = false;
+                    listOfLinkedCategories.IsModified = false;
+                    listOfSubTitleLanguages.IsModified = false;
+                    listOfSubItems.IsModified = false;
+                    listOfContentItems.IsModified = false;
+                    listOfLinkedCharacters.IsModified = false;
+                    listOfAwards.IsModified = false;
+                    listOfReviews.IsModified = false;
+                    listOfCopies.IsModified = false;
+                    listOfLinkedDocuments.IsModified = false;
+                    listOfLinkedExtraItems.IsModified = false;
+                }
+                return result;
             }
             finally {
                 dataObject.Dispose ();
@@ -2694,9 +2695,9 @@ namespace LE {
             // IsCopy and IsLoaned are rendered through ReplaceBoolToken like the other flags.
             previewDocument.ReplaceBoolToken ("@IS_COPY", GetFieldAsBool ("IsCopy"));
             previewDocument.ReplaceBoolToken ("@IS_ON_LOAN", GetFieldAsBool ("IsLoaned"));
-            // The count of copies available for loan is formatted by CollectionItem for IDOfItem,
-            // with false as the second argument.
-            previewDocument.ReplaceToken ("@OTHER_COPIES_FOR_LOAN", CollectionItem.GetFormattedCountCopiesAvailableForLoan(IDOfItem, false));
+            // The count of copies available for loan is formatted by CollectionItem for this
+            // item's ID, with false as the second argument.
+            previewDocument.ReplaceToken ("@OTHER_COPIES_FOR_LOAN", CollectionItem.GetFormattedCountCopiesAvailableForLoan(ID, false));
             // The loan text is built only when the item is loaned and the layout contains
             // @LOANED_TO. Otherwise the token is replaced with an empty string.
             string loanedTo = string.Empty;

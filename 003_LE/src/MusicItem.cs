@@ -2368,7 +2368,7 @@ namespace LE
 			doc.ReplaceToken("@COPIES",this.GetFieldAsString("Copies"));
 			doc.ReplaceBoolToken("@IS_COPY",this.GetFieldAsBool("IsCopy"));
 			doc.ReplaceBoolToken("@IS_ON_LOAN",this.GetFieldAsBool("IsLoaned"));
-			doc.ReplaceToken("@OTHER_COPIES_FOR_LOAN",CollectionItem.GetFormattedCountCopiesAvailableForLoan(IDOfItem,false));
+			doc.ReplaceToken("@OTHER_COPIES_FOR_LOAN",CollectionItem.GetFormattedCountCopiesAvailableForLoan(this.ID,false));
 			
 			// The loaned-to text stays empty unless IsLoaned is set and the layout contains
 			// @LOANED_TO, so loans are not read for templates that never show them.

@@ -1401,20 +1401,6 @@ namespace LE
 				SetFieldValue("Copies", listOfCopies.Count);
 			}
 
-			// All flags are cleared before the parameters are built and the update runs, so the
-			// result of PrintItem_UpdateByID has no effect on them.
-			IsModified = false;
-			listOfLinkedArtists.IsModified = false;
-			listOfLinkedCategories.IsModified = false;
-			listOfSubItems.IsModified = false;
-			listOfContentItems.IsModified = false;
-			listOfLinkedCharacters.IsModified = false;
-			listOfAwards.IsModified = false;
-			listOfReviews.IsModified = false;
-			listOfCopies.IsModified = false;
-			listOfLinkedDocuments.IsModified = false;
-			listOfLinkedExtraItems.IsModified = false;
-
 			// The DataObject is disposed in the finally block whether the update succeeds, fails
 			// or throws.
 			DataObject dataObject = new DataObject();
@@ -1617,8 +1603,24 @@ namespace LE
 
 
 				// Returns whatever the update call reports. Only the summary fields of the
-				// item-bound lists are written here; the lists themselves are not saved.
-				return dataObject.Execute("PrintItem_UpdateByID");
+				// item-bound lists are written here; the lists themselves are not saved. All flags
+				// are cleared only once the update succeeds.
+				bool saved = dataObject.Execute("PrintItem_UpdateByID");
+				if (saved)
+				{
+					IsModified = false;
+					listOfLinkedArtists.IsModified = false;
+					listOfLinkedCategories.IsModified = false;
+					listOfSubItems.IsModified = false;
+					listOfContentItems.IsModified = false;
+					listOfLinkedCharacters.IsModified = false;
+					listOfAwards.IsModified = false;
+					listOfReviews.IsModified = false;
+					listOfCopies.IsModified = false;
+					listOfLinkedDocuments.IsModified = false;
+					listOfLinkedExtraItems.IsModified = false;
+				}
+				return saved;
 			}
 			finally
 			{
@@ -1780,9 +1782,9 @@ namespace LE
 			p.ReplaceToken("@COPIES", GetFieldAsString("Copies"));
 			p.ReplaceBoolToken("@IS_COPY", GetFieldAsBool("IsCopy"));
 			p.ReplaceBoolToken("@IS_ON_LOAN", GetFieldAsBool("IsLoaned"));
-			// Copies available for loan are counted for IDOfItem, the base class's ID, with false
-			// as the second argument.
-			p.ReplaceToken("@OTHER_COPIES_FOR_LOAN", CollectionItem.GetFormattedCountCopiesAvailableForLoan(IDOfItem, false));
+			// Copies available for loan are counted for this item's ID, with false as the second
+			// argument.
+			p.ReplaceToken("@OTHER_COPIES_FOR_LOAN", CollectionItem.GetFormattedCountCopiesAvailableForLoan(ID, false));
 
 			string loanedToWho = string.Empty;
 			// The loan text is built only when the item is on loan and the template contains
