@@ -647,7 +647,8 @@ namespace LE
             this.DataSource = oleDBDataSource1;
             this.PageSettings.PaperHeight = 11.69F;
             this.PageSettings.PaperWidth = 8.27F;
-            this.PrintWidth = this.PageSettings.PaperWidth - this.PageSettings.Margins.Left - this.PageSettings.Margins.Right;
+            this.PrintWidth = 6.813F;
+            this.PageSettings.Margins.Right = this.PageSettings.PaperWidth - this.PageSettings.Margins.Left - this.PrintWidth;
             this.Sections.Add(this.pageHeader);
             this.Sections.Add(this.detail);
             this.Sections.Add(this.pageFooter);

@@ -52,7 +52,8 @@ namespace LE
 			this.DataSource = oleDBDataSource1;
             this.PageSettings.PaperHeight = 11.69F;
             this.PageSettings.PaperWidth = 8.27F;
-            this.PrintWidth = 9.5F;
+            this.PrintWidth = 6.5625F;
+            this.PageSettings.Margins.Right = this.PageSettings.PaperWidth - this.PageSettings.Margins.Left - this.PrintWidth;
             this.Sections.Add(this.pageHeader);
             this.Sections.Add(this.detail);
             this.Sections.Add(this.pageFooter);
