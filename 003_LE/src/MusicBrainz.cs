@@ -57,10 +57,10 @@ namespace LE
 
 			if((artist != string.Empty) && (title != string.Empty))
 			{
-				// Only spaces are encoded, as '+', e.g. 'pink floyd' becomes 'pink+floyd'; other
-				// characters go into the query unchanged.
-				string areaTitle = artist.Replace(" ", "+");
-				string albumTitle = title.Replace(" ", "+");
+				// Reserved and non-ASCII characters are percent-encoded and spaces become '+',
+				// e.g. 'pink floyd' becomes 'pink+floyd'.
+				string areaTitle = Uri.EscapeDataString(artist).Replace("%20", "+");
+				string albumTitle = Uri.EscapeDataString(title).Replace("%20", "+");
 
 				string queryString = QUERY_TEXT;
 				queryString = queryString.Replace("@ARTIST", areaTitle);
