@@ -2734,6 +2734,7 @@ namespace LE {
                         }
                     }
                 }
+                listOfReservations.Dispose();
             }
             previewDocument.ReplaceToken("@LIST_OF_RESERVATIONS", reservations);
             previewDocument.ReplaceToken ("@LIST_OF_DOCUMENTS", GetFieldAsString ("Documents"));

@@ -2037,20 +2037,6 @@ namespace LE
 			if (this.listOfCopies.IsModified)
 				this.SetFieldValue("Copies",this.listOfCopies.Count);
 
-			// All dirty flags are cleared before the update is sent, so a second Save straight
-			// after returns true at the early check.
-			this.IsModified = false;
-			this.listOfAudioTracks.IsModified = false;
-			this.listOfLinkedArtists.IsModified = false;
-			this.listOfLinkedCategories.IsModified = false;
-			this.listOfSubItems.IsModified = false;
-			this.listOfContentItems.IsModified = false;
-			this.listOfAwards.IsModified = false;
-			this.listOfReviews.IsModified = false;
-			this.listOfCopies.IsModified = false;
-			this.listOfLinkedDocuments.IsModified = false;
-			this.listOfLinkedExtraItems.IsModified = false;
-
 			// A separate DataObject carries the update parameters, and the finally block disposes
 			// it whether Execute returns or throws.
 			DataObject objData = new DataObject();
@@ -2225,7 +2211,26 @@ namespace LE
 				objData.AddParameter("@LVURL",this.GetField("LVURL"));
 
 				// The result of the update procedure is the method's result.
-				return objData.Execute("MusicItem_UpdateByID");
+				bool saved = objData.Execute("MusicItem_UpdateByID");
+
+				// All dirty flags are cleared once the update succeeds, so a second Save straight
+				// after returns true at the early check.
+				if (saved)
+				{
+					this.IsModified = false;
+					this.listOfAudioTracks.IsModified = false;
+					this.listOfLinkedArtists.IsModified = false;
+					this.listOfLinkedCategories.IsModified = false;
+					this.listOfSubItems.IsModified = false;
+					this.listOfContentItems.IsModified = false;
+					this.listOfAwards.IsModified = false;
+					this.listOfReviews.IsModified = false;
+					this.listOfCopies.IsModified = false;
+					this.listOfLinkedDocuments.IsModified = false;
+					this.listOfLinkedExtraItems.IsModified = false;
+				}
+
+				return saved;
 			}
 			finally
 			{
@@ -2414,6 +2419,8 @@ namespace LE
 						}
 					}
 				}
+
+				reservations.Dispose();
 			}
 			
 			doc.ReplaceToken("@LIST_OF_RESERVATIONS",listOfReservations);
