@@ -63,9 +63,9 @@ namespace LE
 			try
 			{
 				DataDynamics.ActiveReports.Label label = null;
-				// On this report, index 1 is the detail section, because InitializeComponent adds
+				// On this report, index 0 is the page header section, because InitializeComponent adds
 				// the header, detail and footer in that order.
-				label = (DataDynamics.ActiveReports.Label)report.ActiveReport.Sections[1].Controls[labelName];
+				label = (DataDynamics.ActiveReports.Label)report.ActiveReport.Sections[0].Controls[labelName];
 				if (label != null)
 					label.Text = text;
 			}
