@@ -706,12 +706,12 @@ namespace LE
 			useLandscape = this.landscapeRadioButton.Checked;
 
 			// get margins
-			pageMargins.Left = (int)this.leftMarginUpDown.Value;
-			// A cast from decimal to int drops the fraction, so 0.75 becomes 0 and 1.50 becomes 1.
-			pageMargins.Top = (int)this.topMarginUpDown.Value;
-			pageMargins.Right = (int)this.rightMarginUpDown.Value;
-			pageMargins.Bottom = (int)this.bottomMarginUpDown.Value;
-			gutterMargin = (int)this.gutterUpDown.Value;
+			pageMargins.Left = (float)this.leftMarginUpDown.Value;
+			// A cast from decimal to float keeps the fraction, so 0.75 stays 0.75.
+			pageMargins.Top = (float)this.topMarginUpDown.Value;
+			pageMargins.Right = (float)this.rightMarginUpDown.Value;
+			pageMargins.Bottom = (float)this.bottomMarginUpDown.Value;
+			gutterMargin = (float)this.gutterUpDown.Value;
 
 			// default or custom paper size?
 			if (this.defaultSizeRadioButton.Checked)
@@ -732,18 +732,17 @@ namespace LE
 					paperKind = Report.GetPaperKindByName(paperKindName);
 
 					// size dimensions
-					pageWidth = Convert.ToInt32(this.pageWidthUpDown.Value);
-					// Convert.ToInt32 rounds a decimal to the nearest whole number with ties going
-					// to even, so 8.50 gives 8 and 11.69 gives 12.
-					pageHeight = Convert.ToInt32(this.pageHeightUpDown.Value);
+					pageWidth = Convert.ToSingle(this.pageWidthUpDown.Value);
+					// Convert.ToSingle keeps the fraction, so 8.27 and 11.69 stay as they are.
+					pageHeight = Convert.ToSingle(this.pageHeightUpDown.Value);
 				}
 			}
 			else
 			{
 				// size dimensions
-				pageWidth = Convert.ToInt32(this.pageWidthUpDown.Value);
+				pageWidth = Convert.ToSingle(this.pageWidthUpDown.Value);
 				// With a custom size, no paper kind is looked up and paperKind stays null.
-				pageHeight = Convert.ToInt32(this.pageHeightUpDown.Value);
+				pageHeight = Convert.ToSingle(this.pageHeightUpDown.Value);
 			}
 
 			// create new report
