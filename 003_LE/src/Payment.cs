@@ -333,7 +333,8 @@ namespace LE {
       try {
         payment.SetFieldValue( "Cost", amountForAllocation );
         // Save validates first; with nothing allocated yet, a positive Cost passes.
-        payment.Save( ref listOfErrors );
+        if( ! payment.Save( ref listOfErrors ) )
+          return false;
         paymentID = payment.ID;
       }
       finally {
@@ -361,7 +362,8 @@ namespace LE {
       try {
         pa.SetFieldValue( "Paid", allocationAmount );
         pa.SetFieldValue( "AllocatedToID", chargeID );
-        pa.Save( ref listOfErrors );
+        if( ! pa.Save( ref listOfErrors ) )
+          return false;
       } 
       finally {
         if( pa != null ) {
