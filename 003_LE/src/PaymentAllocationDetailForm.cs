@@ -41,6 +41,10 @@ namespace LE {
 		/// Passed to UserChargeListForm when the user picks a charge.
 		/// </summary>
 		private int					IDOfUser;
+		/// <summary>
+		/// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool				cancelled;
 
 		#endregion
 
@@ -124,6 +128,15 @@ namespace LE {
 			Cancel();
 		}
 
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e) {
+			if (DialogResult != DialogResult.OK) Cancel();
+			base.OnFormClosed(e);
+		}
+
 		#endregion
 
 		#region Methods
@@ -141,13 +154,12 @@ namespace LE {
 				UI.BindToControl(paymentAllocation, "Paid", this.paymentValueTextBox.Control);
 
 
+				UI.ShowBusy(true);
+
 				// Both tips are computed from the record as loaded; the maximum is shown only
 				// here, not refreshed when the charge changes.
 				DisplayMaximumAllocation();
 				DisplayDescriptionForCharge();
-
-
-				UI.ShowBusy(true);
 			}
 			finally {
 				UI.ShowBusy(false);
@@ -269,8 +281,12 @@ namespace LE {
 			}
 
 			// Save the form
-			paymentAllocation.Save(ref errors);
-			// Reached only after validation passes; this closes the dialog with OK so the caller
+			if (!paymentAllocation.Save(ref errors)) {
+				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
+				DialogResult = DialogResult.None;
+				return;
+			}
+			// Reached only after the save succeeds; this closes the dialog with OK so the caller
 			// can read ID.
 			DialogResult = DialogResult.OK;
 		}
@@ -279,6 +295,8 @@ namespace LE {
 		/// Cancels changes to an allocation.
 		/// </summary>
 		private void Cancel() {
+			if (cancelled) return;
+			cancelled = true;
 			// Check if allocation was just created
 			if (paymentAllocation.NewlyCreated) {
 				// Remove the new allocation
