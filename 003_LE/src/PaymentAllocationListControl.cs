@@ -218,7 +218,6 @@ namespace LE
 			if(this.disabled)
 				return;
 
-			if(this.IDOfSeletedRow != -1)
 			{
 				using(PaymentAllocationDetailForm detailsDialog = new PaymentAllocationDetailForm(-1, this.IDOfUser, this.IDOfParentPayment))
 				{
