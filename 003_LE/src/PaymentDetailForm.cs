@@ -36,6 +36,10 @@ namespace LE
 		/// parameterless constructor leaves it unset.
 		/// </summary>
 		private Payment payment;
+		/// <summary>
+		/// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool cancelled;
 
 		private System.ComponentModel.IContainer components = null;
 
@@ -307,6 +311,16 @@ namespace LE
 			Cancel();
 		}
 
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (DialogResult != DialogResult.OK) Cancel();
+			base.OnFormClosed(e);
+		}
+
 		private void tipControl_OnTipClicked()
 		{
 			SavePayment();
@@ -393,15 +407,20 @@ namespace LE
 				return true;
 			}
 
+			UI.ShowErrorDialog("Changes cannot be saved.\r\r" + errors.Text);
+			DialogResult = DialogResult.None;
 			return false;
 		}
 
 		private void Cancel()
 		{
+			if (cancelled) return;
+			cancelled = true;
 			StringList messages = new StringList();
 			// Only a payment never saved from this dialog is removed; after a successful
 			// SavePayment, Cancel just closes the dialog.
-			if (payment.NewlyCreated) payment.Remove(ref messages);		// Remove an uncommited newly created payment
+			if (payment.NewlyCreated && !payment.Remove(ref messages))		// Remove an uncommited newly created payment
+				UI.ShowErrorDialog("The new payment could not be removed.\r\r" + messages.Text);
 		}
 	}
 
