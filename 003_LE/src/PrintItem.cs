@@ -1450,6 +1450,7 @@ namespace LE
 							Subscription.AlterCountOfIssuesReceivedForSubscription(subscriptionID, 1);
 						}
 					}
+					NewlyCreated = false;
 				}
 
 
@@ -1664,8 +1665,8 @@ namespace LE
 			// shows the Description of the status row whose ID equals StatusID.
 			p.ReplaceLookupToken("@STATUS", listOfStatus, GetFieldAsInt("StatusID"), "Description");
 			p.ReplaceToken("@BARCODE", GetFieldAsString("Barcode"));
-			p.ReplaceToken("@ISBN", GetFieldAsString("ISBN"));
 			p.ReplaceToken("@ISBN13", GetFieldAsString("ISBN13"));
+			p.ReplaceToken("@ISBN", GetFieldAsString("ISBN"));
 			p.ReplaceToken("@LCCN", GetFieldAsString("LCCN"));
 			p.ReplaceLookupToken("@SERIES", listOfSeries, GetFieldAsInt("SeriesID"), "Name");
 			p.ReplaceToken("@VOLUME", GetFieldAsString("Volume"));
@@ -1824,6 +1825,7 @@ namespace LE
 					}
 
 				}
+				reservationList.Dispose();
 			}
 			// The token is replaced even when no reservations were loaded, so an unused or empty
 			// list leaves no @ text behind.
