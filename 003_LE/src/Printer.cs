@@ -210,24 +210,33 @@ namespace LE
 		public static int GetOrAddPrinter(string name, Media mediaType)
 		{
 			Printer printer = new Printer(name);
-
-			if (printer.ID == -1)
+			try
 			{
-				if (name != string.Empty)
+				if (printer.ID == -1)
 				{
-					printer = new Printer(mediaType);
-					printer.SetFieldValue("Name",name);
-					StringList errorList = new StringList();
-					if (printer.Save(ref errorList))
-						return printer.ID;
+					if (name.Trim().Length != 0)
+					{
+						printer.Dispose();
+						printer = null;
+						printer = new Printer(mediaType);
+						printer.SetFieldValue("Name",name);
+						StringList errorList = new StringList();
+						if (printer.Save(ref errorList))
+							return printer.ID;
+						else
+							return -1;
+					}
 					else
 						return -1;
 				}
 				else
-					return -1;
+					return printer.ID;
 			}
-			else
-				return printer.ID;
+			finally
+			{
+				if (printer != null)
+					printer.Dispose();
+			}
 		}
 
 		#region Attributes
