@@ -154,9 +154,9 @@ namespace LE {
         /// </summary>
         /// <returns>The ID of the publisher, or -1 if error</returns>
         public static int GetOrAddPublisher(string name, Media mediaType) {
-            // Null or empty names give -1 before any lookup; an existing publisher is reused and
-            // only an unmatched name creates one.
-            if ( string.IsNullOrEmpty(name) )
+            // Null, empty or whitespace-only names give -1 before any lookup; an existing publisher
+            // is reused and only an unmatched name creates one.
+            if ( string.IsNullOrEmpty(name) || name.Trim().Length == 0 )
                 return -1;
             Publisher publisher = new Publisher(name);
             if ( publisher.ID == -1 ) {
