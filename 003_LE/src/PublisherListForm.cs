@@ -392,7 +392,8 @@ namespace LE
                     {
                         components.Dispose();
                     }
-                    listOfPublishers.Dispose();
+                    if(listOfPublishers != null)
+                        listOfPublishers.Dispose();
                     // Removing a new delegate for the same target and method detaches the handler
                     // added in Initialize, because delegates with the same target and method are
                     // equal.
