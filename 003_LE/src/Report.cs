@@ -642,7 +642,11 @@ namespace LE
 					// Releases the wrapped report and the static printer document; the disposed
 					// flag keeps a second call from doing this again.
 					if (report != null) report.Dispose();
-					if (defaultDocument != null) defaultDocument.Dispose();
+					if (defaultDocument != null)
+					{
+						defaultDocument.Dispose();
+						defaultDocument = null;
+					}
 				}
 			}
 			
@@ -671,7 +675,11 @@ namespace LE
                 OleDBDataSource source = null;
                 source = (OleDBDataSource)report.DataSource;
                 
-                if (source == null) source = new OleDBDataSource();
+                if (source == null)
+                {
+                    source = new OleDBDataSource();
+                    report.DataSource = source;
+                }
                 {
                     source.ConnectionString = GetConnectionString();
                     
@@ -785,7 +793,7 @@ namespace LE
 		/// equals a LETTER_ constant gets the library's address details or, when userID is not -1,
 		/// that user's name and address details; a placeholder with no data becomes empty. The
 		/// lookups repeat for every label. An exception stops the loop, leaves the remaining labels
-		/// as they are and turns the busy indicator off.
+		/// as they are, turns the busy indicator off and shows the error in a dialog.
 		/// </summary>
 		public static void ReplaceSystemFields(Report report, int userID)
 		{
@@ -921,6 +929,7 @@ namespace LE
             catch (Exception exception)
             {
                 UI.ShowBusy(false);
+                UI.ShowErrorDialog(ERROR_REPORTFAILED + "\r\n" + exception.Message);
 			}
         }
 
@@ -1234,6 +1243,7 @@ namespace LE
 				
 				template.SetFieldValue("Layout", textToSave);
 				template.Save(ref listOfErrors);
+				template.Dispose();
 				
 				if (stream != null) stream.Dispose();
 			}
@@ -1475,14 +1485,15 @@ namespace LE
 		
 		/// <summary>
 		/// Rejects the query without adding an error when the text contains UPDATE, DELETE or
-		/// INSERT in upper case anywhere, so a column named LASTUPDATE is rejected too. Otherwise
+		/// INSERT in any case anywhere, so a column named LASTUPDATE is rejected too. Otherwise
 		/// the query is run and its result returned, and any exception message is added to
 		/// listOfErrors.
 		/// </summary>
 		public static bool ValidateSQLQuery(string SQL, ref StringList listOfErrors)
 		{
 			// Validate SQL to see if there are UPDATE, INSERT, or DELETE commands
-			if (SQL.Contains("UPDATE ".Trim()) || SQL.Contains("DELETE ".Trim()) || SQL.Contains("INSERT ".Trim()))
+			string upperSQL = SQL.ToUpper();
+			if (upperSQL.Contains("UPDATE ".Trim()) || upperSQL.Contains("DELETE ".Trim()) || upperSQL.Contains("INSERT ".Trim()))
 				return false;
 
 			using (DataObject dataObject = new DataObject())
