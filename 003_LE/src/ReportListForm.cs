@@ -586,6 +586,7 @@ namespace LE
 				this.reportListBox.ContextMenu = this.contextMenu;
 
 				UI.BindToControl (listOfReports, "Name", this.reportListBox);
+				ToggleControls ();
 			}
 			finally
 			{
@@ -623,6 +624,7 @@ namespace LE
 
 		private void DrawList (DrawItemEventArgs e)
 		{
+			Brush textBrush = new SolidBrush (normalFontColor);
 			try
 			{
 				SizeF textsize = new System.Drawing.Size (0, 0);
@@ -640,8 +642,8 @@ namespace LE
 
 				// The name line starts 2 pixels in from the item's left and top edges; the
 				// description line below starts 16 pixels down.
-				Rectangle rect2 = new Rectangle (e.Bounds.Left+2, e.Bounds.Top+2, e.Bounds.Right, (e.Bounds.Top+2)+12);
- 				e.Graphics.DrawString (text, boldFont, new SolidBrush (normalFontColor), rect2);
+				Rectangle rect2 = new Rectangle (e.Bounds.Left+2, e.Bounds.Top+2, e.Bounds.Right, 14);
+ 				e.Graphics.DrawString (text, boldFont, textBrush, rect2);
 
 
 				//
@@ -649,11 +651,12 @@ namespace LE
 				text2 = listOfReports.GetFieldAsString (e.Index, "Description");
 				text2 = Helper.GetTrimmedString (text2, 58, true);
 
-				Rectangle rect3 = new Rectangle (e.Bounds.Left+2, e.Bounds.Top+16, e.Bounds.Right, (e.Bounds.Top+16)+7);
-				e.Graphics.DrawString (text2, regularFont, new SolidBrush (normalFontColor), rect3);
+				Rectangle rect3 = new Rectangle (e.Bounds.Left+2, e.Bounds.Top+16, e.Bounds.Right, e.Bounds.Height-16);
+				e.Graphics.DrawString (text2, regularFont, textBrush, rect3);
 			}
 			finally
 			{
+				textBrush.Dispose ();
 			}
 		}
 
