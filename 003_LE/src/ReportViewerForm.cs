@@ -466,9 +466,11 @@ namespace LE
 				if (form.ShowDialog() == DialogResult.OK)
 				{
 				
-					if (form.ExportType == Report.ExportTypes.PDF) ExportToPDF(form.Filename,ref errorList);
-					if (form.ExportType == Report.ExportTypes.HTM) ExportToHTML(form.Filename,ref errorList);
-					if (form.ExportType == Report.ExportTypes.RTF) ExportToRTF(form.Filename,ref errorList);
+					bool exported = true;
+					if (form.ExportType == Report.ExportTypes.PDF) exported = ExportToPDF(form.Filename,ref errorList);
+					if (form.ExportType == Report.ExportTypes.HTM) exported = ExportToHTML(form.Filename,ref errorList);
+					if (form.ExportType == Report.ExportTypes.RTF) exported = ExportToRTF(form.Filename,ref errorList);
+					if (!exported) UI.ShowErrorDialog("The report could not be exported.\r\r" + errorList.Text);
 				}
 			}
 		}
