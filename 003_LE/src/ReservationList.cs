@@ -71,6 +71,7 @@ namespace LE
 
 		public override bool Open()
 		{
+			bool opened;
 			//we are interested in the reservations for one COLLECTIONITEM
 			//across ALL users...
 			if ( IDOfParentCollectionItem != -1)
@@ -79,17 +80,17 @@ namespace LE
 				// reservations and ignores user 42, while (-1, 42) lists user 42's reservations.
 				AddParameter("@CollectionItemID", IDOfParentCollectionItem);
 
-				Open("Reservation_ListByCollectionItem","ID");
+				opened = Open("Reservation_ListByCollectionItem","ID");
 			}
 			else //we are interested in the reservations for one PERSON (a.k.a. user)
 					//across ALL COLLECTIONITEMs
 			{
 				AddParameter("@UserID", IDOfParentUser);
 
-				Open("Reservation_ListByUser","Title");
+				opened = Open("Reservation_ListByUser","Title");
 			}
 
-			return true;
+			return opened;
 
 		}//end function Open
 
