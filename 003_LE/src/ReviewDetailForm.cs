@@ -529,16 +529,23 @@ namespace LE
 						NewArtist();
 				}
 
+				bool saved = false;
 				try
 				{
           UI.ShowBusy(true);
-          review.Save(ref ProblemList);
+          saved = review.Save(ref ProblemList);
 				}
         finally
         {
           UI.ShowBusy(false);
         }
-				DialogResult = DialogResult.OK;
+				if (!saved)
+				{
+					UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" +  ProblemList.Text);
+					DialogResult = DialogResult.None;
+				}
+				else
+					DialogResult = DialogResult.OK;
 
 			}
 		}
@@ -673,6 +680,7 @@ namespace LE
       string fullname = artistEditBoxControl.Control.Text;
       int artistID = Artist.GetOrAddArtist(fullname, string.Empty, mediaTypeOfCollectionuItem);
       review.SetFieldValue("ArtistID", artistID);
+      review.SetFieldValueToNull("UserID");
       GetArtistName();
       artistEditBoxControl.Control.Focus();
     }
