@@ -24,6 +24,7 @@ namespace LE
 
     public override bool Open()
     {
+      ClearParameters();
       AddParameter("@CollectionItemID", this.IDOfCollectionItem);
       Open("Review_ListByCollectionItemID", "Date DESC");
       return true;
