@@ -629,6 +629,13 @@ namespace LE
 			// afterwards.
 			int idOfPriorRow = 0;
 
+      bool canModify = (bool)Security.MembershipRole.GetFieldAsBool("AllowReview");
+      if (!canModify)
+      {
+        UI.ShowErrorDialog("Your membership does not have permission to perform this action.");
+        return;
+      }
+
 			if (this.disabled)
 				return;
 
