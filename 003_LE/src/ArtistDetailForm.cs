@@ -994,6 +994,16 @@ namespace LE
 		}
 
 		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (DialogResult != DialogResult.OK) Cancel();
+			base.OnFormClosed(e);
+		}
+
+		/// <summary>
 		/// Roles are filtered by media type, so the role list is reloaded from the current
 		/// MediaTypeID when focus leaves the media picker.
 		/// </summary>
@@ -1471,11 +1481,18 @@ namespace LE
 
 
 		/// <summary>
+		/// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool cancelled;
+
+		/// <summary>
 		/// A record flagged NewlyCreated is removed when the dialog is cancelled; an existing
 		/// record is not touched here.
 		/// </summary>
 		private void Cancel()
 		{
+			if (cancelled) return;
+			cancelled = true;
 			// Check if the Dummy record has been created.
 			if (artist.NewlyCreated) artist.Remove();
 		}

@@ -203,6 +203,16 @@ namespace LE
     {
       Cancel ();
     }
+
+    /// <summary>
+    /// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+    /// the Cancel button.
+    /// </summary>
+    protected override void OnFormClosed(FormClosedEventArgs e)
+    {
+      if (DialogResult != DialogResult.OK) Cancel();
+      base.OnFormClosed(e);
+    }
     #endregion
 
     #region Initialization and loading
@@ -480,11 +490,18 @@ namespace LE
 		#endregion
 		#region Cancel
     /// <summary>
+    /// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+    /// </summary>
+    private bool cancelled;
+
+    /// <summary>
     /// Only a newly created entry is removed. Edits to an existing entry are discarded simply
     /// because Save is never called.
     /// </summary>
     private void Cancel ()
     {
+      if (cancelled) return;
+      cancelled = true;
       if (collectionItemContent.NewlyCreated)
         collectionItemContent.Remove ();
     }

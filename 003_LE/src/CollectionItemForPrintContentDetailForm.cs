@@ -939,6 +939,16 @@ namespace LE
             // discarded because Save is never called.
             Cancel();
         }
+
+        /// <summary>
+        /// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+        /// the Cancel button.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK) Cancel();
+            base.OnFormClosed(e);
+        }
         #endregion
 
 
@@ -1220,8 +1230,15 @@ namespace LE
         }
 
         
+        /// <summary>
+        /// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+        /// </summary>
+        private bool cancelled;
+
         private void Cancel()
         {
+            if (cancelled) return;
+            cancelled = true;
             // Only content flagged NewlyCreated is removed; an existing entry is left as it was
             // last saved.
             if (collectionItemContent.NewlyCreated) collectionItemContent.Remove();

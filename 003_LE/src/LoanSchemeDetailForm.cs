@@ -727,6 +727,16 @@ namespace LE
 		{
 			Cancel();
 		}	
+
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (DialogResult != DialogResult.OK) Cancel();
+			base.OnFormClosed(e);
+		}
 		#endregion
 
 		#region Methods
@@ -811,8 +821,15 @@ namespace LE
 			}
 		}
 
+		/// <summary>
+		/// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool cancelled;
+
 		private void Cancel()
 		{
+			if (cancelled) return;
+			cancelled = true;
 			// The Cancel button's DialogResult closes the form in every case; only a scheme
 			// flagged as newly created is removed first.
 			if (loanScheme.NewlyCreated)

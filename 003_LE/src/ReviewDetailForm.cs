@@ -359,6 +359,10 @@ namespace LE
     /// </summary>
     Review review;
     /// <summary>
+    /// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+    /// </summary>
+    bool cancelled;
+    /// <summary>
     /// Passed to ArtistListForm and Artist.GetOrAddArtist so artist lookup and creation use the
     /// collection item's media.
     /// </summary>
@@ -429,6 +433,16 @@ namespace LE
     private void cancelButton_Click(object sender, EventArgs e)
     {
       Cancel();
+    }
+
+    /// <summary>
+    /// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+    /// the Cancel button.
+    /// </summary>
+    protected override void OnFormClosed(FormClosedEventArgs e)
+    {
+      if (DialogResult != DialogResult.OK) Cancel();
+      base.OnFormClosed(e);
     }
 
     #region DataHandling
@@ -554,6 +568,8 @@ namespace LE
     /// </summary>
     private void Cancel()
 		{
+			if (cancelled) return;
+			cancelled = true;
 			// Only an unsaved new review is removed; an existing review is left as stored.
 			if (review.NewlyCreated)
         review.Remove();

@@ -39,6 +39,10 @@ namespace LE
         /// MediaTypeID.
         /// </summary>
         private MediaList listOfMediaTypes;
+        /// <summary>
+        /// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+        /// </summary>
+        private bool cancelled;
 
         #region Dispose
 
@@ -384,6 +388,16 @@ namespace LE
 			Cancel();
 		}
 
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (this.DialogResult != DialogResult.OK) { Cancel(); }
+			base.OnFormClosed(e);
+		}
+
 	    #endregion
         #region Private methods
 
@@ -494,6 +508,9 @@ namespace LE
         /// </summary>
         private void Cancel()
         {
+            if (this.cancelled) { return; }
+            this.cancelled = true;
+
             // If this form was created because of a new series, delete the series
             if (this.series.NewlyCreated == true) { this.series.Remove(true); }
         }

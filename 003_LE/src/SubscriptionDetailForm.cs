@@ -36,6 +36,10 @@ using Janus.Windows.CalendarCombo;
         /// Set only by the two constructors that take an ID, and disposed by this form in Dispose.
         /// </summary>
         private Subscription subscription;
+        /// <summary>
+        /// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+        /// </summary>
+        private bool cancelled;
         private NumericTextBoxControl issueNumericTextBoxControl;
         private RadioButton subscribedByPeriodRadioButton;
         private RadioButton subscribedByIssuesRadioButton;
@@ -455,6 +459,16 @@ using Janus.Windows.CalendarCombo;
             this.Cancel();
         }
 
+        /// <summary>
+        /// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+        /// the Cancel button.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK) this.Cancel();
+            base.OnFormClosed(e);
+        }
+
         private void subscribedByIssuesRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             this.ToggleControls();
@@ -573,6 +587,8 @@ using Janus.Windows.CalendarCombo;
         /// </summary>
         private void Cancel()
         {
+            if (this.cancelled) return;
+            this.cancelled = true;
             if (subscription.NewlyCreated)
                 subscription.Remove();
         }

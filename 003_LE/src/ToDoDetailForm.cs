@@ -56,6 +56,16 @@ namespace LE
 		{
 			Cancel();
 		}
+
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (this.DialogResult != DialogResult.OK) this.Cancel();
+			base.OnFormClosed(e);
+		}
 		#endregion
 
 		#region Private methods
@@ -108,8 +118,15 @@ namespace LE
 			this.DialogResult = DialogResult.OK;
 		}
 
+		/// <summary>
+		/// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool cancelled;
+
 		private void Cancel()
 		{
+			if (this.cancelled) return;
+			this.cancelled = true;
 			if (this.toDo.NewlyCreated == true) { this.toDo.Remove(); }
 		}
 		#endregion

@@ -95,6 +95,16 @@ namespace LE
 			Cancel();
 		}
 
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (this.DialogResult != DialogResult.OK) this.Cancel();
+			base.OnFormClosed(e);
+		}
+
 		private void addressButton_Click(object sender, System.EventArgs e)
 		{
 			EditAddress();
@@ -446,8 +456,15 @@ namespace LE
 			this.DialogResult = DialogResult.OK;
 		}
 
+		/// <summary>
+		/// Set once Cancel has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool cancelled;
+
 		private void Cancel()
 		{
+			if (this.cancelled) return;
+			this.cancelled = true;
 			if (this.user.NewlyCreated == true) { this.user.Remove(); }
 		}
 		#endregion

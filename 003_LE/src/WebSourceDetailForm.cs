@@ -55,10 +55,27 @@ namespace LE
 			Save();
 		}
 
+		/// <summary>
+		/// Set once the cleanup has run, so closing the form after the Cancel button does not run it again.
+		/// </summary>
+		private bool cancelled;
+
 		private void cancelButton_Click(object sender, EventArgs e)
 		{
+			if (this.cancelled) return;
+			this.cancelled = true;
 			if (this.webSource.NewlyCreated)
 				this.webSource.Remove();
+		}
+
+		/// <summary>
+		/// Any close that is not an OK, such as the title-bar close box, runs the same cleanup as
+		/// the Cancel button.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (this.DialogResult != DialogResult.OK) cancelButton_Click(this, EventArgs.Empty);
+			base.OnFormClosed(e);
 		}
 
 		private void Open()
