@@ -552,7 +552,13 @@ using Janus.Windows.CalendarCombo;
             // fixed-issue mode this does nothing, so the typed count is kept.
             this.CalculateIssuesForSubscription();
 
-            int issues = Convert.ToInt32(this.issueNumericTextBoxControl.Text);
+            int issues;
+            if (!int.TryParse(this.issueNumericTextBoxControl.Text, out issues))
+            {
+                UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\rThe number of issues must be a whole number.");
+                DialogResult = DialogResult.None;
+                return;
+            }
             subscription.SetFieldValue("Issues", issues);
 
             StringList sl = new StringList();
