@@ -398,6 +398,13 @@ namespace LE
 			if (isDesigning || Disabled) return;
 			// Ignore double-click and return if the list control is empty
 			if (listOfSubscriptions.Count < 1) return;
+			// Check security settings
+			bool AllowEdit = Security.MembershipRole.GetFieldAsBool("AllowEdit"); 
+			if (!AllowEdit) 
+			{ 
+				UI.ShowErrorDialog("Your membership does not have permission to perform this action.");
+				return; 
+			}
 			// Get the value for the ID column for selected list row: 
 			IDOfSeletedRow = UI.GetIDColumnForBoundList(subscriptionListGrid);
 			if (IDOfSeletedRow != -1)
@@ -436,10 +443,10 @@ namespace LE
 			// If there were a subscription selected, we can load the associated serial issues
 			listOfSerialIssues.ParentSubscriptionID = parentSubscriptionID;  
 			listOfSerialIssues.Refresh(); // Loads all control issues associated with this subscription
-			UI.SelectGridRowIndexByID(issueListGrid, IDOfSelectedIssue);
 			// Existing bindings are cleared before the refreshed DataSet is bound again.
 			UI.ClearDataBindings(issueListGrid);
 			issueListGrid.SetDataBinding(listOfSerialIssues.DataSet, "");	
+			UI.SelectGridRowIndexByID(issueListGrid, IDOfSelectedIssue);
 			ToggleControls();
 		}
 
