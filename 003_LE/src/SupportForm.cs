@@ -69,7 +69,7 @@ namespace LE
       // blank line between sections. Folder is Environment.CurrentDirectory, the process's working
       // directory, and Language is the current culture's English name, for example English (United
       // Kingdom). Focus goes to Done rather than to the report box.
-      this.doneButton.Focus();
+      this.ActiveControl = this.doneButton;
     }
 
     private void copyToClipboardButton_Click(object sender, EventArgs e)
