@@ -192,7 +192,7 @@ namespace LE
 
 		public bool SaveLayoutToFile(string filename,ref StringList listOfErrors)
 		{
-			if (!Helper.DoesFileExist(filename))
+			if (Helper.DoesFileExist(filename))
 				Helper.DeleteFile(filename);
 
 			try
@@ -201,6 +201,8 @@ namespace LE
 				string layout = GetFieldAsString("Layout");
 
 				// break into lines
+				if (layout.EndsWith("\n"))
+					layout = layout.Substring(0, layout.Length - 1);
 				string[] listOfLayout = layout.Split('\n');
 
 				// save lines to file
