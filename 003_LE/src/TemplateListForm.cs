@@ -963,7 +963,9 @@ namespace LE
 
 		private void ClearThumbnail() 
 		{
+			Image oldImage = pictureBox.Image;
 			pictureBox.Image = null;
+			if (oldImage != null) oldImage.Dispose();
 		}
 
 		private void webBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -971,7 +973,9 @@ namespace LE
 			
 			// Runs after each completed load and fills the 146 by 216 picture box with a scaled
 			// capture of the rendered page.
+			Image oldImage = pictureBox.Image;
 			pictureBox.Image = GetBitmap(pictureBox.Width, pictureBox.Height);
+			if (oldImage != null) oldImage.Dispose();
 			
 		}
 
@@ -988,6 +992,7 @@ namespace LE
 			Bitmap thumb = new Bitmap(thumbwidth, thumbheight);
 			Graphics g = Graphics.FromImage(thumb);
 			g.DrawImage(bmp, new Rectangle(0,0,thumbwidth, thumbheight), rect, GraphicsUnit.Pixel);
+			g.Dispose();
 			// The full-size capture is released once it has been drawn into the thumbnail.
 			bmp.Dispose();
 
