@@ -206,7 +206,7 @@ namespace LE
             if (hoursTextBox.Text == String.Empty && minutesTextBox.Text == String.Empty && secondsTextBox.Text == String.Empty)
                 return 0;
 
-            if ((GetHours() + GetMinutes() + GetSeconds()) == 0)
+            if ((Math.Max(GetHours(), 0) + Math.Max(GetMinutes(), 0) + Math.Max(GetSeconds(), 0)) == 0)
                 return 0;
 
             //ordinal format: 1HHHMMSS
@@ -278,7 +278,7 @@ namespace LE
 
         private bool IsMinutesValid()
         {
-            return Helper.IsHoursValid(minutesTextBox.Text);
+            return Helper.IsMinutesValid(minutesTextBox.Text);
         }
 
         private bool IsSecondsValid()
