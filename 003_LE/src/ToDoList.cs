@@ -40,10 +40,10 @@ namespace LE
             AddParameter("@ShowAll", showAllItems);
 
             // Get data...
-            Open("ToDo_ListByUserID", "DueDate");
+            bool opened = Open("ToDo_ListByUserID", "DueDate");
             
             // Finished...
-            return true;
+            return opened;
         }
 
         public override bool Refresh()
