@@ -385,7 +385,7 @@ namespace LE
                 // COMBO BOX CONTROLS
 		        if (control.GetType() == typeof(ComboBoxControl))
 		        {
-                    ((ComboBoxControl)control).Control.DataBindings.Add("Control", dataObject.DataSet, dataObject.GetDataBindingName(fieldName));
+                    ((ComboBoxControl)control).Control.DataBindings.Add("SelectedValue", dataObject.DataSet, dataObject.GetDataBindingName(fieldName));
 		        }
 
 		        //  DOCUMENT BROWSE CONTROL
@@ -757,6 +757,7 @@ namespace LE
             }
             if (control.GetType() == typeof(ListBox))
             {
+                if (control.DataBindings["Ordinal"] == null) return;
                 if (state == true)
                     control.DataBindings["Ordinal"].BindingManagerBase.SuspendBinding();
                 else
@@ -1022,7 +1023,7 @@ namespace LE
             if (listControl.GetType() == typeof(ListBox))
                 dataRowView = (DataRowView)((ListBox)listControl).SelectedItem;
             // A GRID CONTROL
-            if (listControl.GetType() == typeof(GridEX))
+            if (listControl.GetType() == typeof(GridEX) && ((GridEX)listControl).GetRow() != null)
                 dataRowView = (DataRowView)((GridEX)listControl).GetRow().DataRow;
             // A COMBO BOX CONTROLS
             if (listControl.GetType() == typeof(ComboBox))
