@@ -193,7 +193,7 @@ namespace LE
 		public void Dispose()
 		{
 			Dispose(true);
-			GC.SuppressFinalize(true);
+			GC.SuppressFinalize(this);
 		}
 	
 		/// <summary>
@@ -503,7 +503,6 @@ namespace LE
 			if (password != string.Empty)
 			{
 				password = Helper.EncryptString(password);
-				SetFieldValue("Password", password);
 			}
 
 			if (NewlyCreated)
@@ -536,11 +535,16 @@ namespace LE
 				 databaseObject.AddParameter("@StartDate", GetField("StartDate"));
 				 databaseObject.AddParameter("@EndDate", GetField("EndDate"));
 				 databaseObject.AddParameter("@LoginName", GetField("LoginName"));
-				 databaseObject.AddParameter("@Password", GetField("Password"));
+				 if (password != string.Empty)
+					 databaseObject.AddParameter("@Password", password);
+				 else
+					 databaseObject.AddParameter("@Password", GetField("Password"));
 				 databaseObject.AddParameter("@Notes", GetField("Notes"));
-				 databaseObject.Execute("User_UpdateByID");
+				 if (!databaseObject.Execute("User_UpdateByID"))
+					 return false;
 			 }
 
+			NewlyCreated = false;
 			return true;
 		}
 
@@ -722,14 +726,21 @@ namespace LE
 			if (id == -1)
 			{
 				User user = new User(-1);
-				user.SetFieldValue("LastName", surname);
-				user.SetFieldValue("FirstName", forename);
-				user.SetFieldValue("MiddleName", middlenames);
+				try
+				{
+					user.SetFieldValue("LastName", surname);
+					user.SetFieldValue("FirstName", forename);
+					user.SetFieldValue("MiddleName", middlenames);
 
-				StringList listOfErrors = new StringList();
+					StringList listOfErrors = new StringList();
 
-				if (user.Save(ref listOfErrors))
-					id = user.ID;
+					if (user.Save(ref listOfErrors))
+						id = user.ID;
+				}
+				finally
+				{
+					user.Dispose();
+				}
 			}
 
 			return id;
@@ -1071,7 +1082,12 @@ namespace LE
 				databaseObject.AddParameter("@ID", ID);
 				databaseObject.AddParameter("@MembershipRenewalChargeID", IDOfCharge);
 
-				return databaseObject.Execute("User_SetMembershipRenewalChargeID");
+				bool result = databaseObject.Execute("User_SetMembershipRenewalChargeID");
+
+				if (result)
+					SetFieldValue("MembershipRenewalChargeID", IDOfCharge);
+
+				return result;
 			}
 		}
 		
