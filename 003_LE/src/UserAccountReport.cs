@@ -56,7 +56,7 @@ namespace LE
 		private DataDynamics.ActiveReports.Label BalanceHeaderLabel;
 		private DataDynamics.ActiveReports.Label TotalLabel;
 		/// <summary>
-		/// GrandTotal accumulates Cost over all rows read so far, not per Type group.
+		/// SubTotal sums Cost over the rows of each Type group.
 		/// </summary>
 		private DataDynamics.ActiveReports.TextBox TotalCostTextBox1;
 		private DataDynamics.ActiveReports.TextBox TotalBalanceTextBox2;
@@ -754,7 +754,8 @@ namespace LE
 			this.TotalCostTextBox1.Name = "TotalCostTextBox1";
 			this.TotalCostTextBox1.OutputFormat = resources.GetString("TotalCostTextBox1.OutputFormat");
 			this.TotalCostTextBox1.Style = "text-align: right; ";
-			this.TotalCostTextBox1.SummaryType = DataDynamics.ActiveReports.SummaryType.GrandTotal;
+			this.TotalCostTextBox1.SummaryGroup = "groupHeader";
+			this.TotalCostTextBox1.SummaryType = DataDynamics.ActiveReports.SummaryType.SubTotal;
 			this.TotalCostTextBox1.Text = "Cost";
 			this.TotalCostTextBox1.Top = 0.08333334F;
 			this.TotalCostTextBox1.Width = 0.6875F;
@@ -777,7 +778,8 @@ namespace LE
 			this.TotalBalanceTextBox2.Name = "TotalBalanceTextBox2";
 			this.TotalBalanceTextBox2.OutputFormat = resources.GetString("TotalBalanceTextBox2.OutputFormat");
 			this.TotalBalanceTextBox2.Style = "text-align: right; ";
-			this.TotalBalanceTextBox2.SummaryType = DataDynamics.ActiveReports.SummaryType.GrandTotal;
+			this.TotalBalanceTextBox2.SummaryGroup = "groupHeader";
+			this.TotalBalanceTextBox2.SummaryType = DataDynamics.ActiveReports.SummaryType.SubTotal;
 			this.TotalBalanceTextBox2.Text = "Balance";
 			this.TotalBalanceTextBox2.Top = 0.08333334F;
 			this.TotalBalanceTextBox2.Width = 0.6875F;
@@ -915,7 +917,8 @@ namespace LE
 			this.DataSource = oleDBDataSource1;
 			this.PageSettings.PaperHeight = 11.69F;
 			this.PageSettings.PaperWidth = 8.27F;
-			this.PrintWidth = 9.5F;
+			this.PrintWidth = 6.4375F;
+			this.PageSettings.Margins.Right = this.PageSettings.PaperWidth - this.PageSettings.Margins.Left - this.PrintWidth;
 			this.Sections.Add(this.pageHeader);
             this.Sections.Add(this.groupHeader);
 			this.Sections.Add(this.detail);

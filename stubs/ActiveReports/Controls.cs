@@ -123,8 +123,8 @@ namespace DataDynamics.ActiveReports
 
 	/// <summary>
 	/// Shows its DataField's value formatted with OutputFormat (or its Text when unbound), or with
-	/// SummaryType GrandTotal the sum of that field over the records read so far. It grows to fit
-	/// its text unless CanGrow is false.
+	/// SummaryType GrandTotal the sum of that field over the records read so far (SubTotal: since the
+	/// group header named by SummaryGroup last printed). It grows to fit its text unless CanGrow is false.
 	/// </summary>
 	public class TextBox : ARControl
 	{
@@ -148,13 +148,16 @@ namespace DataDynamics.ActiveReports
 
 		public SummaryType SummaryType { get; set; }
 
+		public string SummaryGroup { get; set; }
+
 		public string DistinctField { get; set; }
 	}
 
 	public enum SummaryType
 	{
 		None,
-		GrandTotal
+		GrandTotal,
+		SubTotal
 	}
 
 	/// <summary>

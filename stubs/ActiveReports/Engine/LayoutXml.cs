@@ -23,7 +23,8 @@
  * - Every control: Name, Left, Top, Width, Height (inches within the section), DataField and
  *   Border.LeftStyle/RightStyle/TopStyle/BottomStyle (None or Solid) with Border.LeftColor etc.
  *   Label: Text, ClassName, Style (CSS), HyperLink. TextBox: the same plus OutputFormat (a .NET
- *   format string), CanGrow (default true), SummaryType (None or GrandTotal), DistinctField.
+ *   format string), CanGrow (default true), SummaryType (None, GrandTotal or SubTotal),
+ *   SummaryGroup, DistinctField.
  *   ReportInfo: FormatString ({PageNumber}, {PageCount}, {RunDateTime:format}), ClassName, Style.
  *   Line: X1, Y1, X2, Y2, LineWeight (points, default 1), LineColor. Picture: SizeMode (Clip,
  *   Stretch, Zoom), LineWeight, LineColor and an <Image> child holding a base64 PNG. Shape: Style

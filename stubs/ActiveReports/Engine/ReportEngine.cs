@@ -75,7 +75,7 @@ namespace DataDynamics.ActiveReports
 				for (int control = 0; control < section.Controls.Count; control++)
 				{
 					TextBox textBox = section.Controls[control] as TextBox;
-					if (textBox != null && textBox.SummaryType == SummaryType.GrandTotal) totals[textBox] = 0;
+					if (textBox != null && textBox.SummaryType != SummaryType.None) totals[textBox] = 0;
 				}
 			}
 			SetUpPaper();
@@ -122,6 +122,8 @@ namespace DataDynamics.ActiveReports
 				report.Fields.SetRow(row);
 				foreach (TextBox textBox in new List<TextBox>(totals.Keys))
 				{
+					if (textBox.SummaryType == SummaryType.SubTotal
+						&& groupHeaders.FindIndex(header => header.Name == textBox.SummaryGroup) >= firstChangedGroup) totals[textBox] = 0;
 					if (string.IsNullOrEmpty(textBox.DataField) || !row.Table.Columns.Contains(textBox.DataField)) continue;
 					object value = row[textBox.DataField];
 					if (value != DBNull.Value) totals[textBox] += Convert.ToDecimal(value, CultureInfo.CurrentCulture);
@@ -336,7 +338,7 @@ namespace DataDynamics.ActiveReports
 			if (control is TextBox)
 			{
 				TextBox textBox = (TextBox)control;
-				string text = textBox.SummaryType == SummaryType.GrandTotal
+				string text = textBox.SummaryType != SummaryType.None
 					? Format(totals[textBox], textBox.OutputFormat)
 					: Bound(textBox, textBox.Text, textBox.OutputFormat);
 				return AddText(band, box, text, Style(textBox.ClassName, textBox.Style), textBox.CanGrow && sectionCanGrow, null);
