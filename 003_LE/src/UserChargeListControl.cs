@@ -559,8 +559,10 @@ namespace LE {
 				return;
 
 			addChargeButton.Enabled = true;
+			addPaymentButton.Enabled = true;
 			removeButton.Enabled = true;
 			chargeListGrid.Enabled = true;
+			onlyShowUnsettledCheckBox.Enabled = true;
 
 			// update the count of items
 			if (listOfCharges.Count < 1) {
@@ -601,6 +603,7 @@ namespace LE {
 
 			if (viewChargesOnly) {
 				addChargeButton.Enabled = false;
+				addPaymentButton.Enabled = false;
 				removeButton.Enabled = false;
 				onlyShowUnsettledCheckBox.Enabled = false;
 			}
