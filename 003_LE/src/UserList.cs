@@ -177,15 +177,18 @@ namespace LE
         {
             // Rows past the end give an empty name. The built name is stored in FullName, so later
             // calls for the row return it without rebuilding.
-            if (rowIndex >= this.Count) return "";
+            lock (this)
+            {
+                if (rowIndex >= this.Count) return "";
 
-            string fullname = GetFieldAsString(rowIndex, "FullName");
-            if (fullname != String.Empty) return fullname;
+                string fullname = GetFieldAsString(rowIndex, "FullName");
+                if (fullname != String.Empty) return fullname;
 
-            fullname = Helper.GetFullName(GetFieldAsString(rowIndex, "LastName"), GetFieldAsString(rowIndex, "FirstName"));
-            SetFieldValue(rowIndex, "FullName", fullname);
+                fullname = Helper.GetFullName(GetFieldAsString(rowIndex, "LastName"), GetFieldAsString(rowIndex, "FirstName"));
+                SetFieldValue(rowIndex, "FullName", fullname);
 
-            return fullname;
+                return fullname;
+            }
         }
 
         public Image GetThubnailOfUser(int rowIndex)
@@ -194,11 +197,18 @@ namespace LE
 
             // The text "null" marks a user known to have no usable picture, so no cache lookup or
             // fetch is made for that row.
-            string thumbnailPath = GetFieldAsString(rowIndex, "PictureFilename");
+            string thumbnailPath;
+            int userID;
+            lock (this)
+            {
+                if (rowIndex >= this.Count) return null;
+                thumbnailPath = GetFieldAsString(rowIndex, "PictureFilename");
+                userID = GetFieldAsInt(rowIndex, "ID");
+            }
             if (thumbnailPath == "null") return null;
 
             //First, see if we have the image in the cache. If so, return it.
-            int indexOfCachedItem = cacheOfUserThumbnails.GetIndexByParentID(GetFieldAsInt(rowIndex, "ID"));
+            int indexOfCachedItem = cacheOfUserThumbnails.GetIndexByParentID(userID);
             // The cache is searched by user ID rather than row index, so a cached picture is still
             // found after the rows are reordered.
             if (indexOfCachedItem != -1)
@@ -213,8 +223,11 @@ namespace LE
 
             // Keeps the cache bounded: once it holds more than 20 pictures, the one at index 0 is
             // dropped each time a new fetch starts.
-            if (cacheOfUserThumbnails.Count > 20)
-                cacheOfUserThumbnails.Remove(cacheOfUserThumbnails[0]);
+            lock (this)
+            {
+                if (cacheOfUserThumbnails.Count > 20)
+                    cacheOfUserThumbnails.Remove(cacheOfUserThumbnails[0]);
+            }
 
             return null;
         }
@@ -228,7 +241,7 @@ namespace LE
             string thumbnailPath = "";
 
             thumbnailPath = QueryForThumbnailPath(fetchingForRowIndex);
-            if (thumbnailPath == "null")
+            if (thumbnailPath == "null" || thumbnailPath == string.Empty)
             {
                 fetchingForRowIndex = -1;
                 return;
