@@ -398,6 +398,8 @@ namespace LE
         /// <param name="e">the data of the item to draw</param>
         private void DrawList(DrawItemEventArgs e)
         {
+            SolidBrush normalBrush = new SolidBrush(normalFontColor);
+            SolidBrush highlightTextBrush = new SolidBrush(highlightFontColor);
             try
             {
                 // The width starts at zero, so the name begins at Left+2 when a row has no code;
@@ -446,7 +448,7 @@ namespace LE
 
                         e.Graphics.DrawString(detailCode, 
                             regularFont, 
-                            new SolidBrush(highlightFontColor), 
+                            highlightTextBrush, 
                             prefixRect);
 
                         // The measured prefix width pushes the name right; a prefix 20 pixels wide
@@ -468,10 +470,10 @@ namespace LE
                     // Size 0 draws the name in the regular font and size 1 in bold, both at the
                     // same position.
                     if (viewMode == 0)
-                        e.Graphics.DrawString(result, regularFont, new SolidBrush(normalFontColor), textRect);
+                        e.Graphics.DrawString(result, regularFont, normalBrush, textRect);
 
                     if (viewMode == 1)
-                        e.Graphics.DrawString(result, boldFont, new SolidBrush(normalFontColor), textRect);
+                        e.Graphics.DrawString(result, boldFont, normalBrush, textRect);
                 }
 
                 // Draw the details in the next line if the track value is set to "Detailed"
@@ -494,7 +496,7 @@ namespace LE
 
                     e.Graphics.DrawString(detailTitle, 
                         regularFont, 
-                        new SolidBrush(normalFontColor), 
+                        normalBrush, 
                         textRect2);
 
                     // The code is fetched and drawn again on the first line, in the same rectangle
@@ -511,13 +513,13 @@ namespace LE
                             e.Bounds.Top + 30);
 
                         textVerticalAdjustmentNeeded = UI.GetMaxCountOfChars(e.Graphics, regularFont, e.Bounds.Width);
-                        // The limit is one less than the fitted count, so the code plus its colon
-                        // stays within that count.
-                        detailCode = Helper.GetTrimmedString(detailCode, textVerticalAdjustmentNeeded - 1, true) + ":";
+                        // The same limit of 10 as the first draw is used, so the code plus its colon
+                        // matches the prefix the name was placed after.
+                        detailCode = Helper.GetTrimmedString(detailCode, 10, true) + ":";
 
                         e.Graphics.DrawString(detailCode, 
                             regularFont, 
-                            new SolidBrush(highlightFontColor), 
+                            highlightTextBrush, 
                             prefixRect);
 
                         size = e.Graphics.MeasureString(detailCode, regularFont);
@@ -573,7 +575,7 @@ namespace LE
 
                     e.Graphics.DrawString(result, 
                         boldFont, 
-                        new SolidBrush(normalFontColor), 
+                        normalBrush, 
                         textRect);
 
                     detailCode = listOfUsers.GetFieldAsString(e.Index, "Code");
@@ -594,7 +596,7 @@ namespace LE
 
                         e.Graphics.DrawString(detailCode, 
                             regularFont, 
-                            new SolidBrush(highlightFontColor), 
+                            highlightTextBrush, 
                             prefixRect);
 
                         size = e.Graphics.MeasureString(detailCode, regularFont);
@@ -614,13 +616,14 @@ namespace LE
 
                     e.Graphics.DrawString(detailTitle, 
                         regularFont, 
-                        new SolidBrush(normalFontColor), 
+                        normalBrush, 
                         textRect2);
                 }
             }
             finally
             {
-
+                normalBrush.Dispose();
+                highlightTextBrush.Dispose();
             }
         }
         #endregion
