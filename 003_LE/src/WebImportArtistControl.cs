@@ -185,7 +185,14 @@ namespace LE
         false))
       {
         if (frmEditTextLine.ShowDialog() == DialogResult.OK)
-          this.artistCheckedListBox.Items[this.artistCheckedListBox.SelectedIndex] = frmEditTextLine.ItemText;
+        {
+          this.artistCheckedListBox.Items.RemoveAt(this.artistCheckedListBox.SelectedIndex);
+          int existingIndex = this.artistCheckedListBox.Items.IndexOf(frmEditTextLine.ItemText);
+          if (existingIndex < 0)
+            this.artistCheckedListBox.Items.Add(frmEditTextLine.ItemText, true);
+          else
+            this.artistCheckedListBox.SetItemChecked(existingIndex, true);
+        }
       }
 
     }
