@@ -162,6 +162,9 @@ namespace LE
         {
             List<TrackImportObject> listOfSelectedTracks = new List<TrackImportObject>();
 
+            if (listOfTracks == null) //never filled with tracks
+                return listOfSelectedTracks;
+
             foreach (WebSearchTrack track in listOfTracks)
             {
                 TrackImportObject trackImportObject = new TrackImportObject(track);
