@@ -1214,8 +1214,10 @@ namespace LE
           // When Lookup flags multiple releases and still supplies releaseRow, that row is used
           // directly; otherwise any rows in multipleReleaseTable go to a picker dialog, and only
           // an OK with a selected row continues.
-          if (musicBrainz.Lookup(albumArtist, albumTitle,
-            ref isMultipleReleases, ref releaseRow, ref multipleReleaseTable, ref list))
+          bool isFound = musicBrainz.Lookup(albumArtist, albumTitle,
+            ref isMultipleReleases, ref releaseRow, ref multipleReleaseTable, ref list);
+          UI.ShowBusy(false);
+          if (isFound)
           {
             // Configurea to use the results of music brainz search first
             if (isMultipleReleases && releaseRow != null)
@@ -1903,8 +1905,6 @@ namespace LE
         if (!list.IsImporting)
           if (list.CanImport())
             break;
-        if (list != null)
-          list.Dispose();
       }
       
       // If no row qualified, list still refers to the last row, so this check rather than the loop
