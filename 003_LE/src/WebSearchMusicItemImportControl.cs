@@ -189,6 +189,9 @@ namespace LE
                 if(importObject != null)
                     importObject.Dispose();
             }
+
+            if (!string.IsNullOrEmpty(errorList.Text))
+                UI.ShowErrorDialog("The following problem(s) occurred while importing the item:\r\n" + errorList.Text);
         }
 
         /// <summary>

@@ -581,6 +581,9 @@ namespace LE
                 {
                     printType.Save(ref messaages);
                 }
+
+                if (!string.IsNullOrEmpty(messaages.Text))
+                    UI.ShowErrorDialog("The following problem(s) occurred while importing the item:\r\n" + messaages.Text);
             }
         }
     }
