@@ -799,6 +799,8 @@ namespace LE
         {
             Font boldFond = new Font(applyingSettingsLabel.Font.Name, applyingSettingsLabel.Font.Size, FontStyle.Bold);
             Font regularFont = new Font(applyingSettingsLabel.Font.Name, applyingSettingsLabel.Font.Size, FontStyle.Regular);
+            Font originalApplyingFont = applyingSettingsLabel.Font;
+            Font originalRebuildingFont = rebuildingPreviewdLabel.Font;
 
             try
             {
@@ -827,7 +829,10 @@ namespace LE
             }
             finally
             {
+                applyingSettingsLabel.Font = originalApplyingFont;
+                rebuildingPreviewdLabel.Font = originalRebuildingFont;
                 boldFond.Dispose();
+                regularFont.Dispose();
                 // Runs even if a step throws, so the Next button is never left disabled.
                 nextButton.Enabled = true;
             }
