@@ -172,6 +172,8 @@ namespace LE
             _item.SetFieldValue("LVKey", result.RowKey);
             _item.SetFieldValue("LVURL", welsatroURL);
             _item.Save(ref localErrors);
+            if (localErrors.Count() > 0)
+              UI.ShowErrorDialog("The item was uploaded but could not be saved locally.\r\n" + localErrors.ToString());
 
             // get the current picture in the lli...
             string pictureFilename = _item.GetFilenameForDefaultPicture();
@@ -191,7 +193,7 @@ namespace LE
                 stream.Read(picContent, 0, picContent.Length);
                 stream.Close();
               }
-              catch { } // do nothing
+              catch { picContent = null; }
               finally
               {
                 if (stream != null)
@@ -262,7 +264,8 @@ namespace LE
 
         UI.ShowBusy(false);
       }
-      UI.ShowMessageDialog("Upload Complete.");
+      if (welsatroURL != string.Empty)
+        UI.ShowMessageDialog("Upload Complete.");
 
       // The offer to open the page appears only when the service returned a page address.
       if (welsatroURL != string.Empty)
