@@ -446,6 +446,31 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void B22_B23_InsertWithNothingTypedOffersNoHintAsANewArtistOrCategory()
+		{
+			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Orlando");
+			list.Refresh();
+
+			// The quick entries still show their hints; Insert asks nothing and links nothing.
+			using (FormDriver driver = new FormDriver(
+				form =>
+				{
+					FormDriver.Click(ItemTests.ShowField(form, "Categories"), "insertButton");
+					FormDriver.Click(ItemTests.ShowField(form, "Artists"), "insertButton");
+					ItemTests.ClickCommand(form, "SaveAndClose", false);
+				}))
+			{
+				ItemTests.DoubleClickRow(list, id);
+				Assert.Equal(0, driver.Pending);
+			}
+
+			using (CategoryLinkList links = new CategoryLinkList(id))
+				Assert.Equal(0, links.Count);
+			using (PrintItem item = new PrintItem(id))
+				Assert.Equal(0, item.ListOfLinkedArtists.Count);
+		}
+
+		[Fact]
 		public void B22_AnArtistTypedIntoTheQuickEntryIsCreatedLinkedAndListedOnTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Waves");
