@@ -371,7 +371,7 @@ namespace LE.Tests
 				Application.DoEvents();
 
 			Assert.True(overview.Visible);
-			Assert.StartsWith(string.Format("{0:d}", DateTime.Today), FormDriver.Find<Control>(tasks, "overviewItemAddDate2Label").Text);
+			Assert.Equal(string.Format("{0:d}", DateTime.Today), FormDriver.Find<Control>(tasks, "overviewItemAddDate2Label").Text);
 			string creator = User.GetDefaultUser().FullName;
 			Assert.NotEqual("", creator);
 			Assert.Equal(creator, FormDriver.Find<Control>(tasks, "overviewCreatorName2Label").Text);
