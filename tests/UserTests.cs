@@ -115,6 +115,9 @@ namespace LE.Tests
 				}))
 					FormDriver.Click(form, "addChargeButton");
 				chargeID = account.ID;
+				// A charge with no payment yet leaves the member owing its cost.
+				using (ChargeList owing = new ChargeList(memberID, true, true))
+					Assert.Equal(-5m, owing.CalculateBalance());
 
 				using (new FormDriver(f =>
 				{
