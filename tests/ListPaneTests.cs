@@ -140,6 +140,29 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void C3_ARemovedConditionLeavesTheFilterListAndApplyIsTurnedOff()
+		{
+			FilterListControl filter = Pane<FilterListControl>(CollectionItemList2Control.Panes.Filter);
+			using (FormDriver driver = new FormDriver(
+				form =>
+				{
+					ComboBox condition = FormDriver.Find<ComboBox>(form, "conditionComboBox");
+					condition.SelectedIndex = condition.FindStringExact("Contains");
+					FormDriver.Find<Control>(form, "textValue1ComboBox").Text = "Dune";
+					FormDriver.Click(form, "OKButton");
+				},
+				FormDriver.Answer(DialogResult.Yes)))
+			{
+				FormDriver.Click(filter, "addFilterButton");
+				FormDriver.Invoke(filter, "removeMenuItem_Click", filter, EventArgs.Empty);
+				Assert.Equal(0, driver.Pending);
+			}
+
+			Assert.Equal(0, FormDriver.Find<ListBox>(filter, "filterListBox").Items.Count);
+			Assert.False(FormDriver.Find<Button>(filter, "applyFilterButton").Enabled);
+		}
+
+		[Fact]
 		public void C4_ASavedFilterChosenFromTheSavedFiltersIsApplied()
 		{
 			FilterList emmaOnly = new FilterList();
