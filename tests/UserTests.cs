@@ -52,7 +52,13 @@ namespace LE.Tests
 			string login = "reader" + Guid.NewGuid().ToString("N").Substring(0, 6);
 			int id = AddUser("Reader", "Member", login, "secret");
 			using (User user = new User(id))
+			{
 				Assert.Equal("Reader " + login, user.GetFieldAsString("LastName") + " " + user.GetFieldAsString("LoginName"));
+				// Saved twice, as a renewal and then OK in the member's form do; the password stays the same.
+				StringList errors = new StringList();
+				Assert.True(user.Save(ref errors) && user.Save(ref errors), errors.Text);
+				Assert.True(user.Validate(login, "secret", ref errors), errors.Text);
+			}
 
 			using (UserLogOnForm form = new UserLogOnForm())
 			{
