@@ -734,6 +734,8 @@ namespace LE.Tests
 		[Fact]
 		public void B25_ATrackAddedToTheContentsIsSavedWithTheItem()
 		{
+			// an item before it, so that the item's ID is not the track's
+			ItemTests.NewItem(Media.MediaTypes.MUSIC, "Ballads");
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "A Love Supreme");
 			list.Refresh();
 
@@ -746,41 +748,9 @@ namespace LE.Tests
 				track =>
 				{
 					FormDriver.Type(track, "titleTextBox", "Acknowledgement");
-					FormDriver.Click(track, "OKButton");
-				},
-				FormDriver.Answer(DialogResult.Yes)))
-			{
-				ItemTests.DoubleClickRow(list, id);
-				Assert.Equal(0, driver.Pending);
-			}
-
-			using (CollectionItemContentList tracks = new CollectionItemContentList(id, new Media(Media.MediaTypes.MUSIC)))
-			{
-				Assert.Equal(1, tracks.Count);
-				Assert.Equal("Acknowledgement", tracks.GetFieldAsString(0, "Title"));
-			}
-		}
-
-		[Fact]
-		public void B25_AnArtistAddedToATrackIsListedOnThatTrackWhenItIsOpenedAgain()
-		{
-			// an item before it, so that the item's ID is not the track's
-			ItemTests.NewItem(Media.MediaTypes.MUSIC, "Milestones");
-			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Kind of Blue");
-			list.Refresh();
-
-			using (FormDriver driver = new FormDriver(
-				form =>
-				{
-					FormDriver.Click(ItemTests.ShowField(form, "Contents"), "addButton");
-					ItemTests.ClickCommand(form, "SaveAndClose", false);
-				},
-				track =>
-				{
-					FormDriver.Type(track, "titleTextBox", "So What");
 					FormDriver.Find<TabControl>(track, "contentTab").SelectedTab = FormDriver.Find<TabPage>(track, "artistsTabPage");
 					Control artists = FormDriver.Find<ArtistListForItemControl>(track, "artistListForItemControl");
-					FormDriver.Type(artists, "artistNameTextBox", "Miles Davis");
+					FormDriver.Type(artists, "artistNameTextBox", "John Coltrane");
 					FormDriver.Click(artists, "insertButton");
 					FormDriver.Click(track, "OKButton");
 				},
@@ -791,12 +761,14 @@ namespace LE.Tests
 				Assert.Equal(0, driver.Pending);
 			}
 
-			// the track's links, as the track's editor lists them when it opens it again
+			// the track's artist links, as the track's editor lists them when it opens it again
 			using (CollectionItemContentList tracks = new CollectionItemContentList(id, new Media(Media.MediaTypes.MUSIC)))
 			using (ArtistLinkList artists = new ArtistLinkList(tracks.GetFieldAsInt(0, "ID"), ArtistLink.ArtistTypes.CollectionItemContent))
 			{
+				Assert.Equal(1, tracks.Count);
+				Assert.Equal("Acknowledgement", tracks.GetFieldAsString(0, "Title"));
 				Assert.Equal(1, artists.Count);
-				Assert.Equal("Davis", artists.GetFieldAsString(0, "LastName"));
+				Assert.Equal("Coltrane", artists.GetFieldAsString(0, "LastName"));
 			}
 		}
 

@@ -103,6 +103,15 @@ namespace LE.Tests
 			Assert.True(FormDriver.Find<Button>(list, "filterAllButton").Font.Bold);
 		}
 
+		/// <summary>Answers the filter condition dialog with "Title Contains Dune".</summary>
+		private static void TitleContainsDune(Form form)
+		{
+			ComboBox condition = FormDriver.Find<ComboBox>(form, "conditionComboBox");
+			condition.SelectedIndex = condition.FindStringExact("Contains");
+			FormDriver.Find<Control>(form, "textValue1ComboBox").Text = "Dune";
+			FormDriver.Click(form, "OKButton");
+		}
+
 		[Fact]
 		public void C3_ACustomFilterShowsOnlyTheMatchingItemsAndIsSavedUnderItsName()
 		{
@@ -111,13 +120,7 @@ namespace LE.Tests
 			Assert.Equal("Title", FormDriver.Find<ComboBox>(filter, "fieldListComboBox").Text);
 
 			using (FormDriver driver = new FormDriver(
-				form =>
-				{
-					ComboBox condition = FormDriver.Find<ComboBox>(form, "conditionComboBox");
-					condition.SelectedIndex = condition.FindStringExact("Contains");
-					FormDriver.Find<Control>(form, "textValue1ComboBox").Text = "Dune";
-					FormDriver.Click(form, "OKButton");
-				},
+				TitleContainsDune,
 				form =>
 				{
 					FormDriver.Find<Control>(form, "itemTextBox").Text = "Dune titles";
@@ -144,13 +147,7 @@ namespace LE.Tests
 		{
 			FilterListControl filter = Pane<FilterListControl>(CollectionItemList2Control.Panes.Filter);
 			using (FormDriver driver = new FormDriver(
-				form =>
-				{
-					ComboBox condition = FormDriver.Find<ComboBox>(form, "conditionComboBox");
-					condition.SelectedIndex = condition.FindStringExact("Contains");
-					FormDriver.Find<Control>(form, "textValue1ComboBox").Text = "Dune";
-					FormDriver.Click(form, "OKButton");
-				},
+				TitleContainsDune,
 				FormDriver.Answer(DialogResult.Yes)))
 			{
 				FormDriver.Click(filter, "addFilterButton");
