@@ -139,20 +139,16 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void AnLccnLookupInTheZ3950CatalogueImportsTheRecord()
+		public void AnLccnLookupInTheZ3950CatalogueRefusesARecordWithNoIsbn()
 		{
-			// A number that is no ISBN is looked up as an LCCN; yaz-ztest's record 1 has LCCN 11224466.
+			// A number that is no ISBN is looked up as an LCCN; yaz-ztest answers with its record 1, LCCN 11224466,
+			// which has a title but no ISBN (020), so it is not offered for import.
 			EnableSources(web, "Library of Congress");
-			WebResultList result = SearchAndImport(new Media("PRINT"), "codeTextBox", "11224466");
+			WebResultList result = SearchAndImport(new Media("PRINT"), "codeTextBox", "11224466", null, false);
 
-			Assert.Equal("", result.ListOfErrors.Text);
-			using (PrintItem item = new PrintItem(ItemIDs().Single()))
-			{
-				Assert.Equal("How to program a computer", item.GetFieldAsString("Title"));
-				Assert.Equal("11224466", item.GetFieldAsString("LCCN"));
-				// The record names its author "Jack Collins" (not inverted as MARC has it), so the name parts swap.
-				Assert.Contains("Collins", item.GetFieldAsString("Artists"));
-			}
+			Assert.Equal(new[] { "Library of Congress:", "No ISBN could be found for this item." }, result.ListOfErrors.Cast<string>());
+			Assert.False(result.CanImport());
+			Assert.Empty(ItemIDs());
 		}
 
 		[Fact]
@@ -305,7 +301,8 @@ namespace LE.Tests
 		/// <summary>
 		/// Runs the wizard with one term in the given box. A title or artist search shows its matches to
 		/// onList, and the first match is ticked for the details. The details found are imported through the
-		/// import dialog, unless import is false. Returns the details of the first term.
+		/// import dialog, unless import is false. Returns the details of the first term (none for a title or
+		/// artist search that is not imported).
 		/// </summary>
 		private WebResultList SearchAndImport(Media mediaType, string termBox, string term, Action<WebSearch> onList = null, bool import = true)
 		{
@@ -331,6 +328,8 @@ namespace LE.Tests
 				}
 
 				WebResultList result = search.ListOfItemResults.First();
+				if (!import)
+					return result;
 				Assert.True(result.CanImport(), result.ListOfErrors.Text);
 				FormDriver.Invoke(form, "searchItemDetailGrid_DoubleClick", form, EventArgs.Empty);
 				Assert.True(result.HasBeenImported, string.Join(" | ", driver.Seen));

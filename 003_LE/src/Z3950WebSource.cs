@@ -219,7 +219,7 @@ namespace LE
                     searchRulename = TEXT_ATTRIBUTEFORTITLE;
             }
 
-            return searchRulename.Replace("@VALUE", searchTerm);
+            return searchRulename.Replace("@VALUE", searchTerm.Replace("\\", "\\\\").Replace("\"", "\\\""));
         }
 
         /// <summary>
@@ -392,7 +392,7 @@ namespace LE
             else
                 searchRulename = TEXT_ATTRIBUTEFORLCC;
 
-            return searchRulename.Replace("@VALUE", searchTerm);
+            return searchRulename.Replace("@VALUE", searchTerm.Replace("\\", "\\\\").Replace("\"", "\\\""));
         }
 
         /// <summary>
@@ -532,7 +532,7 @@ namespace LE
                     webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(errorText);
                     webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(message);
                 }
-                else if (webSearch.MediaType.Name == "PRINT" && GetFormattedTitle(titleValue).Trim() == string.Empty)
+                else if (webSearch.MediaType.Name == "PRINT" && GetFormattedISBN(ISBNValue).Trim() == string.Empty)
                 {
                     string errorText = NameOfSource + ":";
                     string message = ERROR_NOISBNFORITEM;
