@@ -141,14 +141,14 @@ namespace LE.Tests
         }
 
         [Fact]
-        public void CustomSetupWithAWrongPasswordGetsTheSetupError()
+        public void CustomSetupWithAWrongPasswordGetsTheSetupErrorAndWithTheRightOneAttachesTheDatabaseForLE()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
 
-            ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll") + "\" --port " + port + " --data \"" + Path.Combine(temp, "server") + "\" --sa-password \"sa password\"");
+            ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll") + "\" --port " + port + " --data \"" + Path.Combine(temp, "server") + "\" --sa-password \"sa;password\"");
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
             using (Process server = Process.Start(start))
@@ -180,6 +180,15 @@ namespace LE.Tests
                     // Mono's SqlException repeats the server's message after a line break, inside the quotes.
                     string error = string.Format(InstallInstancePage.ERROR_FAILEDTOCREATEDB, "Login failed for user 'sa'.");
                     Assert.StartsWith(error.TrimEnd('\''), summary);
+
+                    // The right password, though it holds the connection string's separator, attaches the database,
+                    // and LE reaches it through the connection file that setup writes.
+                    connection.Password = "sa;password";
+                    Assert.True(Program.SetupCustom(new InstallInstancePage(), connection, folder, ref summary), summary);
+                    DatabaseConfig databaseConfig = new DatabaseConfig();
+                    Assert.True(databaseConfig.Open());
+                    StringList errors = new StringList();
+                    Assert.True(databaseConfig.TestDbConnection(ref errors), errors.Text);
                 }
                 finally
                 {

@@ -98,7 +98,7 @@ namespace LE
 
 		/// <summary>
 		/// For server 127.0.0.1,1500 and login LELogin this gives "data source=127.0.0.1,1500;initial
-		/// catalog=LE;User Id=LELogin;Password=...".
+		/// catalog=LE;User ID=LELogin;Password=...".
 		/// </summary>
 		public string ConnectionString
 		{
@@ -112,7 +112,7 @@ namespace LE
 				if (useWindowsAuthentication)
 					credentials = "integrated security=SSPI;";
 				else
-					credentials = "User Id=" + userName + ";Password=" + password;
+					credentials = new SqlConnectionStringBuilder { UserID = userName, Password = password }.ConnectionString;
 
 				return "data source=" + server + ";" + database + credentials;
 			}

@@ -58,9 +58,18 @@ namespace SQLSetup
             }
             else
             {
-                credentials = "User Id=" + username + ";Password=" + password;
+                credentials = "User Id=" + QuoteValue(username) + ";Password=" + QuoteValue(password);
             }
             return "data source=" + server + ";" + credentials;
+        }
+
+        private static string QuoteValue(string value)
+        {
+            if (string.IsNullOrEmpty(value) || (value.IndexOfAny(new[] { ';', '=', '"', '\'' }) < 0 && value.Trim() == value))
+            {
+                return value;
+            }
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
     }
 }
