@@ -182,7 +182,8 @@ namespace SQLSetup
                         {
                             // GetValue("") reads the subkey's default value, which must equal the
                             // instance name exactly, case included.
-                            string instance = (string)rootKey.OpenSubKey(instanceName).GetValue("");
+                            string instance;
+                            using (RegistryKey nameKey = rootKey.OpenSubKey(instanceName)) instance = (string)nameKey.GetValue("");
                             if (instance == REGISTRY_LIBEXPINSTANCENAME)
                             {
                                 // If this Setup key is missing, instanceKey is null and the next
@@ -224,7 +225,8 @@ namespace SQLSetup
                         if (instanceName.StartsWith(REGISTRY_INSTANCENAME) == true ||
                             instanceName.StartsWith(REGISTRY_OLDINSTANCENAME) == true)
                         {
-                            string instance = (string)rootKey.OpenSubKey(instanceName).GetValue("");
+                            string instance;
+                            using (RegistryKey nameKey = rootKey.OpenSubKey(instanceName)) instance = (string)nameKey.GetValue("");
                             if (instance == REGISTRY_LIBEXPINSTANCENAME)
                             {
                                 using (RegistryKey instanceKey = rootKey.OpenSubKey(instanceName.ToString() + REGISTRY_SETUP, false))
@@ -297,7 +299,7 @@ namespace SQLSetup
         /// </summary>
         public bool IsDefaultServiceInstalled(ref string details)
         {
-            ServiceController sqlSvrController = new ServiceController("MSSQL$LIBRARYEXPRESS");
+            using (ServiceController sqlSvrController = new ServiceController("MSSQL$LIBRARYEXPRESS"))
             try
             {
                 string status = sqlSvrController.ServiceName;
@@ -316,7 +318,7 @@ namespace SQLSetup
         /// </summary>
         public static bool IsDefaultServiceRunning(ref string details)
         {
-            ServiceController sqlSvrController = new ServiceController("MSSQL$LIBRARYEXPRESS");
+            using (ServiceController sqlSvrController = new ServiceController("MSSQL$LIBRARYEXPRESS"))
             try
             {
                 if (sqlSvrController.Status == ServiceControllerStatus.Running) return true;
@@ -549,7 +551,7 @@ namespace SQLSetup
             {
                 // NOCOUNT stops row-count messages; the IF EXISTS block drops any LE_TEMP left
                 // behind so the CREATE that follows does not fail on a duplicate name.
-                const string sqlStatements = @" SET NOCOUNT ON USE Master IF EXISTS (
+                const string sqlStatements = @" SET NOCOUNT ON USE LE IF EXISTS (
 	SELECT
 		1
 	FROM 
