@@ -82,7 +82,7 @@ namespace SQLSetup
             string installFilePath = System.Environment.CurrentDirectory + "\\LE.SqlExpress.2008\\SQLEXPR_x86_ENU.exe";
 
             //Check the embedded setup files get placed in the current working directory by visual studio installer...
-            if (Helper.DoesFolderExist(installFilePath) == false)
+            if (Helper.DoesFileExist(installFilePath) == false)
             {
                 //Alt 1: The ClickOnce/Windows Installer process places the files in the current working directory
                 installFilePath = Environment.CurrentDirectory + "\\SQLEXPR_x86_ENU.exe";
@@ -170,6 +170,8 @@ namespace SQLSetup
 
                 if (p.Start())
                 {
+                    p.BeginOutputReadLine();
+                    p.BeginErrorReadLine();
                     //Busy loop waiting for the process to exit... (generally the exit code indicates the failure...)
                     do
                     {
@@ -502,7 +504,7 @@ namespace SQLSetup
                     if (Helper.IsDefaultServiceRunning(ref summary) == false)
                     {
                         summary = "Default SQL Express service is:" + summary;
-                        AddOutput("WARN: Default SQL Express service is:" + summary);
+                        AddOutput("WARN: " + summary);
                         return false;
                     }
                     else
