@@ -373,15 +373,15 @@ namespace LE
 				return;
 			}
 
-			string errorsBeforeSave = errors.Text;
+			bool saved;
 
 			try
 			{
 				UI.ShowBusy( true );
 			
 
-				category.Save( ref errors );
-				if( errors.Text == errorsBeforeSave )
+				saved = category.Save( ref errors );
+				if( saved )
 					isModified = category.HasCategoryDescriptionChanged();
 			}
 			finally
@@ -389,7 +389,7 @@ namespace LE
 				UI.ShowBusy( false );
 			}
 
-			if( errors.Text != errorsBeforeSave )
+			if( !saved )
 			{
 				UI.ShowErrorDialog( "Changes could not be saved.\r\r" + errors.Text );
 				this.DialogResult = DialogResult.None;

@@ -219,6 +219,15 @@ namespace LE
                     searchRulename = TEXT_ATTRIBUTEFORTITLE;
             }
 
+            return GetQueryForRule(searchRulename);
+        }
+
+        /// <summary>
+        /// Puts the current term into a query template, with backslashes and double quotes escaped
+        /// so that the term stays one quoted PQF term.
+        /// </summary>
+        private string GetQueryForRule(string searchRulename)
+        {
             return searchRulename.Replace("@VALUE", searchTerm.Replace("\\", "\\\\").Replace("\"", "\\\""));
         }
 
@@ -392,7 +401,7 @@ namespace LE
             else
                 searchRulename = TEXT_ATTRIBUTEFORLCC;
 
-            return searchRulename.Replace("@VALUE", searchTerm.Replace("\\", "\\\\").Replace("\"", "\\\""));
+            return GetQueryForRule(searchRulename);
         }
 
         /// <summary>
