@@ -457,8 +457,8 @@ namespace LE
             // into.
             Status.ReadOnly = true;
             Media media = new Media("ALL");
-            int roleID = (int)collectionItem.GetFieldAsInt("StatusID");
-            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.Status, roleID, media))
+            int selectedRowID = collectionItem.GetFieldAsInt("StatusID");
+            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.Status, selectedRowID, media))
             {
                 DialogResult result = form.ShowDialog();
                 RefreshStatus();
@@ -584,7 +584,7 @@ namespace LE
         private void EditSeries()
         {
             NameOfSeries.ReadOnly = true;
-            int id = (int)collectionItem.GetFieldAsInt("SeriesID");
+            int id = collectionItem.GetFieldAsInt("SeriesID");
             using (SeriesListForm form = new SeriesListForm(id, mediaTypeOfItem))
             {
                 DialogResult result = form.ShowDialog();
@@ -644,8 +644,8 @@ namespace LE
         private void EditFormat()
         {
             Format.ReadOnly = true;
-            int roleID = (int)collectionItem.GetFieldAsInt("FormatID");
-            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.Format, roleID, mediaTypeOfItem))
+            int selectedRowID = collectionItem.GetFieldAsInt("FormatID");
+            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.Format, selectedRowID, mediaTypeOfItem))
             {
                 DialogResult result = form.ShowDialog();
                 RefreshFormat();
@@ -687,8 +687,8 @@ namespace LE
         private void EditVideoStandard()
         {
             VideoStandard.ReadOnly = true;
-            int roleID = (int)collectionItem.GetFieldAsInt("VideoStandardID");
-            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.VideoStandard, roleID, mediaTypeOfItem))
+            int selectedRowID = collectionItem.GetFieldAsInt("VideoStandardID");
+            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.VideoStandard, selectedRowID, mediaTypeOfItem))
             {
                 DialogResult result = form.ShowDialog();
                 RefreshVideoStandard();
@@ -731,8 +731,8 @@ namespace LE
         private void EditColor()
         {
             Color.ReadOnly = true;
-            int roleID = (int)collectionItem.GetFieldAsInt("VideoColorFormatID");
-            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.Color, roleID, mediaTypeOfItem))
+            int selectedRowID = collectionItem.GetFieldAsInt("VideoColorFormatID");
+            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.Color, selectedRowID, mediaTypeOfItem))
             {
                 DialogResult result = form.ShowDialog();
                 RefreshColor();
@@ -775,8 +775,8 @@ namespace LE
         private void EditAspectRatio()
         {
             AspectRatio.ReadOnly = true;
-            int roleID = (int)collectionItem.GetFieldAsInt("VideoAspectRatioID");
-            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.AspectRatio, roleID, mediaTypeOfItem))
+            int selectedRowID = collectionItem.GetFieldAsInt("VideoAspectRatioID");
+            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.AspectRatio, selectedRowID, mediaTypeOfItem))
             {
                 DialogResult result = form.ShowDialog();
                 RefreshAspectRatio();
@@ -819,8 +819,8 @@ namespace LE
         private void EditDiscLayers()
         {
             DiscLayers.ReadOnly = true;
-            int roleID = (int)collectionItem.GetFieldAsInt("DiscLayerFormatID");
-            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.DiscLayers, roleID, mediaTypeOfItem))
+            int selectedRowID = collectionItem.GetFieldAsInt("DiscLayerFormatID");
+            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.DiscLayers, selectedRowID, mediaTypeOfItem))
             {
                 DialogResult result = form.ShowDialog();
                 RefreshDiscLayers();
@@ -862,8 +862,8 @@ namespace LE
         private void EditFileFormat()
         {
             FileFormat.ReadOnly = true;
-            int roleID = (int)collectionItem.GetFieldAsInt("FileFormatID");
-            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.FileFormat, roleID, mediaTypeOfItem))
+            int selectedRowID = collectionItem.GetFieldAsInt("FileFormatID");
+            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.FileFormat, selectedRowID, mediaTypeOfItem))
             {
                 DialogResult result = form.ShowDialog();
                 RefreshFileFormat();
@@ -905,8 +905,8 @@ namespace LE
         private void EditCaseType()
         {
             CaseType.ReadOnly = true;
-            int roleID = (int)collectionItem.GetFieldAsInt("CaseTypeID");
-            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.CaseType, roleID, mediaTypeOfItem))
+            int selectedRowID = collectionItem.GetFieldAsInt("CaseTypeID");
+            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.CaseType, selectedRowID, mediaTypeOfItem))
             {
                 DialogResult result = form.ShowDialog();
                 RefreshCaseType();
@@ -950,8 +950,8 @@ namespace LE
         private void EditPublisher()
         {
             Publisher.ReadOnly = true;
-            int roleID = (int)collectionItem.GetFieldAsInt("PublisherID");
-            using (PublisherListForm form = new PublisherListForm(roleID, mediaTypeOfItem))
+            int selectedRowID = collectionItem.GetFieldAsInt("PublisherID");
+            using (PublisherListForm form = new PublisherListForm(selectedRowID, mediaTypeOfItem))
             {
                 DialogResult result = form.ShowDialog();
                 RefreshPublisher();
@@ -998,8 +998,8 @@ namespace LE
         {
             CountryOfPublication.ReadOnly = true;
             Media media = new Media("ALL");
-            int roleID = (int)collectionItem.GetFieldAsInt("CountryOfPublicationID");
-            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.Country, roleID, media))
+            int selectedRowID = collectionItem.GetFieldAsInt("CountryOfPublicationID");
+            using (CodeListForm form = new CodeListForm(LE.Code.CodeTypes.Country, selectedRowID, media))
             {
                 DialogResult result = form.ShowDialog();
                 RefreshCountryOfPublication();
