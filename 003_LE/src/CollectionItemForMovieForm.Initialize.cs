@@ -160,13 +160,13 @@ namespace LE
                 }
 
                 // Copy
-                bool opened = false;
-                // opened records whether the information panel is shown. It is read further down
+                bool infoPanelShown = false;
+                // infoPanelShown records whether the information panel is shown. It is read further down
                 // to decide whether the form keeps the panel's height.
                 if (collectionItem.GetFieldAsBool("IsCopy"))
                 {
                     infoPanel.Visible = true;
-                    opened = true;
+                    infoPanelShown = true;
                     // A copy keeps only Classification, Valuation, Library, Note and User, because
                     // six of the eleven pages are removed here. The sub-item branch skips copies,
                     // so Extra is still present at this point and is removed below.
@@ -208,7 +208,7 @@ namespace LE
                 // Every form except a copy shrinks by the information panel's height. For example,
                 // a 600-pixel form with a 40-pixel panel becomes 560 high. A sub-item was centred
                 // before this shrink, so its centring used the taller height.
-                if (!opened) Height = Height - infoPanel.Height;
+                if (!infoPanelShown) Height = Height - infoPanel.Height;
 
                 // The tasks panel is collapsed to zero width at load.
                 tasksPanel.Width = 0;

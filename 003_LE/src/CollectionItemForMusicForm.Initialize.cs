@@ -201,15 +201,15 @@ namespace LE
 				}
 
 				// Don't allow some tabs to be shown if this is a copy item
-				bool hasBeenScrolled = false;
-				// hasBeenScrolled is set only in this branch, so it is true exactly when the info
+				bool infoPanelShown = false;
+				// infoPanelShown is set only in this branch, so it is true exactly when the info
 				// panel is shown for a copy.
 				if (collectionItem.GetFieldAsBool("IsCopy"))
 				{
 					// Showing infoPanel here also decides the height change after this block: for
 					// copies the form keeps its full height.
 					infoPanel.Visible = true;
-					hasBeenScrolled = true;
+					infoPanelShown = true;
 					// A copy keeps only the Classification, Valuation, Library, Note and User
 					// pages from the fixed tab order above.
 					tabControl.TabPages.Remove(Description);
@@ -253,7 +253,7 @@ namespace LE
 				}
 
 				// Resize for info panel if not used
-				if (!hasBeenScrolled)
+				if (!infoPanelShown)
 					this.Height -= infoPanel.Height;
 
 				// Setting the width to zero collapses the tasks panel each time the form is

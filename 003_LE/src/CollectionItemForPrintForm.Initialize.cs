@@ -168,15 +168,15 @@ namespace LE
 					Copy1.Enabled = Janus.Windows.UI.InheritableBoolean.False;
 				}
 
-				// o records whether the info panel is shown. When it stays false, the form is
+				// infoPanelShown records whether the info panel is shown. When it stays false, the form is
 				// shortened by the panel's height further down.
-				bool o = false;
+				bool infoPanelShown = false;
 				// Any copy shows the info panel and gets the same offset placement as the sub-item
 				// block above.
 				if (collectionItem.GetFieldAsBool("IsCopy") == true)
 				{
 					infoPanel.Visible = true;
-					o = true;
+					infoPanelShown = true;
 
 					StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 					Rectangle theScreenSize = new Rectangle();
@@ -194,7 +194,7 @@ namespace LE
 					collectionItem.GetFieldAsBool("IsSerial") == false)
 				{
 					infoPanel.Visible = true;
-					o = true;
+					infoPanelShown = true;
 
 					if (Setting.Global.GetFieldAsBool("HideTabsForCopies") == true)
 					{
@@ -209,7 +209,7 @@ namespace LE
 				}
 				// A serial issue that is also a copy always loses these tabs, without consulting
 				// HideTabsForCopies. It opens on the Serial tab with the serial-issue text in the
-				// info label. Its IsCopy flag already set o to true above, so the panel height is
+				// info label. Its IsCopy flag already set infoPanelShown to true above, so the panel height is
 				// kept.
 				if (collectionItem.GetFieldAsBool("IsSerial") == true)
 				{
@@ -242,7 +242,7 @@ namespace LE
 
 				// Example: a form 600 pixels high with a 40-pixel info panel opens at 560 pixels
 				// when no panel is needed.
-				if (o == false)
+				if (infoPanelShown == false)
 					this.Height -= infoPanel.Height;
 
 				// A zero width collapses the tasks panel at opening. The task control is still
