@@ -398,9 +398,9 @@ namespace LE
                 LoanScheme.OnRemoveButtonClickedEvent += new LE.ComboBoxControl.OnRemoveButtonClickedDelegate(RemoveLoanScheme);
                 LoanScheme.OnEditButtonClickedEvent += new LE.ComboBoxControl.OnEditButtonClickedDelegate(EditLoanScheme);
                 Copies.Initialize(collectionItem.ListOfCopies);
-                bool large = false;
-                // Loans receives false for its second argument, passed through the local large.
-                Loans.Initialize(collectionItem.ListOfLoans, large, mediaTypeOfItem);
+                // Loans receives false for its second argument, viewOnly, so the loan list stays
+                // editable.
+                Loans.Initialize(collectionItem.ListOfLoans, false, mediaTypeOfItem);
                 Documents.Initialize(collectionItem.ListOfLinkedDocuments, DocumentLink.DocumentTypes.CollectionItem);
                 Extras.Initialize(collectionItem.ListOfLinkedExtraItems, mediaTypeOfItem);
                 // The user-defined fields come in five numbered sets each of numbers, text, dates,

@@ -577,8 +577,7 @@ namespace LE
 
 				// Passing false leaves the loan list editable here. When lending is off, the
 				// Library page is still in place but Loans was disabled above.
-				bool isReadOnly = false;
-				Loans.Initialize(collectionItem.ListOfLoans, isReadOnly, mediaTypeOfItem);
+				Loans.Initialize(collectionItem.ListOfLoans, false, mediaTypeOfItem);
 
 				#endregion
 

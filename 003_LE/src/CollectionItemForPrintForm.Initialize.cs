@@ -517,12 +517,11 @@ namespace LE
 				LoanScheme.OnRemoveButtonClickedEvent += new ComboBoxControl.OnRemoveButtonClickedDelegate(RemoveLoanScheme);
 				LoanScheme.OnEditButtonClickedEvent += new ComboBoxControl.OnEditButtonClickedDelegate(EditLoanScheme);
 
-				// Copies and loans take the item's child lists. hideCheckboxes is false, so the
-				// loan grid shows its check boxes. Loans is still initialized when lending is off
+				// Copies and loans take the item's child lists. viewOnly is passed as false, so the
+				// loan list stays editable. Loans is still initialized when lending is off
 				// or its tab was removed.
 				Copies.Initialize(collectionItem.ListOfCopies);
-				bool hideCheckboxes = false;
-				Loans.Initialize(collectionItem.ListOfLoans, hideCheckboxes, mediaTypeOfItem);
+				Loans.Initialize(collectionItem.ListOfLoans, false, mediaTypeOfItem);
 
 				Documents.Initialize(collectionItem.ListOfLinkedDocuments, DocumentLink.DocumentTypes.CollectionItem);
 
