@@ -330,8 +330,8 @@ namespace LE
 		/// </summary>
 		private void NewItem()
 		{
-			bool allowEdit = Security.MembershipRole.GetFieldAsBool("AllowAddNew");
-			if (!allowEdit)
+			bool allowAddNew = Security.MembershipRole.GetFieldAsBool("AllowAddNew");
+			if (!allowAddNew)
 			{
 				// Denial shows a message and returns without changing closeAction or DialogResult.
 				UI.ShowErrorDialog("Your membership does not have permission to perform this action.");
