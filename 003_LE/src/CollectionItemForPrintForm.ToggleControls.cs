@@ -246,9 +246,8 @@ namespace LE
 		private void ToggleSerialTab()
 		{
 			// The state comes from the check box on the form, not from the record, so an unsaved
-			// tick on IsSerial already swaps the tabs. The as-cast yields null if the control is
-			// not a CheckBox.
-			bool showAsSerial = (this.IsSerial.Control as CheckBox).Checked;
+			// tick on IsSerial already swaps the tabs.
+			bool showAsSerial = this.IsSerial.Control.Checked;
 			ToggleSerialTab(showAsSerial);
 		}
 
