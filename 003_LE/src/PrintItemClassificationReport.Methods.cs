@@ -176,7 +176,7 @@ namespace LE
 
 			
 			    // Loads the file from disk for this record and replaces any image shown before.
-			    imagePicture.Image = (System.Drawing.Image) Image.FromFile(coverImageFilename.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+			    imagePicture.Image = Image.FromFile(coverImageFilename.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 		    
             }
             catch
