@@ -278,9 +278,7 @@ namespace LE
             //Drop the sproc
             strSQL = strSQL.Replace("@SPROCNAME", sprocName);
 
-            bool retVal = ExecuteSQL(strSQL);
-
-            return retVal;
+            return ExecuteSQL(strSQL);
         }
 
         private bool DoesFuncExist(string funcName)
