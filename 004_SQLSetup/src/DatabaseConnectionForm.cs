@@ -555,8 +555,7 @@ namespace SQLSetup
         {
             // No trailing separator is added, and the folder is not created here; callers check
             // that it exists.
-            string applicationFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Library Express";
-            return applicationFolderPath;
+            return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Library Express";
         }
 
         /// <summary>

@@ -755,8 +755,7 @@ SELECT SCOPE_IDENTITY()";
             memStream.Close();
             cryptoStream.Close();
 
-            string encryptedText = Convert.ToBase64String(bytearrayEncryptedText);
-            return encryptedText;
+            return Convert.ToBase64String(bytearrayEncryptedText);
         }
 
         /// <summary>
@@ -795,8 +794,7 @@ SELECT SCOPE_IDENTITY()";
 
             // Only decryptedByteCount bytes are decoded as UTF-16, so the unused tail of the
             // buffer is not turned into text.
-            string decryptedText = Encoding.Unicode.GetString(convertedBytes, 0, decryptedByteCount);
-            return decryptedText;
+            return Encoding.Unicode.GetString(convertedBytes, 0, decryptedByteCount);
         }
     }
 

@@ -309,8 +309,7 @@ namespace SQLSetup
 
         public bool AttachDb(DatabaseConnection databaseConnection, ref string summary)
         {
-            string attachFilepath = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\Library Express";
-            return AttachDb(databaseConnection, attachFilepath, ref summary);
+            return AttachDb(databaseConnection, Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\Library Express", ref summary);
         }
 
         public bool AttachDb(DatabaseConnection databaseConnection, string filepath, ref string summary)
@@ -667,8 +666,7 @@ namespace SQLSetup
 
         public string GetApplicationFolder()
         {
-            string folder = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\Library Express";
-            return folder;
+            return Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\Library Express";
         }
 
         private void WriteConfigFile()
