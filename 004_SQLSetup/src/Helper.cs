@@ -350,8 +350,7 @@ namespace SQLSetup
             SqlDataReader dataReader = null;
             try
             {
-                string connectionString = databaseConnection.GetConnectionString();
-                sqlConnection = new SqlConnection(connectionString);
+                sqlConnection = new SqlConnection(databaseConnection.GetConnectionString());
 
                 // Lists SQL-authenticated logins (type 'S'); the rows only prove that the query is
                 // allowed and are never inspected.
@@ -395,8 +394,7 @@ namespace SQLSetup
             SqlDataReader dataReader = null;
             try
             {
-                string connectionString = databaseConnection.GetConnectionString();
-                sqlConnection = new SqlConnection(connectionString);
+                sqlConnection = new SqlConnection(databaseConnection.GetConnectionString());
 
                 sqlCommand = new SqlCommand("SELECT name, type FROM sys.server_principals WHERE type='S'", sqlConnection);
                 sqlCommand.CommandType = CommandType.Text;
@@ -434,8 +432,7 @@ namespace SQLSetup
             SqlDataReader dataReader = null;
             try
             {
-                string connectionString = databaseConnection.GetConnectionString();
-                sqlConnection = new SqlConnection(connectionString);
+                sqlConnection = new SqlConnection(databaseConnection.GetConnectionString());
 
                 sqlCommand = new SqlCommand("exec sp_helpdb LE", sqlConnection);
                 sqlCommand.CommandType = CommandType.Text;
@@ -476,8 +473,7 @@ namespace SQLSetup
             SqlDataReader dataReader = null;
             try
             {
-                string connectionString = databaseConnection.GetConnectionString();
-                sqlConnection = new SqlConnection(connectionString);
+                sqlConnection = new SqlConnection(databaseConnection.GetConnectionString());
                 sqlCommand = new SqlCommand("USE LE SELECT Name FROM Setting", sqlConnection);
                 sqlCommand.CommandType = CommandType.Text;
                 sqlCommand.Connection.Open();
@@ -514,8 +510,7 @@ namespace SQLSetup
             SqlDataReader dataReader = null;
             try
             {
-                string connectionString = databaseConnection.GetConnectionString();
-                sqlConnection = new SqlConnection(connectionString);
+                sqlConnection = new SqlConnection(databaseConnection.GetConnectionString());
                 sqlCommand = new SqlCommand("USE LE SELECT Name FROM Setting", sqlConnection);
                 sqlCommand.CommandType = CommandType.Text;
                 sqlCommand.Connection.Open();
@@ -577,8 +572,7 @@ USE LE
 
 DROP TABLE dbo.LE_TEMP";
 
-                string connectionString = databaseConnection.GetConnectionString();
-                sqlConnection = new SqlConnection(connectionString);
+                sqlConnection = new SqlConnection(databaseConnection.GetConnectionString());
                 sqlCommand = new SqlCommand(sqlStatements, sqlConnection);
                 sqlCommand.CommandType = CommandType.Text;
                 sqlCommand.Connection.Open();
@@ -627,8 +621,7 @@ VALUES ('Default Admin.', 'Default Admin. User Role',
 
 SELECT SCOPE_IDENTITY()";
 
-                string connectionString = databaseConnection.GetConnectionString();
-                sqlConnection = new SqlConnection(connectionString);
+                sqlConnection = new SqlConnection(databaseConnection.GetConnectionString());
                 sqlCommand = new SqlCommand(sqlRoleStatement, sqlConnection);
                 sqlCommand.CommandType = CommandType.Text;
                 sqlCommand.Connection.Open();

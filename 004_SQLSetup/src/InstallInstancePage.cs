@@ -321,8 +321,7 @@ namespace SQLSetup
             try
             {
                 //Connect to SQL Server
-                string connString = databaseConnection.GetConnectionString();
-                connection = new SqlConnection(connString);
+                connection = new SqlConnection(databaseConnection.GetConnectionString());
                 connection.Open();
 
                 //Run a command
@@ -401,8 +400,7 @@ namespace SQLSetup
             try
             {
                 //Connect to SQL Server
-                string connString = databaseConnection.GetConnectionString();
-                connection = new SqlConnection(connString);
+                connection = new SqlConnection(databaseConnection.GetConnectionString());
 
                 //Create login
                 string strSQL = "CREATE LOGIN LELogin WITH PASSWORD = '@PASSWORD', DEFAULT_DATABASE = LE";
@@ -446,8 +444,7 @@ namespace SQLSetup
             try
             {
                 //Connect to SQL Server
-                string connString = databaseConnection.GetConnectionString();
-                connection = new SqlConnection(connString);
+                connection = new SqlConnection(databaseConnection.GetConnectionString());
 
                 //Assign role to login
                 cmd = new SqlCommand("EXEC sp_addsrvrolemember 'LELogin', 'sysadmin'", connection);
