@@ -325,11 +325,9 @@ namespace SQLSetup
                 connection.Open();
 
                 //Run a command
-                string sqlFilepath = filepath;
-
                 strSQL = "CREATE DATABASE LE ON (FILENAME = '@MDFFILEPATH'), (FILENAME = '@LDFFILEPATH') FOR ATTACH";
-                strSQL = strSQL.Replace("@MDFFILEPATH", (sqlFilepath + "\\LE_Data.MDF").Replace("'", "''"));
-                strSQL = strSQL.Replace("@LDFFILEPATH", (sqlFilepath + "\\LE_Log.LDF").Replace("'", "''"));
+                strSQL = strSQL.Replace("@MDFFILEPATH", (filepath + "\\LE_Data.MDF").Replace("'", "''"));
+                strSQL = strSQL.Replace("@LDFFILEPATH", (filepath + "\\LE_Log.LDF").Replace("'", "''"));
 
                 cmd = new SqlCommand(strSQL, connection);
                 cmd.ExecuteNonQuery();
