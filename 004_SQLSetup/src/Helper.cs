@@ -188,7 +188,7 @@ namespace SQLSetup
                             {
                                 // If this Setup key is missing, instanceKey is null and the next
                                 // line throws; the catch then ends the whole scan with false.
-                                using (RegistryKey instanceKey = rootKey.OpenSubKey(instanceName.ToString() + REGISTRY_SETUP, false))
+                                using (RegistryKey instanceKey = rootKey.OpenSubKey(instanceName + REGISTRY_SETUP, false))
                                 {
                                     if ((string)instanceKey.GetValue(REGISTRY_EDITION) == REGISTRY_EXPRESSEDITION) return true;
                                 }
@@ -229,7 +229,7 @@ namespace SQLSetup
                             using (RegistryKey nameKey = rootKey.OpenSubKey(instanceName)) instance = (string)nameKey.GetValue("");
                             if (instance == REGISTRY_LIBEXPINSTANCENAME)
                             {
-                                using (RegistryKey instanceKey = rootKey.OpenSubKey(instanceName.ToString() + REGISTRY_SETUP, false))
+                                using (RegistryKey instanceKey = rootKey.OpenSubKey(instanceName + REGISTRY_SETUP, false))
                                 {
                                     if ((string)instanceKey.GetValue(REGISTRY_EDITION) == REGISTRY_EXPRESSEDITION) return true;
                                 }
@@ -307,7 +307,7 @@ namespace SQLSetup
             }
             catch (System.Exception ex)
             {
-                details = ex.Message.ToString();
+                details = ex.Message;
                 return false;
             }
         }
@@ -332,7 +332,7 @@ namespace SQLSetup
             }
             catch (System.Exception ex)
             {
-                details = ex.Message.ToString();
+                details = ex.Message;
                 return false;
             }
         }
@@ -720,7 +720,7 @@ SELECT SCOPE_IDENTITY()";
             // Empty input maps to empty output, matching the empty check in DecryptString.
             if (InputText == String.Empty) return "";
 
-            string password = "ENCRYPTION_KEY_PLACEHOLDER".ToString();
+            string password = "ENCRYPTION_KEY_PLACEHOLDER";
             // Declare our crypto properties
             RijndaelManaged aesProvider = new RijndaelManaged();
 
@@ -759,7 +759,7 @@ SELECT SCOPE_IDENTITY()";
         {
             if (InputText == String.Empty) return "";
 
-            string password = "ENCRYPTION_KEY_PLACEHOLDER".ToString();
+            string password = "ENCRYPTION_KEY_PLACEHOLDER";
 
             // Declare our crypto properties
             RijndaelManaged AES = new RijndaelManaged();

@@ -300,7 +300,7 @@ namespace SQLSetup
             }
             catch (Exception ex)
             {
-                summary = ex.Message.ToString();
+                summary = ex.Message;
                 AddOutput("FAILED: " + ex.Message);
                 return false;
             }
@@ -344,7 +344,7 @@ namespace SQLSetup
             }
             catch (Exception ex)
             {
-                summary = string.Format(ERROR_FAILEDTOCREATEDB, ex.Message.ToString());
+                summary = string.Format(ERROR_FAILEDTOCREATEDB, ex.Message);
                 AddOutput("FAILED: '" + strSQL + "'\r\n" + ex.Message);
                 return false;
             }
