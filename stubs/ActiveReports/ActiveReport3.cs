@@ -95,9 +95,6 @@ namespace DataDynamics.ActiveReports
 		}
 
 		/// <summary>
-		/// Lays every record of the data source out onto pages and puts them in Document.
-		/// </summary>
-		/// <summary>
 		/// Raised when Run starts, before any section is laid out.
 		/// </summary>
 		public event EventHandler ReportStart;
@@ -107,6 +104,9 @@ namespace DataDynamics.ActiveReports
 		/// </summary>
 		public LayoutAction LayoutAction { get; set; }
 
+		/// <summary>
+		/// Lays every record of the data source out onto pages and puts them in Document.
+		/// </summary>
 		public void Run()
 		{
 			if (ReportStart != null) ReportStart(this, EventArgs.Empty);

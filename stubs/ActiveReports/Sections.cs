@@ -123,9 +123,6 @@ namespace DataDynamics.ActiveReports
 	}
 
 	/// <summary>
-	/// Order in which detail columns fill.
-	/// </summary>
-	/// <summary>
 	/// What the engine does with the detail after its Format event: MoveLayout alone leaves the place
 	/// empty and formats the same record again.
 	/// </summary>
@@ -137,6 +134,9 @@ namespace DataDynamics.ActiveReports
 		PrintSection = 4
 	}
 
+	/// <summary>
+	/// Order in which detail columns fill.
+	/// </summary>
 	public enum ColumnDirection
 	{
 		DownAcross,
