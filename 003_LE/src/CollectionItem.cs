@@ -151,8 +151,7 @@ namespace LE
 				da.Fill(ds, query);
 
 				// Should only ever find one in the set...
-				string descriptionOfMediaType = ds.Tables[query].Rows[0]["Name"].ToString();
-				return descriptionOfMediaType;
+				return ds.Tables[query].Rows[0]["Name"].ToString();
 			}
 			catch( Exception )
 			{

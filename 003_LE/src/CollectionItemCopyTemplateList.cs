@@ -109,10 +109,7 @@ namespace LE
             AddParameter("@MediaTypeID", typeOfMedia.ID);
 
             //Get data...
-            bool opened = Open("CollectionItem_ListByTemplate", "Title");
-            
-            // Reports whatever the underlying Open call returned.
-            return opened;
+            return Open("CollectionItem_ListByTemplate", "Title");
         }
 
         // ****************************************************************************

@@ -37,21 +37,15 @@ namespace LE
                 {
                     case "PRINT":
 
-                        CollectionItemForPrintForm formForPrint = new CollectionItemForPrintForm(itemID);
-
-                        return formForPrint;
+                        return new CollectionItemForPrintForm(itemID);
 
                     case "MUSIC":
 
-                        CollectionItemForMusicForm formForMusic = new CollectionItemForMusicForm(itemID);
-
-                        return formForMusic;
+                        return new CollectionItemForMusicForm(itemID);
 
                     case "MOVIE":
 
-                        CollectionItemForMovieForm formForMovie = new CollectionItemForMovieForm(itemID);
-
-                        return formForMovie;
+                        return new CollectionItemForMovieForm(itemID);
 
                     default:
 
@@ -98,21 +92,15 @@ namespace LE
             {
                 case "PRINT":
 
-                    CollectionItemForPrintForm formForPrint = new CollectionItemForPrintForm(-1, parentID, isCopy, subscrptionID, collectionItemCopyObject, isTemplate);
-
-                    return formForPrint;
+                    return new CollectionItemForPrintForm(-1, parentID, isCopy, subscrptionID, collectionItemCopyObject, isTemplate);
 
                 case "MUSIC":
 
-                    CollectionItemForMusicForm formForMusic = new CollectionItemForMusicForm(-1, parentID, isCopy, collectionItemCopyObject, isTemplate);
-
-                    return formForMusic;
+                    return new CollectionItemForMusicForm(-1, parentID, isCopy, collectionItemCopyObject, isTemplate);
 
                 case "MOVIE":
 
-                    CollectionItemForMovieForm formForMovie = new CollectionItemForMovieForm(-1, parentID, isCopy, collectionItemCopyObject, isTemplate);
-
-                    return formForMovie;
+                    return new CollectionItemForMovieForm(-1, parentID, isCopy, collectionItemCopyObject, isTemplate);
 
                 default:
 
@@ -169,21 +157,15 @@ namespace LE
                 {
                     case "PRINT":
 
-                        PrintItem printItem = new PrintItem(itemID);
-
-                        return printItem;
+                        return new PrintItem(itemID);
 
                     case "MUSIC":
 
-                        MusicItem musicItem = new MusicItem(itemID);
-
-                        return musicItem;
+                        return new MusicItem(itemID);
 
                     case "MOVIE":
 
-                        MovieItem movieItem = new MovieItem(itemID);
-
-                        return movieItem;
+                        return new MovieItem(itemID);
 
                     default:
 

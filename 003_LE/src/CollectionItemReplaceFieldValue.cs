@@ -552,8 +552,7 @@ namespace LE
             // by RefreshListOfFields. The key returned by Code.GetOrAddCode for the text is what
             // UpdateItem writes into a lookup target column.
             Code.CodeTypes type = Code.CodeTypeFromString(settings.TargetField.SubType);
-            int code = Code.GetOrAddCode(type, value, settings.MediaType);
-            return code;
+            return Code.GetOrAddCode(type, value, settings.MediaType);
         }
 
         /// <summary>
