@@ -618,7 +618,7 @@ namespace LE
 
             // Bind the roles list to the combo control
             UI.BindToControl(
-                (DataObject)listOfRoles,
+                listOfRoles,
                 "Description",
                 "ID",
                 null,

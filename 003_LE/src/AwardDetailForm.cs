@@ -416,7 +416,7 @@ namespace LE
 			finally
 			{
 				if (f != null)
-					((IDisposable)f).Dispose();
+					f.Dispose();
 			}
 		}
 

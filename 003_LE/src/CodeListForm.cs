@@ -578,7 +578,7 @@ namespace LE
 				{
 					// Starts from the enum name; for the renamable types below the name to look
 					// for comes from Code.GetCustomNameForCode instead.
-					string code = ((Code.CodeTypes)listOfCodes.TypeOfCode).ToString();
+					string code = listOfCodes.TypeOfCode.ToString();
 
 					if (listOfCodes.TypeOfCode == Code.CodeTypes.User1 ||
 						listOfCodes.TypeOfCode == Code.CodeTypes.User2 ||
@@ -791,7 +791,7 @@ namespace LE
 				}
 				finally
 				{
-					if (child != null) ((System.IDisposable) child).Dispose();
+					if (child != null) child.Dispose();
 				}
 			}
 		}
@@ -814,7 +814,7 @@ namespace LE
             }
             finally
             {
-                if (child != null) ((System.IDisposable)child).Dispose();
+                if (child != null) child.Dispose();
             }
         }
 

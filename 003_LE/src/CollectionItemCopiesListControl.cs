@@ -263,7 +263,7 @@ namespace LE
 			{
 				// The item is disposed in finally, whether removal succeeded, failed or threw.
 				if ( item != null )
-					(item as IDisposable).Dispose();
+					item.Dispose();
 			}
 		}
 	}

@@ -412,7 +412,7 @@ namespace LE
 			finally
 			{
 				// Runs even if ShowDialog throws, so the picker is always disposed.
-				if (dialog != null) ((IDisposable)dialog).Dispose();
+				if (dialog != null) dialog.Dispose();
 			}
 		}
 
@@ -441,7 +441,7 @@ namespace LE
 				}
 				finally
 				{
-					if (dialog != null) ((IDisposable)dialog).Dispose();
+					if (dialog != null) dialog.Dispose();
 				}
 			}
 		}

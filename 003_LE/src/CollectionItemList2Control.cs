@@ -771,7 +771,7 @@ namespace LE
 				}
 				finally
 				{
-					if (item != null) (item as IDisposable).Dispose();
+					if (item != null) item.Dispose();
 				}
 			}
 			previewWebBrowser.DocumentText = html;
@@ -1056,7 +1056,7 @@ namespace LE
 			}
 			finally
 			{
-				if (item != null) (item as IDisposable).Dispose();
+				if (item != null) item.Dispose();
 			}
 		}
 
