@@ -322,7 +322,7 @@ private System.Windows.Forms.RadioButton setTextReplaceValueRadioButton;
 			try
 			{
 				//PART: Check that not too many records to deal with before we start
-				if (parentView.CountOfItems > 1000)
+				if (parentView.CountOfItems > CollectionItemReplaceFieldValue.VALUE_LARGEDATASET)
 				{
 					// Above 1000 items the user is offered a way out. Answering Yes returns before
 					// busyForm is created, which is why Dispose checks it for null.
