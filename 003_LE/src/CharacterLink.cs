@@ -166,17 +166,17 @@ namespace LE
 		{
 			// A separate helper is used so the delete does not touch this object's parameters or
 			// loaded row.
-			DataObject CIVCharacterLink = new DataObject();
+			DataObject dataObject = new DataObject();
 
 			try
 			{
-				CIVCharacterLink.AddParameter("@ID", IDOfCharacterLink);				
+				dataObject.AddParameter("@ID", IDOfCharacterLink);				
 
-				return CIVCharacterLink.Execute("CharacterLink_RemoveByID");
+				return dataObject.Execute("CharacterLink_RemoveByID");
 			}
 			finally
 			{
-				CIVCharacterLink.Dispose();
+				dataObject.Dispose();
 			}
 		}
 		#endregion
