@@ -527,7 +527,7 @@ namespace LE
 				int rowIndex = listOfPrinters.FindRow("ID", IDOfSeletedRow);
 				// Unlike Find, this does not check for -1; a ListBox given SelectedIndex -1 clears
 				// its selection.
-				PrinterListBox.SelectedIndex = (int) rowIndex;
+				PrinterListBox.SelectedIndex = rowIndex;
 
 				emptyPrinterListLabel.Visible = false;
 				PrinterListBox.Enabled = true;						
@@ -558,7 +558,7 @@ namespace LE
 			try
 			{
 				UI.ShowBusy(true);
-				int rowIndex = (int) listOfPrinters.FindRow("Name", textToFind);
+				int rowIndex = listOfPrinters.FindRow("Name", textToFind);
 				if (rowIndex != -1)
 					PrinterListBox.SelectedIndex = rowIndex;
 			}

@@ -667,7 +667,7 @@ namespace LE
             // if the data object is not null.
             if (dataObject != null)
             {
-                report.DataSource = (object)dataObject;
+                report.DataSource = dataObject;
                 report.DataMember = dataObject.Tables[0].TableName;
             }
             else
@@ -725,7 +725,7 @@ namespace LE
             }
             
             dataObject = data;
-            report.DataSource = (object)dataObject;
+            report.DataSource = dataObject;
             report.DataMember = dataObject.Tables[0].TableName;
         }
 		
@@ -1462,7 +1462,7 @@ namespace LE
 		public static float ConvertToInches(float size)
 		{
 			if (size == 0) return 0;
-			return (float)(size / 100);
+			return size / 100;
 		}
 		
 		/// <summary>

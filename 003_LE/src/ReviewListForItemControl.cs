@@ -558,7 +558,7 @@ namespace LE
 		{
       // Permission is checked before the disabled flag, so a user without AllowReview sees the
       // error even while the control is disabled.
-      bool canModify = (bool)Security.MembershipRole.GetFieldAsBool("AllowReview");
+      bool canModify = Security.MembershipRole.GetFieldAsBool("AllowReview");
       if (!canModify)
       {
         UI.ShowErrorDialog("Your membership does not have permission to perform this action.");
@@ -629,7 +629,7 @@ namespace LE
 			// afterwards.
 			int idOfPriorRow = 0;
 
-      bool canModify = (bool)Security.MembershipRole.GetFieldAsBool("AllowReview");
+      bool canModify = Security.MembershipRole.GetFieldAsBool("AllowReview");
       if (!canModify)
       {
         UI.ShowErrorDialog("Your membership does not have permission to perform this action.");

@@ -1261,13 +1261,13 @@ namespace LE
                 InvalidOperationException invalidOperationException = Log.InvalidOperationException(null, MethodBase.GetCurrentMethod(), "'SetIDColumnForBoundList' can only be called on combo or list box controls.");
                 throw invalidOperationException;
             }
-            // FindRow's result is cast to int and used directly as the list index, so the control
+            // FindRow's result is used directly as the list index, so the control
             // must list the DataObject's rows in the same order. A value outside the list range
             // makes the SelectedIndex setter throw ArgumentOutOfRangeException.
             if (control.GetType() == typeof(ComboBox))
-                ((ComboBox)(control)).SelectedIndex = (int)((DataObject)dataObject).FindRow(IDColumnName, selectedRowID);
+                ((ComboBox)(control)).SelectedIndex = dataObject.FindRow(IDColumnName, selectedRowID);
             if (control.GetType() == typeof(ListBox))
-                ((ListBox)(control)).SelectedIndex = (int)((DataObject)dataObject).FindRow(IDColumnName, selectedRowID);
+                ((ListBox)(control)).SelectedIndex = dataObject.FindRow(IDColumnName, selectedRowID);
 
             // UpdateBoundControl then commits the new selection through the combo's SelectedValue
             // binding when one exists; a combo without bindings returns from it quietly.
