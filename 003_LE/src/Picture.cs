@@ -884,15 +884,15 @@ namespace LE
         public static string GetFileExtForPictureType(FileTypes pictureType)
         {
             if (pictureType == FileTypes.JPG)
-                return PICTURETYPE_JPG1.ToString();
+                return PICTURETYPE_JPG1;
             if (pictureType == FileTypes.JPEG)
-                return PICTURETYPE_JPG2.ToString();
+                return PICTURETYPE_JPG2;
             if (pictureType == FileTypes.GIF)
-                return PICTURETYPE_GIF.ToString();
+                return PICTURETYPE_GIF;
             if (pictureType == FileTypes.BMP)
-                return PICTURETYPE_BMP.ToString();
+                return PICTURETYPE_BMP;
             if (pictureType == FileTypes.PNG)
-                return PICTURETYPE_PNG.ToString();
+                return PICTURETYPE_PNG;
 
             // Only reached for a value cast into FileTypes that is not one of its defined members.
             return String.Empty;

@@ -635,7 +635,7 @@ using Janus.Windows.CalendarCombo;
                 // The frequency row's DurationType must equal the upper-cased unit. For example, a
                 // frequency stored with "WEEKS" and the unit "Months" gives 1 issue instead of a
                 // calculation.
-                if (durationTypeComboBox.Text.ToUpper() != subscription.ListOfFrequencies.GetFieldAsString(frequencyIndex, "DurationType").ToString())
+                if (durationTypeComboBox.Text.ToUpper() != subscription.ListOfFrequencies.GetFieldAsString(frequencyIndex, "DurationType"))
                     issues = 1;
                 else
                 {

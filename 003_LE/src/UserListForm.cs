@@ -362,7 +362,7 @@ namespace LE
                 this.listViewBarControl.OnSearchBoxKeyUpEvent += new ListViewBarControl.OnSearchBoxKeyUpDelegate(SuggestUser);
 
                 // Mark the default sort by order in the sortContextMenu
-                UI.CheckMarkContextMenuItemByText(sortContextMenu, LIST_DEFAULTSORTORDER.ToString());
+                UI.CheckMarkContextMenuItemByText(sortContextMenu, LIST_DEFAULTSORTORDER);
 
                 // Initialize the fonts and colors that will be used when drawing the list
                 this.regularFont                = new Font(this.Font.Name, this.Font.Size, FontStyle.Regular);

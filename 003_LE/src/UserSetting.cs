@@ -824,16 +824,16 @@ namespace LE
 		public bool Save()
 		{
 			// Save Listboxes
-			string folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_ARTISTSEARCHES.ToString();
+			string folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_ARTISTSEARCHES;
 			this.listOfArtistSuggestions.Save(folderPath);
 
-			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_USERSEARCHES.ToString();
+			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_USERSEARCHES;
 			this.listOfUserSuggestions.Save(folderPath);
 
-			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_CHARACTERSEARCHES.ToString();
+			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_CHARACTERSEARCHES;
 			this.listOfCharacterSuggestions.Save(folderPath);
 
-			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_ITEMSEARCHES.ToString();
+			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_ITEMSEARCHES;
 			this.listOfItemSuggestions.Save(folderPath);
 
 			// Define the XML file
@@ -881,25 +881,25 @@ namespace LE
 		public void LoadSuggestionLists()
 		{
 			// Load artist suggestions
-			string folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_ARTISTSEARCHES.ToString();
+			string folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_ARTISTSEARCHES;
 			this.listOfArtistSuggestions = StringList.Load(folderPath);
 			this.listOfArtistSuggestions.AllowDuplicateItems = false;
 			this.listOfArtistSuggestions.MaximumSizeOfList = 25;
 
 			// Load user suggestions
-			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_USERSEARCHES.ToString();
+			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_USERSEARCHES;
 			this.listOfUserSuggestions = StringList.Load(folderPath);
 			this.listOfUserSuggestions.AllowDuplicateItems = false;
 			this.listOfUserSuggestions.MaximumSizeOfList = 25;
 
 			// Load character suggestions
-			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_CHARACTERSEARCHES.ToString();
+			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_CHARACTERSEARCHES;
 			this.listOfCharacterSuggestions = StringList.Load(folderPath);
 			this.listOfCharacterSuggestions.AllowDuplicateItems = false;
 			this.listOfCharacterSuggestions.MaximumSizeOfList = 25;
 
 			// Load item suggestions
-			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_ITEMSEARCHES.ToString();
+			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_ITEMSEARCHES;
 			this.listOfItemSuggestions = StringList.Load(folderPath);
 			this.listOfItemSuggestions.AllowDuplicateItems = false;
 			this.listOfItemSuggestions.MaximumSizeOfList = 25;

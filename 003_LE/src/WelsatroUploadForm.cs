@@ -122,9 +122,9 @@ namespace LE
       item.Type = 0;
       // The media type names are compared case-insensitively; print maps to 0, music to 1 and
       // movie to 2, and any other name leaves Type at 0.
-      if (_item.GetMediaTypeName().ToUpper() == ("PRINT").ToString().ToUpper()) item.Type = 0;
-      if (_item.GetMediaTypeName().ToUpper() == ("MUSIC").ToString().ToUpper()) item.Type = 1;
-      if (_item.GetMediaTypeName().ToUpper() == ("MOVIE").ToString().ToUpper()) item.Type = 2;
+      if (_item.GetMediaTypeName().ToUpper() == "PRINT") item.Type = 0;
+      if (_item.GetMediaTypeName().ToUpper() == "MUSIC") item.Type = 1;
+      if (_item.GetMediaTypeName().ToUpper() == "MOVIE") item.Type = 2;
       // The Specified flags make the XML serializer send the matching value-type fields.
       item.TypeSpecified = true;
       item.IsFavorite = false;
