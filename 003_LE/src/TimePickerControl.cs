@@ -251,24 +251,21 @@ namespace LE
         {
             if (!IsHoursValid()) return -1;
 
-            int hours = Convert.ToInt32(hoursTextBox.Text);
-            return hours;
+            return Convert.ToInt32(hoursTextBox.Text);
         }
 
         private int GetMinutes()
         {
             if (!IsMinutesValid()) return -1;
 
-            int minutes = Convert.ToInt32(minutesTextBox.Text);
-            return minutes;
+            return Convert.ToInt32(minutesTextBox.Text);
         }
 
         private int GetSeconds()
         {
             if (!IsSecondsValid()) return -1;
 
-            int seconds = Convert.ToInt32(secondsTextBox.Text);
-            return seconds;
+            return Convert.ToInt32(secondsTextBox.Text);
         }
 
         private bool IsHoursValid()

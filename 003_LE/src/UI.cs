@@ -62,9 +62,7 @@ namespace LE
             // All four dialog helpers share the same caption and differ only in buttons and icon.
             // The DialogResult is passed back so callers can test it, which carries real
             // information only for the Yes/No query dialog.
-            DialogResult returnValue = MessageBox.Show(message, "Library Express", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-
-            return returnValue;
+            return MessageBox.Show(message, "Library Express", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         /// <summary>
@@ -72,9 +70,7 @@ namespace LE
         /// </summary>
         public static DialogResult ShowErrorDialog(string errorMessage)
         {
-            DialogResult returnValue = MessageBox.Show(errorMessage, "Library Express", MessageBoxButtons.OK, MessageBoxIcon.Error);
-
-            return returnValue;
+            return MessageBox.Show(errorMessage, "Library Express", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
@@ -82,9 +78,7 @@ namespace LE
         /// </summary>
         public static DialogResult ShowWarningDialog(string errorMessage)
         {
-            DialogResult returnValue = MessageBox.Show(errorMessage, "Library Express", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-
-            return returnValue;
+            return MessageBox.Show(errorMessage, "Library Express", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>
@@ -93,9 +87,7 @@ namespace LE
         /// </summary>
         public static DialogResult ShowQueryDialog(string queryMessage)
         {
-            DialogResult returnValue = MessageBox.Show(queryMessage, "Library Express", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-
-            return returnValue;
+            return MessageBox.Show(queryMessage, "Library Express", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
 
         #endregion Message Dialog Methods
@@ -1123,8 +1115,7 @@ namespace LE
                 // Unlike the Control overload, which uses Convert.ToInt32, this unboxes the ID
                 // directly as int. The column must therefore hold Int32 values; another numeric
                 // type or DBNull throws InvalidCastException.
-                int value = (int)dataRowView.Row["ID"];
-                return value;
+                return (int)dataRowView.Row["ID"];
             }
             finally
             {
@@ -1158,8 +1149,7 @@ namespace LE
                 if (gridRow.RowType != RowType.Record) return -1;
 
                 DataRowView dataRowView = (DataRowView)gridRow.DataRow;
-                int value = (int)dataRowView.Row["ID"];
-                return value;
+                return (int)dataRowView.Row["ID"];
             }
             finally
             {
@@ -1186,8 +1176,7 @@ namespace LE
 
                 DataRowView dataRowView = (DataRowView)gridRow.DataRow;
                 // An unknown columnName makes the DataRow indexer throw an ArgumentException.
-                object value = dataRowView.Row[columnName];
-                return value;
+                return dataRowView.Row[columnName];
             }
             finally
             {

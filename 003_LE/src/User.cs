@@ -88,9 +88,7 @@ namespace LE
 		{
 			get
 			{
-				string fullName = Helper.GetFullName(GetFieldAsString("LastName"), GetFieldAsString("FirstName"));
-
-				return fullName;
+				return Helper.GetFullName(GetFieldAsString("LastName"), GetFieldAsString("FirstName"));
 			}
 		}
 

@@ -126,8 +126,7 @@ namespace LE
             // changed here, and Refresh reloads them.
             User user = new User(ID);
             
-            bool rv = user.Remove();
-            return rv;
+            return user.Remove();
         }
 
         public static AutoCompleteStringCollection GetListOfUsersByName(string userName)

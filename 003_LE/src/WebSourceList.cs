@@ -98,8 +98,7 @@ namespace LE
 			using (WebSource objWebSource = new WebSource(ID))
 			{
 				objWebSource.SetFieldValue("IsEnabled", isEnabled);
-				bool saved = objWebSource.Save(ref saveMessages);
-				return saved;
+				return objWebSource.Save(ref saveMessages);
 			}
 
 		}
