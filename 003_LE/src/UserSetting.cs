@@ -884,25 +884,25 @@ namespace LE
 			string folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_ARTISTSEARCHES;
 			this.listOfArtistSuggestions = StringList.Load(folderPath);
 			this.listOfArtistSuggestions.AllowDuplicateItems = false;
-			this.listOfArtistSuggestions.MaximumSizeOfList = 25;
+			this.listOfArtistSuggestions.MaximumSizeOfList = Constants.VALUE_MAXSUGGESTIONS;
 
 			// Load user suggestions
 			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_USERSEARCHES;
 			this.listOfUserSuggestions = StringList.Load(folderPath);
 			this.listOfUserSuggestions.AllowDuplicateItems = false;
-			this.listOfUserSuggestions.MaximumSizeOfList = 25;
+			this.listOfUserSuggestions.MaximumSizeOfList = Constants.VALUE_MAXSUGGESTIONS;
 
 			// Load character suggestions
 			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_CHARACTERSEARCHES;
 			this.listOfCharacterSuggestions = StringList.Load(folderPath);
 			this.listOfCharacterSuggestions.AllowDuplicateItems = false;
-			this.listOfCharacterSuggestions.MaximumSizeOfList = 25;
+			this.listOfCharacterSuggestions.MaximumSizeOfList = Constants.VALUE_MAXSUGGESTIONS;
 
 			// Load item suggestions
 			folderPath = Helper.GetPersonalSettingsFolder() + "\\" + FILE_ITEMSEARCHES;
 			this.listOfItemSuggestions = StringList.Load(folderPath);
 			this.listOfItemSuggestions.AllowDuplicateItems = false;
-			this.listOfItemSuggestions.MaximumSizeOfList = 25;
+			this.listOfItemSuggestions.MaximumSizeOfList = Constants.VALUE_MAXSUGGESTIONS;
 		}
 	}
 }
