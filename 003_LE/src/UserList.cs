@@ -224,7 +224,7 @@ namespace LE
             // dropped each time a new fetch starts.
             lock (this)
             {
-                if (cacheOfUserThumbnails.Count > 20)
+                if (cacheOfUserThumbnails.Count > Constants.VALUE_MAXCACHE)
                     cacheOfUserThumbnails.Remove(cacheOfUserThumbnails[0]);
             }
 
