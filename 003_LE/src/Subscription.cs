@@ -281,22 +281,22 @@ namespace LE
         /// </returns>
         public Int32 New(Int32 collectionItemID)
         {
-            DataObject IBEAdd = new DataObject();
+            DataObject SUBAdd = new DataObject();
 
             try
             {
-                IBEAdd.AddParameter("@CollectionItemID", collectionItemID);
+                SUBAdd.AddParameter("@CollectionItemID", collectionItemID);
                 // The output parameter is seeded with -1; the new key comes back through newID.
-                IBEAdd.AddParameter("@ID", -1, ParameterDirection.Output);
+                SUBAdd.AddParameter("@ID", -1, ParameterDirection.Output);
 
                 Int32 newID = -1;
-                IBEAdd.Open("Subscription_Add", ref newID);
+                SUBAdd.Open("Subscription_Add", ref newID);
 
                 return newID;
             }
             finally
             {
-                IBEAdd.Dispose();
+                SUBAdd.Dispose();
             }
         }
         /// <summary>
