@@ -260,7 +260,7 @@ namespace LE
 			// remove old items from cache if it's getting too big...
 			lock(this)
 			{
-				if (this.cacheOfArtistThumbnails.Count > 20)
+				if (this.cacheOfArtistThumbnails.Count > Constants.VALUE_MAXCACHE)
 					this.cacheOfArtistThumbnails.Remove(
 						this.cacheOfArtistThumbnails[0]);
 			}

@@ -298,7 +298,7 @@ namespace LE
 				// cull the old,  this is actually a list
 				lock (this)
 				{
-					if ( cacheOfCharacterThumbnails.Count > 20)
+					if ( cacheOfCharacterThumbnails.Count > Constants.VALUE_MAXCACHE)
 					{
 						// The trim happens at request time, one entry per new request: with 21 cached
 						// pictures the entry at index 0 is dropped, leaving 20 before the fetched one

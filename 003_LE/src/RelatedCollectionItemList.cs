@@ -39,7 +39,7 @@ else AddParameter("@MembershipRoleID",-1);return base.Refresh();}public void Fet
 (int rowIndex){if(rowIndex >= Count)return null;string path=GetFieldAsString(rowIndex,"PictureFilename");if(path == "null"
 )return null;Int32 index=cacheOfCollectionItemThumbnails.GetIndexByParentID(GetFieldAsInt(rowIndex,"CollectionItemID")
 );if(index!=-1)return cacheOfCollectionItemThumbnails[index].GetPicture();if(this.IsBusyFetching)return null;if(fetchPicturesInThreads)
-DoAsyncFetch(rowIndex);else {fetchingForRowIndex=rowIndex;Fetch();}lock(this){if(cacheOfCollectionItemThumbnails.Count>20)cacheOfCollectionItemThumbnails.Remove(cacheOfCollectionItemThumbnails[0]);}
+DoAsyncFetch(rowIndex);else {fetchingForRowIndex=rowIndex;Fetch();}lock(this){if(cacheOfCollectionItemThumbnails.Count>Constants.VALUE_MAXCACHE)cacheOfCollectionItemThumbnails.Remove(cacheOfCollectionItemThumbnails[0]);}
 // Fetch works only on the row stored in fetchingForRowIndex and resets it to -1 afterwards; the
 // caller above returns null even after an inline fetch, so the image appears on its next call, and
 // once the cache holds 21 pictures the oldest is removed, leaving 20.
