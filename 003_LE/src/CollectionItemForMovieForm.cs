@@ -585,7 +585,6 @@ namespace LE
             // Get help file name and notes about this form
             try
             {
-                string fileName = Helper.GetHelpFilepath();
                 // Uses this form as the owner of the help window and navigates by topic name
                 // within the help file.
                 Helper.OpenHelpTopic(this, "Overview10.html");

@@ -169,7 +169,6 @@ namespace LE
             // in this single error dialog.
             try
             {
-                string helpFile = Helper.GetHelpFilepath();
                 Helper.OpenHelpTopic(this, "Overview10.html");
             }
             catch

@@ -138,7 +138,6 @@ namespace LE
             // ShowHelp, and shows one generic message for all of them.
             try
             {
-                string helpPath = Helper.GetHelpFilepath();
                 Helper.OpenHelpTopic(this, "Overview10.html");
             }
             catch

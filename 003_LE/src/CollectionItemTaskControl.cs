@@ -513,7 +513,6 @@ namespace LE
 		{
 			try 
 			{
-				string filepath = Helper.GetHelpFilepath();
 				// Opens the "Overview10.html" topic in the help file. Any exception, such as a
 				// missing file, shows an error dialog instead.
 				Helper.OpenHelpTopic(this, "Overview10.html");
