@@ -69,7 +69,7 @@ namespace LE
             {
                 // The nullable value is formatted with the current culture and parsed back with
                 // the same culture.
-                this.calendarCombo.Value = (DateTime)DateTime.Parse(partialDateFromControls.ToString());
+                this.calendarCombo.Value = DateTime.Parse(partialDateFromControls.ToString());
             }
             else
             {
@@ -180,8 +180,7 @@ namespace LE
             }
             NumericEditBox monthControl = this.GetMonthControl();
 
-            int month = Convert.ToInt32(monthControl.Text);
-            return month;
+            return Convert.ToInt32(monthControl.Text);
         }
 
         /// <summary>
@@ -214,8 +213,7 @@ namespace LE
                 return -1;
             }
             // Parsed only after IsYearValid confirms the value lies in 1000 through 9999.
-            int year = Convert.ToInt32(this.yearSectionTextBox.Text);
-            return year;
+            return Convert.ToInt32(this.yearSectionTextBox.Text);
         }
 
         /// <summary>
@@ -281,7 +279,7 @@ namespace LE
                 // Non-blank text below 1000 makes GetYear return -1 and is left untouched.
                 if (year == -1)
                 {
-                    if (this.yearSectionTextBox.Text == string.Empty) this.yearSectionTextBox.Text = 1000.ToString();
+                    if (this.yearSectionTextBox.Text == string.Empty) this.yearSectionTextBox.Text = Constants.VALUE_MINYEAR.ToString();
                 }
                 if (year != -1)
                 {
@@ -602,7 +600,7 @@ namespace LE
         /// </summary>
         private bool IsDayValid()
         {
-            bool flag = true;
+            bool isValid = true;
             if (!this.IsMonthValid())
             {
                 return false;
@@ -621,29 +619,29 @@ namespace LE
             int year = this.GetYear();
             if (month != -1)
             {
-                int num5 = DateTime.DaysInMonth(year, month);
-                if (day < 1)
+                int daysInMonth = DateTime.DaysInMonth(year, month);
+                if (day < Constants.VALUE_MINDAY)
                 {
-                    flag = false;
+                    isValid = false;
                 }
-                if (day > num5)
+                if (day > daysInMonth)
                 {
-                    flag = false;
+                    isValid = false;
                 }
             }
             else
             {
-                flag = false;
+                isValid = false;
             }
-            if (day < 1)
+            if (day < Constants.VALUE_MINDAY)
             {
-                flag = false;
+                isValid = false;
             }
-            if (day > 0x1f)
+            if (day > Constants.VALUE_MAXDAY)
             {
-                flag = false;
+                isValid = false;
             }
-            return flag;
+            return isValid;
 
         }
 
@@ -652,13 +650,13 @@ namespace LE
         /// </summary>
         private bool IsMonthValid()
         {
-            bool flag = true;
+            bool isValid = true;
             NumericEditBox monthControl = this.GetMonthControl();
             if (monthControl.Text.Trim() == string.Empty) return false;
             var month = Convert.ToInt32(monthControl.Text);
-            if (month < 1) flag = false;
-            if (month > 12) flag = false;
-            return flag;
+            if (month < 1) isValid = false;
+            if (month > Constants.VALUE_MAXMONTH) isValid = false;
+            return isValid;
         }
 
         /// <summary>
@@ -667,18 +665,18 @@ namespace LE
         /// </summary>
         private bool IsYearValid()
         {
-            bool flag = true;
+            bool isValid = true;
             try
             {
                 int year = Convert.ToInt32(yearSectionTextBox.Text);
-                if (year < 1000) flag = false;
-                if (year > 9999) flag = false;
+                if (year < Constants.VALUE_MINYEAR) isValid = false;
+                if (year > Constants.VALUE_MAXYEAR) isValid = false;
             }
             catch
             {
-                flag = false;
+                isValid = false;
             }
-            return flag;
+            return isValid;
         }
 
         /// <summary>
@@ -812,33 +810,33 @@ namespace LE
             this.ClearCircaFlag();
             if (str.Length == 9)
             {
-                string str2 = string.Empty;
+                string sectionText = string.Empty;
                 if (this.typeOfFirstSection == Constants.DateSection.Day)
                 {
-                    str2 = str.Substring(6, 2);
+                    sectionText = str.Substring(6, 2);
                 }
                 if (this.typeOfFirstSection == Constants.DateSection.Month)
                 {
-                    str2 = str.Substring(4, 2);
+                    sectionText = str.Substring(4, 2);
                 }
                 // A 00 month or day leaves its box blank, so 197500000 shows only the year 1975.
-                if (Convert.ToInt32(str2) > 0)
-                    this.firstSectionTextBox.Text = str2;
-                str2 = string.Empty;
+                if (Convert.ToInt32(sectionText) > 0)
+                    this.firstSectionTextBox.Text = sectionText;
+                sectionText = string.Empty;
                 if (this.typeOfSecondSection == Constants.DateSection.Day)
                 {
-                    str2 = str.Substring(6, 2);
+                    sectionText = str.Substring(6, 2);
                 }
                 if (this.typeOfSecondSection == Constants.DateSection.Month)
                 {
-                    str2 = str.Substring(4, 2);
+                    sectionText = str.Substring(4, 2);
                 }
-                if (Convert.ToInt32(str2) > 0)
-                    this.secondSectionTextBox.Text = str2;
+                if (Convert.ToInt32(sectionText) > 0)
+                    this.secondSectionTextBox.Text = sectionText;
                 this.yearSectionTextBox.Text = str.Substring(0, 4);
-                str2 = str.Substring(8, 1);
+                sectionText = str.Substring(8, 1);
                 // Any nonzero last digit marks the date as circa.
-                if (Convert.ToInt32(str2) > 0)
+                if (Convert.ToInt32(sectionText) > 0)
                     this.circaCheckBox.Checked = true;
                 else
                     this.circaCheckBox.Checked = false;
