@@ -706,7 +706,7 @@ namespace LE
 			{
 				if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
-					this.IDOfSeletedRow = (int)dialog.ID;
+					this.IDOfSeletedRow = dialog.ID;
 					this.Refresh();
 				} 
 			}

@@ -647,7 +647,7 @@ namespace LE
 			int availableSpace = (e.Bounds.Right - (e.Bounds.Left + 30)); 
 			// With a row 178 pixels wide starting at 0, the space is 178 - 30 = 148 pixels, so 148
 			// / 10 = 14 characters fit, and the name is trimmed to 14 - 6 = 8.
-			int totalChars = (int)availableSpace/(int)sizeOfCharFieldName.Width;
+			int totalChars = availableSpace/(int)sizeOfCharFieldName.Width;
 
 			fieldNameString = Helper.GetTrimmedString(fieldNameString, totalChars - 6, true);
 			
@@ -691,7 +691,7 @@ namespace LE
 				sizeOfCharFieldName.Width = sizeOfCharFieldName.Width / totalFilterString.Length;
 			                     //the full box space - leading space
 				availableSpace = (e.Bounds.Right - (e.Bounds.Left + 30)); 
-				totalChars = (int)availableSpace/(int)sizeOfCharFieldName.Width;
+				totalChars = availableSpace/(int)sizeOfCharFieldName.Width;
 				totalFilterString = Helper.GetTrimmedString(totalFilterString, totalChars - 6, true);
 				
 				e.Graphics.DrawString(totalFilterString, newFilterFont, filterForeBrush, filterStringRect);

@@ -88,7 +88,7 @@ namespace LE
 								return false;
 							}
 
-							releases = (DataTable)results.Tables["release"];
+							releases = results.Tables["release"];
 
 							if(releases.Rows.Count < 1)
 							{
@@ -111,7 +111,7 @@ namespace LE
 							if(releases.Rows.Count == 1)
 							{
 								isExactMatch = true;
-								matchedResult = (DataRow)releases.Rows[0];
+								matchedResult = releases.Rows[0];
 							}
 							else
 							{
@@ -192,7 +192,7 @@ namespace LE
 						if(results.Tables.Contains("Track") == false)
 							return false;
 
-						tracks = (DataTable)results.Tables["Track"];
+						tracks = results.Tables["Track"];
 
 						if(tracks.Rows.Count < 1)
 						{
