@@ -964,9 +964,8 @@ DateTimeFormat=@DATE";
         private string[] GetListOfArtists(string artists)
         {
             // Split the string into its individual names.
-            string[] listOfArtists = Helper.SplitString(this.separator, artists);
             // Splitting uses the configured separator, the same one used for categories.
-            return listOfArtists;
+            return Helper.SplitString(this.separator, artists);
         }
 
         /// <summary>
@@ -1003,9 +1002,8 @@ DateTimeFormat=@DATE";
         private string[] GetListOfCategories(string categories)
         {
             // Split the string into its individual names.
-            string[] listOfArtists = Helper.SplitString(this.separator, categories);
             // Categories and artists share the same separator setting.
-            return listOfArtists;
+            return Helper.SplitString(this.separator, categories);
         }
         #endregion
 

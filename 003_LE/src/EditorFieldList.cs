@@ -871,8 +871,7 @@ namespace LE
 		{
 			// Find index of tab page
 			var tabPage = (TabPage)control.Parent;
-			var tabIndex = ((TabControl)tabPage.Parent).TabPages.IndexOf( tabPage );
-			return tabIndex;
+			return ((TabControl)tabPage.Parent).TabPages.IndexOf( tabPage );
 		}
 
 		/// <summary>

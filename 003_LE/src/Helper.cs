@@ -202,11 +202,9 @@ namespace LE
 					myOS.Get())
 				{
 					// Loop through each of them
-					ManagementObject memoryObject;
-					foreach (ManagementObject memoryObject_loopVariable in
+					foreach (ManagementObject memoryObject in
 						objOSDetailsCollection)
 					{
-						memoryObject = memoryObject_loopVariable;
 						// Get information
 						decimalMemory =
 							Convert.ToDecimal(
@@ -2420,8 +2418,7 @@ namespace LE
 		{
 			try
 			{
-				bool result = Directory.Exists(directoryPath);
-				return result;
+				return Directory.Exists(directoryPath);
 			}
 			catch(Exception)
 			{
@@ -2474,8 +2471,7 @@ namespace LE
 		{
 			try
 			{
-				bool result = File.Exists(fileName);
-				return result;
+				return File.Exists(fileName);
 			}
 			catch(Exception)
 			{

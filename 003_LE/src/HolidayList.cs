@@ -29,8 +29,7 @@ namespace LE
         public bool Remove(int ID)
         {
             var holiday = new Holiday(ID);
-            var result = holiday.Remove();
-            return result;
+            return holiday.Remove();
         }
     }
 }

@@ -58,8 +58,7 @@ namespace LE
 		public bool Remove(int ID)
 		{
 			Lock dataLock  = new Lock(ID);
-			bool success = dataLock.Remove();
-			return success;
+			return dataLock.Remove();
 		}
 		
 		#endregion
