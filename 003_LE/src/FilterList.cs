@@ -420,14 +420,14 @@ namespace LE
 			StringList			tagList;
 			string				lastTag = "";
 			int					nValues = 0;
-			Filter				tempQF;
+			Filter				tempFilter;
 			DatabaseField		tempDBField;
 
 			try
 			{
 				tagList			= new StringList();
 				
-				tempQF			= new Filter();
+				tempFilter			= new Filter();
 				tempDBField		= new DatabaseField();
 
 				// A single forward pass over the nodes. lastTag remembers the most recent start
@@ -450,7 +450,7 @@ namespace LE
 						{	
 							// Each Filter element starts a fresh object, so values from the
 							// previous filter do not carry over.
-							tempQF = new Filter();
+							tempFilter = new Filter();
 						}
 					}
 					
@@ -461,7 +461,7 @@ namespace LE
 						(xmlReader.Name == XMLFILE_FILTER))
 					{
 						nValues++;
-						Add(tempQF);
+						Add(tempFilter);
 					}
 
 					if(xmlReader.NodeType == XmlNodeType.Text)
@@ -471,10 +471,10 @@ namespace LE
 							// The stored field text is turned into a DatabaseField, and its name,
 							// data type, custom name and media type are copied onto the Filter.
 							tempDBField = new DatabaseField(xmlReader.Value);
-							tempQF.FieldName	= tempDBField.GetFieldName();
-							tempQF.DataType	= tempDBField.DataType;
-							tempQF.CustomName = tempDBField.CustomName;
-							tempQF.MediaType = tempDBField.MediaType;
+							tempFilter.FieldName	= tempDBField.GetFieldName();
+							tempFilter.DataType	= tempDBField.DataType;
+							tempFilter.CustomName = tempDBField.CustomName;
+							tempFilter.MediaType = tempDBField.MediaType;
 						}
 
 						// Text matching none of the three names leaves the Filter's logical
@@ -483,15 +483,15 @@ namespace LE
 						{
 							if(xmlReader.Value == OPERATOR_AND)		
 							{
-								tempQF.LogicalOperator = Janus.Windows.GridEX.LogicalOperator.And;
+								tempFilter.LogicalOperator = Janus.Windows.GridEX.LogicalOperator.And;
 							}
 							if(xmlReader.Value == OPERATOR_OR)		
 							{
-								tempQF.LogicalOperator = Janus.Windows.GridEX.LogicalOperator.Or;
+								tempFilter.LogicalOperator = Janus.Windows.GridEX.LogicalOperator.Or;
 							}
 							if(xmlReader.Value == OPERATOR_NONE)	
 							{
-								tempQF.LogicalOperator = Janus.Windows.GridEX.LogicalOperator.None;
+								tempFilter.LogicalOperator = Janus.Windows.GridEX.LogicalOperator.None;
 							}
 						}
 
@@ -501,67 +501,67 @@ namespace LE
 							// it. Unrecognised text leaves the operator unchanged.
 							if(xmlReader.Value == ConditionOperator.BeginsWith.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.BeginsWith;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.BeginsWith;
 							}
 							if(xmlReader.Value == ConditionOperator.Between.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.Between;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.Between;
 							}
 							if(xmlReader.Value == ConditionOperator.Contains.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.Contains;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.Contains;
 							}
 							if(xmlReader.Value == ConditionOperator.EndsWith.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.EndsWith;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.EndsWith;
 							}
 							if(xmlReader.Value == ConditionOperator.Equal.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.Equal;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.Equal;
 							}
 							if(xmlReader.Value == ConditionOperator.GreaterThan.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.GreaterThan;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.GreaterThan;
 							}
 							if(xmlReader.Value == ConditionOperator.GreaterThanOrEqualTo.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.GreaterThanOrEqualTo;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.GreaterThanOrEqualTo;
 							}
 							if(xmlReader.Value == ConditionOperator.IsEmpty.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.IsEmpty;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.IsEmpty;
 							}
 							if(xmlReader.Value == ConditionOperator.IsNull.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.IsNull;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.IsNull;
 							}
 							if(xmlReader.Value == ConditionOperator.LessThan.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.LessThan;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.LessThan;
 							}
 							if(xmlReader.Value == ConditionOperator.LessThanOrEqualTo.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.LessThanOrEqualTo;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.LessThanOrEqualTo;
 							}
 							if(xmlReader.Value == ConditionOperator.NotBetween.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.NotBetween;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.NotBetween;
 							}
 							if(xmlReader.Value == ConditionOperator.NotContains.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.NotContains;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.NotContains;
 							}
 							if(xmlReader.Value == ConditionOperator.NotEqual.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.NotEqual;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.NotEqual;
 							}
 							if(xmlReader.Value == ConditionOperator.NotIsEmpty.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.NotIsEmpty;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.NotIsEmpty;
 							}
 							if(xmlReader.Value == ConditionOperator.NotIsNull.ToString())
 							{
-								tempQF.ConditionOperator.Operator = ConditionOperator.NotIsNull;
+								tempFilter.ConditionOperator.Operator = ConditionOperator.NotIsNull;
 							}
 						}
 
@@ -570,7 +570,7 @@ namespace LE
 							// An empty string never overwrites the Filter's existing value.
 							if(xmlReader.Value != "")
 							{
-								tempQF.Value = xmlReader.Value;
+								tempFilter.Value = xmlReader.Value;
 							}
 						}
 
@@ -578,7 +578,7 @@ namespace LE
 						{
 							if(xmlReader.Value != "")
 							{
-								tempQF.Value2 = xmlReader.Value;
+								tempFilter.Value2 = xmlReader.Value;
 							}
 						}
 					}

@@ -2859,14 +2859,14 @@ namespace LE
 			string vendor = "Library Express";
 			string produceName = "Library Express Collection Browser";
 
-			string strDesktop =
+			string strVendorFolder =
 				Path.Combine(
 				Environment.GetFolderPath(
 				Environment.SpecialFolder.Programs),
 				vendor);
 
 			string strShortcut = Path.Combine(
-				strDesktop,
+				strVendorFolder,
 				produceName) + ".appref-ms";
 
 			if(File.Exists(strShortcut))
@@ -2886,14 +2886,14 @@ namespace LE
 			string vendor = "Library Express";
 			string produceName = "Library Express Collection Browser";
 
-			string strDesktop =
+			string strVendorFolder =
 				Path.Combine(
 				Environment.GetFolderPath(
 				Environment.SpecialFolder.Programs),
 				vendor);
 
 			string strShortcut = Path.Combine(
-				strDesktop,
+				strVendorFolder,
 				produceName) + ".appref-ms";
 
 			if(File.Exists(strShortcut))
