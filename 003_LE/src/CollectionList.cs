@@ -181,7 +181,7 @@ namespace LE
             // discard the oldest one.
             lock (this)
             {
-                if (cacheOfCollectionThumbnails.Count > 20)
+                if (cacheOfCollectionThumbnails.Count > Constants.VALUE_MAXCACHE)
                     cacheOfCollectionThumbnails.Remove(cacheOfCollectionThumbnails[0]);
             }
 

@@ -179,7 +179,7 @@ namespace LE
             // goes and 20 remain.
             lock (this)
             {
-                if (cacheOfCollectionItemThumbnails.Count > 20)
+                if (cacheOfCollectionItemThumbnails.Count > Constants.VALUE_MAXCACHE)
                     cacheOfCollectionItemThumbnails.Remove(cacheOfCollectionItemThumbnails[0]);
             }
 
