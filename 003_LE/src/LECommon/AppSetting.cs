@@ -510,4 +510,4 @@ namespace LE
 
     #endregion Methods 
   } // AppSetting
-} // LECommon
+} // LE
