@@ -9,7 +9,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Administration (jobs.md area J): the Tools commands' dialogs as mainForm opens them, and the
+	// Administration: the Tools commands' dialogs as mainForm opens them, and the
 	// edition limits the program's own checks apply.
 	[Collection(DatabaseCollection.Name)]
 	public class AdminTests

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// The connection dialog that the start opens when a machine has no connection file (jobs.md A3).
+	// The connection dialog that the start opens when a machine has no connection file.
 	[Collection(DatabaseCollection.Name)]
 	public class ConnectionTests
 	{

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// The database the program ships (issue 12) and its server (issue 7), through LE's own classes.
+	// The database the program ships and its server, through LE's own classes.
 	[Collection(DatabaseCollection.Name)]
 	public class DatabaseTests
 	{

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Jobs E8 and F8: Manage > Manage Loans (LoanManagementForm) e-mails a loan reminder, and Manage > Manage
+	// Manage > Manage Loans (LoanManagementForm) e-mails a loan reminder, and Manage > Manage
 	// Users (UserManagementForm) an account statement, each with its letter attached as a PDF, through the
 	// web host stand-in's SMTP server.
 	[Collection(DatabaseCollection.Name)]

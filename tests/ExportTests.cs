@@ -8,7 +8,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Export to a delimited file (job H3): File > Export > To File runs the catalogue list's ExportToFile,
+	// Export to a delimited file: File > Export > To File runs the catalogue list's ExportToFile,
 	// whose wizard writes the list's items with the fields ticked on its second page.
 	[Collection(DatabaseCollection.Name)]
 	public class ExportTests : IDisposable

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Help and links (jobs K1, K2): the program's own open calls reach the help viewer (xchm) and the desktop's
+	// Help and links: the program's own open calls reach the help viewer (xchm) and the desktop's
 	// opener (xdg-open). Each test puts a script of the viewer's or opener's name first on PATH that records what
 	// it was given, and runs from LE's output folder, where the help file LE.chm lies, as start.sh does.
 	[Collection(DatabaseCollection.Name)]

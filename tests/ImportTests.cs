@@ -8,7 +8,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Import from a delimited text file (job H1; issue 17): File > Import > From File opens the import
+	// Import from a delimited text file: File > Import > From File opens the import
 	// wizard, which reads the file through the Jet text driver stand-in and saves each row as an item.
 	[Collection(DatabaseCollection.Name)]
 	public class ImportTests : IDisposable

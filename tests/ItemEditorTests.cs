@@ -9,7 +9,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Area B of jobs.md: the main window's catalogue list (CollectionItemList2Control, hosted and
+	// The main window's catalogue list (CollectionItemList2Control, hosted and
 	// opened as mainForm.Initialize does) and the three item editors it opens, driven through the
 	// list's commands, its grid and the editors' own command bars.
 	[Collection(DatabaseCollection.Name)]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Area B of jobs.md: the item editors' lookup fields and tabs (series, characters, keywords, awards,
+	// The item editors' lookup fields and tabs (series, characters, keywords, awards,
 	// reviews, extras, audio tracks, subtitles, usage history, subscriptions), each driven as the user
 	// does in the editor that the list's double-click opens (CollectionItemFactory.GetFormForItem), its
 	// dialogs answered through FormDriver, and the result read back through the program's data classes.

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Lending (jobs.md area E): the loan dialog as the main window's Check Out and Check In open it
+	// Lending: the loan dialog as the main window's Check Out and Check In open it
 	// for the selected item, the reservation queue, loan schemes and the loan management window.
 	[Collection(DatabaseCollection.Name)]
 	public class LendingTests

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Jobs E8 and F8, printed: Manage > Manage Loans (LoanManagementForm) shows a loan reminder letter, and
+	// Letters, printed: Manage > Manage Loans (LoanManagementForm) shows a loan reminder letter, and
 	// Manage > Manage Users (UserManagementForm) an account statement, for the rows ticked, in the report
 	// viewer, whose Print button sends it to the printer stand-in.
 	[Collection(DatabaseCollection.Name)]

@@ -5,7 +5,7 @@ namespace LE.Tests
 {
     using License = DORBENIX.License;
 
-    // The licence job of 001_DORBENIX: codes as a user types them never pass the check.
+    // The licence rules of 001_DORBENIX: codes as a user types them never pass the check.
     public class LicenseTests
     {
         [Theory]

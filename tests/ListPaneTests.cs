@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Area C of jobs.md: the panes beside the main window's catalogue list (search, filter,
+	// The panes beside the main window's catalogue list (search, filter,
 	// collections, A-Z bar, favourites, to-do), opened as the View menu opens them
 	// (CollectionItemList2Control.ShowPane) and driven through their own controls.
 	[Collection(DatabaseCollection.Name)]

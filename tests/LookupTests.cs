@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Lookups and reference lists (jobs.md area D): each list form as its command opens it, driven
+	// Lookups and reference lists: each list form as its command opens it, driven
 	// through its own buttons and the detail form it opens, checked through the data classes.
 	[Collection(DatabaseCollection.Name)]
 	public class LookupTests

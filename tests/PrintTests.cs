@@ -69,7 +69,7 @@ namespace LE.Tests
 		}
 	}
 
-	// Printing and the report library (jobs G1, G2, G4, G5, G6, G9, G10) on the printer stand-in, through the
+	// Printing and the report library on the printer stand-in, through the
 	// catalogue list's print commands, the report list and its wizard, and the print and movie editors' Print command.
 	[Collection(DatabaseCollection.Name)]
 	public class PrintTests : IDisposable, IClassFixture<PrinterFixture>

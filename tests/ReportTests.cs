@@ -9,7 +9,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Reports, printing and labels (jobs G3, G7, G10; issue 5): LE's Report class runs rows of the
+	// Reports, printing and labels: LE's Report class runs rows of the
 	// database onto pages, the viewer shows them and its Export command writes them to a file.
 	[Collection(DatabaseCollection.Name)]
 	public class ReportTests : IDisposable

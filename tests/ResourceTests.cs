@@ -9,7 +9,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// The resources that LE's windows and reports load (issue 11).
+	// The resources that LE's windows and reports load.
 	[Collection(DatabaseCollection.Name)]
 	public class ResourceTests
 	{
@@ -22,7 +22,7 @@ namespace LE.Tests
 		/// Each Form and UserControl of LE.exe (but the main window, which the start-up opens) is
 		/// made with the arguments a caller passes for a new record, shown, closed and disposed. A
 		/// resource that is missing or does not fit its control fails while InitializeComponent
-		/// loads it; a window that fails for want of data is left to the tests of its job.
+		/// loads it; a window that fails for want of data is left to its own tests.
 		/// </summary>
 		[Fact]
 		public void EveryWindowOfTheProgramOpensWithItsResources()
@@ -101,7 +101,7 @@ namespace LE.Tests
 		}
 
 		/// <summary>
-		/// The dialogs whose foot was cut off (issues 26 and 30) show every control above their bottom
+		/// The dialogs whose foot was cut off show every control above their bottom
 		/// edge, at the size they open with under Mono: the tour, the questionnaire, the machine list, a
 		/// field, the series list, the export wizard's first page, the label and custom report wizards'
 		/// settings pages, the item reports, the Book Collection import and the artist link.

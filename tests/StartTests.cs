@@ -8,7 +8,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// The program's start (issue 16) and its main window (jobs.md area A): mainForm's own constructor on a
+	// The program's start and its main window: mainForm's own constructor on a
 	// fresh database, from the connection file through the connection test, the trial reminder, the login and
 	// the machine registration to the main window, then the main window's commands, status bar and summary view.
 	[Collection(DatabaseCollection.Name)]

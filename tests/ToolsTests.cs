@@ -8,8 +8,8 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Jobs H5 (empty the catalogue before an import), I3 and I10 (batch codes and barcodes in the web search
-	// wizard), D12 (the library's keyword list in the settings) and J2 (move the shared folder).
+	// Emptying the catalogue before an import, batch codes and barcodes in the web search wizard, the
+	// library's keyword list in the settings and moving the shared folder.
 	[Collection(DatabaseCollection.Name)]
 	public class ToolsTests : IClassFixture<WebHostFixture>, IDisposable
 	{

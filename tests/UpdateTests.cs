@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Job J7: Help > Check for Updates (mainForm.ShowAppUpdate) shows AppUpdateForm, which reads the update
+	// Help > Check for Updates (mainForm.ShowAppUpdate) shows AppUpdateForm, which reads the update
 	// server's version file (the web host stand-in's, or DATA/version.txt when present). LE is 1.0.30.
 	[Collection(DatabaseCollection.Name)]
 	public class UpdateTests : IClassFixture<WebHostFixture>

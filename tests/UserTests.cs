@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Users, accounts and membership (jobs.md area F) and the log-on of start-up (A10): users added
+	// Users, accounts and membership and the log-on of start-up: users added
 	// through the user list and its detail form, logging on with them, roles, charges and payments.
 	[Collection(DatabaseCollection.Name)]
 	public class UserTests : IDisposable

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Job K6: Help > Give us your feedback (QuestionnaireForm) sends the answers to the survey host, which
+	// Help > Give us your feedback (QuestionnaireForm) sends the answers to the survey host, which
 	// the web host stand-in records in DATA/feedback.txt.
 	[Collection(DatabaseCollection.Name)]
 	public class WebFeedbackTests : IClassFixture<WebHostFixture>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Job B41: WelsatroUploadForm uploads an item, its picture and review to the portal's storage service
+	// WelsatroUploadForm uploads an item, its picture and review to the portal's storage service
 	// (the web host stand-in) and keeps the item's portal address. Nothing in the program opens the form or
 	// signs in, so the collection is given as the portal's sign-in service answers GetCollections for the
 	// user "tester".

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace LE.Tests
 {
-	// Jobs I1-I9: the web search wizard as File > Create New > New From Web opens it (issues 6, 13 and 14),
+	// The web search wizard as File > Create New > New From Web opens it,
 	// against the web host stand-in and yaz-ztest.
 	[Collection(DatabaseCollection.Name)]
 	public class WebSearchTests : IClassFixture<WebHostFixture>
@@ -41,7 +41,7 @@ namespace LE.Tests
 		[Fact]
 		public void UpdatingABookFromTheWebOverwritesItsFieldsFromTheStore()
 		{
-			// I2: the editor's Update From Web opens the wizard on the book's ISBN, in update mode. The editor, opened
+			// The editor's Update From Web opens the wizard on the book's ISBN, in update mode. The editor, opened
 			// from the list, then closes without asking to save what it still shows and opens again on the update.
 			EnableSources(web, "Amazon(US)");
 			int id;
@@ -218,7 +218,7 @@ namespace LE.Tests
 		[Fact]
 		public void AMovieEditorFindsTheImdbEntryByTheTitleAndKeepsItsIdAndPage()
 		{
-			// I7 (B37): the movie editor's IMDb ID button, with no ID yet, searches IMDb for the title.
+			// The movie editor's IMDb ID button, with no ID yet, searches IMDb for the title.
 			Func<Form, DialogResult?> answer = dialog =>
 			{
 				if (!(dialog is WebSearchHTMLScrapeForm))
