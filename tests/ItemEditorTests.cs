@@ -35,7 +35,7 @@ namespace LE.Tests
 		[InlineData(Media.MediaTypes.PRINT, "The Dispossessed", "Dispossessed, The")]
 		[InlineData(Media.MediaTypes.MUSIC, "Blue Train", "Blue Train")]
 		[InlineData(Media.MediaTypes.MOVIE, "The Third Man", "Third Man, The")]
-		public void B4_AnItemAddedThroughItsEditorIsSavedAndSelectedInTheList(string media, string title, string savedTitle)
+		public void AnItemAddedThroughItsEditorIsSavedAndSelectedInTheList(string media, string title, string savedTitle)
 		{
 			ItemTests.NewItem(Media.MediaTypes.PRINT, "Earlier item");
 			list.Refresh();
@@ -59,7 +59,7 @@ namespace LE.Tests
 		[InlineData(Media.MediaTypes.PRINT)]
 		[InlineData(Media.MediaTypes.MUSIC)]
 		[InlineData(Media.MediaTypes.MOVIE)]
-		public void B6_DoubleClickingARowOpensTheItemInItsEditorWithItsFieldsFilled(string media)
+		public void DoubleClickingARowOpensTheItemInItsEditorWithItsFieldsFilled(string media)
 		{
 			int id = ItemTests.NewItem(media, "Solaris", "Summary", "A station above an ocean.");
 			list.Refresh();
@@ -91,7 +91,7 @@ namespace LE.Tests
 		[InlineData(Media.MediaTypes.PRINT)]
 		[InlineData(Media.MediaTypes.MUSIC)]
 		[InlineData(Media.MediaTypes.MOVIE)]
-		public void B6_MoreOnTheEditorsToolbarOpensAndClosesTheTaskPanel(string media)
+		public void MoreOnTheEditorsToolbarOpensAndClosesTheTaskPanel(string media)
 		{
 			int id = ItemTests.NewItem(media, "Solaris");
 			list.Refresh();
@@ -116,7 +116,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B7_RemoveDeletesTheSelectedItemsAfterAsking()
+		public void RemoveDeletesTheSelectedItemsAfterAsking()
 		{
 			int kept = ItemTests.NewItem(Media.MediaTypes.PRINT, "Kept");
 			int removed = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Removed");
@@ -139,7 +139,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B2_RefreshShowsItemsAddedSinceTheListWasOpened()
+		public void RefreshShowsItemsAddedSinceTheListWasOpened()
 		{
 			Assert.Empty(ItemTests.IDs(list));
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Stalker");
@@ -150,7 +150,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B10_ForwardOnTheToolbarAndBackInTheMenuStepThroughTheListInItsEditor()
+		public void ForwardOnTheToolbarAndBackInTheMenuStepThroughTheListInItsEditor()
 		{
 			int first = ItemTests.NewItem(Media.MediaTypes.PRINT, "Alpha");
 			int second = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Beta");
@@ -177,7 +177,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B10_ATitleTypedAndSavedFromTheMenuWithoutLeavingTheFieldIsSaved()
+		public void ATitleTypedAndSavedFromTheMenuWithoutLeavingTheFieldIsSaved()
 		{
 			// The editors commit their bound fields through UI.UpdateBoundControl before they save:
 			// the text still in the field that has the focus must reach the item, as on Windows.
@@ -205,7 +205,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B11_RemoveInTheEditorDeletesTheItemOnceConfirmed()
+		public void RemoveInTheEditorDeletesTheItemOnceConfirmed()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Mirror");
 			list.Refresh();
@@ -226,7 +226,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B12_CopyInTheEditorMakesANewItemFromThisOne()
+		public void CopyInTheEditorMakesANewItemFromThisOne()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Roadside Picnic", "Summary", "The Zone.");
 			list.Refresh();
@@ -250,7 +250,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B30_AFileDroppedOnTheDocumentsIsCopiedIntoTheMediaFolderAndLinkedToTheItem()
+		public void AFileDroppedOnTheDocumentsIsCopiedIntoTheMediaFolderAndLinkedToTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Kind of Blue");
 			// a file of the user's own (one in the TEMP folder would be refused)
@@ -282,7 +282,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B31_APictureDroppedOnTheEditorBecomesTheItemsMainPicture()
+		public void APictureDroppedOnTheEditorBecomesTheItemsMainPicture()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Atlas of Remote Islands");
 			string cover = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "cover.png");
@@ -316,7 +316,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B5_ATemplateMadeWhenThereIsNoneGivesTheNewItemsFromItTheirFields()
+		public void ATemplateMadeWhenThereIsNoneGivesTheNewItemsFromItTheirFields()
 		{
 			string print = new Media(Media.MediaTypes.PRINT).CustomName;
 			string summary = null;
@@ -359,7 +359,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B16_AStatusTypedIntoItsListIsAddedAsACodeAndSetOnTheItem()
+		public void AStatusTypedIntoItsListIsAddedAsACodeAndSetOnTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Ulysses");
 			list.Refresh();
@@ -385,7 +385,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B13_ACopyAddedInTheEditorIsACopyOfTheItem()
+		public void ACopyAddedInTheEditorIsACopyOfTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Playtime");
 			list.Refresh();
@@ -416,7 +416,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B23_ACategoryTypedIntoTheQuickEntryIsCreatedLinkedAndListedOnTheItem()
+		public void ACategoryTypedIntoTheQuickEntryIsCreatedLinkedAndListedOnTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Giant Steps");
 			list.Refresh();
@@ -446,7 +446,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B22_B23_InsertWithNothingTypedOffersNoHintAsANewArtistOrCategory()
+		public void InsertWithNothingTypedOffersNoHintAsANewArtistOrCategory()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Orlando");
 			list.Refresh();
@@ -471,7 +471,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B22_AnArtistTypedIntoTheQuickEntryIsCreatedLinkedAndListedOnTheItem()
+		public void AnArtistTypedIntoTheQuickEntryIsCreatedLinkedAndListedOnTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Waves");
 			list.Refresh();
@@ -504,7 +504,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B39_AnISBN10TypedInTheEditorIsSavedWithItsISBN13()
+		public void AnISBN10TypedInTheEditorIsSavedWithItsISBN13()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Gödel, Escher, Bach");
 			list.Refresh();
@@ -531,7 +531,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B39_AnISBN13TypedInTheEditorIsSavedWithItsISBN10()
+		public void AnISBN13TypedInTheEditorIsSavedWithItsISBN10()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Mind's I");
 			list.Refresh();
@@ -556,7 +556,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B15_LookupValuesPickedInTheEditorAreSavedAndKeptAndAnEmptyLookupShowsNothing()
+		public void LookupValuesPickedInTheEditorAreSavedAndKeptAndAnEmptyLookupShowsNothing()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Les Misérables");
 			list.Refresh();
@@ -597,7 +597,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B15_ALanguagePickedFromItsListIsSavedAndShownWhereverTheFocusIs()
+		public void ALanguagePickedFromItsListIsSavedAndShownWhereverTheFocusIs()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Germinal");
 			list.Refresh();
@@ -627,7 +627,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B17_ASeriesPickedForANewMovieIsShownAndSaved()
+		public void ASeriesPickedForANewMovieIsShownAndSaved()
 		{
 			int seriesID = Series.GetOrAddSeries("The Apu Trilogy", new Media(Media.MediaTypes.MOVIE));
 			string shown = null;
@@ -662,7 +662,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B4_SaveAndCloseWithABlankTitleKeepsTheEditorOpenWithWhatWasTyped()
+		public void SaveAndCloseWithABlankTitleKeepsTheEditorOpenWithWhatWasTyped()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Moanin'");
 			list.Refresh();
@@ -696,7 +696,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B14_B1_ASubItemAddedInTheEditorIsListedUnderItsItem()
+		public void ASubItemAddedInTheEditorIsListedUnderItsItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "The Complete Sessions");
 			list.Refresh();
@@ -732,7 +732,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B25_ATrackAddedToTheContentsIsSavedWithTheItem()
+		public void ATrackAddedToTheContentsIsSavedWithTheItem()
 		{
 			// an item before it, so that the item's ID is not the track's
 			ItemTests.NewItem(Media.MediaTypes.MUSIC, "Ballads");
@@ -773,7 +773,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B25_AChaptersTypedTypeAndTypedRatingAreSavedWithIt()
+		public void AChaptersTypedTypeAndTypedRatingAreSavedWithIt()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Dubliners");
 			list.Refresh();

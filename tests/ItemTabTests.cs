@@ -19,7 +19,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B17_ASeriesAddedThroughTheSeriesFieldsListIsSetOnTheItem()
+		public void ASeriesAddedThroughTheSeriesFieldsListIsSetOnTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "A Wizard of Earthsea");
 
@@ -38,7 +38,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B24_ACharacterAddedInTheCharactersTabIsLinkedToTheItem()
+		public void ACharacterAddedInTheCharactersTabIsLinkedToTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Tombs of Atuan");
 
@@ -56,7 +56,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B26_AKeywordAddedInTheKeywordListIsLinkedAndWrittenIntoTheKeywordsField()
+		public void AKeywordAddedInTheKeywordListIsLinkedAndWrittenIntoTheKeywordsField()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Farthest Shore");
 
@@ -74,7 +74,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B27_AnAwardAddedInTheAwardsTabIsSavedForTheItem()
+		public void AnAwardAddedInTheAwardsTabIsSavedForTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Left Hand of Darkness");
 
@@ -89,7 +89,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B28_AReviewWrittenInTheReviewsTabIsSavedForTheItem()
+		public void AReviewWrittenInTheReviewsTabIsSavedForTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Ascension");
 
@@ -111,7 +111,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B29_AnExtraAddedInTheExtrasTabIsLinkedToTheItem()
+		public void AnExtraAddedInTheExtrasTabIsLinkedToTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Treasure Island");
 
@@ -131,7 +131,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B22_AnArtistLinkedThroughTheLinkFormIsSavedAtItsPlaceInTheList()
+		public void AnArtistLinkedThroughTheLinkFormIsSavedAtItsPlaceInTheList()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Invisible Cities");
 
@@ -150,7 +150,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B22_AnArtistDraggedDownTheListTakesThePlaceDroppedOnAndTheOthersMoveUp()
+		public void AnArtistDraggedDownTheListTakesThePlaceDroppedOnAndTheOthersMoveUp()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Baron in the Trees");
 			// listed by their places, which are not the order of their names
@@ -182,7 +182,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B30_ADocumentChosenWithTheBrowseButtonOfItsLinkFormIsLinkedToTheItem()
+		public void ADocumentChosenWithTheBrowseButtonOfItsLinkFormIsLinkedToTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Contempt");
 			string script = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "script.txt");
@@ -213,7 +213,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B32_AnAudioTrackAndASubtitleLanguageAddedToAMovieAreLinkedToIt()
+		public void AnAudioTrackAndASubtitleLanguageAddedToAMovieAreLinkedToIt()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Le Samourai");
 			string code = "Dolby Digital 5.1";
@@ -239,7 +239,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B33_AViewingAddedToTheUsageHistoryIsSavedForTheItem()
+		public void AViewingAddedToTheUsageHistoryIsSavedForTheItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Pierrot le Fou");
 
@@ -265,7 +265,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B34_ASubscriptionAddedInTheSerialsTabIsSavedForThePeriodical()
+		public void ASubscriptionAddedInTheSerialsTabIsSavedForThePeriodical()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "The Paris Review", "IsSerial", "True");
 
@@ -285,7 +285,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B36_AFieldMovedWhileDesigningTheEditorIsSavedInItsTemplate()
+		public void AFieldMovedWhileDesigningTheEditorIsSavedInItsTemplate()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.PRINT, "Tehanu");
 			System.Drawing.Point moved = System.Drawing.Point.Empty;
@@ -317,7 +317,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B36_TheListOfFieldsOpenedWhileDesigningTheMovieEditorClosesWithoutAnError()
+		public void TheListOfFieldsOpenedWhileDesigningTheMovieEditorClosesWithoutAnError()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Alphaville");
 			// closing the editor ends the design and saves its layout
@@ -330,7 +330,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B36_AFieldPutOnAnotherPageInItsPropertiesMovesThereAndIsSavedOnIt()
+		public void AFieldPutOnAnotherPageInItsPropertiesMovesThereAndIsSavedOnIt()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MOVIE, "Band of Outsiders");
 			string[] pages = null;
@@ -360,7 +360,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B38_TheDiscIDsTypedIntoTheFreeDbFieldAreSavedWithTheMusicItem()
+		public void TheDiscIDsTypedIntoTheFreeDbFieldAreSavedWithTheMusicItem()
 		{
 			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Olé Coltrane");
 
