@@ -37,7 +37,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void C2_SearchFindsTheMatchingRowsInTurnAndThenSaysThereAreNoMore()
+		public void SearchFindsTheMatchingRowsInTurnAndThenSaysThereAreNoMore()
 		{
 			SearchListControl search = Pane<SearchListControl>(CollectionItemList2Control.Panes.Search);
 			FormDriver.Find<TextBoxControl>(search, "searchTextBox").Text = "dune";
@@ -67,7 +67,7 @@ namespace LE.Tests
 		[Theory]
 		[InlineData(true, "0306406152")]
 		[InlineData(false, "9780306406157")]
-		public void C2_TheBarcodeButtonTurnsABarcodeIntoItsIsbnWhereTheLibraryConvertsBarcodes(bool convert, string converted)
+		public void TheBarcodeButtonTurnsABarcodeIntoItsIsbnWhereTheLibraryConvertsBarcodes(bool convert, string converted)
 		{
 			SearchListControl search = Pane<SearchListControl>(CollectionItemList2Control.Panes.Search);
 			TextBoxControl box = FormDriver.Find<TextBoxControl>(search, "searchTextBox");
@@ -87,7 +87,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void C6_C7_TheAToZBarShowsOneGroupOfTitlesAndClearingTheFiltersShowsAllAgain()
+		public void TheAToZBarShowsOneGroupOfTitlesAndClearingTheFiltersShowsAllAgain()
 		{
 			Button cd = FormDriver.Find<Button>(list, "filterCDButton");
 			cd.PerformClick();
@@ -113,7 +113,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void C3_ACustomFilterShowsOnlyTheMatchingItemsAndIsSavedUnderItsName()
+		public void ACustomFilterShowsOnlyTheMatchingItemsAndIsSavedUnderItsName()
 		{
 			// The column box shows the list's first column, Title, as the pane first opens.
 			FilterListControl filter = Pane<FilterListControl>(CollectionItemList2Control.Panes.Filter);
@@ -143,7 +143,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void C3_ARemovedConditionLeavesTheFilterListAndApplyIsTurnedOff()
+		public void ARemovedConditionLeavesTheFilterListAndApplyIsTurnedOff()
 		{
 			FilterListControl filter = Pane<FilterListControl>(CollectionItemList2Control.Panes.Filter);
 			using (FormDriver driver = new FormDriver(
@@ -160,7 +160,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void C4_ASavedFilterChosenFromTheSavedFiltersIsApplied()
+		public void ASavedFilterChosenFromTheSavedFiltersIsApplied()
 		{
 			FilterList emmaOnly = new FilterList();
 			Filter title = new Filter();
@@ -184,7 +184,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void C5_ChoosingACollectionShowsOnlyItsItems()
+		public void ChoosingACollectionShowsOnlyItsItems()
 		{
 			int attic = -1;
 			using (DataObject add = new DataObject())
@@ -214,7 +214,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void C8_AnItemDraggedOntoANewFavouritesListIsKeptThereAndOpensFromIt()
+		public void AnItemDraggedOntoANewFavouritesListIsKeptThereAndOpensFromIt()
 		{
 			FavoritesListControl favorites = Pane<FavoritesListControl>(CollectionItemList2Control.Panes.Favorites);
 			ListBox items = FormDriver.Find<ListBox>(favorites, "itemListBox");
@@ -255,7 +255,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void C9_AToDoAddedInThePaneIsListedUntilItIsDone()
+		public void AToDoAddedInThePaneIsListedUntilItIsDone()
 		{
 			ToDoListControl toDos = Pane<ToDoListControl>(CollectionItemList2Control.Panes.ToDo);
 			ListView shown = FormDriver.Find<ListView>(toDos, "toDoListView");
@@ -282,7 +282,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B3_AColumnChosenFromTheHeadersAndTheAToZGroupSavedOnExitComeBackWhenTheListOpensAgain()
+		public void AColumnChosenFromTheHeadersAndTheAToZGroupSavedOnExitComeBackWhenTheListOpensAgain()
 		{
 			// The list keeps its layout and filters in the personal settings folder: other tests
 			// get those files back as they were.
@@ -327,7 +327,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B8_RemoveAllRemovesTheItemsOfTheCurrentViewOnly()
+		public void RemoveAllRemovesTheItemsOfTheCurrentViewOnly()
 		{
 			FormDriver.Click(list, "filterCDButton");
 
@@ -350,7 +350,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void B9_ReplaceSetsTheFieldOnEveryItemOfTheCurrentView()
+		public void ReplaceSetsTheFieldOnEveryItemOfTheCurrentView()
 		{
 			FormDriver.Click(list, "filterCDButton");
 
@@ -379,7 +379,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void C11_TheTasksPaneGivesAnOverviewOfTheSelectedItem()
+		public void TheTasksPaneGivesAnOverviewOfTheSelectedItem()
 		{
 			CollectionItemTaskControl tasks = Pane<CollectionItemTaskControl>(CollectionItemList2Control.Panes.Tasks);
 			Control overview = FormDriver.Find<Control>(tasks, "overviewPanel");
