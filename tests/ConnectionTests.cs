@@ -17,7 +17,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void A3_OnANewMachineTheConnectionDialogSavesAnAlternativeServerThatTheNextStartReads()
+		public void OnANewMachineTheConnectionDialogSavesAnAlternativeServerThatTheNextStartReads()
 		{
 			// The connection file is machine-wide: it is put back as it was, and so is the global connection.
 			string connectionFile = Helper.GetCommonSettingsFolder() + "\\DatabaseConfig.xml";

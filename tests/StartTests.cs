@@ -67,7 +67,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void A12_A14_TheMainWindowOpensOnAFreshDatabaseAndAnItemAddedThroughNewIsListedAfterARestart()
+		public void TheMainWindowOpensOnAFreshDatabaseAndAnItemAddedThroughNewIsListedAfterARestart()
 		{
 			// File > New: the media type is picked, the editor gets a title and is saved and closed.
 			Func<Form, DialogResult?> answer = dialog =>
@@ -114,7 +114,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void A15_WhileTheAToZBarFiltersTheListTheStatusBarSaysSoAndItsClickShowsTheFilters()
+		public void WhileTheAToZBarFiltersTheListTheStatusBarSaysSoAndItsClickShowsTheFilters()
 		{
 			ItemTests.NewItem(Media.MediaTypes.PRINT, "Dune");
 			ItemTests.NewItem(Media.MediaTypes.MUSIC, "Emma");
@@ -140,7 +140,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void A7_APersonalCollectionChosenInTheWelcomeWizardIsKeptWhenTheProgramCloses()
+		public void APersonalCollectionChosenInTheWelcomeWizardIsKeptWhenTheProgramCloses()
 		{
 			StringList errors = new StringList();
 			DataObject.OpenQuery("UPDATE Setting SET IsDbInitialized = 0", ref errors);
@@ -172,7 +172,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void A16_A17_A18_TheSummaryViewCountsTheCatalogueAndItsToDoLinkOpensTheListWithTheToDoPane()
+		public void TheSummaryViewCountsTheCatalogueAndItsToDoLinkOpensTheListWithTheToDoPane()
 		{
 			int dune = ItemTests.NewItem(Media.MediaTypes.PRINT, "Dune");
 			new KeywordLink(dune, KeywordLink.Types.CollectionItem, "desert").Dispose();
@@ -212,7 +212,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void A10_AMemberWhoLogsOnAtTheStartIsRefusedTheNewCommandTheirRoleLacks()
+		public void AMemberWhoLogsOnAtTheStartIsRefusedTheNewCommandTheirRoleLacks()
 		{
 			int roleID, userID;
 			StringList errors = new StringList();
@@ -272,7 +272,7 @@ namespace LE.Tests
 		/// Welsatro button does (an opener of that name first on PATH records what it was given).
 		/// </summary>
 		[Fact]
-		public void A19_HelpWelsatroOpensTheCommunityPortal()
+		public void HelpWelsatroOpensTheCommunityPortal()
 		{
 			string folder = Path.Combine(Path.GetTempPath(), "le-opener-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
@@ -297,7 +297,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void A5_A13_AProgramOlderThanItsDatabaseOffersTheUpdateAtTheStartAndTheWeeklyCheckShowsTheUpdateBanner()
+		public void AProgramOlderThanItsDatabaseOffersTheUpdateAtTheStartAndTheWeeklyCheckShowsTheUpdateBanner()
 		{
 			// The database says it was last brought up to date by the next version of the program.
 			StringList errors = new StringList();
