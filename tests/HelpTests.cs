@@ -40,7 +40,7 @@ namespace LE.Tests
 		/// xdg-open, which finds xchm as the viewer of the file type; a dialog's Help button opens its topic.
 		/// </summary>
 		[Fact]
-		public void K1_TheHelpContentsAndADialogsHelpButtonOpenTheHelpFileInTheViewer()
+		public void TheHelpContentsAndADialogsHelpButtonOpenTheHelpFileInTheViewer()
 		{
 			string opened = Recorder(folder, "xchm");
 			using (Welcome2Form welcome = new Welcome2Form())
@@ -63,7 +63,7 @@ namespace LE.Tests
 		/// The link to the video tutorials (as Help > Video Tutorials) hands the address to the desktop's opener.
 		/// </summary>
 		[Fact]
-		public void K2_ALinkToTheProductSiteIsHandedToTheDesktopsOpener()
+		public void ALinkToTheProductSiteIsHandedToTheDesktopsOpener()
 		{
 			string opener = Recorder(folder, "xdg-open");
 			using (Welcome2Form welcome = new Welcome2Form())
@@ -78,7 +78,7 @@ namespace LE.Tests
 		/// Help > Support: the e-mail link hands a new message to the support address to the desktop's opener.
 		/// </summary>
 		[Fact]
-		public void K4_TheSupportEmailLinkIsHandedToTheDesktopsOpener()
+		public void TheSupportEmailLinkIsHandedToTheDesktopsOpener()
 		{
 			string opener = Recorder(folder, "xdg-open");
 			using (SupportForm support = new SupportForm())

@@ -23,7 +23,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void E8_LettersShowsTheLoanReminderAndItsPrintButtonPrintsIt()
+		public void LettersShowsTheLoanReminderAndItsPrintButtonPrintsIt()
 		{
 			int userID = NewMember("Ada", "Reader");
 			int itemID = ReportTests.AddBook("Moby-Dick", "MD-1851");
@@ -39,7 +39,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void F8_LettersShowsTheAccountStatementAndItsPrintButtonPrintsIt()
+		public void LettersShowsTheAccountStatementAndItsPrintButtonPrintsIt()
 		{
 			int userID = NewMember("Ben", "Borrower");
 

@@ -91,7 +91,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void G1_FilePrintSendsTheListToThePrinter()
+		public void FilePrintSendsTheListToThePrinter()
 		{
 			ReportTests.AddBook("Kindred", "OB-1979");
 			string[] before = printer.Jobs();
@@ -118,7 +118,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void G2_FilePrintPreviewShowsTheListInTheViewer()
+		public void FilePrintPreviewShowsTheListInTheViewer()
 		{
 			ReportTests.AddBook("Kindred", "OB-1979");
 			string pages = null;
@@ -141,7 +141,7 @@ namespace LE.Tests
 		/// label template and chosen, and the labels of the list are shown.
 		/// </summary>
 		[Fact]
-		public void G4_PrintLabelsWithoutALayoutMakesOneWithTheLabelWizard()
+		public void PrintLabelsWithoutALayoutMakesOneWithTheLabelWizard()
 		{
 			ReportTests.AddBook("Dawn", "OB-1987");
 			int oldLabel = Setting.User.SelectedPrintLabel;
@@ -187,7 +187,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void G5_EditReportsListsTheStoredReports()
+		public void EditReportsListsTheStoredReports()
 		{
 			Assert.True(Helper.IsPrinterInstalled());
 			using (ReportListForm form = new ReportListForm(Setting.GlobalMediaType))
@@ -203,7 +203,7 @@ namespace LE.Tests
 		/// does, and saves the report, which the list then shows.
 		/// </summary>
 		[Fact]
-		public void G6_TheCustomReportWizardChecksThePreviewsAndSavesItsQuery()
+		public void TheCustomReportWizardChecksThePreviewsAndSavesItsQuery()
 		{
 			ReportTests.AddBook("Wild Seed", "OB-1980");
 			string rows = null;
@@ -239,7 +239,7 @@ namespace LE.Tests
 		}
 
 		[Fact]
-		public void G9_RemoveTakesTheReportOutOfTheLibrary()
+		public void RemoveTakesTheReportOutOfTheLibrary()
 		{
 			using (ReportListForm form = new ReportListForm(new Media("ALL")))
 			using (new FormDriver(FormDriver.Answer(DialogResult.Yes)))
@@ -260,7 +260,7 @@ namespace LE.Tests
 		[Theory]
 		[InlineData(Media.MediaTypes.PRINT, "printDetailsPageForPrintItemCheckBox")]
 		[InlineData(Media.MediaTypes.MOVIE, "movieDetailsPageForMovieItemCheckBox")]
-		public void G10_TheEditorsPrintCommandPrintsTheDetailsPage(string media, string detailsPage)
+		public void TheEditorsPrintCommandPrintsTheDetailsPage(string media, string detailsPage)
 		{
 			int id = ItemTests.NewItem(media, "Parable of the Talents");
 			string[] before = printer.Jobs();
