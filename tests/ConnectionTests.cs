@@ -22,23 +22,23 @@ namespace LE.Tests
 			// The connection file is machine-wide: it is put back as it was, and so is the global connection.
 			string connectionFile = Helper.GetCommonSettingsFolder() + "\\DatabaseConfig.xml";
 			byte[] oldConnectionFile = File.Exists(connectionFile) ? File.ReadAllBytes(connectionFile) : null;
-			DatabaseConfig test = Setting.Database;
+			DatabaseConfig testConnection = Setting.Database;
 			try
 			{
 				// A new machine: no connection file, so the global connection holds the defaults.
 				File.Delete(connectionFile);
 				database.SetValue(null, null);
-				Assert.NotEqual(test.Server, Setting.Database.Server);
+				Assert.NotEqual(testConnection.Server, Setting.Database.Server);
 
 				StringList errors = new StringList();
 				using (new FormDriver(dialog =>
 				{
 					FormDriver.Set<RadioButton>(dialog, "connectToCustomRadioButton", radio => radio.Checked = true);
 					FormDriver.Click(dialog, "nextButton");
-					FormDriver.Find<ComboBox>(dialog, "serverComboBox").Text = test.Server;
+					FormDriver.Find<ComboBox>(dialog, "serverComboBox").Text = testConnection.Server;
 					FormDriver.Set<RadioButton>(dialog, "SQLAuthenticationRadioButton", radio => radio.Checked = true);
-					FormDriver.Type(dialog, "usernameTextBox", test.UserName);
-					FormDriver.Type(dialog, "passwordTextBox", test.Password);
+					FormDriver.Type(dialog, "usernameTextBox", testConnection.UserName);
+					FormDriver.Type(dialog, "passwordTextBox", testConnection.Password);
 					FormDriver.Click(dialog, "nextButton");
 				}))
 				using (DatabaseConnectionForm form = new DatabaseConnectionForm(ref errors))
@@ -48,7 +48,7 @@ namespace LE.Tests
 				// The next start reads the file into the global connection, which reaches the test database.
 				database.SetValue(null, null);
 				Assert.True(DatabaseConfig.DoesConnectionFileExist());
-				Assert.Equal(test.Server, Setting.Database.Server);
+				Assert.Equal(testConnection.Server, Setting.Database.Server);
 				Assert.False(Setting.Database.UseWindowsAuthentication);
 				Assert.True(Setting.Database.TestDbConnection(ref errors), errors.Text);
 				DataTable setting = DataObject.OpenQuery("SELECT MajorVersion FROM Setting", ref errors);
@@ -57,7 +57,7 @@ namespace LE.Tests
 			}
 			finally
 			{
-				database.SetValue(null, test);
+				database.SetValue(null, testConnection);
 				if (oldConnectionFile != null)
 					File.WriteAllBytes(connectionFile, oldConnectionFile);
 				else

@@ -89,8 +89,7 @@ namespace LE.Tests
 		[Fact]
 		public void TheAToZBarShowsOneGroupOfTitlesAndClearingTheFiltersShowsAllAgain()
 		{
-			Button cd = FormDriver.Find<Button>(list, "filterCDButton");
-			cd.PerformClick();
+			FormDriver.Find<Button>(list, "filterCDButton").PerformClick();
 
 			Assert.Equal(new[] { dune, duneMessiah }, ItemTests.IDs(list).OrderBy(id => id));
 			Assert.True(list.CollectionView.IsFiltered);
