@@ -405,10 +405,10 @@ namespace LE.Tests
 				Assert.Equal(0, driver.Pending);
 			}
 
-			using (CollectionItemCopyList list = new CollectionItemCopyList(id))
+			using (CollectionItemCopyList copyList = new CollectionItemCopyList(id))
 			{
-				Assert.Equal(1, list.Count);
-				int copy = list.GetFieldAsInt(0, "ID");
+				Assert.Equal(1, copyList.Count);
+				int copy = copyList.GetFieldAsInt(0, "ID");
 				Assert.True(CollectionItem.IsCopy(copy));
 				Assert.Equal("Playtime", ItemTests.Title(copy));
 			}
