@@ -23,7 +23,7 @@ namespace LE.Tests
 
 		/// <summary>
 		/// Adds an entry through the list's add command, typing name into the detail form's box, renames
-		/// it through Edit, and removes it with Yes to the query. Returns the entry's ID.
+		/// it through Edit, and removes it with Yes to the query.
 		/// </summary>
 		private static void AddEditRemove(Form list, Action add, string box, Func<int> selectedID, Func<int, string> nameOf, Func<int, bool> isListed)
 		{
