@@ -2931,7 +2931,7 @@ namespace LE
 				return "";
 
 			string Key =
-				"ENCRYPTION_KEY_PLACEHOLDER".ToString();
+				"ENCRYPTION_KEY_PLACEHOLDER";
 
 			//Encrypt the message with AES using this key
 			RijndaelManaged rm = new RijndaelManaged();
@@ -2977,7 +2977,7 @@ namespace LE
 				if (InputText == string.Empty)
 					return "";
 
-				string Key = "ENCRYPTION_KEY_PLACEHOLDER".ToString();
+				string Key = "ENCRYPTION_KEY_PLACEHOLDER";
 
 				RijndaelManaged rm = new RijndaelManaged();
 
