@@ -60,7 +60,7 @@ namespace LE {
                 if (response != null && response.OperationRequest.Errors != null)
                     webSearch.ListOfErrors.Add(response.OperationRequest.Errors[0].Message);
                 else
-                    webSearch.ListOfErrors.Add("General Error: " + exc.Message.ToString());
+                    webSearch.ListOfErrors.Add("General Error: " + exc.Message);
                 return;
             }
             // An empty page also ends the paging, because it returns before the recursion below.
@@ -132,7 +132,7 @@ namespace LE {
                 return itemSearch;
             } catch (Exception exc) {
                 webSearch.ListOfErrors.Add(this.NameOfSource + ":");
-                webSearch.ListOfErrors.Add("General Error: " + exc.Message.ToString());
+                webSearch.ListOfErrors.Add("General Error: " + exc.Message);
                 return null;
             }
         }
@@ -224,7 +224,7 @@ namespace LE {
                     webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(sErr2);
                 }
                 else {
-                    String sErr2 = "General Error: " + exc.Message.ToString();
+                    String sErr2 = "General Error: " + exc.Message;
                     webSearch.ListOfErrors.Add(sErr2);
                     webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(sErr2);
                 }
@@ -290,7 +290,7 @@ namespace LE {
                 return itemLookup;
             } catch (Exception exc) {
                 String sErr1 = this.NameOfSource + ":";
-                String sErr2 = "General Error: " + exc.Message.ToString();
+                String sErr2 = "General Error: " + exc.Message;
                 webSearch.ListOfErrors.Add(sErr1);
                 webSearch.ListOfErrors.Add(sErr2);
                 webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(sErr1);

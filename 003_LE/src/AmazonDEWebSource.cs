@@ -84,7 +84,7 @@ namespace LE
                 if (itemSearchResponse != null && itemSearchResponse.OperationRequest.Errors != null)
                     webSearch.ListOfErrors.Add(itemSearchResponse.OperationRequest.Errors[0].Message);
                 else
-                    webSearch.ListOfErrors.Add("General Error: " + exc.Message.ToString());
+                    webSearch.ListOfErrors.Add("General Error: " + exc.Message);
 
                 // A failed page also ends paging, because the recursive call below is never
                 // reached.
@@ -196,7 +196,7 @@ namespace LE
                 // Builder errors go to the general error list only; the null returned is then
                 // passed to the service call by the caller.
                 webSearch.ListOfErrors.Add(NameOfSource + ":");
-                webSearch.ListOfErrors.Add("General Error: " + e.Message.ToString());
+                webSearch.ListOfErrors.Add("General Error: " + e.Message);
                 return null;
             }
         }
@@ -340,7 +340,7 @@ namespace LE
                 }
                 else
                 {
-                    s = "General Error: " + exc.Message.ToString();
+                    s = "General Error: " + exc.Message;
                     webSearch.ListOfErrors.Add(s);
                     webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(s);
                 }
@@ -431,7 +431,7 @@ namespace LE
             catch (Exception e)
             {
                 string s = NameOfSource + ":";
-                string s1 = "General Error: " + e.Message.ToString();
+                string s1 = "General Error: " + e.Message;
 
                 webSearch.ListOfErrors.Add(s);
                 webSearch.ListOfErrors.Add(s1);

@@ -63,7 +63,7 @@ namespace LE
         if (response != null && response.OperationRequest.Errors != null)
           webSearch.ListOfErrors.Add(response.OperationRequest.Errors[0].Message);
         else
-          webSearch.ListOfErrors.Add("General Error: " + e.Message.ToString());
+          webSearch.ListOfErrors.Add("General Error: " + e.Message);
         return;
       }
       // An empty page ends the recursion without any error.
@@ -147,7 +147,7 @@ namespace LE
       catch (Exception e)
       {
         webSearch.ListOfErrors.Add(NameOfSource + ":");
-        webSearch.ListOfErrors.Add("General Error: " + e.Message.ToString());
+        webSearch.ListOfErrors.Add("General Error: " + e.Message);
         return null;
       }
     }
@@ -240,7 +240,7 @@ namespace LE
         }
         else
         {
-          string errorMessage = "General Error: " + e.Message.ToString();
+          string errorMessage = "General Error: " + e.Message;
           webSearch.ListOfErrors.Add(errorMessage);
           webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(errorMessage);
         }
@@ -311,7 +311,7 @@ namespace LE
       catch (Exception e)
       {
         string errorHeader = NameOfSource + ":";
-        string errorMessage = "General Error: " + e.Message.ToString();
+        string errorMessage = "General Error: " + e.Message;
         webSearch.ListOfErrors.Add(errorHeader);
         webSearch.ListOfErrors.Add(errorMessage);
         webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(errorHeader);

@@ -95,7 +95,7 @@ namespace LE
                 if (result != null && result.OperationRequest.Errors != null)
                     webSearch.ListOfErrors.Add(result.OperationRequest.Errors[0].Message);
                 else
-                    webSearch.ListOfErrors.Add("General Error: " + exception.Message.ToString());
+                    webSearch.ListOfErrors.Add("General Error: " + exception.Message);
 
                 // Returning here also skips the recursion below, so any failure ends the paging.
                 return;
@@ -208,7 +208,7 @@ namespace LE
                 // After the error lines are recorded, the caller still goes on to call the service
                 // with the null that is returned.
                 webSearch.ListOfErrors.Add(this.NameOfSource + ":");
-                webSearch.ListOfErrors.Add("General Error: " + ex.Message.ToString());
+                webSearch.ListOfErrors.Add("General Error: " + ex.Message);
                 return null;
             }
         }
@@ -341,7 +341,7 @@ namespace LE
                 }
                 else
                 {
-                    tempString = "General Error: " + exception.Message.ToString();
+                    tempString = "General Error: " + exception.Message;
                     webSearch.ListOfErrors.Add(tempString);
                     webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(tempString);
                 }
@@ -423,7 +423,7 @@ namespace LE
             {
                 // Reported in both lists, the same as a failed call in SearchForItemDetails.
                 string tempString = this.NameOfSource + ":";
-                string tempString2 = "General Error: " + ex.Message.ToString();
+                string tempString2 = "General Error: " + ex.Message;
                 webSearch.ListOfErrors.Add(tempString);
                 webSearch.ListOfErrors.Add(tempString2);
                 webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(tempString);

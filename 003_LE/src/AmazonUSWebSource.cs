@@ -80,7 +80,7 @@ namespace LE
 				// When the service answered with its own error list, its first message is shown
 				// instead of the exception text.
 				if (itemSearchResponse != null && itemSearchResponse.OperationRequest.Errors != null) webSearch.ListOfErrors.Add(itemSearchResponse.OperationRequest.Errors[0].Message);
-				else webSearch.ListOfErrors.Add("General Error: " + exp.Message.ToString());
+				else webSearch.ListOfErrors.Add("General Error: " + exp.Message);
 				return;
 			}
 			
@@ -178,7 +178,7 @@ namespace LE
 			catch (Exception exp)
 			{
 				webSearch.ListOfErrors.Add(NameOfSource + ":");
-				webSearch.ListOfErrors.Add("General Error: " + exp.Message.ToString());
+				webSearch.ListOfErrors.Add("General Error: " + exp.Message);
 				return null;
 			}
 		}
@@ -306,7 +306,7 @@ namespace LE
 				}
 				else
 				{
-					string textError = "General Error: " + exp.Message.ToString();
+					string textError = "General Error: " + exp.Message;
 					webSearch.ListOfErrors.Add(textError);
 					webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(textError);
 				}
@@ -392,7 +392,7 @@ namespace LE
 				// Build failures are recorded in both error lists, in the same way as lookup
 				// failures.
 				string nameOfSource  = NameOfSource + ":";
-				string textError     = "General Error: " + exp.Message.ToString();
+				string textError     = "General Error: " + exp.Message;
 				webSearch.ListOfErrors.Add(nameOfSource);
 				webSearch.ListOfErrors.Add(textError);
 				webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(nameOfSource);

@@ -1001,7 +1001,7 @@ namespace LE
             {
                 // The error is shown in a dialog and the method still returns true, with the list
                 // holding whatever was added before the failure.
-                UI.ShowMessageDialog(ex.Message.ToString());
+                UI.ShowMessageDialog(ex.Message);
             }
             return true;
         }

@@ -380,7 +380,7 @@ namespace LE
 			}
 			catch (Exception exception)
 			{
-				listOfErrors.Add(exception.Message.ToString());
+				listOfErrors.Add(exception.Message);
 				return null;
 			}
 			finally

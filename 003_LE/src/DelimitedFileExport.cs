@@ -344,7 +344,7 @@ namespace LE
                 // Any failure, whether opening the file, converting a value or reading the
                 // database, ends the export with its message. Lines written so far stay in the
                 // file, because the using block still closes the writer.
-                listOfErrors.Add(ex.Message.ToString());
+                listOfErrors.Add(ex.Message);
                 isExporting = false;
                 return false;
             }

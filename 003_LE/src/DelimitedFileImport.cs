@@ -347,7 +347,7 @@ DateTimeFormat=@DATE";
             }
             catch(Exception ex)
             {
-                listOfErrors.Add(ex.Message.ToString());
+                listOfErrors.Add(ex.Message);
                 return false;
             }
         }

@@ -607,7 +607,7 @@ namespace LE
 			}
 			catch( Exception e )
 			{
-				UI.ShowErrorDialog( ERROR_FAILEDTOADDCONTROL + "\r\n" + e.Message.ToString() );
+				UI.ShowErrorDialog( ERROR_FAILEDTOADDCONTROL + "\r\n" + e.Message );
 			}
 		}
 

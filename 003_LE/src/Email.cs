@@ -105,8 +105,8 @@ namespace LE
             {
                 // Example: when a send fails with an inner exception, the entry reads as the outer
                 // message, a line break, and then the inner message.
-                string innerMessage = ex.InnerException != null ? ex.InnerException.Message.ToString() : string.Empty;
-                errorList.Add(ex.Message.ToString() + Environment.NewLine + innerMessage);
+                string innerMessage = ex.InnerException != null ? ex.InnerException.Message : string.Empty;
+                errorList.Add(ex.Message + Environment.NewLine + innerMessage);
                 return false;
             }
             finally

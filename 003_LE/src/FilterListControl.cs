@@ -1135,7 +1135,7 @@ namespace LE
 						if(listOfFilters[i].DataType == Constants.DATATYPE_DATE)
 							newSubFilter.Value1 = Convert.ToInt32(listOfFilters[i].Value);
 						if(listOfFilters[i].DataType == Constants.DATATYPE_BOOL)
-							if(listOfFilters[i].Value.ToString() == "Yes".ToString())
+							if(listOfFilters[i].Value.ToString() == "Yes")
 								newSubFilter.Value1 = true;
 						else
 								newSubFilter.Value1 = false;

@@ -949,7 +949,7 @@ namespace LE
 			}
 			catch (Exception exception)
 			{
-				listOfErrors.Add(ERROR_REPORTFAILED + "\r\n\r\n" + exception.Message.ToString());
+				listOfErrors.Add(ERROR_REPORTFAILED + "\r\n\r\n" + exception.Message);
 				return false;
 			}
 		}
@@ -1505,7 +1505,7 @@ namespace LE
 				}
 				catch (Exception exception)
 				{
-					listOfErrors.Add(exception.Message.ToString());
+					listOfErrors.Add(exception.Message);
 					return false;
 				}
 				finally

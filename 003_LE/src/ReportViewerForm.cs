@@ -250,7 +250,7 @@ namespace LE
 			}
 			catch (Exception e)
 			{
-				errorList.Add(e.Message.ToString());
+				errorList.Add(e.Message);
 				return false;
 			}
 			finally
@@ -276,7 +276,7 @@ namespace LE
 			}
 			catch (Exception e)
 			{
-				errorList.Add(e.Message.ToString());
+				errorList.Add(e.Message);
 				return false;
 			}
 			finally
@@ -302,7 +302,7 @@ namespace LE
 			}
 			catch (Exception e)
 			{
-				errorList.Add(e.Message.ToString());
+				errorList.Add(e.Message);
 				return false;
 			}
 			finally
@@ -330,7 +330,7 @@ namespace LE
 			}
 			catch (Exception e)
 			{
-				errorList.Add(e.Message.ToString());
+				errorList.Add(e.Message);
 				return false;
 			}
 			finally
@@ -355,7 +355,7 @@ namespace LE
 			}
 			catch (Exception e)
 			{
-				errorList.Add(e.Message.ToString());
+				errorList.Add(e.Message);
 				return false;
 			}
 			finally
@@ -380,7 +380,7 @@ namespace LE
 			}
 			catch (Exception e)
 			{
-				errorList.Add(e.Message.ToString());
+				errorList.Add(e.Message);
 				return false;
 			}
 			finally
@@ -406,7 +406,7 @@ namespace LE
 			}
 			catch (Exception e)
 			{
-				errorList.Add(e.Message.ToString());
+				errorList.Add(e.Message);
 				return false;
 			}
 			finally
@@ -432,7 +432,7 @@ namespace LE
 			}
 			catch (Exception e)
 			{
-				errorList.Add(e.Message.ToString());
+				errorList.Add(e.Message);
 				return false;
 			}
 			finally

@@ -198,7 +198,7 @@ namespace LE
                 if (Resultset != null && Resultset.ErrorMessage != null)
                     webSearch.ListOfErrors.Add(Resultset.ErrorMessage.ToString());
                 else
-                    webSearch.ListOfErrors.Add("General Error: " + exc.Message.ToString());
+                    webSearch.ListOfErrors.Add("General Error: " + exc.Message);
             }
         }
 
@@ -378,7 +378,7 @@ namespace LE
                 }
                 else
                 {
-                    errorText = "General Error: " + exc.Message.ToString();
+                    errorText = "General Error: " + exc.Message;
                     webSearch.ListOfErrors.Add(errorText);
                     webSearch.GetWebResultListForCurrentSearch().ListOfErrors.Add(errorText);
                 }
