@@ -338,7 +338,8 @@ namespace LE.Tests
 				using (CategoryScheme scheme = new CategoryScheme(print))
 					Assert.False(scheme.GetFieldAsBool("SortCodesAsNumbers"));
 
-				Query("DELETE FROM Category");
+				// A lettered code of another media type's scheme does not stop this one.
+				Query("UPDATE Category SET MediaTypeID = (SELECT ID FROM Media WHERE Name = 'MUSIC')");
 				Assert.Single(sortAsNumbers());
 				using (CategoryScheme scheme = new CategoryScheme(print))
 					Assert.True(scheme.GetFieldAsBool("SortCodesAsNumbers"));

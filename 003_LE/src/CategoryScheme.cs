@@ -71,13 +71,12 @@ namespace LE
 
             try
             {
-                d.AddParameter("@Result", -1, ParameterDirection.Output);
+                // Only the categories of this scheme's media type are counted.
+                d.AddParameter("@MediaTypeID", mediaIDOfObject);
+                d.OpenSQLCommand("query", SQL_COUNTOFALPHANUMCODES, string.Empty);
+                int result = d.GetFieldAsInt("Count");
 
-                int result = 0;
-                d.Open("Category_DoesCodeFieldContainAlphaNum", ref result);
-
-                // A result of 0 means no alphanumeric codes; any other value, including the seeded
-                // -1, gives true.
+                // A result of 0 means no alphanumeric codes; any other value gives true.
                 if (result == 0)
                     return false;
 
@@ -141,6 +140,7 @@ namespace LE
 		}
 		#endregion
 		#region text constants
+		private const string SQL_COUNTOFALPHANUMCODES = " SELECT Count(ID) AS Count FROM Category WHERE MediaTypeID = @MediaTypeID AND Code LIKE '%[^0-9.]%'";
 		private const string ERROR_CANTCHANESORT = "You cannot choose to sort the code field numerically.\nThis is because there are items in this list with alphanumeric characters.";
 		#endregion
 	}
