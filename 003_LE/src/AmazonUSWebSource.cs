@@ -512,13 +512,13 @@ namespace LE
 						List<string> listOfNames = new List<string>();
 						
 						LE.AmazonCA.BrowseNode[] arrayOfAncestors = nodeItem.Ancestors;
-						for (int indexAncestor = 0; indexAncestor < arrayOfAncestors.Length; indexAncestor++)
+						for (int indexAncestor = 0; arrayOfAncestors != null && indexAncestor < arrayOfAncestors.Length; indexAncestor++)
 						{
 							LE.AmazonCA.BrowseNode node = arrayOfAncestors[indexAncestor];
 							for (int index = 0; node != null && index <= 2; index++)
 							{
 								if (node.Name != TEXT_SUBJECTS) listOfNames.Add(node.Name);
-								if (node.Ancestors != null) node = node.Ancestors[0];
+								node = node.Ancestors != null ? node.Ancestors[0] : null;
 							}
 						}
 						listOfNames.Reverse();
@@ -625,13 +625,13 @@ namespace LE
 						List<string> listOfNames = new List<string>();
 						
 						LE.AmazonCA.BrowseNode[] arrayOfAncestors = nodeItem.Ancestors;
-						for (int indexAncestor = 0; indexAncestor < arrayOfAncestors.Length; indexAncestor++)
+						for (int indexAncestor = 0; arrayOfAncestors != null && indexAncestor < arrayOfAncestors.Length; indexAncestor++)
 						{
 							LE.AmazonCA.BrowseNode node = arrayOfAncestors[indexAncestor];
 							for (int index = 0; node != null && index <= 2; index++)
 							{
 								if (node.Name != TEXT_GENRES && node.Name != TEXT_CATALOGNAMEFORDVD) listOfNames.Add(node.Name);
-								if (node.Ancestors != null) node = node.Ancestors[0];
+								node = node.Ancestors != null ? node.Ancestors[0] : null;
 							}
 						}
 						listOfNames.Reverse();
@@ -685,7 +685,7 @@ namespace LE
 						List<string> listOfNames = new List<string>();
 						
 						LE.AmazonCA.BrowseNode[] arrayOfAncestors = nodeItem.Ancestors;
-						for (int indexAncestor = 0; indexAncestor < arrayOfAncestors.Length; indexAncestor++)
+						for (int indexAncestor = 0; arrayOfAncestors != null && indexAncestor < arrayOfAncestors.Length; indexAncestor++)
 						{
 							LE.AmazonCA.BrowseNode node = arrayOfAncestors[indexAncestor];
 							for (int index = 0; node != null && index <= 2; index++)
@@ -693,7 +693,7 @@ namespace LE
 								// The music walk leaves the genre, music catalogue and style names
 								// out of each path.
 								if (node.Name != TEXT_GENRES && node.Name != TEXT_CATALOGNAMEFORMUSIC && node.Name != TEXT_STYLESCATEGORY) listOfNames.Add(node.Name);
-								if (node.Ancestors != null) node = node.Ancestors[0];
+								node = node.Ancestors != null ? node.Ancestors[0] : null;
 							}
 						}
 						listOfNames.Reverse();
