@@ -558,7 +558,7 @@ namespace LE
                     foreach (LE.AmazonCA.BrowseNode browseNode in browseNodes)
                     {
                         List<string> catList = new List<string>();
-                        LE.AmazonCA.BrowseNode[] ancestorArray = browseNode.Ancestors;
+                        LE.AmazonCA.BrowseNode[] ancestorArray = browseNode.Ancestors ?? new LE.AmazonCA.BrowseNode[0];
                         
                         foreach (LE.AmazonCA.BrowseNode ancestorNode in ancestorArray)
                         {
@@ -571,8 +571,7 @@ namespace LE
                                     catList.Add( parentNode.Name );
                                 }
 
-                                if ( parentNode.Ancestors != null )
-                                    parentNode = parentNode.Ancestors[0];
+                                parentNode = parentNode.Ancestors != null ? parentNode.Ancestors[0] : null;
                             }
                         }
                         
@@ -650,7 +649,7 @@ namespace LE
 
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("VIDEOASPECTRATIOID", item.ItemAttributes.AspectRatio);
                 // Each Format entry is stored as its own VIDEOSTANDARDID value.
-                if ( item.ItemAttributes.Format.Length > 0 )
+                if ( item.ItemAttributes.Format != null && item.ItemAttributes.Format.Length > 0 )
                 {
                     foreach ( string format in item.ItemAttributes.Format )
                     {
@@ -661,7 +660,8 @@ namespace LE
                 // For movies FORMATID comes from ProductGroup, while print and music take it from
                 // Binding.
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("FORMATID", item.ItemAttributes.ProductGroup);
-                webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("RUNNINGTIME", item.ItemAttributes.RunningTime.Value.ToString());
+                if (item.ItemAttributes.RunningTime != null)
+                    webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("RUNNINGTIME", item.ItemAttributes.RunningTime.Value.ToString());
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("AGERATINGID", item.ItemAttributes.AudienceRating);
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("DATEOFPUBLICATION", item.ItemAttributes.ReleaseDate);
                 // For movies the studio is stored as the publisher.
@@ -695,7 +695,7 @@ namespace LE
                     foreach (LE.AmazonCA.BrowseNode browseNode in browseNodes)
                     {
                         List<string> catList = new List<string>();
-                        LE.AmazonCA.BrowseNode[] ancestorArray = browseNode.Ancestors;
+                        LE.AmazonCA.BrowseNode[] ancestorArray = browseNode.Ancestors ?? new LE.AmazonCA.BrowseNode[0];
                         
                         foreach (LE.AmazonCA.BrowseNode ancestorNode in ancestorArray)
                         {
@@ -711,8 +711,7 @@ namespace LE
                                     catList.Add( parentNode.Name );
                                 }
 
-                                if ( parentNode.Ancestors != null )
-                                    parentNode = parentNode.Ancestors[0];
+                                parentNode = parentNode.Ancestors != null ? parentNode.Ancestors[0] : null;
                             }
                         }
                         
@@ -782,7 +781,7 @@ namespace LE
                     foreach (LE.AmazonCA.BrowseNode browseNode in browseNodes)
                     {
                         List<string> catList = new List<string>();
-                        LE.AmazonCA.BrowseNode[] ancestorArray = browseNode.Ancestors;
+                        LE.AmazonCA.BrowseNode[] ancestorArray = browseNode.Ancestors ?? new LE.AmazonCA.BrowseNode[0];
                         
                         foreach (LE.AmazonCA.BrowseNode ancestorNode in ancestorArray)
                         {
@@ -797,8 +796,7 @@ namespace LE
                                     catList.Add( parentNode.Name );
                                 }
 
-                                if ( parentNode.Ancestors != null )
-                                    parentNode = parentNode.Ancestors[0];
+                                parentNode = parentNode.Ancestors != null ? parentNode.Ancestors[0] : null;
                             }
                         }
                         
@@ -810,7 +808,7 @@ namespace LE
                     }
                 }
 
-                if (item.Tracks.Length > 0)
+                if (item.Tracks != null && item.Tracks.Length > 0)
                 {
                     MusicBrainz musicBrainz = new MusicBrainz();
 
