@@ -124,6 +124,28 @@ namespace LE.Tests
 			}
 		}
 
+		[Theory]
+		[InlineData("Amazon(US)")]
+		[InlineData("Amazon(UK)")]
+		public void AStoreLookupKeepsEveryDetailOfItemsWithoutTracksFormatsOrDeepCategories(string store)
+		{
+			// The book's category sits under a top node, the film has no format or running time, and the
+			// album has no track listing and a top node as its category.
+			EnableSources(web, store);
+			WebResultList book = SearchAndImport(new Media("PRINT"), "codeTextBox", "014004311X", null, false);
+			Assert.Equal(new[] { "Mystery,Detective" }, book.GetValuesForField("AMAZONCATEGORY").Cast<string>());
+
+			WebResultList film = SearchAndImport(new Media("MOVIE"), "codeTextBox", "738099211075", null, false);
+			Assert.Equal(new[] { "", "Silent Screen Video", "Movies & TV,Comedy" },
+				new[] { "RUNNINGTIME", "PUBLISHERID", "AMAZONCATEGORY" }.Select(film.GetValueForField));
+			Assert.Single(film.Links);
+
+			WebResultList album = SearchAndImport(new Media("MUSIC"), "codeTextBox", "028946312056", null, false);
+			Assert.Equal("Music", album.GetValueForField("AMAZONCATEGORY"));
+			Assert.Empty(album.Tracks);
+			Assert.Single(album.Links);
+		}
+
 		[Fact]
 		public void AZ3950TitleSearchListsTheCatalogueRecordsThatHaveAnIsbn()
 		{

@@ -167,7 +167,7 @@ namespace WebHost
 			attributes.Add(item.Directors.Select(name => new XElement(Aws + "Director", name)));
 			attributes.Add(new XElement(Aws + "EAN", item.Type == "PRINT" ? item.Isbn13 : "0" + item.Upc));
 			if (item.Type == "MOVIE")
-				attributes.Add(new XElement(Aws + "Format", "Black & White"), new XElement(Aws + "Format", "NTSC"));
+				attributes.Add(item.Formats.Select(format => new XElement(Aws + "Format", format)));
 			if (item.Type == "PRINT")
 				attributes.Add(new XElement(Aws + "ISBN", item.Isbn));
 			attributes.Add(new XElement(Aws + "Label", item.Publisher));
@@ -191,7 +191,7 @@ namespace WebHost
 				attributes.Add(new XElement(Aws + "RegionCode", "1"));
 			if (item.Type != "PRINT")
 				attributes.Add(new XElement(Aws + "ReleaseDate", item.Date));
-			if (item.Type == "MOVIE")
+			if (item.Type == "MOVIE" && item.RunningTime > 0)
 				attributes.Add(new XElement(Aws + "RunningTime", new XAttribute("Units", "minutes"), item.RunningTime));
 			attributes.Add(new XElement(Aws + "Studio", item.Publisher));
 			attributes.Add(new XElement(Aws + "Title", item.Title));

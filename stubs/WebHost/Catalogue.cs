@@ -47,6 +47,9 @@ namespace WebHost
 		public string Date { get; set; }
 		public string Binding { get; set; }
 		public int Pages { get; set; }
+		/// <summary>A film's formats; none for a film whose store entry gives none.</summary>
+		public string[] Formats { get; set; } = { "Black & White", "NTSC" };
+		/// <summary>A film's minutes; 0 for a film whose store entry gives none.</summary>
 		public int RunningTime { get; set; }
 		public string Language { get; set; }
 		public decimal Price { get; set; }
