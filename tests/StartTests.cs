@@ -172,6 +172,35 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void AScreenNameTheWelcomeWizardCannotSaveIsShownAndAskedForAgain()
+		{
+			StringList errors = new StringList();
+			DataObject.OpenQuery("UPDATE Setting SET IsDbInitialized = 0", ref errors);
+			bool askedAgain = false;
+			using (FormDriver driver = Answering(dialog =>
+			{
+				if (!(dialog is WelcomeForm))
+					return DialogResult.OK;
+				foreach (string name in new[] { "", "Ann" })
+				{
+					FormDriver.Find<TextBox>(dialog, "nameTextBox").Text = name;
+					FormDriver.Click(dialog, "nextButton");
+					FormDriver.Click(dialog, "nextButton");
+					askedAgain = askedAgain || FormDriver.Find<Panel>(dialog, "welcomePanel").Visible;
+				}
+				return DialogResult.None;
+			}))
+			using (mainForm main = Start())
+			{
+				Assert.True(askedAgain);
+				Assert.Contains(driver.Seen, seen => seen.Contains("Login Name: Field cannot be blank."));
+				main.Close();
+			}
+			using (User user = new User(1))
+				Assert.Equal("Ann", user.GetFieldAsString("LoginName"));
+		}
+
+		[Fact]
 		public void TheSummaryViewCountsTheCatalogueAndItsToDoLinkOpensTheListWithTheToDoPane()
 		{
 			int dune = ItemTests.NewItem(Media.MediaTypes.PRINT, "Dune");

@@ -4,7 +4,7 @@
  * media-type combo is bound in Open, and its change handler stays off until binding is done.
  * Reaching the Finish page saves the settings and rebuilds previews on the UI thread, calling
  * Application.DoEvents so the window keeps repainting. The form then closes and the database is
- * marked as initialized.
+ * marked as initialized, unless a name could not be saved: then the Welcome page shows again.
  */
 using System;
 using System.ComponentModel;
@@ -77,7 +77,8 @@ namespace LE
 
         #region "	Attributes	"
         /// <summary>
-        /// NextPage only ever moves this forward, from Welcome to Profile and then to Finish.
+        /// NextPage only ever moves this forward, from Welcome to Profile and then to Finish;
+        /// ApplyCustomNames sets it back to Welcome when a name cannot be saved.
         /// </summary>
         private Pages currentPage = Pages.Welcome;
         /// <summary>
@@ -783,6 +784,12 @@ namespace LE
                 // Runs synchronously; if it throws, Close and SetDbInitialized are skipped, so
                 // first-run setup stays unmarked.
                 ApplySettings();
+                // A name that could not be saved has sent the wizard back to the Welcome page.
+                if (currentPage != Pages.Finish)
+                {
+                    ShowPage();
+                    return;
+                }
                 Application.DoEvents();
                 Close();
                 // Runs after Close, so the flag is set only once the settings have been applied
@@ -811,6 +818,7 @@ namespace LE
                 nextButton.Enabled = false;
                 Application.DoEvents();
                 ApplyCustomNames();
+                if (currentPage != Pages.Finish) return;
                 // Keeps each step visible for at least a second, even when the work finishes at
                 // once.
                 Thread.Sleep(1000);
@@ -841,7 +849,8 @@ namespace LE
         /// <summary>
         /// Writes the screen name and collection name to the records with key 1, then saves the
         /// profile, the shared-folder path and the media type in the settings. The chosen media
-        /// type is also used to save a collection view.
+        /// type is also used to save a collection view. A name that cannot be saved shows its errors
+        /// and sends the wizard back to the Welcome page, and nothing after it is saved.
         /// </summary>
         private void ApplyCustomNames()
         {
@@ -856,12 +865,22 @@ namespace LE
                 user.SetFieldValue("LoginName", this.nameTextBox.Text);
                 user.SetFieldValue("FirstName", this.nameTextBox.Text);
                 StringList errors = new StringList();
-                user.Save(ref errors);
+                if (!user.Save(ref errors))
+                {
+                    UI.ShowErrorDialog(errors.Text);
+                    currentPage = Pages.Welcome;
+                    return;
+                }
 
                 collection = new Collection(1);
                 collection.SetFieldValue("Name", this.collectionNameTextBox.Text);
                 errors = new StringList();
-                collection.Save(ref errors);
+                if (!collection.Save(ref errors))
+                {
+                    UI.ShowErrorDialog(errors.Text);
+                    currentPage = Pages.Welcome;
+                    return;
+                }
 
 
                 Setting.User.PathOfSharedFolder = Helper.GetCommonSettingsFolder();
