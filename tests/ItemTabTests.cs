@@ -167,11 +167,14 @@ namespace LE.Tests
 			{
 				Control artists = ItemTests.ShowField(form, "Artists");
 				Janus.Windows.GridEX.GridEX grid = FormDriver.Find<Janus.Windows.GridEX.GridEX>(artists, "artistListGrid");
-				// the first row dropped on the last
+				// the first row dropped below the last row, where it stays, then on the last
 				System.Drawing.Rectangle last = grid.GetRowDisplayRectangle(2, true);
-				System.Drawing.Point drop = grid.PointToScreen(new System.Drawing.Point(last.X + 10, last.Y + last.Height / 2));
-				ItemTests.Raise(grid, "OnDragDrop", new DragEventArgs(new System.Windows.Forms.DataObject(grid.GetRow(0).DataRow),
-					0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+				foreach (int y in new[] { last.Bottom + 2, last.Y + last.Height / 2 })
+				{
+					System.Drawing.Point drop = grid.PointToScreen(new System.Drawing.Point(last.X + 10, y));
+					ItemTests.Raise(grid, "OnDragDrop", new DragEventArgs(new System.Windows.Forms.DataObject(grid.GetRow(0).DataRow),
+						0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+				}
 			});
 
 			using (ArtistLinkList links = new ArtistLinkList(id, ArtistLink.ArtistTypes.CollectionItem))
