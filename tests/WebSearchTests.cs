@@ -127,6 +127,9 @@ namespace LE.Tests
 		[Theory]
 		[InlineData("Amazon(US)")]
 		[InlineData("Amazon(UK)")]
+		[InlineData("Amazon(Canada)")]
+		[InlineData("Amazon(Germany)")]
+		[InlineData("Amazon(France)")]
 		public void AStoreLookupKeepsEveryDetailOfItemsWithoutTracksFormatsOrDeepCategories(string store)
 		{
 			// The book's category sits under a top node, the film has no format or running time, and the

@@ -390,14 +390,13 @@ namespace LE {
                     BrowseNode[] nodeList = item.BrowseNodes.BrowseNode;
                     foreach (BrowseNode node in nodeList) {
                         List<String> sCategoryList = new List<String>();
-                        BrowseNode[] nodeListResult = node.Ancestors;
+                        BrowseNode[] nodeListResult = node.Ancestors ?? new BrowseNode[0];
                         foreach (BrowseNode nodeResult in nodeListResult) {
                             BrowseNode subjectNode = nodeResult;
                             for (int index = 0; subjectNode != null && index <= 2; index++) {
                                 if (subjectNode.Name != TEXT_SUBJECTS)
                                     sCategoryList.Add(subjectNode.Name);
-                                if (subjectNode.Ancestors != null)
-                                    subjectNode = subjectNode.Ancestors[0];
+                                subjectNode = subjectNode.Ancestors != null ? subjectNode.Ancestors[0] : null;
                             }
                         }
                         sCategoryList.Reverse();
@@ -475,7 +474,7 @@ namespace LE {
                     BrowseNode[] nodeList = item.BrowseNodes.BrowseNode;
                     foreach (BrowseNode node in nodeList) {
                         List<String> sCategoryList = new List<String>();
-                        BrowseNode[] nodeListResult = node.Ancestors;
+                        BrowseNode[] nodeListResult = node.Ancestors ?? new BrowseNode[0];
                         foreach (BrowseNode nodeResult in nodeListResult) {
                             BrowseNode subjectNode = nodeResult;
                             for (int index = 0; subjectNode != null && index <= 2; index++) {
@@ -483,8 +482,7 @@ namespace LE {
                                 // catalogue node, and only the stores categories exclude a path.
                                 if (subjectNode.Name != TEXT_GENRES && subjectNode.Name != TEXT_CATALOGNAMEFORDVD)
                                     sCategoryList.Add(subjectNode.Name);
-                                if (subjectNode.Ancestors != null)
-                                    subjectNode = subjectNode.Ancestors[0];
+                                subjectNode = subjectNode.Ancestors != null ? subjectNode.Ancestors[0] : null;
                             }
                         }
                         sCategoryList.Reverse();
@@ -530,7 +528,7 @@ namespace LE {
                     BrowseNode[] nodeList = item.BrowseNodes.BrowseNode;
                     foreach (BrowseNode node in nodeList) {
                         List<String> sCategoryList = new List<String>();
-                        BrowseNode[] nodeListResult = node.Ancestors;
+                        BrowseNode[] nodeListResult = node.Ancestors ?? new BrowseNode[0];
                         foreach (BrowseNode nodeResult in nodeListResult) {
                             BrowseNode subjectNode = nodeResult;
                             for (int index = 0; subjectNode != null && index <= 2; index++) {
@@ -538,8 +536,7 @@ namespace LE {
                                 // nodes before the same stores filter is applied.
                                 if (subjectNode.Name != TEXT_GENRES && subjectNode.Name != TEXT_CATALOGNAMEFORMUSIC && subjectNode.Name != TEXT_STYLESCATEGORY)
                                     sCategoryList.Add(subjectNode.Name);
-                                if (subjectNode.Ancestors != null)
-                                    subjectNode = subjectNode.Ancestors[0];
+                                subjectNode = subjectNode.Ancestors != null ? subjectNode.Ancestors[0] : null;
                             }
                         }
                         sCategoryList.Reverse();

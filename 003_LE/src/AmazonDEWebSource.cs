@@ -589,7 +589,7 @@ namespace LE
                         List<string> categoryList = new List<string>();
 
                         // A node's ancestors are walked to build the path above it.
-                        LE.AmazonCA.BrowseNode[] children = bn.Ancestors;
+                        LE.AmazonCA.BrowseNode[] children = bn.Ancestors ?? new LE.AmazonCA.BrowseNode[0];
 
                         foreach (LE.AmazonCA.BrowseNode bnc in children)
                         {
@@ -603,8 +603,7 @@ namespace LE
                                 // The subjects node is left out of the path.
                                 if (tempBn.Name != TEXT_SUBJECTS)
                                     categoryList.Add(tempBn.Name);
-                                if (tempBn.Ancestors != null)
-                                    tempBn = tempBn.Ancestors[0];
+                                tempBn = tempBn.Ancestors != null ? tempBn.Ancestors[0] : null;
                             }
                         }
                         // The list is collected from the node upward, so reversing it puts the
@@ -682,7 +681,7 @@ namespace LE
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("VIDEOASPECTRATIOID", item.ItemAttributes.AspectRatio);
 
                 // Each listed format is added as its own VIDEOSTANDARDID entry.
-                if (item.ItemAttributes.Format.Length > 0)
+                if (item.ItemAttributes.Format != null && item.ItemAttributes.Format.Length > 0)
                 {
                     foreach (string format in item.ItemAttributes.Format)
                     {
@@ -693,8 +692,8 @@ namespace LE
                 // For movies, FORMATID comes from the product group, not from the binding used for
                 // print and music.
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("FORMATID", item.ItemAttributes.ProductGroup);
-                // RunningTime is read as a value with no null check, unlike the dimensions above.
-                webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("RUNNINGTIME", item.ItemAttributes.RunningTime.Value.ToString());
+                if (item.ItemAttributes.RunningTime != null)
+                    webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("RUNNINGTIME", item.ItemAttributes.RunningTime.Value.ToString());
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("AGERATINGID", item.ItemAttributes.AudienceRating);
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("DATEOFPUBLICATION", item.ItemAttributes.ReleaseDate);
                 webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("PUBLISHERID", item.ItemAttributes.Studio);
@@ -731,7 +730,7 @@ namespace LE
                     {
                         List<string> categoryList = new List<string>();
 
-                        LE.AmazonCA.BrowseNode[] children = bn.Ancestors;
+                        LE.AmazonCA.BrowseNode[] children = bn.Ancestors ?? new LE.AmazonCA.BrowseNode[0];
 
                         foreach (LE.AmazonCA.BrowseNode bnc in children)
                         {
@@ -743,8 +742,7 @@ namespace LE
                                 // instead of the subjects node.
                                 if (tempBn.Name != TEXT_GENRES && tempBn.Name != TEXT_CATALOGNAMEFORDVD)
                                     categoryList.Add(tempBn.Name);
-                                if (tempBn.Ancestors != null)
-                                    tempBn = tempBn.Ancestors[0];
+                                tempBn = tempBn.Ancestors != null ? tempBn.Ancestors[0] : null;
                             }
                         }
                         categoryList.Reverse();
@@ -819,7 +817,7 @@ namespace LE
                     {
                         List<string> categoryList = new List<string>();
 
-                        LE.AmazonCA.BrowseNode[] children = bn.Ancestors;
+                        LE.AmazonCA.BrowseNode[] children = bn.Ancestors ?? new LE.AmazonCA.BrowseNode[0];
 
                         foreach (LE.AmazonCA.BrowseNode bnc in children)
                         {
@@ -831,8 +829,7 @@ namespace LE
                                 // node.
                                 if (tempBn.Name != TEXT_GENRES && tempBn.Name != TEXT_CATALOGNAMEFORMUSIC && tempBn.Name != TEXT_STYLESCATEGORY)
                                     categoryList.Add(tempBn.Name);
-                                if (tempBn.Ancestors != null)
-                                    tempBn = tempBn.Ancestors[0];
+                                tempBn = tempBn.Ancestors != null ? tempBn.Ancestors[0] : null;
                             }
                         }
                         categoryList.Reverse();
@@ -843,7 +840,7 @@ namespace LE
                 }
 
                 //Get Tracks, running times from MusicBrainz
-                if (item.Tracks.Length > 0)
+                if (item.Tracks != null && item.Tracks.Length > 0)
                 {
                     // Track names come from the catalogue, while running times come from
                     // MusicBrainz, and only when a MusicBrainz id is known.

@@ -422,7 +422,7 @@ namespace LE
           foreach (BrowseNode node in browseNodes)
           {
             List<string> thisnode = new List<string>();
-            BrowseNode[] parents = node.Ancestors;
+            BrowseNode[] parents = node.Ancestors ?? new BrowseNode[0];
             foreach (BrowseNode n in parents)
             {
               BrowseNode parentnode = n;
@@ -431,8 +431,7 @@ namespace LE
               {
                 if (parentnode.Name != TEXT_SUBJECTS)
                   thisnode.Add(parentnode.Name);
-                if (parentnode.Ancestors != null)
-                  parentnode = parentnode.Ancestors[0];
+                parentnode = parentnode.Ancestors != null ? parentnode.Ancestors[0] : null;
                 i++;
               }
             }
@@ -497,7 +496,7 @@ namespace LE
         }
         webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("VIDEOASPECTRATIOID", item.ItemAttributes.AspectRatio);
         // Each format string becomes its own VIDEOSTANDARDID entry.
-        if (item.ItemAttributes.Format.Length > 0)
+        if (item.ItemAttributes.Format != null && item.ItemAttributes.Format.Length > 0)
         {
           foreach (string format in item.ItemAttributes.Format)
           {
@@ -508,7 +507,8 @@ namespace LE
         // For films, FORMATID comes from the product group. Print and music use the binding
         // instead.
         webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("FORMATID", item.ItemAttributes.ProductGroup);
-        webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("RUNNINGTIME", item.ItemAttributes.RunningTime.Value.ToString());
+        if (item.ItemAttributes.RunningTime != null)
+          webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("RUNNINGTIME", item.ItemAttributes.RunningTime.Value.ToString());
         webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("AGERATINGID", item.ItemAttributes.AudienceRating);
         webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("DATEOFPUBLICATION", item.ItemAttributes.ReleaseDate);
         webSearch.ListOfItemResults[webSearch.IndexOfCurrentSearchTerm].Add("PUBLISHERID", item.ItemAttributes.Studio);
@@ -535,7 +535,7 @@ namespace LE
           foreach (BrowseNode node in browseNodes)
           {
             List<string> thisnode = new List<string>();
-            BrowseNode[] parents = node.Ancestors;
+            BrowseNode[] parents = node.Ancestors ?? new BrowseNode[0];
             foreach (BrowseNode n in parents)
             {
               BrowseNode parentnode = n;
@@ -544,8 +544,7 @@ namespace LE
               {
                 if (parentnode.Name != TEXT_GENRES && parentnode.Name != TEXT_CATALOGNAMEFORDVD)
                   thisnode.Add(parentnode.Name);
-                if (parentnode.Ancestors != null)
-                  parentnode = parentnode.Ancestors[0];
+                parentnode = parentnode.Ancestors != null ? parentnode.Ancestors[0] : null;
                 i++;
               }
             }
@@ -602,7 +601,7 @@ namespace LE
           foreach (BrowseNode node in browseNodes)
           {
             List<string> thisnode = new List<string>();
-            BrowseNode[] parents = node.Ancestors;
+            BrowseNode[] parents = node.Ancestors ?? new BrowseNode[0];
             foreach (BrowseNode n in parents)
             {
               BrowseNode parentnode = n;
@@ -611,8 +610,7 @@ namespace LE
               {
                 if (parentnode.Name != TEXT_GENRES && parentnode.Name != TEXT_CATALOGNAMEFORMUSIC  && parentnode.Name != TEXT_STYLESCATEGORY)
                   thisnode.Add(parentnode.Name);
-                if (parentnode.Ancestors != null)
-                  parentnode = parentnode.Ancestors[0];
+                parentnode = parentnode.Ancestors != null ? parentnode.Ancestors[0] : null;
                 i++;
               }
             }
@@ -624,7 +622,7 @@ namespace LE
         }
         // MusicBrainz is asked for a track list only when an id is known. Its table is used to
         // look up each track's running time by title.
-        if (item.Tracks.Length > 0)
+        if (item.Tracks != null && item.Tracks.Length > 0)
         {
           MusicBrainz musicBrainz = new MusicBrainz();
           DataTable track_list = null;
