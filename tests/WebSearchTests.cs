@@ -2,6 +2,10 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Xunit;
@@ -174,6 +178,36 @@ namespace LE.Tests
 			Assert.Equal(new[] { "Library of Congress:", "No ISBN could be found for this item." }, result.ListOfErrors.Cast<string>());
 			Assert.False(result.CanImport());
 			Assert.Empty(ItemIDs());
+		}
+
+		[Fact]
+		public void AZ3950CatalogueGetsTheSourcesPasswordAndIsLeftAfterItsTimeout()
+		{
+			// A catalogue that takes the connection and never answers: the client's opening request carries the
+			// password, and the search gives up after the source's 2 s instead of the client's own 30 s.
+			TcpListener catalogue = new TcpListener(IPAddress.Loopback, 0);
+			catalogue.Start();
+			Task<TcpClient> connection = catalogue.AcceptTcpClientAsync();
+			EnableSources(web, "Library of Congress");
+			using (WebSourceList sources = new WebSourceList(new Media("PRINT")))
+			using (WebSource source = new WebSource(sources.GetFieldAsInt(Enumerable.Range(0, sources.Count).Single(i => sources.GetFieldAsString(i, "Name") == "Library of Congress"), "ID")))
+			{
+				StringList errors = new StringList();
+				source.SetFieldValue("Port", ((IPEndPoint)catalogue.LocalEndpoint).Port);
+				source.SetFieldValue("Password", "secret");
+				source.SetFieldValue("Timeout", 2);
+				Assert.True(source.Save(ref errors), errors.Text);
+			}
+			WebSearch search = null;
+			SearchAndImport(new Media("PRINT"), "titleTextBox", "history", found => search = found, false);
+
+			Assert.Equal(new[] { "Library of Congress:", "Timeout" }, search.ListOfErrors.Cast<string>());
+			using (TcpClient client = connection.Result)
+			{
+				byte[] request = new byte[4096];
+				Assert.Contains("secret", Encoding.ASCII.GetString(request, 0, client.GetStream().Read(request, 0, request.Length)));
+			}
+			catalogue.Stop();
 		}
 
 		[Fact]

@@ -24,11 +24,13 @@ namespace LE
     {
         /// <summary>
         /// Option names passed to ZoomConnection.SetOption: one selects databaseName on the server,
-        /// the other asks for USmarc records, which the parsers below read through each record's
-        /// XML form.
+        /// another asks for USmarc records, which the parsers below read through each record's
+        /// XML form, and the last two pass the source's password and timeout in seconds.
         /// </summary>
         private const string    TEXT_DATABASEOPTION = "databaseName";
         private const string    TEXT_SYNTAXOPTION = "preferredRecordSyntax";
+        private const string    TEXT_PASSWORDOPTION = "password";
+        private const string    TEXT_TIMEOUTOPTION = "timeout";
 
         private const string    TEXT_SYNTAXOPTIONVALUE = "USmarc";
 
@@ -166,12 +168,20 @@ namespace LE
                 object dataBaseOptionValue = databaseName;
                 object syntaxOptionKey = TEXT_SYNTAXOPTION;
                 object syntaxOptionValue = TEXT_SYNTAXOPTIONVALUE;
+                object passwordOptionKey = TEXT_PASSWORDOPTION;
+                object passwordOptionValue = password;
+                object timeoutOptionKey = TEXT_TIMEOUTOPTION;
+                object timeoutOptionValue = timeout;
 
-                // The options are set on the connection before the query runs, so the database and
-                // record syntax apply to this search.
+                // The options are set on the connection before the query runs, so the database,
+                // record syntax, password and timeout apply to this search. A timeout of 0, as the
+                // listed sources have, keeps the client's own.
                 ZoomConnection zConn = ZOOMFactory.CreateZoomConnection(ref hostDetails, ref portDetails);
                 zConn.SetOption(ref databaseOptionKey, ref dataBaseOptionValue);
                 zConn.SetOption(ref syntaxOptionKey, ref syntaxOptionValue);
+                zConn.SetOption(ref passwordOptionKey, ref passwordOptionValue);
+                if (timeout > 0)
+                    zConn.SetOption(ref timeoutOptionKey, ref timeoutOptionValue);
 
                 //create search query
                 object searchTerm = GetSearchForItemsRequest(webSearch);
@@ -344,10 +354,17 @@ namespace LE
                 object dataBaseOptionValue = databaseName;
                 object syntaxOptionKey = TEXT_SYNTAXOPTION;
                 object syntaxOptionValue = TEXT_SYNTAXOPTIONVALUE;
+                object passwordOptionKey = TEXT_PASSWORDOPTION;
+                object passwordOptionValue = password;
+                object timeoutOptionKey = TEXT_TIMEOUTOPTION;
+                object timeoutOptionValue = timeout;
 
                 ZoomConnection zConn = ZOOMFactory.CreateZoomConnection(ref hostDetails, ref portDetails);
                 zConn.SetOption(ref databaseOptionKey, ref dataBaseOptionValue);
                 zConn.SetOption(ref syntaxOptionKey, ref syntaxOptionValue);
+                zConn.SetOption(ref passwordOptionKey, ref passwordOptionValue);
+                if (timeout > 0)
+                    zConn.SetOption(ref timeoutOptionKey, ref timeoutOptionValue);
 
                 //create search query
                 object searchTerm = GetSearchForDetailsRequest(webSearch);

@@ -14,7 +14,10 @@ namespace VBZOOMC
 		internal static readonly object Sync = new object();
 
 		[DllImport(LIBRARY)]
-		internal static extern IntPtr ZOOM_connection_new(string host, int portnum);
+		internal static extern IntPtr ZOOM_connection_create(IntPtr options);
+
+		[DllImport(LIBRARY)]
+		internal static extern void ZOOM_connection_connect(IntPtr c, string host, int portnum);
 
 		[DllImport(LIBRARY)]
 		internal static extern void ZOOM_connection_destroy(IntPtr c);

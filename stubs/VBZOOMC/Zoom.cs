@@ -23,7 +23,8 @@ namespace VBZOOMC
 		}
 
 		/// <summary>
-		/// Connects to the Z39.50 server at once; a failure to connect is reported by the first
+		/// Connects to the Z39.50 server at the first search, so that the options set before it
+		/// (password, timeout) apply to the connection; a failure to connect is reported by that
 		/// search's result set.
 		/// </summary>
 		public ZoomConnection CreateZoomConnection(ref object host, ref object port)
@@ -63,11 +64,16 @@ namespace VBZOOMC
 	public class ZoomConnection
 	{
 		internal IntPtr Handle;
+		private string host;
+		private int port;
+		private bool connected;
 
 		internal ZoomConnection(string host, int port)
 		{
+			this.host = host;
+			this.port = port;
 			lock (Yaz.Sync)
-				Handle = Yaz.ZOOM_connection_new(host, port);
+				Handle = Yaz.ZOOM_connection_create(IntPtr.Zero);
 		}
 
 		~ZoomConnection()
@@ -90,8 +96,13 @@ namespace VBZOOMC
 			ZoomQuery zoomQuery = (ZoomQuery)query;
 			lock (Yaz.Sync)
 			{
+				if (!connected)
+					Yaz.ZOOM_connection_connect(Handle, host, port);
+				connected = true;
+				// YAZ clears a timeout when the search starts, so the connection's error is taken first.
+				string connectError = Yaz.GetError(Handle);
 				IntPtr resultSet = Yaz.ZOOM_connection_search(Handle, zoomQuery.Handle);
-				return new ZoomResultSet(this, resultSet, Yaz.GetError(Handle));
+				return new ZoomResultSet(this, resultSet, connectError ?? Yaz.GetError(Handle));
 			}
 		}
 	}
