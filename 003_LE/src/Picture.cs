@@ -1200,9 +1200,10 @@ namespace LE
             if (result == false) return false;
             try
             {
-                // The image is loaded from the file and written back to the same path. The using
-                // block disposes it after the save.
-                using (Image image = new Bitmap(filename))
+                // The image is loaded from a copy of the file's bytes, so the file is not held open
+                // while it is written back to the same path. The using block disposes it after the
+                // save.
+                using (Image image = new Bitmap(new MemoryStream(File.ReadAllBytes(filename))))
                 {
                     image.Save(filename);
                 }
