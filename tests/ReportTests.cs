@@ -53,6 +53,26 @@ namespace LE.Tests
 		}
 
 		[Fact]
+		public void TheDetailsPageOfAMusicItemIsPreviewedWithItsVenue()
+		{
+			int venue = Code.GetOrAddCode(Code.CodeTypes.Venue, "Royal Albert Hall", new Media("MUSIC"));
+			int id = ItemTests.NewItem(Media.MediaTypes.MUSIC, "Live at the Hall", "VenueID", venue.ToString());
+			string pdf = Path.Combine(folder, "music.pdf");
+
+			string pages;
+			using (CollectionItemReportForm form = new CollectionItemReportForm(new Media("MUSIC"), id))
+			{
+				form.Show();
+				FormDriver.Find<CheckBox>(form, "musicDetailsPageForMusicItemCheckBox").Checked = true;
+				FormDriver.Find<RadioButton>(form, "printPreviewRadioButton").Checked = true;
+				pages = PreviewAndExport(() => FormDriver.Click(form, "printButton"), "PDF", pdf);
+			}
+
+			Assert.Matches(@"^Page 1 of \d+$", pages);
+			Assert.Contains("Royal Albert Hall", TextOfPdf(pdf));
+		}
+
+		[Fact]
 		public void TheBooksOfTheListArePrintedOnASheetOfLabels()
 		{
 			string[] titles = { "Kindred", "Dawn", "Wild Seed" };

@@ -193,8 +193,8 @@ namespace LE
 
 			// Each line turns a FieldName enum member into its system name with ToString and looks
 			// up that field's custom caption. For example, if the user has renamed TITLE to Album,
-			// TitleHeaderLabel reads "Album:". GetCustomFieldName runs before AssignTextToLabel's
-			// try block, so a lookup that throws ends Open with the exception.
+			// TitleHeaderLabel reads "Album:". A name the music fields lack, such as AUDIOTRACKS,
+			// leaves the label's own caption.
 			AssignTextToLabel(report, "TitleHeaderLabel", GetCustomFieldName(DatabaseFieldList.FieldName.TITLE.ToString()));
 			AssignTextToLabel(report, "SubTitleHeaderLabel", GetCustomFieldName(DatabaseFieldList.FieldName.SUBTITLE.ToString()));
 			AssignTextToLabel(report, "CodeHeaderLabel", GetCustomFieldName(DatabaseFieldList.FieldName.CODE.ToString()));
@@ -256,13 +256,13 @@ namespace LE
 
 		/// <summary>
 		/// Finds the field by exact system name and returns its custom name with a colon added. For
-		/// example, a custom name Artist becomes "Artist:". The index is used as returned, so the
-		/// outcome for a name that is not in the list depends on FindExactForSystemName and the
-		/// list's indexer.
+		/// example, a custom name Artist becomes "Artist:". A name that is not in the list gives
+		/// null.
 		/// </summary>
 		private string GetCustomFieldName(string systemName)
 		{
 			int index = this.databaseFieldList.FindExactForSystemName(systemName);
+			if (index < 0) return null;
 			return this.databaseFieldList[index].CustomName + ":";
 		}
 
@@ -275,10 +275,10 @@ namespace LE
 			try
 			{
 				DataDynamics.ActiveReports.Label myLabel = null;
-				// A name that matches no control gives null, which the next line skips. A control
-				// that is not a Label makes the cast throw.
+				// A name that matches no control gives null, which the next line skips, as it skips
+				// a null text. A control that is not a Label makes the cast throw.
 				myLabel = (DataDynamics.ActiveReports.Label)report.ActiveReport.Sections[1].Controls[labelName];
-				if (myLabel != null) myLabel.Text = text;
+				if (myLabel != null && text != null) myLabel.Text = text;
 			}
 			catch(Exception)
 			{
