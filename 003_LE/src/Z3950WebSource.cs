@@ -160,28 +160,7 @@ namespace LE
                 ZoomFactoryClass ZOOMFactory = new ZoomFactoryClass();
 
                 //Create zoom connection and apply optional parameters
-                object hostDetails = host;
-                // The ZOOM methods take their arguments by ref as object, so every value is boxed
-                // into a local first.
-                object portDetails = port;
-                object databaseOptionKey = TEXT_DATABASEOPTION;
-                object dataBaseOptionValue = databaseName;
-                object syntaxOptionKey = TEXT_SYNTAXOPTION;
-                object syntaxOptionValue = TEXT_SYNTAXOPTIONVALUE;
-                object passwordOptionKey = TEXT_PASSWORDOPTION;
-                object passwordOptionValue = password;
-                object timeoutOptionKey = TEXT_TIMEOUTOPTION;
-                object timeoutOptionValue = timeout;
-
-                // The options are set on the connection before the query runs, so the database,
-                // record syntax, password and timeout apply to this search. A timeout of 0, as the
-                // listed sources have, keeps the client's own.
-                ZoomConnection zConn = ZOOMFactory.CreateZoomConnection(ref hostDetails, ref portDetails);
-                zConn.SetOption(ref databaseOptionKey, ref dataBaseOptionValue);
-                zConn.SetOption(ref syntaxOptionKey, ref syntaxOptionValue);
-                zConn.SetOption(ref passwordOptionKey, ref passwordOptionValue);
-                if (timeout > 0)
-                    zConn.SetOption(ref timeoutOptionKey, ref timeoutOptionValue);
+                ZoomConnection zConn = CreateZoomConnection(ZOOMFactory);
 
                 //create search query
                 object searchTerm = GetSearchForItemsRequest(webSearch);
@@ -210,6 +189,35 @@ namespace LE
                 else
                     webSearch.ListOfErrors.Add("General Error: " + exc.Message);
             }
+        }
+
+        /// <summary>
+        /// Creates the connection to the source's host and port, and sets its options before any
+        /// query runs, so the database, record syntax, password and timeout apply to the search. A
+        /// timeout of 0, as the listed sources have, keeps the client's own.
+        /// </summary>
+        private ZoomConnection CreateZoomConnection(ZoomFactoryClass ZOOMFactory)
+        {
+            // The ZOOM methods take their arguments by ref as object, so every value is boxed
+            // into a local first.
+            object hostDetails = host;
+            object portDetails = port;
+            object databaseOptionKey = TEXT_DATABASEOPTION;
+            object dataBaseOptionValue = databaseName;
+            object syntaxOptionKey = TEXT_SYNTAXOPTION;
+            object syntaxOptionValue = TEXT_SYNTAXOPTIONVALUE;
+            object passwordOptionKey = TEXT_PASSWORDOPTION;
+            object passwordOptionValue = password;
+            object timeoutOptionKey = TEXT_TIMEOUTOPTION;
+            object timeoutOptionValue = timeout;
+
+            ZoomConnection zConn = ZOOMFactory.CreateZoomConnection(ref hostDetails, ref portDetails);
+            zConn.SetOption(ref databaseOptionKey, ref dataBaseOptionValue);
+            zConn.SetOption(ref syntaxOptionKey, ref syntaxOptionValue);
+            zConn.SetOption(ref passwordOptionKey, ref passwordOptionValue);
+            if (timeout > 0)
+                zConn.SetOption(ref timeoutOptionKey, ref timeoutOptionValue);
+            return zConn;
         }
 
         /// <summary>
@@ -348,23 +356,7 @@ namespace LE
                 ZoomFactoryClass ZOOMFactory = new ZoomFactoryClass();
 
                 //Create zoom connection and apply optional parameters
-                object hostDetails = host;
-                object portDetails = port;
-                object databaseOptionKey = TEXT_DATABASEOPTION;
-                object dataBaseOptionValue = databaseName;
-                object syntaxOptionKey = TEXT_SYNTAXOPTION;
-                object syntaxOptionValue = TEXT_SYNTAXOPTIONVALUE;
-                object passwordOptionKey = TEXT_PASSWORDOPTION;
-                object passwordOptionValue = password;
-                object timeoutOptionKey = TEXT_TIMEOUTOPTION;
-                object timeoutOptionValue = timeout;
-
-                ZoomConnection zConn = ZOOMFactory.CreateZoomConnection(ref hostDetails, ref portDetails);
-                zConn.SetOption(ref databaseOptionKey, ref dataBaseOptionValue);
-                zConn.SetOption(ref syntaxOptionKey, ref syntaxOptionValue);
-                zConn.SetOption(ref passwordOptionKey, ref passwordOptionValue);
-                if (timeout > 0)
-                    zConn.SetOption(ref timeoutOptionKey, ref timeoutOptionValue);
+                ZoomConnection zConn = CreateZoomConnection(ZOOMFactory);
 
                 //create search query
                 object searchTerm = GetSearchForDetailsRequest(webSearch);
