@@ -132,6 +132,18 @@ namespace LE.Tests
 			Assert.Contains("Parable of the Sower", text);
 		}
 
+		[Fact]
+		public void ANewReportThatCannotBeSavedSaysSo()
+		{
+			// The wizard lets a title of spaces through; the template refuses a blank name.
+			using (FormDriver driver = new FormDriver(dialog => DialogResult.OK))
+			using (Report report = new Report(true, "   ", "", true, null, false, 11, 8.5f, new DataDynamics.ActiveReports.Document.Margins(), 0, "SELECT * FROM Setting"))
+			{
+				report.SaveToDatabase(Template.TemplateTypes.Report);
+				Assert.Equal("The report could not be saved for the following reason:\r\nName: Field cannot be blank.", driver.Seen.Single().TrimEnd());
+			}
+		}
+
 		/// <summary>
 		/// Runs the command that opens the report viewer; in the viewer, reads the page count
 		/// and clicks Export, answers the export dialog with the format and file, and closes the

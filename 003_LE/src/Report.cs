@@ -66,6 +66,7 @@ namespace LE
 		/// </summary>
 		private const string ERROR_REPORTFAILED = "The report could not be created for the following reason:";
         private const string ERROR_REPORTLOADFAILED = "The report could not be opened for the following reason:";
+        private const string ERROR_REPORTSAVEFAILED = "The report could not be saved for the following reason:";
 	
 		#endregion
 		
@@ -1242,7 +1243,8 @@ namespace LE
 				}
 				
 				template.SetFieldValue("Layout", textToSave);
-				template.Save(ref listOfErrors);
+				if (!template.Save(ref listOfErrors))
+					UI.ShowErrorDialog(ERROR_REPORTSAVEFAILED + "\r\n" + listOfErrors.Text);
 				template.Dispose();
 				
 				if (stream != null) stream.Dispose();
