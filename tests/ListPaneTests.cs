@@ -250,6 +250,14 @@ namespace LE.Tests
 				kept.FavoriteListID = lists.GetFieldAsInt(0, "ID");
 				kept.Open();
 				Assert.Equal(emma, kept.GetFieldAsInt(0, "CollectionItemID"));
+
+				// SwapItems exchanges two entries' places, in the loaded rows and in the database.
+				kept.Add(dune);
+				kept.Refresh();
+				Assert.True(kept.SwapItems(0, 1));
+				Assert.Equal(dune, kept.GetFieldAsInt(0, "CollectionItemID"));
+				kept.Refresh();
+				Assert.Equal(new[] { dune, emma }, new[] { kept.GetFieldAsInt(0, "CollectionItemID"), kept.GetFieldAsInt(1, "CollectionItemID") });
 			}
 		}
 

@@ -359,8 +359,9 @@ namespace LE
         }
 
         /// <summary>
-        /// Sets each of the two entries' ItemIndex to its own row position plus one, in memory and
-        /// in the database: originalIndex 1 and newIndex 4 give 2 and 5.
+        /// Exchanges the two entries' places, in memory and in the database: the entry from
+        /// originalIndex gets ItemIndex newIndex + 1 and the one from newIndex gets originalIndex + 1,
+        /// so originalIndex 1 and newIndex 4 give 5 and 2.
         /// </summary>
         public bool SwapItems(int originalIndex, int newIndex)
         {
@@ -376,12 +377,12 @@ namespace LE
 
             //swap the ItemIndex values in memory fo the GridEx
             int rowIndex = Convert.ToInt32(FindRow("ID", ID1));
-            SetFieldValue(rowIndex, "ItemIndex", originalIndex + 1);
-            FavoriteItem.UpdateIndex(ID1, originalIndex + 1);
+            SetFieldValue(rowIndex, "ItemIndex", newIndex + 1);
+            FavoriteItem.UpdateIndex(ID1, newIndex + 1);
 
             rowIndex = Convert.ToInt32(FindRow("ID", ID2));
-            SetFieldValue(rowIndex, "ItemIndex", newIndex + 1);
-            FavoriteItem.UpdateIndex(ID2, newIndex + 1);
+            SetFieldValue(rowIndex, "ItemIndex", originalIndex + 1);
+            FavoriteItem.UpdateIndex(ID2, originalIndex + 1);
 
             return true;
         }
