@@ -85,5 +85,39 @@ namespace LE.Tests
 			using (PrintItem untitled = new PrintItem((int)items.Rows[1]["ID"]))
 				Assert.Equal("No title here", untitled.GetFieldAsString("Summary"));
 		}
+
+		[Fact]
+		public void ABorrowerWhoseLoginNameIsTakenGetsNoLoans()
+		{
+			// A Book Collection whose tables are text files: two borrowers with the same forenames, so the
+			// same login name, each with a loan of the one book.
+			File.WriteAllText(Path.Combine(folder, "System"), "Version,CollectionName\r\n");
+			File.WriteAllText(Path.Combine(folder, "Book"), "ID,Title,MasterCopyID,CategoryID,FormatID,LanguageID,LocationID,PublisherID,StatusID,AcquiredDate,AcquiredFromID,AcquisitionCost,BarCode,CollectableYN,Edition,FilePath,Height,ISBN,IllustratedYN,InclusionID,LastRead,Notes,PageCount,PrintedYN,Printing,PublishedDate,RatingValue,ReadYN,Reference,ResaleValue,RunningTime,SubTitle,Summary,User1Memo,User1PickID,User1Text,User1YN,User2Memo,User2PickID,User2Text,User2YN,Volume,Website,Width\r\n"
+				+ "1,Kindred,0,0,0,0,0,0,0\r\n");
+			File.WriteAllText(Path.Combine(folder, "Borrower"), "ID,Surname,Forenames,Initials,Address,Email,Code,Notes,Phone,DeletedYN\r\n"
+				+ "1,Butler,Ann,,,,,,,0\r\n2,Smith,Ann,,,,,,,0\r\n");
+			File.WriteAllText(Path.Combine(folder, "BookLoan"), "ID,BorrowerID,BookID,StartDate,DueDate,ReturnedDate\r\n"
+				+ "1,1,1,2024-01-02,2024-01-16,2024-01-10\r\n2,2,1,2024-02-01,2024-02-15,\r\n");
+
+			using (Form window = new Form())
+			using (CollectionItemList2Control list = new CollectionItemList2Control())
+			{
+				window.Controls.Add(list);
+				window.Show();
+				list.Open(new Media("PRINT"));
+				using (FormDriver driver = new FormDriver(wizard =>
+				{
+					FormDriver.Find<TextBox>(wizard, "importFileTextBox").Text = folder + ";Extended Properties=Text";
+					FormDriver.Click(wizard, "nextButton");
+					return DialogResult.OK;
+				}))
+					list.ImportFromBookCollection();
+			}
+
+			// Smith's user was not saved, so Smith's loan is not written.
+			StringList errors = new StringList();
+			DataTable loans = DataObject.OpenQuery("SELECT U.LastName FROM UserTransaction T, [User] U WHERE U.ID = T.UserID", ref errors);
+			Assert.Equal(new[] { "Butler" }, loans.Rows.Cast<DataRow>().Select(r => (string)r["LastName"]));
+		}
 	}
 }

@@ -1265,8 +1265,8 @@ namespace LE
                     if (this.OnItemImported != null)
                         this.OnItemImported(surname, progressStatus, pc);
 
-                    // A User built with -1 is a new record that is only written to the target by
-                    // Save below.
+                    // A User built with -1 already adds a "New User..." row to the target; Save
+                    // below writes the borrower's values into it.
                     User user = new User(-1);
                     try
                     {
@@ -1317,8 +1317,8 @@ namespace LE
                                     bookAddress.SetFieldValue("Telephone", telephone);
                                     bookAddress.SetFieldValue("Email", email);
 
-                                    // Save problems go into columnList, which is never read, so
-                                    // they do not reach listOfErrors.
+                                    // Save problems go into columnList, which the user's Save
+                                    // below clears, so they do not reach listOfErrors.
                                     bookAddress.Save(ref columnList);
                                 }
                             }
@@ -1344,13 +1344,21 @@ namespace LE
                         // looked up again for each borrower, but they are created only once.
                         int membershipRoleID = this.GetOrAddMembershipRole(ref loanSchemeID);
                         user.SetFieldValue("MembershipRoleID", membershipRoleID);
-                        user.Save(ref columnList);
+                        // Validate clears the list it is given, so a user's errors are copied into
+                        // listOfErrors, and a user that was not saved gets no loans.
+                        if (!user.Save(ref columnList))
+                        {
+                            foreach (string error in columnList)
+                                listOfErrors.Add(error);
+                        }
+                        else
+                        {
+                            int borrowerID = Convert.ToInt32(dataRow["ID"]);
 
-                        int borrowerID = Convert.ToInt32(dataRow["ID"]);
-
-                        // The source borrower ID selects the loans in the source, and userID is
-                        // the ID written into each new transaction.
-                        this.GetLoans(borrowerID, userID, loanSchemeID, listOfBookIDs, ref listOfErrors);
+                            // The source borrower ID selects the loans in the source, and userID is
+                            // the ID written into each new transaction.
+                            this.GetLoans(borrowerID, userID, loanSchemeID, listOfBookIDs, ref listOfErrors);
+                        }
 
                     }
                     catch
