@@ -236,9 +236,7 @@ namespace LE.Tests
 				// Three books in a file, and in a Book Collection whose tables are text files (Jet's text driver reads them)
 				Directory.CreateDirectory(folder);
 				File.WriteAllText(Path.Combine(folder, "limit.csv"), "Title\r\nKindred\r\nDawn\r\nImago\r\n", System.Text.Encoding.UTF8);
-				File.WriteAllText(Path.Combine(folder, "System"), "Version,CollectionName\r\n");
-				File.WriteAllText(Path.Combine(folder, "Book"), "ID,Title,MasterCopyID,CategoryID,FormatID,LanguageID,LocationID,PublisherID,StatusID,AcquiredDate,AcquiredFromID,AcquisitionCost,BarCode,CollectableYN,Edition,FilePath,Height,ISBN,IllustratedYN,InclusionID,LastRead,Notes,PageCount,PrintedYN,Printing,PublishedDate,RatingValue,ReadYN,Reference,ResaleValue,RunningTime,SubTitle,Summary,User1Memo,User1PickID,User1Text,User1YN,User2Memo,User2PickID,User2Text,User2YN,Volume,Website,Width\r\n"
-					+ "1,Kindred,0,0,0,0,0,0,0\r\n2,Dawn,0,0,0,0,0,0,0\r\n3,Imago,0,0,0,0,0,0,0\r\n");
+				ImportTests.WriteBookCollection(folder, "1,Kindred,0,0,0,0,0,0,0\r\n2,Dawn,0,0,0,0,0,0,0\r\n3,Imago,0,0,0,0,0,0,0\r\n");
 
 				using (Form window = new Form())
 				using (CollectionItemList2Control list = new CollectionItemList2Control())

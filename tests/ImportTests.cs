@@ -9,7 +9,8 @@ using Xunit;
 namespace LE.Tests
 {
 	// Import from a delimited text file: File > Import > From File opens the import
-	// wizard, which reads the file through the Jet text driver stand-in and saves each row as an item.
+	// wizard, which reads the file through the Jet text driver stand-in and saves each row as an item;
+	// File > Import > From Book Collection reads a Book Collection's tables through the same stand-in.
 	[Collection(DatabaseCollection.Name)]
 	public class ImportTests : IDisposable
 	{
@@ -86,14 +87,22 @@ namespace LE.Tests
 				Assert.Equal("No title here", untitled.GetFieldAsString("Summary"));
 		}
 
+		/// <summary>
+		/// Writes a Book Collection whose tables are text files (the Jet text driver stand-in reads them): its
+		/// System table and its Book table with these rows.
+		/// </summary>
+		internal static void WriteBookCollection(string folder, string books)
+		{
+			File.WriteAllText(Path.Combine(folder, "System"), "Version,CollectionName\r\n");
+			File.WriteAllText(Path.Combine(folder, "Book"), "ID,Title,MasterCopyID,CategoryID,FormatID,LanguageID,LocationID,PublisherID,StatusID,AcquiredDate,AcquiredFromID,AcquisitionCost,BarCode,CollectableYN,Edition,FilePath,Height,ISBN,IllustratedYN,InclusionID,LastRead,Notes,PageCount,PrintedYN,Printing,PublishedDate,RatingValue,ReadYN,Reference,ResaleValue,RunningTime,SubTitle,Summary,User1Memo,User1PickID,User1Text,User1YN,User2Memo,User2PickID,User2Text,User2YN,Volume,Website,Width\r\n" + books);
+		}
+
 		[Fact]
 		public void ABorrowerWhoseLoginNameIsTakenGetsNoLoans()
 		{
 			// A Book Collection whose tables are text files: two borrowers with the same forenames, so the
 			// same login name, each with a loan of the one book.
-			File.WriteAllText(Path.Combine(folder, "System"), "Version,CollectionName\r\n");
-			File.WriteAllText(Path.Combine(folder, "Book"), "ID,Title,MasterCopyID,CategoryID,FormatID,LanguageID,LocationID,PublisherID,StatusID,AcquiredDate,AcquiredFromID,AcquisitionCost,BarCode,CollectableYN,Edition,FilePath,Height,ISBN,IllustratedYN,InclusionID,LastRead,Notes,PageCount,PrintedYN,Printing,PublishedDate,RatingValue,ReadYN,Reference,ResaleValue,RunningTime,SubTitle,Summary,User1Memo,User1PickID,User1Text,User1YN,User2Memo,User2PickID,User2Text,User2YN,Volume,Website,Width\r\n"
-				+ "1,Kindred,0,0,0,0,0,0,0\r\n");
+			WriteBookCollection(folder, "1,Kindred,0,0,0,0,0,0,0\r\n");
 			File.WriteAllText(Path.Combine(folder, "Borrower"), "ID,Surname,Forenames,Initials,Address,Email,Code,Notes,Phone,DeletedYN\r\n"
 				+ "1,Butler,Ann,,,,,,,0\r\n2,Smith,Ann,,,,,,,0\r\n");
 			File.WriteAllText(Path.Combine(folder, "BookLoan"), "ID,BorrowerID,BookID,StartDate,DueDate,ReturnedDate\r\n"
